@@ -480,7 +480,7 @@ namespace BRITEREX.BizControl.Bond
         }
 
 
-        private EntustStatusFilter _statusFilter = EntustStatusFilter.All;
+        private EntustStatusFilter _statusFilter = EntustStatusFilter.全部;
         /// <summary>
         /// 委托过滤方式
         /// </summary>
@@ -645,7 +645,7 @@ namespace BRITEREX.BizControl.Bond
             if (this._insFilter == InsFilter.NonInsOnly && cache.InsId != 0)
                 return false;
 
-            if (this._insFilter == InsFilter.InsSpecified && cache.InsId == 0)
+            if (this._insFilter == InsFilter.InsOnly && cache.InsId == 0)
                 return false;
 
             //订单编号不是0 ，是 指令
@@ -661,10 +661,10 @@ namespace BRITEREX.BizControl.Bond
                 return false;
 
             // StrategySpecified with no scheme code set hides every row, not none.
-            if (this._strategyFilter == StrategyFilter.StrategySpecified && string.IsNullOrWhiteSpace(_shcemeCode))
+            if (this._strategyFilter == StrategyFilter.StrategyOnly && string.IsNullOrWhiteSpace(_shcemeCode))
                 return false;
 
-            if (this._strategyFilter == StrategyFilter.StrategySpecified && string.IsNullOrWhiteSpace(cache.SchemeCode))
+            if (this._strategyFilter == StrategyFilter.StrategyOnly && string.IsNullOrWhiteSpace(cache.SchemeCode))
                 return false;
 
             //策略编号不等于空值 和不是当前策略
@@ -794,7 +794,7 @@ namespace BRITEREX.BizControl.Bond
             if (this._insFilter == InsFilter.NonInsOnly && cache.InsId != 0)
                 return false;
 
-            if (this._insFilter == InsFilter.InsSpecified && cache.InsId == 0)
+            if (this._insFilter == InsFilter.InsOnly && cache.InsId == 0)
                 return false;
 
             //订单编号不是0 ，是 指令
@@ -908,7 +908,7 @@ namespace BRITEREX.BizControl.Bond
             if (this._insFilter == InsFilter.NonInsOnly && cache.InsId != 0)
                 return false;
 
-            if (this._insFilter == InsFilter.InsSpecified && cache.InsId == 0)
+            if (this._insFilter == InsFilter.InsOnly && cache.InsId == 0)
                 return false;
 
             //订单编号不是0 ，是 指令
@@ -993,7 +993,7 @@ namespace BRITEREX.BizControl.Bond
             if (this._insFilter == InsFilter.NonInsOnly && cache.InsId != 0)
                 return false;
 
-            if (this._insFilter == InsFilter.InsSpecified && cache.InsId == 0)
+            if (this._insFilter == InsFilter.InsOnly && cache.InsId == 0)
                 return false;
             //订单编号不是0 ，是 指令
             if (_insId != 0 && _insId != cache.InsId)
@@ -1004,7 +1004,7 @@ namespace BRITEREX.BizControl.Bond
                     return false;
 
             //策略过滤
-            if (this._strategyFilter == StrategyFilter.StrategySpecified && string.IsNullOrWhiteSpace(_shcemeCode))
+            if (this._strategyFilter == StrategyFilter.StrategyOnly && string.IsNullOrWhiteSpace(_shcemeCode))
                 return false;
 
             //证券代码不等于null值 并且不是当前证券
@@ -1080,7 +1080,7 @@ namespace BRITEREX.BizControl.Bond
             if (this._insFilter == InsFilter.NonInsOnly && cache.InsId != 0)
                 return false;
 
-            if (this._insFilter == InsFilter.InsSpecified && cache.InsId == 0)
+            if (this._insFilter == InsFilter.InsOnly && cache.InsId == 0)
                 return false;
 
             //订单编号不是0 ，是 指令
@@ -1094,10 +1094,10 @@ namespace BRITEREX.BizControl.Bond
             if (this._strategyFilter == StrategyFilter.NonStrategyOnly && !string.IsNullOrWhiteSpace(cache.SchemeCode))
                 return false;
 
-            if (this._strategyFilter == StrategyFilter.StrategySpecified && string.IsNullOrWhiteSpace(_shcemeCode))
+            if (this._strategyFilter == StrategyFilter.StrategyOnly && string.IsNullOrWhiteSpace(_shcemeCode))
                 return false;
 
-            if (this._strategyFilter == StrategyFilter.StrategySpecified && string.IsNullOrWhiteSpace(cache.SchemeCode))
+            if (this._strategyFilter == StrategyFilter.StrategyOnly && string.IsNullOrWhiteSpace(cache.SchemeCode))
                 return false;
 
             //策略编号不等于空值 和不是当前策略
@@ -1173,7 +1173,7 @@ namespace BRITEREX.BizControl.Bond
             if (this._insFilter == InsFilter.NonInsOnly && cache.InsId != 0)
                 return false;
 
-            if (this._insFilter == InsFilter.InsSpecified && cache.InsId == 0)
+            if (this._insFilter == InsFilter.InsOnly && cache.InsId == 0)
                 return false;
 
             //订单编号不是0 ，是 指令
@@ -1428,7 +1428,7 @@ namespace BRITEREX.BizControl.Bond
             if (this._insFilter == InsFilter.NonInsOnly && cache.InsId != 0)
                 return false;
 
-            if (this._insFilter == InsFilter.InsSpecified && cache.InsId == 0)
+            if (this._insFilter == InsFilter.InsOnly && cache.InsId == 0)
                 return false;
 
             //订单编号不是0 ，是 指令

@@ -7,12 +7,13 @@ using BRITEREX.Cache;
 using BRITEREX.Cache.EquityCache;
 using BRITEREX.Cache.DerCache;
 using BRITEREX.Common;
+using BRITEREX.EquityCommon;
 using System.ComponentModel;
 using DevExpress.XtraTreeList;
 using System.Linq;
-using BRITEREX.Task.MsgHandlerImpl;
 using BRITEREX.BizControlWF.GridControls;
 using HSUCF.Controls;
+using BRITEREX.BaseControlWF;
 using IClientCacheReader = BRITEREX.Cache.EquityCache.IClientCacheReader;
 
 namespace BRITEREX.BizControl.Bond
@@ -206,8 +207,6 @@ namespace BRITEREX.BizControl.Bond
 
         #region 业务扩展定制属性
 
-        private InsFilter _insFilter = InsFilter.NoFilter;
-
         /// <summary> 
         /// 指令过滤方式
         /// </summary>
@@ -217,8 +216,6 @@ namespace BRITEREX.BizControl.Bond
             get { return _insFilter; }
             set { _insFilter = value; }
         }
-
-        private StrategyFilter _strategyFilter = StrategyFilter.NoFilter;
 
         /// <summary>
         /// 策略过滤方式
@@ -233,15 +230,11 @@ namespace BRITEREX.BizControl.Bond
         /// <summary>
         /// Zero means no single instruction is selected.
         /// </summary>
-        private int _insId = 0;
-
         public int InsId
         {
             get { return _insId; }
             set { _insId = value; }
         }
-
-        private List<int> _insIdList = null;
 
         [DefaultValue(null)]
         public List<int> InsIdList
@@ -249,8 +242,6 @@ namespace BRITEREX.BizControl.Bond
             get { return _insIdList; }
             set { _insIdList = value; }
         }
-
-        private string _shcemeCode = "";
 
         /// <summary>
         /// 策略代码
@@ -261,15 +252,11 @@ namespace BRITEREX.BizControl.Bond
             set { _shcemeCode = value; }
         }
 
-        private string _reportCode = "";
-
         public string ReportCode
         {
             get { return _reportCode; }
             set { _reportCode = value; }
         }
-
-        private Int32 _marketNo = 0;
 
         public Int32 MarketNo
         {
@@ -277,23 +264,17 @@ namespace BRITEREX.BizControl.Bond
             set { _marketNo = value; }
         }
 
-        private string _entrustDirect = "";
-
         public string EntrustDirect
         {
             get { return _entrustDirect; }
             set { _entrustDirect = value; }
         }
 
-        private string _status = "";
-
         public string Status
         {
             get { return _status; }
             set { _status = value; }
         }
-
-        private char _pricetype = ' ';
 
         /// <summary>
         /// 价格类型
@@ -304,8 +285,6 @@ namespace BRITEREX.BizControl.Bond
             get { return _pricetype; }
             set { }
         }
-
-        private EntrustSumMode _sumMode = EntrustSumMode.默认方案;
 
         public EntrustSumMode SumMode
         {
@@ -318,8 +297,6 @@ namespace BRITEREX.BizControl.Bond
                 _sumMode = value;
             }
         }
-
-        private EntustStatusFilter _statusFilter = EntustStatusFilter.Active;
 
 
         public EntustStatusFilter StatusFilter
@@ -423,39 +400,31 @@ namespace BRITEREX.BizControl.Bond
             // the first load.
             if (_entrustCacheView == null)
             {
-                // Sort callback for inserted rows: an OTreeList decides the order through
-                // SortEntity; any other view accepts the pair as it comes.
-                _entrustCacheView = new MultiCacheTreeController<IAllEntrustViewEntity>(tlsEntrust, (view, entity1, entity2) =>
-                {
-                    if (view is OTreeList)
-                    {
-                        return ((OTreeList)view).SortEntity(entity1, entity2);
-                    }
-                    return true;
-                }, refreshMs: 1000, isFirstInsert: true);
+                // Sort callback for inserted rows: the larger BatchSerialNo comes first.
+                _entrustCacheView = new MultiCacheTreeController<IAllEntrustViewEntity>(tlsEntrust, CompareByBatchSerialNoDesc);
 
                 //设置是否所有委托状态过滤函数
                 var statusFilterDic = new Dictionary<string, Predicate<ISpotEntrustCache>>();
                 // Dictionary.Add throws on a duplicate key, so no two status radio buttons may
                 // carry the same text.
-                statusFilterDic.Add(rbtAllAlgo.Text, SpotEntrustAllCacheFilter);
-                statusFilterDic.Add(rbtAll.Text, SpotEntrustAllCacheFilter);
-                statusFilterDic.Add(rbtUnfinish.Text, SpotEntrustUnfinishCacheFilter);
-                statusFilterDic.Add(rbtFinish.Text, SpotEntrustSuccessCacheFilter);
-                statusFilterDic.Add(rbtCancel.Text, SpotEntrustCancelCacheFilter);
-                statusFilterDic.Add(rbtAbolish.Text, SpotEntrustFailCacheFilter);
+                statusFilterDic.Add(rbtAllAlgo.Text, SpotAllAlgoFilter);
+                statusFilterDic.Add(rbtAll.Text, SpotAllFilter);
+                statusFilterDic.Add(rbtUnfinish.Text, SpotUnfinishFilter);
+                statusFilterDic.Add(rbtFinish.Text, SpotFinishFilter);
+                statusFilterDic.Add(rbtCancel.Text, SpotCancelFilter);
+                statusFilterDic.Add(rbtAbolish.Text, SpotAbolishFilter);
 
                 //委托缓存订阅
                 _entrustCacheView.CacheSubscribe<SpotAllEntrustViewEntity, SpotAllEntrustGroupViewEntity, ISpotEntrustCache>(GContext.Get<IClientCacheReader>().SpotEntrust, statusFilterDic, SpotMatchEvent);
 
                 //设置是否所有委托状态过滤函数
                 var statusFilterDic1 = new Dictionary<string, Predicate<IFixedEntrustCache>>();
-                statusFilterDic1.Add(rbtAllAlgo.Text, FixedEntrustAllCacheFilter);
-                statusFilterDic1.Add(rbtAll.Text, FixedEntrustAllCacheFilter);
-                statusFilterDic1.Add(rbtUnfinish.Text, FixedEntrustUnfinishCacheFilter);
-                statusFilterDic1.Add(rbtFinish.Text, FixedEntrustSuccessCacheFilter);
-                statusFilterDic1.Add(rbtCancel.Text, FixedEntrustCancelCacheFilter);
-                statusFilterDic1.Add(rbtAbolish.Text, FixedEntrustFailCacheFilter);
+                statusFilterDic1.Add(rbtAllAlgo.Text, FixedAllAlgoFilter);
+                statusFilterDic1.Add(rbtAll.Text, FixedAllFilter);
+                statusFilterDic1.Add(rbtUnfinish.Text, FixedUnfinishFilter);
+                statusFilterDic1.Add(rbtFinish.Text, FixedFinishFilter);
+                statusFilterDic1.Add(rbtCancel.Text, FixedCancelFilter);
+                statusFilterDic1.Add(rbtAbolish.Text, FixedAbolishFilter);
 
                 // Fixed-income orders go into the same tree, grouped by batch through
                 // FixMatchEvent.

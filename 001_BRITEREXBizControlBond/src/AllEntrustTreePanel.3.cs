@@ -12,6 +12,7 @@ using BRITEREX.QuotationService;
 using BRITEREX.EquityCommon;
 using BRITEREX.Cache.DerCache;
 using BRITEREX.BizControlWF.GridControls;
+using IClientCacheReader = BRITEREX.Cache.EquityCache.IClientCacheReader;
 
 namespace BRITEREX.BizControl.Bond
 {

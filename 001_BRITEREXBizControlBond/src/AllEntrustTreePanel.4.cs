@@ -8,8 +8,6 @@ namespace BRITEREX.BizControl.Bond
     using BRITEREX.Cache;
     using BRITEREX.Cache.DerCache;
     using BRITEREX.Cache.EquityCache;
-    using BRITEREX.Cache.Collections;
-    using BRITEREX.Common.Log;
     using BRITEREX.EquityCommon;
     using BRITEREX.GlobalContext;
     using BRITEREX.Service;
@@ -451,14 +449,14 @@ namespace BRITEREX.BizControl.Bond
                 if (entity != null)
                 {
                     List<IAllEntrustViewEntity> EntityList = new List<IAllEntrustViewEntity>();
-                    // A row whose EntrustId is below -1 is a group row. It expands to every record
-                    // in the tree's data source that has the same GroupNo, so amending a group
-                    // offers all of its member orders.
+                    // A row whose EntrustId is below -1 is a group row. It expands to its direct
+                    // children in the tree's data source, so amending a group offers all of its
+                    // member orders.
                     if (entity.EntrustId < -1)//如果是组合类型的行单独处理
                     {
                         EntityList =Entitys.FindAll(delegate(IAllEntrustViewEntity entitys)
                             {
-                                return entitys.GroupNo == entity.GroupNo;
+                                return entitys.ParentKey == entity.PrimaryKey;
                             });
                     }
                     else

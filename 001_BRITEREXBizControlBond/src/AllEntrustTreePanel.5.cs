@@ -9,7 +9,6 @@ using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraTreeList.Columns;
 using BRITEREX.GlobalContext;
 using BRITEREX.Cache;
-using BRITEREX.Task;
 using BRITEREX.ThemeWF.Skin;
 using BRITEREX.EquityCommon;
 using BRITEREX.BaseControlWF;
@@ -47,15 +46,14 @@ namespace BRITEREX.BizControl.Bond
             {
                 IAllEntrustViewEntity entity = this.tlsEntrust.GetDataRecordByNode(this.tlsEntrust.Selection[i]) as IAllEntrustViewEntity;
                 List<IAllEntrustViewEntity> entitysList = new List<IAllEntrustViewEntity>();
-                // A row whose EntrustId is below -1 is a group summary row; its negated id is the
-                // real entrust id shared by the detail rows, so all rows with that id are gathered
-                // instead of the summary itself. For example, EntrustId -57 collects every row
-                // whose EntrustId is 57.
+                // A row whose EntrustId is below -1 is a group summary row (its negated id is the
+                // count of its orders), so its direct children are gathered instead of the
+                // summary itself.
                 if (entity.EntrustId < -1)
                 {
                     entitysList = entitys.FindAll(delegate(IAllEntrustViewEntity entity1)
                     {
-                        return entity1.EntrustId == Convert.ToInt32(-1) * entity.EntrustId;
+                        return entity1.ParentKey == entity.PrimaryKey;
                     });
                 }
                 else
@@ -105,12 +103,10 @@ namespace BRITEREX.BizControl.Bond
                                 {
                                     // The same order can be reached twice, once through a selected
                                     // summary row and once through its selected detail row; the
-                                    // Alia, EntrustId and InsId check keeps it from being added
-                                    // twice.
+                                    // EntrustId and InsId check keeps it from being added twice.
                                     if (!entityList.Exists(delegate(EntrustChangeEntity entity1)
                                     {
-                                        return entity1.Alia == pendingentity.Alia
-                                        && entity1.EntrustId == pendingentity.EntrustId
+                                        return entity1.EntrustId == pendingentity.EntrustId
                                         && entity1.InsId == pendingentity.InsId;
                                     }))
                                     {
@@ -168,9 +164,9 @@ namespace BRITEREX.BizControl.Bond
             listno = new List<int>();
             entityList.ForEach(delegate(EntrustChangeEntity entity)
             {
-                listno.Add(entity.Alia);
+                listno.Add(entity.EntrustId);
             });
-            // The dialog receives only the Alia numbers of the rows it should show.
+            // The dialog receives only the entrust numbers of the rows it should show.
             QuoteChange Qchange = new QuoteChange(hasHKTrade ? QuoteChangeType.港股 : QuoteChangeType.债券, isAdvice, IsShowInsNo, true,
                                         _isGdShowTip, listno);
             Qchange.ShowDialog(this.FindForm());

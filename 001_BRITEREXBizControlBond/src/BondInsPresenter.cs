@@ -6,11 +6,9 @@ using BRITEREX.Cache.EquityCache;
 using BRITEREX.Cache;
 using BRITEREX.GlobalContext;
 using BRITEREX.Common;
-using BRITEREX.Service.PF;
 using BRITEREX.Service;
 using BRITEREX.QuotationService;
-using BRITEREX.Authority.Contract.DataContract;
-using BRITEREX.Cache.FICache;
+using IClientCacheReader = BRITEREX.Cache.EquityCache.IClientCacheReader;
 
 namespace BRITEREX.BizControl.Bond
 {

@@ -1,6 +1,3 @@
-using BRITEREX.GlobalContext.Base;
-using BRITEREX.GlobalContext.Context.BizContext;
-using BRITEREX.Globalization;
 using System.Windows.Forms;
 
 namespace BRITEREX.BizControl.Bond

@@ -2,27 +2,23 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using BRITEREX.BaseControlWF;
-using BRITEREX.BaseCustomWindow;
 using BRITEREX.BizControlWF;
 using BRITEREX.BizControlWF.GridControls;
 using BRITEREX.Cache;
 using BRITEREX.Common;
-using BRITEREX.Common.Logger;
 using BRITEREX.Cache.EquityCache;
 using BRITEREX.EquityCommon;
 using BRITEREX.GlobalContext;
 using BRITEREX.Service;
 using BRITEREX.Service.DE;
 using BRITEREX.TaskWF;
-using OrderDetail = BRITEREX.EquityCommon.OrderDetail;
 using HSUCF.Controls;
 using TradeType = BRITEREX.Service.EQ.TradeType;
-using BRITEREX.ThemeWF.Skin.FormSkin;
-using BRITEREX.Common.IIS;
 
 namespace BRITEREX.BizControl.Bond
 {
     using System.Runtime.CompilerServices;
+using IClientCacheReader = BRITEREX.Cache.IClientCacheReader;
 
     public partial class CommonOrderPanel : BRITEREX.BaseControlWF.OUserControl, IFixedInsOrderView
     {

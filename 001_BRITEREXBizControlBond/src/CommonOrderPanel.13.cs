@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using BRITEREX.BaseControlWF;
-using BRITEREX.BizControlWF.Bond.BondHelper;
 using BRITEREX.Common;
 using BRITEREX.EquityCommon;
 using BRITEREX.GlobalContext;
@@ -9,10 +8,8 @@ using BRITEREX.Service;
 using BRITEREX.Service.DE;
 using BRITEREX.Service.EQ;
 using BRITEREX.TaskWF;
-using BRITEREX.TaskWF.ParamMessage;
 using HSUCF.Controls;
 using System.Globalization;
-using BRITEREX.EquityCommon.Consts;
 using BRITEREX.QuotationService;
 
 namespace BRITEREX.BizControl.Bond

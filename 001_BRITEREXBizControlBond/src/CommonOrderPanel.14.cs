@@ -408,6 +408,8 @@ namespace BRITEREX.BizControl.Bond
 
         #region 是否协议/报价交易/点击成交 变化时调用的函数
 
+        void IFixedInsOrderView.AsnycLoad() { InsOptionLoad(); }
+
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void InsOptionLoad()
         {

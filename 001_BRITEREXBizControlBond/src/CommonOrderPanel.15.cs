@@ -4,7 +4,6 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using BRITEREX.BaseControlWF;
 using BRITEREX.Cache;
-using BRITEREX.BizControl.DecimalEx;
 using BRITEREX.BizControlWF;
 using BRITEREX.EquityCommon;
 using BRITEREX.GlobalContext;

@@ -12,6 +12,7 @@ using BRITEREX.Service.EQ;
 using BRITEREX.GlobalContext;
 using BRITEREX.Cache.EquityCache;
 using BRITEREX.Cache.DerCache;
+using IClientCacheReader = BRITEREX.Cache.IClientCacheReader;
 
 namespace BRITEREX.BizControl.Bond
 {

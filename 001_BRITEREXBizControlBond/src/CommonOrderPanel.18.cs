@@ -16,8 +16,6 @@ using Timer = System.Windows.Forms.Timer;
 using BRITEREX.QuotationService;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using BRITEREX.Common.CommandLog;
-using BRITEREX.TaskService;
 using BRITEREX.ThemeWF;
 using BRITEREX.ThemeWF.Skin;
 using BRITEREX.TaskWF;

@@ -42,7 +42,6 @@ namespace BRITEREX.BizControl.Bond
 
         #region 成员变量
 
-        BRITEREX.EquityCommon.CalculationPrice calculationPrice;
         //<summary>
         //是否显示算法
         //</summary>
@@ -606,7 +605,7 @@ namespace BRITEREX.BizControl.Bond
             if (cmbFund.IsDisposed)
                 return;
 
-            if (this.orderPlateMode == OrderPlateMode.SingleByCombiOrder)
+            if (this.orderPlateMode == OrderMode.ComboTrade)
             {
                 //根据不同的报盘模式，获取中间表的控制参数
                 int t_CompanyId = BRITEREX.GlobalContext.GContext.Get<BRITEREX.GlobalContext.IAppSession>().OperatorInfo.CompanyId;

@@ -16,6 +16,7 @@ using BRITEREX.Authority;
 using BRITEREX.QuotationService;
 using BRITEREX.Common;
 using BRITEREX.TaskWF;
+using IClientCacheReader = BRITEREX.Cache.IClientCacheReader;
 
 namespace BRITEREX.BizControl.Bond
 {

@@ -11,8 +11,6 @@ using BRITEREX.ThemeWF.Skin;
 using TORREBEX.Controls;
 using System.Runtime.CompilerServices;
 using BRITEREX.BizControl.Bond.Properties;
-using BRITEREX.BizControlWF.Wealth;
-using BRITEREX.BizControlWF.Wealth.BondFund;
 
 namespace BRITEREX.BizControl.Bond
 {

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using HSUCF.Tools;
 using HSUCF.Controls;
 
 using BRITEREX.BaseControlWF;

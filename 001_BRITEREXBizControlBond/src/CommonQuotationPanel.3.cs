@@ -3,22 +3,17 @@ using System.Windows.Forms;
 using DevExpress.XtraTreeList;
 using BRITEREX.BaseControlWF;
 using BRITEREX.BizControlWF;
-using BRITEREX.BizControlWF.Format;
 using BRITEREX.BizControlWF.GridControls;
 using BRITEREX.Cache;
 using BRITEREX.Cache.EquityCache;
 using BRITEREX.Common;
-using BRITEREX.Common.Logger;
-using BRITEREX.Context;
 using BRITEREX.EquityCommon;
 using BRITEREX.QuotationService;
-using BRITEREX.Task;
-using BRITEREX.Task.WF;
-using BRITEREX.ThemeWF.Util;
 using DevExpress.XtraEditors;
 using BRITEREX.Cache.DerCache;
 using BRITEREX.Authority;
 using BRITEREX.GlobalContext;
+using IClientCacheReader = BRITEREX.Cache.IClientCacheReader;
 
 
 namespace BRITEREX.BizControl.Bond

@@ -10,6 +10,7 @@ using BRITEREX.Cache.EquityCache;
 using HSUCF;
 using HSUCF.Controls;
 using BRITEREX.Common;
+using BRITEREX.BizControl.Bond.Properties;
 
 namespace BRITEREX.BizControl.Bond
 {

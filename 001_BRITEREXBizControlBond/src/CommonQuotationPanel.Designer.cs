@@ -9,7 +9,6 @@ using HSUCF.Controls;
 
 namespace BRITEREX.BizControl.Bond
 {
-    [System.ComponentModel.ToolboxItem(true), System.ComponentModel.DesignTimeVisible(true)]
     public partial class CommonQuotationPanel : BRITEREX.BaseControlWF.OUserControl
     {
         private void InitializeComponentPart3()

@@ -9,7 +9,6 @@ using BRITEREX.Cache.DerCache;
 using BRITEREX.Service;
 using BRITEREX.Authority;
 using System.Drawing.Imaging;
-using Service = BRITEREX.Cache.EquityCache.Service;
 using System.ComponentModel;
 using BRITEREX.EquityCommon;
 using BRITEREX.GlobalContext;
@@ -856,17 +855,6 @@ namespace BRITEREX.BizControl.Bond
         #region 代理及事件
 
         /// <summary>
-        /// 买入时间挂牌箭头向上或向下委托代理
-        /// </summary>
-        /// <param name="stockCode">股票代码</param>
-        /// <param name="stockName">股票名称</param>
-        /// <param name="marketNo">市场代码</param>
-        /// <param name="price">委托价格</param>
-        /// <param name="type">操作类型</param>
-        public delegate void QuotationPanelClickEventHandler(string stockCode
-            , string stockName, int marketNo, string price, EntrustOperate type);
-
-        /// <summary>
         /// 点击行情面板挂牌箭头获得汇总价和汇总量委托代理
         /// </summary>
         /// <param name="stockCode">股票代码</param>
@@ -877,14 +865,6 @@ namespace BRITEREX.BizControl.Bond
         public delegate void QuotationPanelClickEventNumHandler(string stockCode
             , string stockName, int marketNo, string vol, EntrustOperate type);
 
-        /// <summary>
-        /// 自选股按钮点击委托代理
-        /// </summary>
-        /// <param name="stockCode">股票代码</param>
-        /// <param name="stockName">股票名称</param>
-        /// <param name="marketNo">市场代码</param>
-        public delegate void ActionisSelfStock(
-            string stockCode, string stockName, int marketNo);
         #endregion
     }
 }

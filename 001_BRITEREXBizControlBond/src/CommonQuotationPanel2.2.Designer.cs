@@ -5,28 +5,12 @@ using System.Drawing.Drawing2D;
 
 using TORREBEX.Controls;
 using BRITEREX.Common;
-using BRITEREX.Common.Collection;
-using BRITEREX.Common.ColumnSort;
 using BRITEREX.BaseControlWF;
 using BRITEREX.BizControlWF;
 using BRITEREX.BizControlWF.GridControls;
-using BRITEREX.BizControlWF.Common;
 using BRITEREX.Authority;
-using BRITEREX.Service.Common;
-using BRITEREX.Service.Common.EntityObject;
-using BRITEREX.Service.DE.EntityObject;
-using BRITEREX.Service.EQ.EntityObject;
 using BRITEREX.Cache.EquityCache;
-using BRITEREX.Cache.StockInfo;
-using BRITEREX.Framework;
-using BRITEREX.Logger;
-using BRITEREX.Message;
-using BRITEREX.DataHelper;
 using BRITEREX.GlobalContext;
-using BRITEREX.GlobalContext.Remote;
-using BRITEREX.TaskManage.Helper;
-using BRITEREX.QuotationService.Common.EntityObject;
-using BRITEREX.TaskWF.EquityTrade;
 using BRITEREX.ThemeWF.Skin;
 
 namespace BRITEREX.BizControl.Bond

@@ -11,8 +11,6 @@ using BRITEREX.Cache;
 
 namespace BRITEREX.BizControl.Bond
 {
-    [System.ComponentModel.ToolboxItem(true)]
-    [System.ComponentModel.DesignTimeVisible(true)]
     public partial class CommonQuotationPanel2 : OUserControl
     {
         /// <summary>

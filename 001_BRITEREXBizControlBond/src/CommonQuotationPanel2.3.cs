@@ -4,18 +4,12 @@ using System.Windows.Forms;
 
 using BRITEREX.QuotationService;
 using BRITEREX.Cache.EquityCache;
-using BRITEREX.Cache.EquityCache.Config;
 using BRITEREX.BaseControlWF;
 using BRITEREX.Common;
-using BRITEREX.Common.Logger;
-using BRITEREX.Common.Message;
 using BRITEREX.TaskWF;
 using BRITEREX.GlobalContext;
-using DevExpress.Utils.Drawing;
 using BRITEREX.Cache;
-using BRITEREX.Cache.DerCache.Config;
 using BRITEREX.Authority;
-using HSUCF.Common;
 using BRITEREX.Service;
 
 namespace BRITEREX.BizControl.Bond

@@ -20,8 +20,6 @@ namespace BRITEREX.BizControl.Bond
     /// 报价组件Logic类
     /// 管理报价组件的数据、事件绑定
     /// </summary>
-    [ToolboxItem(true)]
-    [DesignTimeVisible(true)]
     public partial class CommonQuotationPanel2 : OUserControl
     {
         [MethodImpl(MethodImplOptions.NoInlining)]

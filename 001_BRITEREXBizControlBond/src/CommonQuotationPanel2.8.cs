@@ -1,7 +1,6 @@
 using BRITEREX.GlobalContext;
 using BRITEREX.BaseControlWF;
 using BRITEREX.BizControlWF;
-using BRITEREX.Common.Logging;
 using BRITEREX.Common;
 using BRITEREX.Cache;
 using System.Windows.Forms;

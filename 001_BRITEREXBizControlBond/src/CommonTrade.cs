@@ -11,6 +11,7 @@ using BRITEREX.TaskWF;
 using BRITEREX.Cache.EquityCache;
 using DevExpress.XtraGrid.Columns;
 using BRITEREX.Service;
+using IClientCacheReader = BRITEREX.Cache.EquityCache.IClientCacheReader;
 namespace BRITEREX.BizControl.Bond
 {
     /// <summary>
@@ -73,10 +74,6 @@ namespace BRITEREX.BizControl.Bond
     }
     #endregion
 
-    public interface IAllDealPresenter
-    {
-        void AsyncReloadFromServer();
-    }
     class AllDealPresenter : IAllDealPresenter
     {
         private IAllDealPanelView _dealPanelView = null;
@@ -162,10 +159,6 @@ namespace BRITEREX.BizControl.Bond
         }
     }
 
-    public interface IAllEntrustPresenter
-    {
-        void AsyncReloadFromServer();
-    }
     class AllEntrustPresenter : IAllEntrustPresenter
     {
         private IAllEntrustPanelView _entrustPanelView = null;

@@ -6,10 +6,8 @@ using System.Windows.Forms;
 using BRITEREX.BaseControlWF;
 using BRITEREX.BizControlWF;
 using BRITEREX.Cache;
-using BRITEREX.Cache.SpotMaret;
 using BRITEREX.EquityCommon;
 using BRITEREX.GlobalContext;
-using BRITEREX.EquityCommon.Parameter;
 
 namespace BRITEREX.BizControl.Bond
 {

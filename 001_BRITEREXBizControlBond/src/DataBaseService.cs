@@ -5,25 +5,12 @@ using System.Windows.Forms;
 using BRITEREX.GlobalContext;
 using BRITEREX.Common;
 using BRITEREX.Common.CustomException;
-using BRITEREX.Cache.Common;
 using BRITEREX.BizControlWF.GridControls;
-using BRITEREX.BizControlWF.Query;
-using BRITEREX.Context;
-using HSNetHandleEngine;
 using BRITEREX.Service.EQ;
-using BRITEREX.Service.TaskService;
-using BRITEREX.Common.Logging;
-using BRITEREX.Service.DE.Entity;
-using BRITEREX.Common.Extends;
-using BRITEREX.Task.Service;
 using BRITEREX.Common;
 using BRITEREX.Cache.DerCache;
 using BRITEREX.Cache;
-using BRITEREX.ZXQuote.EstarQuoteClient;
-using BRITEREX.Common.Model;
-using BRITEREX.ZXQuote.EstarQuoteClient.MDB;
-using BRITEREX.DerZXQuoteClient.EstarQuoteModel;
-using BRITEREX.Common.Model;
+using IClientCacheReader = BRITEREX.Cache.IClientCacheReader;
 
 namespace BRITEREX.BizControl.Bond
 {

@@ -7,11 +7,11 @@ using BRITEREX.Common;
 using BRITEREX.BaseControlWF;
 using BRITEREX.BizControlWF;
 using BRITEREX.BizControlWF.GridControls;
-using BRITEREX.BizControl.Main;
 using System.ComponentModel;
 using BRITEREX.GlobalContext;
 using BRITEREX.TaskWF;
 using BRITEREX.BizControl.Bond.Properties;
+using IClientCacheReader = BRITEREX.Cache.EquityCache.IClientCacheReader;
 
 namespace BRITEREX.BizControl.Bond
 {

@@ -9,6 +9,7 @@ using BRITEREX.GlobalContext;
 using System.ComponentModel;
 using BRITEREX.Service.EQ;
 using BRITEREX.Service.DE;
+using IClientCacheReader = BRITEREX.Cache.IClientCacheReader;
 
 namespace BRITEREX.BizControl.Bond
 {

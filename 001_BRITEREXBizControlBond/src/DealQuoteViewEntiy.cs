@@ -6,6 +6,7 @@ using BRITEREX.EquityCommon;
 using BRITEREX.GlobalContext;
 using BRITEREX.ThemeWF.Skin;
 using System.ComponentModel;
+using IClientCacheReader = BRITEREX.Cache.IClientCacheReader;
 
 namespace BRITEREX.BizControl.Bond
 {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using BRITEREX.Authority;
 using BRITEREX.BaseControlWF;
 using BRITEREX.QuotationService;
-using BRITEREX.BaseControlWF.ChildCtrl;
 using BRITEREX.BizControlWF.GridControls;
 using BRITEREX.Cache;
 using BRITEREX.Common;
@@ -14,8 +13,6 @@ using System.ComponentModel;
 using BRITEREX.GlobalContext;
 using BRITEREX.Cache.EquityCache;
 using DevExpress.XtraTreeList.Nodes;
-using BRITEREX.Common.PublicStruct.PsSpot;
-using BRITEREX.Common.CommEnum;
 using BRITEREX.TaskWF;
 using BRITEREX.ThemeWF.Skin;
 
@@ -632,7 +629,7 @@ namespace BRITEREX.BizControl.Bond
             {
                 return false;
             }
-            if (this.InsFilter == InsFilter.OnlyInsId && cache.InsId == 0)
+            if (this.InsFilter == InsFilter.InsOnly && cache.InsId == 0)
             {
                 return false;
             }
@@ -669,12 +666,12 @@ namespace BRITEREX.BizControl.Bond
                         return false;
                     }
                 }
-                // With OnlyStrategy and no scheme code set on the panel, every trade is hidden.
-                if (this.StrategyFilter == StrategyFilter.OnlyStrategy && string.IsNullOrWhiteSpace(_shcemeCode))      					//	只显示算法下达的委托
+                // With StrategyOnly and no scheme code set on the panel, every trade is hidden.
+                if (this.StrategyFilter == StrategyFilter.StrategyOnly && string.IsNullOrWhiteSpace(_shcemeCode))      					//	只显示算法下达的委托
                 {
                     return false;
                 }
-                if (this.StrategyFilter == StrategyFilter.OnlyStrategy && string.IsNullOrWhiteSpace(cache.SchemeCode))   //只显示算法下达的数据
+                if (this.StrategyFilter == StrategyFilter.StrategyOnly && string.IsNullOrWhiteSpace(cache.SchemeCode))   //只显示算法下达的数据
                 {
                     return false;
                 }

@@ -4,6 +4,7 @@ using BRITEREX.Cache.EquityCache;
 using BRITEREX.EquityCommon;
 using BRITEREX.GlobalContext;
 using System.ComponentModel;
+using IClientCacheReader = BRITEREX.Cache.IClientCacheReader;
 
 namespace BRITEREX.BizControl.Bond
 {

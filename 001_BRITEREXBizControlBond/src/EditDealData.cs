@@ -123,7 +123,7 @@ namespace BRITEREX.BizControl.Bond
             base.OnLoad(e);
             lbtextboxInsNo.Value = insNo.ToString();
 
-            ICacheEntity entity = GContext.Get<IClientCacheReader>().Stock.GetPK(stockCode, marketNo, false);
+            IStockCache entity = GContext.Get<IClientCacheReader>().Stock.GetPK(stockCode, marketNo, false);
             insStock.SelectedStockCache = entity;
 
             nudUnDealNum.Value = Convert.ToDecimal(unDealNum);

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using BRITEREX.Common;
-using BRITEREX.BizControlWF.Editors;
 using System.ComponentModel;
 using BRITEREX.EquityCommon;
 using BRITEREX.BizControlWF.GridControls;
@@ -15,8 +14,6 @@ using BRITEREX.Service;
 using BRITEREX.ThemeWF.Skin;
 using DevExpress.XtraGrid.Columns;
 using BRITEREX.Service.EQ;
-using BRITEREX.Authority.LogObject;
-using BRITEREX.BizControlWF.Services;
 using SystemColorSetEnum = BRITEREX.ThemeWF.Skin.OSkinManager.ColorSetEnum;
 
 namespace BRITEREX.BizControl.Bond

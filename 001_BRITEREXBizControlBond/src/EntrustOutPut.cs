@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using BRITEREX.ControlSys.EntrustDER;
 
 namespace BRITEREX.BizControl.Bond
 {

@@ -1,4 +1,4 @@
-namespace BRITEREX.BizControl.Bond
+namespace BRITEREX.ControlSys.EntrustDER
 {
     /// <summary>
     /// Result for one submitted order within the reply.

@@ -6,13 +6,11 @@ using BRITEREX.BizControlWF.GridControls;
 using BRITEREX.Cache.EquityCache;
 using BRITEREX.GlobalContext;
 using BRITEREX.Common;
-using BRITEREX.BizControlWF.GridControls.Behavior;
 using BRITEREX.EquityCommon;
-using BRITEREX.BizControlWF.GridControls.Filter;
 using BRITEREX.Cache;
-using BRITEREX.BaseControl;
 using BRITEREX.TaskWF;
 using BRITEREX.ThemeWF.Skin;
+using IClientCacheReader = BRITEREX.Cache.EquityCache.IClientCacheReader;
 
 namespace BRITEREX.BizControl.Bond
 {

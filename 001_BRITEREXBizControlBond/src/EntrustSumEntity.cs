@@ -7,6 +7,7 @@ using BRITEREX.EquityCommon;
 using BRITEREX.ThemeWF.Skin;
 using BRITEREX.Cache;
 using BRITEREX.GlobalContext;
+using IClientCacheReader = BRITEREX.Cache.EquityCache.IClientCacheReader;
 
 namespace BRITEREX.BizControl.Bond
 {

@@ -1,4 +1,3 @@
-using BRITEREX.Service.EQ.EquityService;
 using BRITEREX.GlobalContext;
 using BRITEREX.Cache;
 

@@ -9,11 +9,8 @@ using BRITEREX.Cache.EquityCache;
 using BRITEREX.Cache;
 using BRITEREX.GlobalContext;
 using BRITEREX.EquityCommon;
-using BRITEREX.EquityCommon.ClientQuery;
-using BRITEREX.Cache.Persistent;
-using DBClientHelper;
 using BRITEREX.Service;
-using BRITEREX.Common.Logging;
+using IClientCacheReader = BRITEREX.Cache.IClientCacheReader;
 
 namespace BRITEREX.BizControl.Bond
 {

@@ -8,6 +8,7 @@ using BRITEREX.EquityCommon;
 using BRITEREX.GlobalContext;
 using BRITEREX.Service;
 using BRITEREX.Cache.DerCache;
+using IClientCacheReader = BRITEREX.Cache.IClientCacheReader;
 
 namespace BRITEREX.BizControl.Bond
 {

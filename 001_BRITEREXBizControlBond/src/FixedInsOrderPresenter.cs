@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using BRITEREX.Common;
-using BRITEREX.Common.Combox;
 using BRITEREX.TaskWF;
 using BRITEREX.EquityCommon;
 using BRITEREX.Service.EQ;

@@ -1,12 +1,8 @@
 using BRITEREX.EquityCommon;
 using BRITEREX.Cache;
-using BRITEREX.Common.Logging;
 using BRITEREX.Common;
 using BRITEREX.BizControlWF;
 using System.ComponentModel;
-using BRITEREX.Common.Extensions;
-using BRITEREX.Common.Misc;
-using BRITEREX.Common.Properties;
 using BRITEREX.Service.DE;
 using BRITEREX.Service.EQ;
 

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using BRITEREX.BizControlWF.GridControls;
 using BRITEREX.Cache;
 using BRITEREX.Common;
-using BRITEREX.Common.Logging;
 using BRITEREX.EquityCommon;
 using BRITEREX.ThemeWF.Skin;
 

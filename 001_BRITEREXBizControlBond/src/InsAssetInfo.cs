@@ -3,6 +3,7 @@ using BRITEREX.Cache;
 using BRITEREX.Cache.EquityCache;
 using BRITEREX.EquityCommon;
 using BRITEREX.GlobalContext;
+using IClientCacheReader = BRITEREX.Cache.EquityCache.IClientCacheReader;
 
 namespace BRITEREX.BizControl.Bond
 {

@@ -1,5 +1,4 @@
 using System;
-using BRITEREX.Service.EQ.BondService;
 using BRITEREX.BizControlWF;
 
 namespace BRITEREX.BizControl.Bond

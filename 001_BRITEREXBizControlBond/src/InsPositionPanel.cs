@@ -17,9 +17,7 @@ using DevExpress.Data;
 using BRITEREX.GlobalContext;
 using BRITEREX.Common;
 using BRITEREX.ExBusiness.Common;
-using BRITEREX.Trade;
 using BRITEREX.ThemeWF.Skin;
-using BRITEREX.ExBusiness.Common.Event;
 namespace BRITEREX.BizControl.Bond
 {
     /// <summary>

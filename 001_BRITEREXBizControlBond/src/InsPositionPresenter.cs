@@ -2,9 +2,7 @@ using System.Windows.Forms;
 using BRITEREX.BaseControlWF;
 using BRITEREX.TaskWF;
 using BRITEREX.EquityCommon;
-using BRITEREX.Common.Combox;
 using BRITEREX.Common;
-using BRITEREX.BizControlWF.Util;
 
 namespace BRITEREX.BizControl.Bond
 {

@@ -9,7 +9,6 @@ using BRITEREX.BizControlWF.GridControls;
 using BRITEREX.Cache;
 using BRITEREX.Common;
 using BRITEREX.EquityCommon;
-using BRITEREX.Service.EQ.Query;
 using BRITEREX.TaskWF;
 
 namespace BRITEREX.BizControl.Bond

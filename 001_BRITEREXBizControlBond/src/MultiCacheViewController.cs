@@ -368,7 +368,7 @@ namespace BRITEREX.BizControl.Bond
         /// </summary>
         public void CacheSubscribe<TCACHE, TVIEW>(ICacheReader<TCACHE> cacheReader, Dictionary<string, Predicate<TVIEW>> matchFuncDic)
             where TCACHE : class,ICachePersistent
-            where TVIEW : IVIEW, BRITEREX.EquityCommon.CacheViewModelForEquity,new()
+            where TVIEW : BRITEREX.EquityCommon.CacheViewModelForEquity, IVIEW, new()
         {
 
             var multiCacheData = new BRITEREX.EquityCommon.MultiCacheData();
@@ -563,7 +563,7 @@ namespace BRITEREX.BizControl.Bond
         /// <param name="matchFunc"></param>
         public void AddMatchFunc<TCACHE, TVIEW>(string dataMatchType, Predicate<TVIEW> matchFunc)
              where TCACHE : class,ICachePersistent
-            where TVIEW : IVIEW, BRITEREX.EquityCommon.CacheViewModelForEquity, new()
+            where TVIEW : BRITEREX.EquityCommon.CacheViewModelForEquity, IVIEW, new()
         {
             var p = new BRITEREX.EquityCommon.MultiCachePredicate();
             p.DataType = typeof(TCACHE);
@@ -1189,7 +1189,7 @@ namespace BRITEREX.BizControl.Bond
         /// </summary>
         /// <param name="temp"></param>
         /// <returns></returns>
-        private static bool defaultFunc<TCACHE,TVIEW>(TVIEW temp) where TCACHE : class,ICachePersistent where TVIEW : IVIEW, BRITEREX.EquityCommon.CacheViewModelForEquity, new()
+        private static bool defaultFunc<TCACHE,TVIEW>(TVIEW temp) where TCACHE : class,ICachePersistent where TVIEW : BRITEREX.EquityCommon.CacheViewModelForEquity, IVIEW, new()
         {
             return true;
         }

@@ -2,15 +2,11 @@ using System;
 using System.Collections.Generic;
 using BRITEREX.Cache;
 using BRITEREX.Common;
-using BRITEREX.Control.WinService;
 using BRITEREX.GlobalContext;
 using BRITEREX.Service.DE;
 using BRITEREX.Service.EQ;
-using BRITEREXEntity;
-using BRITEREX.Common.SystemParam;
 using BRITEREX.EquityCommon;
 using TORREBEX.Controls;
-using BRITEREXControls.Model;
 
 namespace BRITEREX.BizControl.Bond
 {

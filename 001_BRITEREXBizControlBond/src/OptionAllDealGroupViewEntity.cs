@@ -4,12 +4,9 @@ using System.Collections.Generic;
 using System.Linq;
 using BRITEREX.Cache.DerCache;
 using BRITEREX.GlobalContext;
-using BRITEREX.Helper;
-using BRITEREX.EquityCommon.Manage;
 using BRITEREX.EquityCommon;
-using BRITEREX.Cache.DerCache.JYAndSetting;
-using BRITEREX.BizControl.TradeWF.General.ViewInterface;
 using BRITEREX.BizControlWF.GridControls;
+using IClientCacheReader = BRITEREX.Cache.IClientCacheReader;
 
 namespace BRITEREX.BizControl.Bond
 {

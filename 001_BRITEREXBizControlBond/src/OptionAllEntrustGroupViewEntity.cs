@@ -10,6 +10,7 @@ using BRITEREX.Cache.DerCache;
 using BRITEREX.Common;
 using BRITEREX.EquityCommon;
 using BRITEREX.GlobalContext;
+using IClientCacheReader = BRITEREX.Cache.IClientCacheReader;
 
 namespace BRITEREX.BizControl.Bond
 {

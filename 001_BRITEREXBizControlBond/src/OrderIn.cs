@@ -1,12 +1,10 @@
 using BRITEREX.BizControlWF.GridControls;
 using BRITEREX.GlobalContext;
 using DevExpress.XtraEditors;
-using BRITEREX.BaseControlWF.BusinessControl;
 using BRITEREX.Cache;
 using BRITEREX.CacheWF;
 using BRITEREX.EquityCommon;
 using BRITEREX.Common;
-using TORREBEX.Controls.HSUData;
 
 namespace BRITEREX.BizControl.Bond
 {

@@ -16,7 +16,11 @@ namespace BRITEREX.BizControl.Bond
         /// <summary>
         /// 组合交易
         /// </summary>
-        ComboTrade
+        ComboTrade,
+        /// <summary>
+        /// 普通交易
+        /// </summary>
+        OraderNormal
 
     }
 

@@ -9,14 +9,12 @@ using BRITEREX.Service.EQ;
 using BRITEREX.Service;
 using BRITEREX.Cache.DerCache;
 using BRITEREX.BaseControlWF;
+using IClientCacheReader = BRITEREX.Cache.IClientCacheReader;
 
 namespace BRITEREX.BizControl.Bond
 {
     public partial class OrderTradePanel :OUserControl
     {
-        //数据变化
-        public delegate void PriceChangedEventHandler(OrderIn order);
-
         /// <summary>
         /// 债券意向成交
         /// </summary>
@@ -164,9 +162,6 @@ namespace BRITEREX.BizControl.Bond
                 dealDeclareQuoteFilter(this, param);
             }
         }
-        //事件代理类　参数类型，方法名随意　通常 s,和 e
-        public delegate void DealDeclareQuoteFilterEventHandler(object sender, QuoteQueryParam param);
-
         #region 从Vcontrol.Netstock 搬过来
 
         /// <summary>

@@ -7,7 +7,7 @@ namespace BRITEREX.BizControl.Bond
 	using BRITEREX.GlobalContext;
 	using BRITEREX.Service.EQ;
 	using BRITEREX.ThemeWF.Skin;
-	using TORREBEX.Controls;
+	using HSUCF.Controls;
 	using System;
 	using System.ComponentModel;
 	using System.Drawing;

@@ -7,7 +7,6 @@ using BRITEREX.EquityCommon;
 using BRITEREX.BaseControlWF;
 using DevExpress.XtraGrid.Columns;
 using BRITEREX.Cache;
-using BRITEREX.EquityCommon.BriterexCache;
 using BRITEREX.Cache.EquityCache;
 using BRITEREX.Authority;
 using BRITEREX.BizControlWF.GridControls;

@@ -14,19 +14,12 @@ using BRITEREX.BizControlWF;
 using BRITEREX.ThemeWF;
 using BRITEREX.GlobalContext;
 using BRITEREX.Service;
-using BRITEREX.IService.EQ;
 using BRITEREX.Cache;
 using BRITEREX.Cache.EquityCache;
 using BRITEREX.Cache.DerCache;
-using BRITEREX.Client.Log;
 using BRITEREX.Service.EQ;
-using BRITEREX.ExceptionProcess;
-using BRITEREX.Service.EQ.Dto;
 using BRITEREX.QuotationService;
-using BRITEREX.EquityCommon.FastQuery.Command;
 using BRITEREX.BizControlWF.GridControls;
-using BRITEREX.Privilege.Libility;
-using BRITEREX.EquityCommon.Trader;
 using BRITEREX.Service.DE;
 
 namespace BRITEREX.BizControl.Bond
@@ -38,7 +31,7 @@ namespace BRITEREX.BizControl.Bond
     {
         #region fields
         /** 客户端通讯服务多封装出来的类 */
-        private IDataBaseService cs=DataBaseService.GetInstance; 
+        private DataBaseService cs=DataBaseService.GetInstance; 
         private bool _isFirstLoadFund=true;
         private bool isOncePriceGet=true;
         private bool _isShow=false;
@@ -73,7 +66,6 @@ namespace BRITEREX.BizControl.Bond
         private decimal _autoRepoRate;
         private int _autoCangCi;
         private int _autoBizSecNum;
-        private char _autoDirection;
         private DateTime _autoDelayTime;
 
         //询价
@@ -93,21 +85,6 @@ namespace BRITEREX.BizControl.Bond
         bool _isShouldEnableSupportIPOControl = true;
         Quotation4FiveInfo quotation;
         private bool _isSupportIPO = true;
-        public bool IsSupportIPO
-        {
-            // When IPO control is switched off, this property always reads false, whatever was
-            // assigned.
-            get {
-                if (!_isShouldEnableSupportIPOControl)
-                {
-                    return false;
-                }
-                return _isSupportIPO;
-            }
-            set { 
-                _isSupportIPO = value;
-            }
-        }
 
         /// <summary>
         /// 单笔显示操作
@@ -158,20 +135,6 @@ namespace BRITEREX.BizControl.Bond
         /// 单笔买卖界面操作
         /// </summary>
         public bool isFiveTenPriceClick = false;
-        /// <summary>
-        /// 面板模式
-        /// </summary>
-        public OrderMode OrderPlateMode
-        {
-            get 
-            { 
-                return this.orderPlateMode; 
-            }
-            set 
-            { 
-                this.orderPlateMode = value; 
-            }
-        }
         /// <summary>
         /// 下单输入对象
         /// </summary>

@@ -7,8 +7,6 @@ using BRITEREX.BizControlWF.GridControls;
 using BRITEREX.Cache.EquityCache;
 using BRITEREX.Common;
 using BRITEREX.EquityCommon;
-using BRITEREX.Service.EQ.InsQuotService.KCB;
-using BRITEREX.EquityCommon.InsService;
 using BRITEREX.GlobalContext;
 using BRITEREX.TaskWF;
 using DevExpress.XtraGrid.Views.Base;
@@ -695,21 +693,4 @@ namespace BRITEREX.BizControl.Bond
         #endregion
 
     }
-
-    #region 结构体
-    /// <summary>
-    /// 报单窗口显示模式	
-    /// </summary>
-    public enum OrderMode
-    {
-        /// <summary>
-        /// 综合理财模式
-        /// </summary>
-        GeneralFinancial = 1,
-        /// <summary>
-        /// 交易平台
-        /// </summary>
-        OraderTrade = 0
-    }
-    #endregion
 }

@@ -13,21 +13,6 @@ namespace BRITEREX.BizControl.Bond
 {
     public partial class OrderTradePanel : OUserControl
     {
-        #region 防止重复注册状态回调函数
-
-        /// <summary>
-        /// 价格事件类型。
-        /// </summary>
-        /// <param name="info">当前订单。</param>
-        public delegate void PriceChangedEventHandler(OrderIn info);
-
-        /// <summary>
-        /// 股票代码重置事件类型。
-        /// </summary>
-        public delegate void StockCodeResetEventHandler();
-
-        #endregion
-
         #region 设置配股格式
 
         /// <summary>

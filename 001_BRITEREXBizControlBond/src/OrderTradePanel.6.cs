@@ -8,15 +8,11 @@ using BRITEREX.Cache;
 using BRITEREX.EquityCommon;
 using BRITEREX.Common;
 using BRITEREX.GlobalContext;
-using BRITEREX.GlobalContext.Messaging;
 using BRITEREX.TaskWF;
 using TORREBEX.Controls;
 using BRITEREX.Authority;
 using BRITEREX.Service;
-using BRITEREX.Service.DE.Int.DerSync;
 using BRITEREX.Service.EQ;
-using BRITEREX.QuotationService.Entities;
-using BRITEREX.EquityCommon.MarketData;
 using BRITEREX.BizControl.Bond.Properties;
 using System.Drawing;
 

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using HSUCF.Data;
 using HSUCF.Controls;
 using BRITEREX.BaseControlWF;
 using BRITEREX.Cache;
@@ -9,9 +8,7 @@ using BRITEREX.EquityCommon;
 using BRITEREX.BizControlWF;
 using BRITEREX.Common;
 using BRITEREX.GlobalContext;
-using HSUCF.Common;
 using BRITEREX.TaskWF;
-using BRITEREX.BizControl.Common;
 using BRITEREX.QuotationService;
 using BRITEREX.Cache.DerCache;
 

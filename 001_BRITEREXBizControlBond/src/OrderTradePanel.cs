@@ -23,6 +23,7 @@ using BRITEREX.Service.EQ;
 using BRITEREX.TaskWF;
 using TORREBEX.Controls;
 using btFy13pd5uf4WC4h18;
+using IClientCacheReader = BRITEREX.Cache.EquityCache.IClientCacheReader;
 
 
 
@@ -38,21 +39,15 @@ namespace BRITEREX.BizControl.Bond
 
 		private const string CNS_MODULE_NAME = "沪深现货公共下单板";
 
-		private DataBaseService cs = new DataBaseService();
-
 		private bool isPositionDoubleClick;
 
 		private OToolTipEx toolTipSP;
-
-		private bool _isShow;
 
 		private string _fundParamValue = "";
 
 		private string Stock_Code = "";
 
 		private double interest;
-
-		private bool _isFirstLoadFund = true;
 
 		private bool isQueryUseInfoSuccess;
 
@@ -82,8 +77,6 @@ namespace BRITEREX.BizControl.Bond
 
 		private DealDeclareQuoteFilterEventHandler dealDeclareQuoteFilter;
 
-		private bool isOncePriceGet;
-
 		private DataChangeClickEventHandler _initOrder;
 
 		private bool isStrategyShow;
@@ -102,51 +95,15 @@ namespace BRITEREX.BizControl.Bond
 
 		private double _availableBalance;
 
-		private char _defaultPriceType;
-
 		private Image _reverseImage;
-
-		private string _autoCompanyCode;
-
-		private string _autoTradeParty;
-
-		private string _autoBondTrader;
-
-		private List<AvailableShow> showAvails;
-
-		private List<AvailableShow> showAvailsEmpty;
-
-		private bool isNeedCalculationPrice;
-
-		private OrderMode orderPlateMode;
 
 		private bool _isInvestmentAdviser;
 
 		private bool _isInvestmentDecide;
 
-		private bool _isSupportIPO;
-
 		private bool isOrderTypeShow;
 
-		private bool isOrderTypeModify;
-
 		private bool isEntrustNoShow;
-
-		private bool isFundShow;
-
-		private bool isFundModify;
-
-		private bool isAssetShow;
-
-		private bool isAssetModify;
-
-		private bool isStockModify;
-
-		private bool isDirectModify;
-
-		private bool isPriceTypeModify;
-
-		private bool isAdvanceShow;
 
 		public bool isStockTarget;
 
@@ -157,18 +114,6 @@ namespace BRITEREX.BizControl.Bond
 		private double _bondChangePriceDown = -1.0;
 
 		private double _bondChangePriceUp = -1.0;
-
-		private List<string> TradeSubjectString = new List<string>();
-
-		private List<string> TradePartys = new List<string>();
-
-		private List<string> TradePartyTypes = new List<string>();
-
-		private List<string> TraderString = new List<string>();
-
-		private List<string> TraderCodes = new List<string>();
-
-		public OrderIn OrderInput = new OrderIn();
 
 		private SpotStockTypeEntity spotStockTypeEntity;
 
@@ -182,19 +127,15 @@ namespace BRITEREX.BizControl.Bond
 
 		private IQuotationCache _quotation;
 
-		private bool isQuickKeyLabelShow = true;
-
 		private bool _balanceControlEnabled = true;
 
 		private bool _amountControlEnabled = true;
 
 		private QuotationTradeAssetInfo _tradeMoneyInfo;
 
-		private CommonOrderPresenter _pres;
-
 		private bool _isInit;
 
-		public IPeracceptoffersCache _peracceptofferscache = GContext.Get<IClientCacheReader>().Peracceptoffers;
+		public IPeracceptoffersCache _peracceptofferscache;
 
 		private IBondTradeParamQueryCache bondTradeParamQueryCache;
 

@@ -1,11 +1,6 @@
 using BRITEREX.Common;
-using BRITEREX.Common.Convert;
-using BRITEREX.Common.Logger;
-using BRITEREX.Common.Model;
-using BRITEREX.Common.Security;
 using BRITEREX.GlobalContext;
 using BRITEREX.TaskWF;
-using BRITEREX.TaskWF.EventArguments;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using DevExpress.XtraGrid.Columns;
 
 using BRITEREX.BaseControlWF;
-using BRITEREX.Common.Logging;
 using BRITEREX.EquityCommon;
 using BRITEREX.Cache;
 using BRITEREX.BizControlWF;
@@ -13,8 +12,8 @@ using BRITEREX.BizControlWF.GridControls;
 using BRITEREX.Common;
 using BRITEREX.GlobalContext;
 using BRITEREX.TaskWF;
-using BRITEREX.Common.Misc;
 using BRITEREX.Cache.EquityCache;
+using IClientCacheReader = BRITEREX.Cache.IClientCacheReader;
 
 
 namespace BRITEREX.BizControl.Bond

@@ -1,4 +1,3 @@
-using BRITEREX.Cache.SpotMaret;
 using BRITEREX.Cache;
 using BRITEREX.GlobalContext;
 using BRITEREX.TaskWF;

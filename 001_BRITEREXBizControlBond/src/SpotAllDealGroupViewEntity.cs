@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Collections.Generic;
 using BRITEREX.GlobalContext;
-using BRITEREX.BaseControl;
 using BRITEREX.Cache;
 using BRITEREX.Cache.EquityCache;
 using BRITEREX.EquityCommon;
@@ -12,6 +11,7 @@ using BRITEREX.Authority;
 using BRITEREX.Service.EQ;
 
 using BRITEREX.BizControlWF.GridControls;
+using IClientCacheReader = BRITEREX.Cache.IClientCacheReader;
 
 namespace BRITEREX.BizControl.Bond
 {

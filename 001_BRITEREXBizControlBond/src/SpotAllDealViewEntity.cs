@@ -5,6 +5,7 @@ using BRITEREX.EquityCommon;
 using BRITEREX.GlobalContext;
 using BRITEREX.Cache;
 using BRITEREX.Cache.EquityCache;
+using IClientCacheReader = BRITEREX.Cache.IClientCacheReader;
 
 namespace BRITEREX.BizControl.Bond
 {

@@ -1,6 +1,5 @@
 using BRITEREX.BaseControlWF;
 using BRITEREX.ConstDefine;
-using DevExpress.Data.Filtering;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraTreeList.Columns;
 using BRITEREX.BizControlWF.GridControls;

@@ -5,6 +5,7 @@ using BRITEREX.Cache;
 using BRITEREX.Common;
 using BRITEREX.Cache.EquityCache;
 using BRITEREX.BizControl.Bond;
+using IClientCacheReader = BRITEREX.Cache.EquityCache.IClientCacheReader;
 
 namespace BRITEREX.BizControl.Bond
 {

@@ -6,35 +6,18 @@ using BRITEREX.BaseControlWF;
 using BRITEREX.Cache;
 using BRITEREX.Cache.DerCache;
 using BRITEREX.Cache.EquityCache;
-using BRITEREX.Cache.IValueAdapter;
 using BRITEREX.Common;
-using BRITEREX.Common.Collections;
-using BRITEREX.Common.Logging;
-using BRITEREX.Common.ToolUtility;
 using BRITEREX.EquityCommon;
-using BRITEREX.EquityCommon.Logging;
 using BRITEREX.GlobalContext;
-using BRITEREX.GlobalContext.SiteContainer.Authority;
-using BRITEREX.GlobalContext.SiteContainer.StateBar;
 using BRITEREX.Service;
-using BRITEREX.Service.DE.Entities.Input;
-using BRITEREX.Service.DE.Entities.Output;
-using BRITEREX.Service.DE.Misc;
-using BRITEREX.Service.DE.Parameters;
-using BRITEREX.Service.EQ.Parameters.Input;
 using BRITEREX.ThemeWF.Skin;
-using BRITEREX.ThemeWF.Util;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraEditors.Repository;
 using BRITEREX.BizControl.Bond.Properties;
-using BRITEREX.Service.EQ.Parameters.Output;
 using DevExpress.Utils;
-using BRITEREX.ThemeWF.Skin.Util;
 using BRITEREX.BizControlWF.GridControls;
-using BRITEREX.EquityCommon.OView;
-using BRITEREX.EquityCommon.OInsList;
 
 namespace BRITEREX.BizControl.Bond
 {

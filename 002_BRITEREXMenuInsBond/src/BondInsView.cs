@@ -1,15 +1,11 @@
 #region 命名空间
 using System;
 using System.Windows.Forms;
-using BRITEREX.AutoTaskWF;
-using BRITEREX.AutoTaskWF.Services;
 using BRITEREX.BaseControlWF;
-using BRITEREX.Caches;
 using BRITEREX.DataService;
 using BRITEREX.Menu.Ins.Common;
 using BRITEREX.GlobalContext;
 using BRITEREX.Service.EQ;
-using BRITEREX.EquityCache;
 using BRITEREX.Authority;
 using BRITEREX.BizControl.Bond;
 using BRITEREX.BizControlWF;
@@ -18,7 +14,6 @@ using BRITEREX.BizControlWF.GridControls;
 using BRITEREX.ThemeWF;
 using DevExpress.XtraGrid.Views.Grid;
 using BRITEREX.Common;
-using RALNEDEX.Controls;
 using System.Runtime.InteropServices; 
 #endregion
 namespace BRITEREX.Menu.Ins.Bond

@@ -32,6 +32,6 @@ namespace BRITEREX.Menu.Ins.Bond
         /// <summary>
         /// 指令拆分保存
         /// </summary>
-        void InsOptionSave(InsParam args);
+        void InsOptionSave(BRITEREX.Menu.Ins.Common.InsParam args);
     }
 }

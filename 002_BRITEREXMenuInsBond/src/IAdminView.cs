@@ -10,7 +10,7 @@ namespace BRITEREX.Menu.Ins.Bond
     /// <summary>
     /// 指令管理View接口
     /// </summary>
-    public interface IAdminView : IBaseView
+    public interface IAdminView : BRITEREX.BizControl.Bond.IBaseView
     {
         /// <summary>
         /// 开始刷新

@@ -20,7 +20,6 @@ using DevExpress.XtraGrid.Columns;
 using BRITEREX.BaseControlWF;
 using BRITEREX.Menu.Ins.Common;
 using System.Drawing.Imaging;
-using BRITEREX.TaskWF.Presenter;
 
 namespace BRITEREX.Menu.Ins.Bond
 {

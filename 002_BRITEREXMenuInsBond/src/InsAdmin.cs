@@ -253,7 +253,7 @@ namespace BRITEREX.Menu.Ins.Bond
 
             // When every entry is CanNotOper, the tip of the first entry is shown instead of the
             // dialog.
-            if (!cancelConfirm.Exists(temp => temp.ConfirmResult != ConfirmType.CanNotOper))
+            if (!cancelConfirm.Exists(temp => temp.ConfirmResult != BRITEREX.EquityCommon.ConfirmType.CanNotOper))
             {
                 OMsgBoxUtility.ShowTips(this.FindForm(), cancelConfirm[0].TipStr, true);
                 return;
@@ -281,7 +281,7 @@ namespace BRITEREX.Menu.Ins.Bond
         }
         #endregion
 
-        private void dialog_DialogRowCellStyle(object sender, DialogRowCellStyleArgs e)
+        private void dialog_DialogRowCellStyle(object sender, BRITEREX.Menu.Ins.Common.DialogRowCellStyleArgs e)
         {
             InsCancelConfirmViewModel temp = e.RowData as InsCancelConfirmViewModel;
             if (temp == null)
@@ -849,7 +849,7 @@ namespace BRITEREX.Menu.Ins.Bond
 
             // Any non-zero ErrorNo forces the result window to show. Otherwise it shows only while
             // UndoNeedTips is "1".
-            if (isNeedTips || InsParam.Intance.UndoNeedTips == "1")
+            if (isNeedTips || BRITEREX.BizControl.Bond.InsParam.Intance.UndoNeedTips == "1")
             {
                 ResultForm.ShowCustomInfo<InsCancelOut>(
                     this.FindForm(),
@@ -862,11 +862,11 @@ namespace BRITEREX.Menu.Ins.Bond
                     true);
 
                 //下次是否要提示
-                InsParam.Intance.CancelIsNoTipsAgainChecked = ResultForm.IsNoTipsAgain;
+                BRITEREX.BizControl.Bond.InsParam.Intance.CancelIsNoTipsAgainChecked = ResultForm.IsNoTipsAgain;
                 // Ticking "do not show again" stores "0". Later successful cancels are then
                 // silent, but failed ones are still shown.
-                InsParam.Intance.UndoNeedTips = ResultForm.IsNoTipsAgain ? "0" : "1";
-                InsParam.Intance.Save();
+                BRITEREX.BizControl.Bond.InsParam.Intance.UndoNeedTips = ResultForm.IsNoTipsAgain ? "0" : "1";
+                BRITEREX.BizControl.Bond.InsParam.Intance.Save();
             }
         }
 
@@ -1369,12 +1369,12 @@ namespace BRITEREX.Menu.Ins.Bond
             // request.
             if (InsCancelConfirmViewModel.CanNotCancel.Contains(entity.CacheItem.InsStatus))
             {
-                cancelConfrim.ConfirmResult = ConfirmType.CanNotOper;
+                cancelConfrim.ConfirmResult = BRITEREX.EquityCommon.ConfirmType.CanNotOper;
                 cancelConfrim.TipStr = Resources.InsCancelStatusError;
             }
             else
             {
-                cancelConfrim.ConfirmResult = ConfirmType.Normal;
+                cancelConfrim.ConfirmResult = BRITEREX.EquityCommon.ConfirmType.Normal;
                 cancelList.Add(entity);
             }
 

@@ -1,7 +1,6 @@
 using BRITEREX.BizControlWF.GridControls;
 using BRITEREX.Common;
 using BRITEREX.EquityCommon;
-using BRITEREX.Service.EQ.CMD;
 using System.ComponentModel;
 
 namespace BRITEREX.Menu.Ins.Bond

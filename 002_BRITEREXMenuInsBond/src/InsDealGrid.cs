@@ -15,6 +15,7 @@ using BRITEREX.Common;
 using BRITEREX.ThemeWF;
 using BRITEREX.ThemeWF.Skin;
 using BRITEREX.BizControl.Bond;
+using IClientCacheReader = BRITEREX.Cache.EquityCache.IClientCacheReader;
 
 
 namespace BRITEREX.Menu.Ins.Bond

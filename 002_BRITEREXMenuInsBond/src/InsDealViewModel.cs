@@ -4,11 +4,11 @@ using BRITEREX.Cache.EquityCache;
 using BRITEREX.Common;
 using BRITEREX.EquityCommon;
 using BRITEREX.GlobalContext;
-using BRITEREX.Service.EQ.CMD;
 using BRITEREX.ThemeWF.Skin;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using IClientCacheReader = BRITEREX.Cache.IClientCacheReader;
 
 namespace BRITEREX.Menu.Ins.Bond
 {

@@ -440,7 +440,7 @@ namespace BRITEREX.Menu.Ins.Bond
             this.nudPrice.Size = new System.Drawing.Size(264, 28);
             this.nudPrice.TabIndex = 0;
             this.btnOK.SetValidateGroup(this.nudPrice, "InsModifyIsRule");
-            this.nudPrice.HSValidating += new System.EventHandler<TORREBEX.Controls.HSValidatingEventArgs>(this.nudPrice_HSValidating);
+            this.nudPrice.HSValidating += new System.EventHandler<HSUCF.Controls.HSValidatingEventArgs>(this.nudPrice_HSValidating);
             this.nudPrice.ValueChanged += new System.EventHandler(this.nudPrice_ValueChanged);
             // 
             // btnCancel

@@ -708,7 +708,7 @@ namespace BRITEREX.Menu.Ins.Bond
             //委托价格与委托到期日未进行修改，不需要进行风控校验
             if (localInsPrice == localOldInsPrice && localInsEndDate == localOldInsEndDate)
                 modifyInsList.RemoveAll(temp => temp.OldInsAmount == temp.InsAmount && temp.OldInsBalance == temp.InsBalance);
-            _pres.InsModify(modifyInsList, true, this.txtRemarkSHSZIns.Text, localAmountUnit, localPriceUnit);
+            _pres.InsModify(modifyInsList, true, this.txtRemarkSHSZIns.Text, localAmountUnit, localPriceUnit, insModifyDate.DateIntegerValue);
         }
 
         private void risk()
@@ -1668,7 +1668,7 @@ namespace BRITEREX.Menu.Ins.Bond
             this.nudPrice.Size = new System.Drawing.Size(264, 28);
             this.nudPrice.TabIndex = 0;
             this.btnOK.SetValidateGroup(this.nudPrice, "grpOK");
-            this.nudPrice.HSValidating += new System.EventHandler<TORREBEX.Controls.HSValidatingEventArgs>(this.nudPrice_HSValidating);
+            this.nudPrice.HSValidating += new System.EventHandler<HSUCF.Controls.HSValidatingEventArgs>(this.nudPrice_HSValidating);
             this.nudPrice.ValueChanged += new System.EventHandler(this.nudPrice_ValueChanged);
             // 
             // btnCancel

@@ -33,9 +33,69 @@ namespace BRITEREX.BizControl.Bond.Properties {
             }
         }
         
+        internal static string _YZ {
+            get {
+                return ResourceManager.GetString("_YZ", resourceCulture);
+            }
+        }
+        
+        internal static string _ZS {
+            get {
+                return ResourceManager.GetString("_ZS", resourceCulture);
+            }
+        }
+        
+        internal static string AccordingBenchmarkPrice {
+            get {
+                return ResourceManager.GetString("AccordingBenchmarkPrice", resourceCulture);
+            }
+        }
+        
+        internal static string AccordingToLimit {
+            get {
+                return ResourceManager.GetString("AccordingToLimit", resourceCulture);
+            }
+        }
+        
         internal static string AdvanceTips {
             get {
                 return ResourceManager.GetString(StringTable.Strings.Get(24978), resourceCulture);
+            }
+        }
+        
+        internal static string Agreement {
+            get {
+                return ResourceManager.GetString("Agreement", resourceCulture);
+            }
+        }
+        
+        internal static string AmountShare {
+            get {
+                return ResourceManager.GetString("AmountShare", resourceCulture);
+            }
+        }
+        
+        internal static string AmountUnit_BB {
+            get {
+                return ResourceManager.GetString("AmountUnit_BB", resourceCulture);
+            }
+        }
+        
+        internal static string AmountUnit_JE {
+            get {
+                return ResourceManager.GetString("AmountUnit_JE", resourceCulture);
+            }
+        }
+        
+        internal static string AmountUnit_Wan {
+            get {
+                return ResourceManager.GetString("AmountUnit_Wan", resourceCulture);
+            }
+        }
+        
+        internal static string ApplyToInsGroup {
+            get {
+                return ResourceManager.GetString("ApplyToInsGroup", resourceCulture);
             }
         }
         
@@ -60,6 +120,60 @@ namespace BRITEREX.BizControl.Bond.Properties {
         internal static string BeginTimeNotEmpty {
             get {
                 return ResourceManager.GetString(StringTable.Strings.Get(25132), resourceCulture);
+            }
+        }
+        
+        internal static string BondBulkTradeIsManual {
+            get {
+                return ResourceManager.GetString("BondBulkTradeIsManual", resourceCulture);
+            }
+        }
+        
+        internal static string BondBulkTradeNotSaleOrder {
+            get {
+                return ResourceManager.GetString("BondBulkTradeNotSaleOrder", resourceCulture);
+            }
+        }
+        
+        internal static string BondBulkTradeNotSameBond {
+            get {
+                return ResourceManager.GetString("BondBulkTradeNotSameBond", resourceCulture);
+            }
+        }
+        
+        internal static string BondBulkTraderPirceNotEtc {
+            get {
+                return ResourceManager.GetString("BondBulkTraderPirceNotEtc", resourceCulture);
+            }
+        }
+        
+        internal static string BondBulkTraderRemainAmountNotEnough {
+            get {
+                return ResourceManager.GetString("BondBulkTraderRemainAmountNotEnough", resourceCulture);
+            }
+        }
+        
+        internal static string BondHandInput {
+            get {
+                return ResourceManager.GetString("BondHandInput", resourceCulture);
+            }
+        }
+        
+        internal static string BondMaturityDate {
+            get {
+                return ResourceManager.GetString("BondMaturityDate", resourceCulture);
+            }
+        }
+        
+        internal static string BondMaturityDate1 {
+            get {
+                return ResourceManager.GetString("BondMaturityDate1", resourceCulture);
+            }
+        }
+        
+        internal static string CalcOrderBussError {
+            get {
+                return ResourceManager.GetString("CalcOrderBussError", resourceCulture);
             }
         }
         
@@ -93,6 +207,12 @@ namespace BRITEREX.BizControl.Bond.Properties {
             }
         }
         
+        internal static string DealBackConfirm {
+            get {
+                return ResourceManager.GetString("DealBackConfirm", resourceCulture);
+            }
+        }
+        
         internal static string DeviationModeNotEmpty {
             get {
                 return ResourceManager.GetString(StringTable.Strings.Get(25356), resourceCulture);
@@ -102,6 +222,12 @@ namespace BRITEREX.BizControl.Bond.Properties {
         internal static string DeviationNumNotEmpty {
             get {
                 return ResourceManager.GetString(StringTable.Strings.Get(25402), resourceCulture);
+            }
+        }
+        
+        internal static string DobouleTransferSingleTipByCodeInPool {
+            get {
+                return ResourceManager.GetString("DobouleTransferSingleTipByCodeInPool", resourceCulture);
             }
         }
         
@@ -117,9 +243,21 @@ namespace BRITEREX.BizControl.Bond.Properties {
             }
         }
         
+        internal static string EndTime_BeyondBeginingTime {
+            get {
+                return ResourceManager.GetString("EndTime_BeyondBeginingTime", resourceCulture);
+            }
+        }
+        
         internal static string EndTimeNotEmpty {
             get {
                 return ResourceManager.GetString(StringTable.Strings.Get(25518), resourceCulture);
+            }
+        }
+        
+        internal static string EntrustRangeOut {
+            get {
+                return ResourceManager.GetString("EntrustRangeOut", resourceCulture);
             }
         }
         
@@ -171,6 +309,12 @@ namespace BRITEREX.BizControl.Bond.Properties {
             }
         }
         
+        internal static string Execute_Vol {
+            get {
+                return ResourceManager.GetString("Execute_Vol", resourceCulture);
+            }
+        }
+        
         internal static string ExtremePriceDefinitionNotEmpty {
             get {
                 return ResourceManager.GetString(StringTable.Strings.Get(25914), resourceCulture);
@@ -192,6 +336,12 @@ namespace BRITEREX.BizControl.Bond.Properties {
         internal static string FailToGetMs {
             get {
                 return ResourceManager.GetString(StringTable.Strings.Get(26062), resourceCulture);
+            }
+        }
+        
+        internal static string fixedvaluse {
+            get {
+                return ResourceManager.GetString("fixedvaluse", resourceCulture);
             }
         }
         
@@ -273,6 +423,36 @@ namespace BRITEREX.BizControl.Bond.Properties {
             }
         }
         
+        internal static string InputAmountNotZero {
+            get {
+                return ResourceManager.GetString("InputAmountNotZero", resourceCulture);
+            }
+        }
+        
+        internal static string InputAmountNotZeroStkTrdMarket {
+            get {
+                return ResourceManager.GetString("InputAmountNotZeroStkTrdMarket", resourceCulture);
+            }
+        }
+        
+        internal static string InputEachPriceNotZero {
+            get {
+                return ResourceManager.GetString("InputEachPriceNotZero", resourceCulture);
+            }
+        }
+        
+        internal static string InputRIValueNoneZero {
+            get {
+                return ResourceManager.GetString("InputRIValueNoneZero", resourceCulture);
+            }
+        }
+        
+        internal static string InputSellAmount {
+            get {
+                return ResourceManager.GetString("InputSellAmount", resourceCulture);
+            }
+        }
+        
         internal static string InsCancelError {
             get {
                 return ResourceManager.GetString(StringTable.Strings.Get(26508), resourceCulture);
@@ -333,6 +513,24 @@ namespace BRITEREX.BizControl.Bond.Properties {
             }
         }
         
+        internal static string KEYWORD_LIMIT {
+            get {
+                return ResourceManager.GetString("KEYWORD_LIMIT", resourceCulture);
+            }
+        }
+        
+        internal static string KEYWORD_OPPONENT {
+            get {
+                return ResourceManager.GetString("KEYWORD_OPPONENT", resourceCulture);
+            }
+        }
+        
+        internal static string LinitedAmount {
+            get {
+                return ResourceManager.GetString("LinitedAmount", resourceCulture);
+            }
+        }
+        
         internal static string LogBondInsPanelDoubleClickInfo {
             get {
                 return ResourceManager.GetString(StringTable.Strings.Get(26924), resourceCulture);
@@ -369,15 +567,45 @@ namespace BRITEREX.BizControl.Bond.Properties {
             }
         }
         
+        internal static string MinBuyUnit {
+            get {
+                return ResourceManager.GetString("MinBuyUnit", resourceCulture);
+            }
+        }
+        
+        internal static string MinIncrement {
+            get {
+                return ResourceManager.GetString("MinIncrement", resourceCulture);
+            }
+        }
+        
         internal static string MotionVoteBusiness {
             get {
                 return ResourceManager.GetString(StringTable.Strings.Get(27220), resourceCulture);
             }
         }
         
+        internal static string MustIsIncrement {
+            get {
+                return ResourceManager.GetString("MustIsIncrement", resourceCulture);
+            }
+        }
+        
+        internal static string NoMoreTipQuoteChange {
+            get {
+                return ResourceManager.GetString("NoMoreTipQuoteChange", resourceCulture);
+            }
+        }
+        
         internal static string NoneCheckedStock {
             get {
                 return ResourceManager.GetString(StringTable.Strings.Get(27260), resourceCulture);
+            }
+        }
+        
+        internal static string NoRivalEngagedNo {
+            get {
+                return ResourceManager.GetString("NoRivalEngagedNo", resourceCulture);
             }
         }
         
@@ -423,9 +651,21 @@ namespace BRITEREX.BizControl.Bond.Properties {
             }
         }
         
+        internal static string NotExistDealBack {
+            get {
+                return ResourceManager.GetString("NotExistDealBack", resourceCulture);
+            }
+        }
+        
         internal static string NotSupportAdvance {
             get {
                 return ResourceManager.GetString(StringTable.Strings.Get(27566), resourceCulture);
+            }
+        }
+        
+        internal static string NotSupportBondChangeIssus {
+            get {
+                return ResourceManager.GetString("NotSupportBondChangeIssus", resourceCulture);
             }
         }
         
@@ -477,6 +717,36 @@ namespace BRITEREX.BizControl.Bond.Properties {
             }
         }
         
+        internal static string OderTradeException {
+            get {
+                return ResourceManager.GetString("OderTradeException", resourceCulture);
+            }
+        }
+        
+        internal static string OntoAssetDownLimited {
+            get {
+                return ResourceManager.GetString("OntoAssetDownLimited", resourceCulture);
+            }
+        }
+        
+        internal static string OntoAssetUpLimited {
+            get {
+                return ResourceManager.GetString("OntoAssetUpLimited", resourceCulture);
+            }
+        }
+        
+        internal static string OrderType {
+            get {
+                return ResourceManager.GetString("OrderType", resourceCulture);
+            }
+        }
+        
+        internal static string PleaseChooseInstrument {
+            get {
+                return ResourceManager.GetString("PleaseChooseInstrument", resourceCulture);
+            }
+        }
+        
         internal static string PreviewEntrustPrice {
             get {
                 return ResourceManager.GetString(StringTable.Strings.Get(27942), resourceCulture);
@@ -486,6 +756,12 @@ namespace BRITEREX.BizControl.Bond.Properties {
         internal static string PriceIncreaseNotEmpty {
             get {
                 return ResourceManager.GetString(StringTable.Strings.Get(27984), resourceCulture);
+            }
+        }
+        
+        internal static string PriceIsNotZero {
+            get {
+                return ResourceManager.GetString("PriceIsNotZero", resourceCulture);
             }
         }
         
@@ -507,9 +783,27 @@ namespace BRITEREX.BizControl.Bond.Properties {
             }
         }
         
+        internal static string PriceUnit_Yuan {
+            get {
+                return ResourceManager.GetString("PriceUnit_Yuan", resourceCulture);
+            }
+        }
+        
         internal static string ProfitOrLossSuccess {
             get {
                 return ResourceManager.GetString(StringTable.Strings.Get(28136), resourceCulture);
+            }
+        }
+        
+        internal static string Prompt {
+            get {
+                return ResourceManager.GetString("Prompt", resourceCulture);
+            }
+        }
+        
+        internal static string QuotationBalanceNotZero {
+            get {
+                return ResourceManager.GetString("QuotationBalanceNotZero", resourceCulture);
             }
         }
         
@@ -531,6 +825,12 @@ namespace BRITEREX.BizControl.Bond.Properties {
             }
         }
         
+        internal static string resEmptysignal {
+            get {
+                return ResourceManager.GetString("resEmptysignal", resourceCulture);
+            }
+        }
+        
         internal static string ReturnPeriod {
             get {
                 return ResourceManager.GetString(StringTable.Strings.Get(28314), resourceCulture);
@@ -540,6 +840,12 @@ namespace BRITEREX.BizControl.Bond.Properties {
         internal static string ReversalOfPledgeBusiness {
             get {
                 return ResourceManager.GetString(StringTable.Strings.Get(28342), resourceCulture);
+            }
+        }
+        
+        internal static string SaveFail {
+            get {
+                return ResourceManager.GetString("SaveFail", resourceCulture);
             }
         }
         
@@ -558,6 +864,60 @@ namespace BRITEREX.BizControl.Bond.Properties {
         internal static string ScanningIntervalNotEmpty {
             get {
                 return ResourceManager.GetString(StringTable.Strings.Get(28476), resourceCulture);
+            }
+        }
+        
+        internal static string SelectedThanTip {
+            get {
+                return ResourceManager.GetString("SelectedThanTip", resourceCulture);
+            }
+        }
+        
+        internal static string SpotBeyondRetreatCommon {
+            get {
+                return ResourceManager.GetString("SpotBeyondRetreatCommon", resourceCulture);
+            }
+        }
+        
+        internal static string SpotEntrustCancelNotDealInput {
+            get {
+                return ResourceManager.GetString("SpotEntrustCancelNotDealInput", resourceCulture);
+            }
+        }
+        
+        internal static string SpotInDateImportFail {
+            get {
+                return ResourceManager.GetString("SpotInDateImportFail", resourceCulture);
+            }
+        }
+        
+        internal static string SpotNullDealInBatchNo {
+            get {
+                return ResourceManager.GetString("SpotNullDealInBatchNo", resourceCulture);
+            }
+        }
+        
+        internal static string SpotOutDataImport {
+            get {
+                return ResourceManager.GetString("SpotOutDataImport", resourceCulture);
+            }
+        }
+        
+        internal static string SpotOutDataImportError {
+            get {
+                return ResourceManager.GetString("SpotOutDataImportError", resourceCulture);
+            }
+        }
+        
+        internal static string SpotUnEntrustAmountNull {
+            get {
+                return ResourceManager.GetString("SpotUnEntrustAmountNull", resourceCulture);
+            }
+        }
+        
+        internal static string StockKCmin_OrderNumMoreThan200 {
+            get {
+                return ResourceManager.GetString("StockKCmin_OrderNumMoreThan200", resourceCulture);
             }
         }
         
@@ -669,6 +1029,12 @@ namespace BRITEREX.BizControl.Bond.Properties {
             }
         }
         
+        internal static string Sz_SH_StockBond {
+            get {
+                return ResourceManager.GetString("Sz_SH_StockBond", resourceCulture);
+            }
+        }
+        
         internal static string ThisBusiness {
             get {
                 return ResourceManager.GetString(StringTable.Strings.Get(29388), resourceCulture);
@@ -720,6 +1086,12 @@ namespace BRITEREX.BizControl.Bond.Properties {
         internal static string TraderErrorMessage {
             get {
                 return ResourceManager.GetString(StringTable.Strings.Get(29752), resourceCulture);
+            }
+        }
+        
+        internal static string VipOrderType {
+            get {
+                return ResourceManager.GetString("VipOrderType", resourceCulture);
             }
         }
     }

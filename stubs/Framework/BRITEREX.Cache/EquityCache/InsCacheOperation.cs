@@ -1,0 +1,23 @@
+// Stand-in for the instruction cache writer of BRITEREX.Cache.EquityCache (the real client library is not
+// available): puts an instruction that the client just sent into the in-memory instruction tables, so that the
+// instruction views show it before the server pushes it.
+using BRITEREX.GlobalContext;
+
+namespace BRITEREX.Cache.EquityCache
+{
+    /// <summary>指令缓存写入</summary>
+    public static class InsCacheOperation
+    {
+        /// <summary>新增（或按主键替换）一条指令</summary>
+        public static void Ins2CacheAdd(EquityInsCache ins)
+        {
+            GContext.Get<IClientCacheReader>().EquityIns.Add(ins);
+        }
+
+        /// <summary>新增（或按主键替换）一条指令证券明细</summary>
+        public static void InsStock2CacheAdd(EquityInsStockCache insStock)
+        {
+            GContext.Get<IClientCacheReader>().EquityInsStock.Add(insStock);
+        }
+    }
+}

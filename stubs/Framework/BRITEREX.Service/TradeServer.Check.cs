@@ -1,0 +1,152 @@
+// Stand-in for the trading server's checks (the real server is not available): available amounts computed from
+// positions, cash and open orders or instructions, and the risk rules the data file defines (section [RiskRule]).
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using BRITEREX.Cache;
+using BRITEREX.Cache.EquityCache;
+
+namespace BRITEREX.Service
+{
+    public partial class TradeServer
+    {
+        /// <summary>一笔委托（或指令）表中的行及其保存方法</summary>
+        private sealed class Entrust
+        {
+            internal Entrust(object row, Action save)
+            {
+                Row = row;
+                Save = save;
+            }
+
+            internal object Row { get; }
+
+            internal Action Save { get; }
+
+            internal int SerialNo
+            {
+                get { return Get<int>(Row, "EntrustSerialNo"); }
+            }
+
+            internal char Status
+            {
+                get { return Get<char>(Row, "EntrustStatus"); }
+            }
+
+            internal double Amount
+            {
+                get { return Get<double>(Row, "EntrustAmount"); }
+            }
+
+            /// <summary>已成交数量</summary>
+            internal double Dealt
+            {
+                get { return Has(Row, "TotalDealAmount") ? Get<double>(Row, "TotalDealAmount") : Get<double>(Row, "BusinAmount"); }
+            }
+
+            /// <summary>已报、部成的委托还可撤、可改</summary>
+            internal bool IsOpen
+            {
+                get { return Status == '3' || Status == '4' || Status == '6'; }
+            }
+        }
+
+        private static IEnumerable<Entrust> Book<TI, TC>(CacheTable<TI, TC> table)
+            where TI : class, ICachePersistent
+            where TC : CacheRow, TI
+        {
+            return table.GetAll().Select(r => new Entrust(r, () => table.Update((TC)r)));
+        }
+
+        /// <summary>沪深的委托表：现货、固收、大宗</summary>
+        private IEnumerable<Entrust> ShszEntrusts()
+        {
+            return Book(eq.SpotEntrust).Concat(Book(eq.FixedEntrust)).Concat(Book(eq.BulkEntrust));
+        }
+
+        /// <summary>指令还在执行（未审批、已下达、执行中、已分发）</summary>
+        private static bool InsOpen(char insStatus)
+        {
+            return insStatus >= '0' && insStatus <= '3';
+        }
+
+        /// <summary>
+        /// 可用数量。卖出：持仓减去同证券未成交的卖出委托（指令口径：减去未完成卖出指令的未成交量）；
+        /// 买入：资金减去未成交买入委托（指令口径：未完成买入指令）占用的金额，按价格折成数量（价格为 0 时取最新价）。
+        /// </summary>
+        private double Available(int fundId, int assetId, int combiId, int marketNo, string reportCode, int entrustDirection, double price, bool forIns)
+        {
+            int side = Side(entrustDirection);
+            if (side == 0)
+            {
+                return 0;
+            }
+            double used;
+            if (forIns)
+            {
+                HashSet<int> open = new HashSet<int>(eq.EquityIns.FindAll(i => InsOpen(i.InsStatus) && i.FundId == fundId && i.AssetId == assetId).Select(i => i.InsId));
+                used = eq.EquityInsStock.FindAll(s => open.Contains(s.InsId) && s.CombiId == combiId && Side(s.EntrustDirection) == side
+                                                 && (side > 0 || (s.ReportCode == reportCode && s.MarketNo == marketNo)))
+                    .Sum(s => Math.Max(0, s.InsAmount - s.DealAmount) * (side > 0 ? s.InsPrice : 1));
+            }
+            else
+            {
+                used = ShszEntrusts().Where(e => e.IsOpen && Get<int>(e.Row, "AssetId") == assetId && Get<int>(e.Row, "CombiId") == combiId
+                                                 && Side(Get<int>(e.Row, "EntrustDirection")) == side
+                                                 && (side > 0 || (Get<string>(e.Row, "ReportCode") == reportCode && Get<int>(e.Row, "MarketNo") == marketNo)))
+                    .Sum(e => Math.Max(0, e.Amount - e.Dealt) * (side > 0 ? Get<double>(e.Row, "EntrustPrice") : 1));
+            }
+            if (side < 0)
+            {
+                double position = eq.SpotPosition.Get2(assetId, reportCode, marketNo).Where(p => p.CombiId == combiId).Sum(p => p.CurrentAmount);
+                return Math.Max(0, position - used);
+            }
+            IShszCashCache cash = eq.ShszCash.GetPK(assetId, fundId);
+            double money = (cash == null ? 0 : cash.CurrentCash) - used;
+            if (price <= 0)
+            {
+                price = LastPrice(reportCode, marketNo);
+            }
+            return price > 0 ? Math.Floor(Math.Max(0, money) / price) : 0;
+        }
+
+        /// <summary>
+        /// 风控规则（节 [RiskRule]，列 RuleId RuleSummary RuleType RuleTypeName MarketNo ReportCode CompareDirection SetValue
+        /// WarnOperation DisplayUnit）：市场、代码为空或 0 时不限；计算值为本笔金额（数量×价格），CompareDirection 为 1 时
+        /// 计算值大于设置值触警，为 2 时小于设置值触警。WarnOperation 为 1 是警告（需确认），为 2 是禁止。
+        /// </summary>
+        private List<Dictionary<string, object>> RiskHits(int marketNo, string reportCode, double amount, double price)
+        {
+            List<Dictionary<string, object>> hits = new List<Dictionary<string, object>>();
+            double calc = amount * price;
+            foreach (Dictionary<string, string> rule in Section("RiskRule"))
+            {
+                if ((Num(rule, "MarketNo") != 0 && Num(rule, "MarketNo") != marketNo)
+                    || (Cell(rule, "ReportCode").Length > 0 && Cell(rule, "ReportCode") != reportCode))
+                {
+                    continue;
+                }
+                double set = Num(rule, "SetValue");
+                int compare = (int)Num(rule, "CompareDirection");
+                if ((compare == 1 && calc > set) || (compare == 2 && calc < set))
+                {
+                    hits.Add(new Dictionary<string, object>
+                    {
+                        { "RuleId", (int)Num(rule, "RuleId") }, { "RuleSummary", Cell(rule, "RuleSummary") }, { "RemarkShort", Cell(rule, "RuleSummary") },
+                        { "RuleType", (int)Num(rule, "RuleType") }, { "RuleTypeName", Cell(rule, "RuleTypeName") }, { "CompareDirection", compare },
+                        { "SetValue", set }, { "CalcValue", calc }, { "WarnOperation", (int)Num(rule, "WarnOperation") },
+                        { "DisplayUnit", (int)Num(rule, "DisplayUnit") }, { "RiskSerialNo", NextSerial("Risk", Enumerable.Empty<int>()) },
+                        { "MarketNo", marketNo }, { "ReportCode", reportCode },
+                    });
+                }
+            }
+            return hits;
+        }
+
+        /// <summary>触警中有禁止类规则</summary>
+        private static bool Forbidden(List<Dictionary<string, object>> hits)
+        {
+            return hits.Exists(h => (int)h["WarnOperation"] == 2);
+        }
+    }
+}
