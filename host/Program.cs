@@ -1,17 +1,45 @@
-// BondHost: the short example that does the client shell's part (the shell itself is not part of this code).
+// BondHost: the short example that does the client shell's part (the shell itself is not part of this code): it fills
+// GContext with the stand-ins and shows the menu BondInsView, or with a class name the BizControl.Bond panel of that name.
 using System;
 using System.Windows.Forms;
+using BRITEREX.BaseControlWF;
 
 namespace BondHost
 {
     internal static class Program
     {
         [STAThread]
-        private static void Main(string[] args)
+        private static int Main(string[] args)
         {
             Application.EnableVisualStyles();
             using (var main = new Form { Text = "BondHost", Width = 1280, Height = 800 })
+            {
+                Shell.Start(main);
+                Control view = args.Length > 0 ? Panels.Create(args[0]) : Menu();
+                if (view == null)
+                {
+                    Console.Error.WriteLine("No panel named " + args[0]);
+                    return 1;
+                }
+                main.Text = "BondHost - " + view.GetType().Name;
+                view.Dock = DockStyle.Fill;
+                main.Controls.Add(view);
+                var menu = view as OMenuBase;
+                if (menu != null)
+                {
+                    // The shell refreshes a menu on F5 and closes the plug-in with its window.
+                    main.KeyPreview = true;
+                    main.KeyDown += (s, e) => { if (e.KeyCode == Keys.F5) menu.RefreshData(); };
+                    main.FormClosing += (s, e) => menu.ClosePlugin();
+                }
                 Application.Run(main);
+            }
+            return 0;
+        }
+
+        private static Control Menu()
+        {
+            return (Control)Activator.CreateInstance(Type.GetType("BRITEREX.Menu.Ins.Bond.BondInsView, BRITEREX.Menu.Ins.Bond", true));
         }
     }
 }

@@ -8,16 +8,16 @@ namespace BRITEREX.Cache.EquityCache
     /// <summary>指令缓存写入</summary>
     public static class InsCacheOperation
     {
-        /// <summary>新增（或按主键替换）一条指令</summary>
+        /// <summary>新增一条指令（服务器已写入同主键的行时保留服务器的行）</summary>
         public static void Ins2CacheAdd(EquityInsCache ins)
         {
-            GContext.Get<IClientCacheReader>().EquityIns.Add(ins);
+            GContext.Get<IClientCacheReader>().EquityIns.Insert(ins, false, true);
         }
 
-        /// <summary>新增（或按主键替换）一条指令证券明细</summary>
+        /// <summary>新增一条指令证券明细（服务器已写入同主键的行时保留服务器的行）</summary>
         public static void InsStock2CacheAdd(EquityInsStockCache insStock)
         {
-            GContext.Get<IClientCacheReader>().EquityInsStock.Add(insStock);
+            GContext.Get<IClientCacheReader>().EquityInsStock.Insert(insStock, false, true);
         }
     }
 }

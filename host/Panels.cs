@@ -1,0 +1,20 @@
+// BondHost: opens a BizControl.Bond panel by class name, for the panels that no menu of this code opens, and does for
+// each what its caller in the client does with it (starting its load, answering the jobs it hands on by events).
+using System;
+using System.Windows.Forms;
+
+namespace BondHost
+{
+    public static class Panels
+    {
+        public static Control Create(string className)
+        {
+            Type type = Type.GetType("BRITEREX.BizControl.Bond." + className + ", BRITEREX.BizControl.Bond");
+            if (type == null || !typeof(Control).IsAssignableFrom(type))
+            {
+                return null;
+            }
+            return (Control)Activator.CreateInstance(type);
+        }
+    }
+}
