@@ -320,13 +320,13 @@ namespace BRITEREX.BizControl.Bond
             if (LastTradeType == 0 && cmbTradeType.Text == "协议交易")
             {
                 LastTradeType = 1;
-                insOrderEntity.TradeType = (int)InsOrderEntity.BondOrderType.Proto;
+                insOrderEntity.TradeType = (int)SingleInsOrderEntity.BondOrderType.Proto;
                 return;
             }
             else if (LastTradeType == 1 && cmbTradeType.Text == "报价")
             {
                 LastTradeType = 0;
-                insOrderEntity.TradeType = (int)InsOrderEntity.BondOrderType.Quote;
+                insOrderEntity.TradeType = (int)SingleInsOrderEntity.BondOrderType.Quote;
                 return;
             }
             // Any other change reaches this block, including the first entry into quote or
@@ -389,15 +389,15 @@ namespace BRITEREX.BizControl.Bond
             {
                 case "协议交易":
                     {
-                        return (int)InsOrderEntity.BondOrderType.Proto;
+                        return (int)SingleInsOrderEntity.BondOrderType.Proto;
                     }
                 case "报价":
                     {
-                        return (int)InsOrderEntity.BondOrderType.Quote;
+                        return (int)SingleInsOrderEntity.BondOrderType.Quote;
                     }
                 case "点击成交":
                     {
-                        return (int)InsOrderEntity.BondOrderType.Option;
+                        return (int)SingleInsOrderEntity.BondOrderType.Option;
                     }
                 default:
                     {

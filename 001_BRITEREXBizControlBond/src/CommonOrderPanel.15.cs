@@ -4,6 +4,7 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using BRITEREX.BaseControlWF;
 using BRITEREX.Cache;
+using BRITEREX.Cache.Constant;
 using BRITEREX.BizControlWF;
 using BRITEREX.EquityCommon;
 using BRITEREX.GlobalContext;
@@ -106,7 +107,7 @@ namespace BRITEREX.BizControl.Bond
                 EntrustDirection = insOrderEntity.EntrustDirection,
                 Price = price,
                 Amount = amount,
-                Value = NumberHelper.DisplayMoney(insOrderEntity.InsAmount, MoneyShowStyle.Comma, 2) + insOrderEntity.AmountUnit,
+                Value = NumberHelper.DisplayMoney(Convert.ToDecimal(insOrderEntity.InsAmount), MoneyShowStyle.Comma, 2) + insOrderEntity.AmountUnit,
                 ErrorNo = args.ErrorNo,
                 ErrorInfo = args.ErrorInfo
             };

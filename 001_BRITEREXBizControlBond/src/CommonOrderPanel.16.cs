@@ -73,7 +73,7 @@ namespace BRITEREX.BizControl.Bond
 
             // When this company parameter is 1 the trader is not recorded at all, and validation
             // always passes.
-            if (SysParam.Company_Param_310005 == 1)
+            if (SysParam.Company_Param_310005 == "1")
             {
                 insOrderEntity.TradeOperator = 0;
                 return;
@@ -108,7 +108,7 @@ namespace BRITEREX.BizControl.Bond
 
         void insTrader_ValueChanged(object sender, ComboBoxValueChangedEventArgs e)
         {
-            if (SysParam.Company_Param_310005 != 1)
+            if (SysParam.Company_Param_310005 != "1")
             {
                 // Skips the empty value seen right after the first binding, which would otherwise
                 // throw in Convert.ToInt32.

@@ -58,9 +58,9 @@ namespace BRITEREX.BizControl.Bond
                 nudDirectPrice.Enabled = true;
             }
             
-            // For these two directions the price upper limit is lifted; on Shenzhen the quote
+            // For these two directions (债转股, 债券回售) the price upper limit is lifted; on Shenzhen the quote
             // label is shown and the method returns early, leaving the label visible.
-            if (cmbDirect.Value == ((int)Bond.Direction.bondCB).ToString() || cmbDirect.Value == ((int)Bond.Direction.bondPB).ToString())
+            if (cmbDirect.Value == EntrustDirection.Postbond2Stock.ToString() || cmbDirect.Value == EntrustDirection.WithdrawBonds.ToString())
             {
                 nudDirectPrice.Maximum = int.MaxValue;
                 if (OrderInput.MarketNo == ((int)ExchangeID.ExchangeIDSH).ToString())
@@ -669,7 +669,7 @@ namespace BRITEREX.BizControl.Bond
             SetNumericControlColor(OSkinManager.ColorAdapter.字体_常规);
             // Reset depth follows a setting: full view reset, price and quantity only, or just
             // refocusing price without clearing the stock code.
-            if (BondInsParam.ClearEntrustDefaultCal == ClearEntrustPanlParam.ClearEntrustPanlAll)
+            if (BondInsParam.ClearEntrustDefaultCal == ClearEntrustPanlParam.AllClear)
             {
                 ResetInsOrderView(false);
             }

@@ -17,20 +17,20 @@ namespace BRITEREX.BizControl.Bond
     public partial class CommonQuotationPanel : OUserControl
 	{
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private BtnForeColorEnum GetForeColorStyle(double price, Boolean isWhite)
+        private BtnForeColorEnum GetForeColorStyle(double price, Boolean isWhite = false)
         {
             return BizControlColorHelper.GetQuoteForeColorStyle(price, this._quoteSpot.PreClosePrice, isWhite);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private LblForeColorEnum GetColor(double price, Boolean isWhite)
+        private LblForeColorEnum GetColor(double price, Boolean isWhite = false)
         {
             return BizControlColorHelper.GetQuoteColor(price, this._quoteSpot.PreClosePrice, isWhite);
 
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private LblForeColorEnum GetColorZero(double price, Boolean isWhite)
+        private LblForeColorEnum GetColorZero(double price, Boolean isWhite = false)
         {
             return BizControlColorHelper.GetQuoteColorZero(price,isWhite);
         }
@@ -162,7 +162,7 @@ namespace BRITEREX.BizControl.Bond
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private string getDisplayText(double price, double defaultValue)
+        private string getDisplayText(double price, double defaultValue = 0)
         {
             // A price equal to the sentinel or zero has no real quote and shows the empty sign
             // instead of a number.
@@ -177,7 +177,7 @@ namespace BRITEREX.BizControl.Bond
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private string getDisplayTextUp(double price, double defaultValue)
+        private string getDisplayTextUp(double price, double defaultValue = 999999.99)
         {
             // Only prices strictly below the bound are shown; zero still means "no price" here.
             if (price >= defaultValue || price == 0)
@@ -191,7 +191,7 @@ namespace BRITEREX.BizControl.Bond
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private string getDisplayTextDown(double price, double defaultValue)
+        private string getDisplayTextDown(double price, double defaultValue = 0.01)
         {
             // Only prices strictly above the bound are shown. Zero is not checked here, so with a
             // negative bound a zero price would be printed.

@@ -97,6 +97,10 @@ namespace BRITEREX.BizControl.Bond
     public enum ConfirmType
     {
         /// <summary>
+        /// 无结果（提示列为空）
+        /// </summary>
+        None = -1,
+        /// <summary>
         /// 可执行
         /// </summary>
         可执行 = 0,

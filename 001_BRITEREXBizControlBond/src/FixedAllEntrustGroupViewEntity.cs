@@ -27,6 +27,12 @@ namespace BRITEREX.BizControl.Bond {
         private const int CNS_SHOWMORE = -2;
 
         /// <summary>
+        /// 名称为空 / 多个取值时的显示（与现货合并委托类相同）
+        /// </summary>
+        private const string NO_NAME = GlobalConstants.Comma;
+        private const string MULTI_GROUP = GlobalConstants.VariousValues;
+
+        /// <summary>
         /// 委托流水号
         /// </summary>
         private int _entrustId;
@@ -198,7 +204,7 @@ namespace BRITEREX.BizControl.Bond {
         public override string ParentKey {
             // Rows hang under the combination node, whose key is this prefix plus the combination
             // id.
-            get { return NodeKeyConstant.REF_FLOOR + CombiId; }
+            get { return NodeKeyConstant.REF_FLOOR + DefaultValue.CombiId; }
         }
 
         /// <summary>

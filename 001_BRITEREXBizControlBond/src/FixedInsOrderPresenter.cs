@@ -96,7 +96,7 @@ namespace BRITEREX.BizControl.Bond
                 FixedInsRiskServiceInParam risk_InParam = new FixedInsRiskServiceInParam();
                 // The risk target value is the amount when the target type is '1', and the net
                 // balance otherwise.
-                risk_InParam.InsRiskCheckInList.AddRange(orders.Select(p => new Service.EQ.hsfix_insriskprecheck_inparam()
+                risk_InParam.InsRiskCheckInList.AddRange(orders.Select(p => new BRITEREX.Service.EQ.hsfix_insriskprecheck_inparam()
                 {
                     AssetId = p.AssetId,
                     CombiId = p.CombiId,

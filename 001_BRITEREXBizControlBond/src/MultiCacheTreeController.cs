@@ -13,7 +13,7 @@ using BRITEREX.TaskWF;
 
 namespace BRITEREX.BizControl.Bond
 {
-    public class MultiCacheTreeController<IVIEW> : IDisposable, IEquityCacheView, IPageSlice where IVIEW : ITreeModelForEquity
+    public class MultiCacheTreeController<IVIEW> : IDisposable, IEquityCacheView, IPageSlice where IVIEW : class, ITreeModelForEquity
     {
         #region 数据变量
         private const Int32 localCnsAutoRunInerval = 500;
@@ -711,7 +711,7 @@ namespace BRITEREX.BizControl.Bond
         [MethodImpl(MethodImplOptions.NoInlining)]
         void localTreeList_AfterCollapse(object sender, DevExpress.XtraTreeList.NodeEventArgs e)
         {
-            string primaryKey = e.Node.GetValue(ITreeModelForEquity.cnsPrimaryKey).ToString();
+            string primaryKey = e.Node.GetValue(nameof(ITreeModelForEquity.PrimaryKey)).ToString();
             if (this.parentNode.ContainsKey(primaryKey))
             {
                 this.parentNode.Remove(primaryKey);
@@ -726,13 +726,13 @@ namespace BRITEREX.BizControl.Bond
         [MethodImpl(MethodImplOptions.NoInlining)]
         void localTreeList_AfterExpand(object sender, DevExpress.XtraTreeList.NodeEventArgs e)
         {
-            string primaryKey = e.Node.GetValue(ITreeModelForEquity.cnsPrimaryKey).ToString();
+            string primaryKey = e.Node.GetValue(nameof(ITreeModelForEquity.PrimaryKey)).ToString();
             // The expanded parents recorded here tell the next rebuild which groups should get all
             // their children.
             this.parentNode[primaryKey] = e.Node.Expanded;
             // The flag is stored on the node, so each group loads its full child set only once
             // until the data is rebuilt.
-            Boolean hasLoaded = (Boolean)e.Node.GetValue(ITreeModelForEquity.cnsHasAddPageSon);
+            Boolean hasLoaded = (Boolean)e.Node.GetValue(nameof(CacheTreeModelForEquity.HasAddPageSon));
             if (hasLoaded)
             { 
                 return;
@@ -752,7 +752,7 @@ namespace BRITEREX.BizControl.Bond
                     this.NoPageRslts.RemoveAll(p => p.ParentKey == primaryKey);
                     this.NoPageRslts.AddRange(this.localInternalSonDataDic[this.localDataMatchType].FindAll(p => p.ParentKey == primaryKey));
                 }
-                e.Node.SetValue(ITreeModelForEquity.cnsHasAddPageSon, true);
+                e.Node.SetValue(nameof(CacheTreeModelForEquity.HasAddPageSon), true);
                 this.localDataSourceChange = true;
                 Interlocked.Increment(ref this.localChangedNode);
             }

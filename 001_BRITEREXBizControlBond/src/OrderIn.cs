@@ -38,6 +38,10 @@ namespace BRITEREX.BizControl.Bond
         /// 组合编码
         /// </summary>
         public string CombiId { get; set; }
+        /// <summary>
+        /// 股东代码（卖出时与持仓的登记股东匹配）
+        /// </summary>
+        public string SHareholderNo { get; set; }
 
         public string StockCode { get; set; }
 

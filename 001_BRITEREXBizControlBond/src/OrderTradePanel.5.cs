@@ -683,7 +683,7 @@ namespace BRITEREX.BizControl.Bond
             }
             // Reached when the quotation is not valid or the market is neither Shanghai nor
             // Shenzhen; lowPrice and highPrice are then left as the caller passed them.
-            return TextEdit.ShopCartSettlementCancel;
+            return BRITEREX.Cache.Constant.StringConstant.OutZero;
         }
         /// <summary>
         /// Previous close, falling back to the open price when the close is zero; returns 0 when

@@ -213,11 +213,11 @@ namespace BRITEREX.BizControl.Bond
                 return 0;
             }
             //如果不是限价单 也返回0
-            if (priceType == ((char)PriceTypeEnum.市价).ToString()
+            if (priceType == ((char)BRITEREX.EquityCommon.PriceTypeEnum.市价).ToString()
                 ||
-                priceType == ((char)PriceTypeEnum.市价剩余转限价).ToString()
+                priceType == ((char)BRITEREX.EquityCommon.PriceTypeEnum.市价剩余转限价).ToString()
                 ||
-                priceType==((char)PriceTypeEnum.市价剩余转限价_五档).ToString())
+                priceType==((char)BRITEREX.EquityCommon.PriceTypeEnum.市价剩余转限价_五档).ToString())
             {
                 return 0;
             }

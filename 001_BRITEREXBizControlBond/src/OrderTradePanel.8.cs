@@ -605,8 +605,8 @@ namespace BRITEREX.BizControl.Bond
 
                         default:
 
-                            if (spotEntrustEntity != null && spotEntrustEntity.AutoShowPriceMode != (int)ShowPriceMode.BizPrice
-                                                       && spotEntrustEntity.AutoShowPriceMode != (int)ShowPriceMode.ContractPrice)
+                            if (spotEntrustEntity != null && spotEntrustEntity.AutoShowPriceMode != (int)AutoShowPriceMode.OriginalPrice
+                                                       && spotEntrustEntity.AutoShowPriceMode != (int)AutoShowPriceMode.CenterPriceCDB)
                             {
                                 // The calculated price is fetched once per security. Clearing the
                                 // flag stops later calls from overwriting a price the user edited.
@@ -642,8 +642,8 @@ namespace BRITEREX.BizControl.Bond
                 }
                 else
                 {
-                    if (spotEntrustEntity != null && spotEntrustEntity.AutoShowPriceMode != (int)ShowPriceMode.BizPrice
-                       && spotEntrustEntity.AutoShowPriceMode != (int)ShowPriceMode.ContractPrice)
+                    if (spotEntrustEntity != null && spotEntrustEntity.AutoShowPriceMode != (int)AutoShowPriceMode.OriginalPrice
+                       && spotEntrustEntity.AutoShowPriceMode != (int)AutoShowPriceMode.CenterPriceCDB)
                     {
                         if (isNeedCalculationPrice)
                         {

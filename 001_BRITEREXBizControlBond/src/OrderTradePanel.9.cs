@@ -352,7 +352,7 @@ namespace BRITEREX.BizControl.Bond
             var remainAmount = GlobalContext.GContext.Get<IClientCacheReader>().SpotPosition.Find(bcm =>
             {
                 return bcm.StockCode == OrderInput.StockCode && bcm.MarketNo == Convert.ToInt32(OrderInput.MarketNo)
-                    && bcm.AccountNo == TradeMoneyInfo.Account && bcm.Position == Convert.ToInt32(EntrustDirection.Sell);
+                    && bcm.AccountNo == TradeMoneyInfo.AssetNo && bcm.Position == Convert.ToInt32(EntrustDirection.Sell);
             });
 
             var isKcbStock = CommFunc.isKcbStock(OrderInput.StockCode, Convert.ToInt32(OrderInput.MarketNo));

@@ -61,6 +61,16 @@ namespace BRITEREX.BizControl.Bond
         public bool OperFlag;
 
         public bool IsDealDeclareMode;
+        /// <summary>
+        /// 成交方式（TradeType 的取值）：报价 0，协议交易 1，点击成交 2
+        /// </summary>
+        public enum BondOrderType
+        {
+            Quote = 0,
+            Proto = 1,
+            Option = 2
+        }
+
         private int tradeType;
         public int TradeType
         {

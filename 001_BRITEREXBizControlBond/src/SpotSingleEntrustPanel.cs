@@ -1025,11 +1025,11 @@ namespace BRITEREX.BizControl.Bond
         {
             var dic = new Dictionary<string, Predicate<BlockMergeEntrustEntity>>
                 {
-                    {rbtAll.Text, param => BlockEntrustCacheFilter(param.CacheItem) && BlockStatusFilter("全部", param.CacheItem)},
-                    {rbtUnfinish.Text, param => BlockEntrustCacheFilter(param.CacheItem) && BlockStatusFilter("未成",  param.CacheItem)},
-                    {rbtFinish.Text, param => BlockEntrustCacheFilter(param.CacheItem) && BlockStatusFilter("已成",  param.CacheItem)},
-                    {rbtCancel.Text, param => BlockEntrustCacheFilter(param.CacheItem) && BlockStatusFilter("已撤",  param.CacheItem)},
-                    {rbtAbolish.Text, param => BlockEntrustCacheFilter(param.CacheItem) && BlockStatusFilter("废单",  param.CacheItem)},
+                    {rbtAll.Text, param => BlockEntrustCacheFilter(param.BaseCacheItem) && BlockStatusFilter("全部", param.BaseCacheItem)},
+                    {rbtUnfinish.Text, param => BlockEntrustCacheFilter(param.BaseCacheItem) && BlockStatusFilter("未成",  param.BaseCacheItem)},
+                    {rbtFinish.Text, param => BlockEntrustCacheFilter(param.BaseCacheItem) && BlockStatusFilter("已成",  param.BaseCacheItem)},
+                    {rbtCancel.Text, param => BlockEntrustCacheFilter(param.BaseCacheItem) && BlockStatusFilter("已撤",  param.BaseCacheItem)},
+                    {rbtAbolish.Text, param => BlockEntrustCacheFilter(param.BaseCacheItem) && BlockStatusFilter("废单",  param.BaseCacheItem)},
                 };
             return dic;
         }
@@ -1494,11 +1494,11 @@ namespace BRITEREX.BizControl.Bond
             // button stay paired even if the caption changes.
             var dic = new Dictionary<string, Predicate<SpotMergeEntrustEntity>>
             {
-                {rbtAll.Text, param => EntrustCacheFilter(param.CacheItem) && matchFunc(rbtAll.Text, param.CacheItem)},
-                {rbtUnfinish.Text, param => EntrustCacheFilter(param.CacheItem) && matchFunc(rbtUnfinish.Text, param.CacheItem)},
-                {rbtFinish.Text, param => EntrustCacheFilter(param.CacheItem) && matchFunc(rbtFinish.Text, param.CacheItem)},
-                {rbtCancel.Text, param => EntrustCacheFilter(param.CacheItem) && matchFunc(rbtCancel.Text, param.CacheItem)},
-                {rbtAbolish.Text, param => EntrustCacheFilter(param.CacheItem) && matchFunc(rbtAbolish.Text, param.CacheItem)},
+                {rbtAll.Text, param => EntrustCacheFilter(param.BaseCacheItem) && matchFunc(rbtAll.Text, param.BaseCacheItem)},
+                {rbtUnfinish.Text, param => EntrustCacheFilter(param.BaseCacheItem) && matchFunc(rbtUnfinish.Text, param.BaseCacheItem)},
+                {rbtFinish.Text, param => EntrustCacheFilter(param.BaseCacheItem) && matchFunc(rbtFinish.Text, param.BaseCacheItem)},
+                {rbtCancel.Text, param => EntrustCacheFilter(param.BaseCacheItem) && matchFunc(rbtCancel.Text, param.BaseCacheItem)},
+                {rbtAbolish.Text, param => EntrustCacheFilter(param.BaseCacheItem) && matchFunc(rbtAbolish.Text, param.BaseCacheItem)},
             };
             // Spot and block orders feed the same grid. Both subscriptions must use the same set
             // of keys, or switching the status tab would show only one of the two sources.

@@ -781,7 +781,7 @@ namespace BRITEREX.Menu.Ins.Bond
                     // Pledge and pledge-release keep the business entity's own minimum volume and
                     // tick. Other directions take BuyUnit and PriceInterval from the bond
                     // parameters when those are non-zero.
-                    if (localEntrustDirectionId != (int)EntrustDirection.EntrustDirection.Pledge && localEntrustDirectionId != (int)EntrustDirection.EntrustDirection.Pledge_Release)
+                    if (localEntrustDirectionId != (int)EntrustDirection.Pledge && localEntrustDirectionId != (int)EntrustDirection.Pledge_Release)
                     {
                         if (checkBondPara.BuyUnit != 0) 
                         {

@@ -177,12 +177,8 @@ namespace BRITEREX.BizControlWF
         /// <summary>单元下的组合(组合行的 AssetId)</summary>
         private static int combiOf(int assetId)
         {
-            foreach (var combi in CacheReader.Combi.GetAll())
-            {
-                var property = TypeDescriptor.GetProperties(combi)["AssetId"];
-                if (property != null && Convert.ToInt32(property.GetValue(combi)) == assetId) return combi.CombiId;
-            }
-            return 0;
+            var combi = CacheReader.Combi.GetAll().OfType<CombiCache>().FirstOrDefault(p => p.AssetId == assetId);
+            return combi == null ? 0 : combi.CombiId;
         }
     }
 
@@ -203,13 +199,13 @@ namespace BRITEREX.BizControlWF
                 .Select(p => new OComboItem(p.EntrustDirection.ToString(), p.EntrustDirectionName));
         }
 
-        /// <summary>委托方向的颜色: 增加持仓的(买)为买入色, 减少持仓的(卖)为卖出色</summary>
+        /// <summary>委托方向的颜色: 增加持仓的(StockChangeDirection 1, 买)为买入色, 减少持仓的(2, 卖)为卖出色</summary>
         public static Color DirectionColor(string direction)
         {
             int value;
             var define = GContext.Get<IClientCacheReader>() == null || !int.TryParse(direction, out value) ? null : GContext.Get<IClientCacheReader>().EntrustDirectionDefine.GetPK(value);
-            if (define == null || define.IsNull() || define.StockChangeDirection == 0) return OSkinManager.TextColor;
-            return OSkinManager.GetColor(define.StockChangeDirection > 0 ? OSkinManager.ColorSetEnum.EquityBuyTextColor : OSkinManager.ColorSetEnum.EquitySellTextColor);
+            if (define == null || define.IsNull() || (define.StockChangeDirection != 1 && define.StockChangeDirection != 2)) return OSkinManager.TextColor;
+            return OSkinManager.GetColor(define.StockChangeDirection == 1 ? OSkinManager.ColorSetEnum.EquityBuyTextColor : OSkinManager.ColorSetEnum.EquitySellTextColor);
         }
     }
 

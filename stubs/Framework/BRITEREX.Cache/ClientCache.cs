@@ -175,7 +175,7 @@ namespace BRITEREX.Cache
         double ValuateConvexity { get; }
         double ValuateDuration { get; }
         double ValuatePointValue { get; }
-        string ValuateWaitingPeriod { get; }
+        double ValuateWaitingPeriod { get; }
         double YearRate { get; }
     }
 
@@ -191,7 +191,7 @@ namespace BRITEREX.Cache
         public double ValuateConvexity { get; set; }
         public double ValuateDuration { get; set; }
         public double ValuatePointValue { get; set; }
-        public string ValuateWaitingPeriod { get; set; }
+        public double ValuateWaitingPeriod { get; set; }
         public double YearRate { get; set; }
         public int MarketNo { get; set; }
         public string ReportCode { get; set; }
@@ -208,9 +208,14 @@ namespace BRITEREX.Cache
     {
         public BondQueryCacheTable() : base(r => r.MarketNo + "^" + r.ReportCode) { }
 
-        public IBondQueryCache GetPK(int marketNo, string reportCode, bool refresh)
+        public IBondQueryCache GetPK(int marketNo, string reportCode)
         {
             return One(r => r.MarketNo == marketNo && r.ReportCode == reportCode);
+        }
+
+        public IBondQueryCache GetPK(int marketNo, string reportCode, bool refresh)
+        {
+            return GetPK(marketNo, reportCode);
         }
     }
 
@@ -225,6 +230,8 @@ namespace BRITEREX.Cache
     {
         public int CombiId { get; set; }
         public string CombiName { get; set; }
+        /// <summary>组合所属的资产单元（单元下拉框按组合列出时用）</summary>
+        public int AssetId { get; set; }
     }
 
     public interface ICombiCacheTable : ICacheReader<ICombiCache>

@@ -24,7 +24,8 @@ namespace BRITEREX.EquityCommon
         /// <summary>显示的可用信息（逗号分隔）</summary>
         public string EnabledInfoMode { get; set; } = "1";
         public int AutoShowPriceMode { get; set; }
-        public double EntrustAmount { get; set; }
+        /// <summary>金额计算方式（EntrustBalance 申报金额、HandNumber 手数、IncludeInterestBalance 全价…）</summary>
+        public string EntrustAmount { get; set; } = string.Empty;
         public bool ShowPriceInput { get; set; } = true;
         public bool ShowAmount { get; set; } = true;
         public bool TradePrice { get; set; } = true;

@@ -75,17 +75,17 @@ namespace BRITEREX.EquityCommon
     /// <summary>委托方向下拉框</summary>
     public class ComboEntrustDirection : OCacheComboBox
     {
-        /// <summary>债券回购/期权类委托方向: 3/4 为方向字典(610403)的融资/融券回购, 其余为不与字典中方向重号的代码</summary>
-        public const int BondPutFinance = 3;
-        public const int BondReverseFinance = 4;
-        public const int BondPledgePurchaseRepo = 20;
-        public const int BondPledgeSellingRepo = 21;
-        public const int BondSellBackMoney = 22;
-        public const int BondBuyBackMoney = 23;
-        public const int BondSellClearingFinance = 24;
-        public const int BondBuyClearingFinance = 25;
-        public const int BondOptionSell = 26;
-        public const int BondOptionBuy = 27;
+        /// <summary>固收组合指令的方向：取自委托方向代码表 EntrustDirection（与数据的方向字典 610403 相同）</summary>
+        public const int BondPutFinance = EntrustDirection.FinancingRepo;
+        public const int BondReverseFinance = EntrustDirection.ReverseRepo;
+        public const int BondPledgePurchaseRepo = EntrustDirection.Pledge;
+        public const int BondPledgeSellingRepo = EntrustDirection.Pledge_Release;
+        public const int BondSellBackMoney = EntrustDirection.BondSellBackMoney;
+        public const int BondBuyBackMoney = EntrustDirection.BondBuyBackMoney;
+        public const int BondSellClearingFinance = EntrustDirection.BondSellClearingFinance;
+        public const int BondBuyClearingFinance = EntrustDirection.BondBuyClearingFinance;
+        public const int BondOptionSell = EntrustDirection.BondOptionSell;
+        public const int BondOptionBuy = EntrustDirection.BondOptionBuy;
 
         public string MarketNo { get; set; }
         public string StockTypeID { get; set; }

@@ -243,7 +243,7 @@ namespace BRITEREX.EquityCommon
         /// <summary>按金额委托的方向（回购、申购、基金申购）</summary>
         public static bool NeedEntrustByBalance(int direction)
         {
-            return direction == EntrustDirection.FinancingRepo || direction == EntrustDirection.Repurchase
+            return direction == EntrustDirection.FinancingRepo || direction == EntrustDirection.ReverseRepo
                 || direction == EntrustDirection.FundPurchase || direction == EntrustDirection.CashPurchase
                 || direction == EntrustDirection.StandardBondRepo || direction == EntrustDirection.StandardReverseRepo;
         }
@@ -265,7 +265,7 @@ namespace BRITEREX.EquityCommon
 
         private static readonly int[] StockDirections = { EntrustDirection.Buy, EntrustDirection.Sell };
         private static readonly int[] BondDirections = { EntrustDirection.BondBuy, EntrustDirection.BondSell, EntrustDirection.Buy, EntrustDirection.Sell };
-        private static readonly int[] RepoDirections = { EntrustDirection.FinancingRepo, EntrustDirection.Repurchase };
+        private static readonly int[] RepoDirections = { EntrustDirection.FinancingRepo, EntrustDirection.ReverseRepo };
 
         /// <summary>该市场、证券类别、板块支持的现货方向</summary>
         public static string GetSpotSupperEntrustDirect(string marketNo, string stockType, string blockType)
@@ -310,10 +310,10 @@ namespace BRITEREX.EquityCommon
             return Join(StockDirections.Concat(BondDirections).Concat(RepoDirections).Distinct());
         }
 
-        /// <summary>债券转让方向</summary>
+        /// <summary>债券转让方向（现券买入、卖出与债券买入、卖出同码）</summary>
         public static string GetBondTreeTransDirections()
         {
-            return Join(new[] { EntrustDirection.BondBuy, EntrustDirection.BondSell, EntrustDirection.现券买入, EntrustDirection.现券卖出 });
+            return Join(new[] { EntrustDirection.BondBuy, EntrustDirection.BondSell });
         }
 
         /// <summary>ETF 不走单笔下单的方向（排除用，前置逗号）</summary>

@@ -244,7 +244,11 @@ namespace BRITEREX.EquityCommon
             foreach (int no in entrustNos) input.QypubOsecupubserialno.Add(new qypub_osecupubserialno { EntrustSerialNo = no });
             var output = controller.LS_沪深公共_按委托序号撤单.Call(input, session == null ? -1 : session.OperatorInfo.CompanyId);
             foreach (int no in entrustNos)
-                results.Add(new RetCancel { EntrustSerialNo = no, ErrorNo = output == null ? -1 : output.ErrorNo, ErrorMsg = output == null ? "无返回" : output.ErrorInfo });
+            {
+                var row = output == null ? null : output.QypubOsecupubcanentreturn.FirstOrDefault(r => r.EntrustSerialNo == no);
+                results.Add(row == null ? new RetCancel { EntrustSerialNo = no, ErrorNo = -1, ErrorMsg = "无返回" }
+                    : new RetCancel { EntrustSerialNo = no, ErrorNo = row.ErrorNo, ErrorMsg = row.ErrorInfo });
+            }
             if (showResult && isShowTip)
             {
                 OMsgBoxUtility.ShowTips(owner, string.Join(Environment.NewLine, results.Select(r => r.EntrustSerialNo + (r.ErrorNo == 0 ? " 撤单成功" : " 撤单失败：" + r.ErrorMsg))));
@@ -252,7 +256,7 @@ namespace BRITEREX.EquityCommon
             return results;
         }
 
-        /// <summary>条件撤单：撤销该操作员该证券该方向的未完成委托</summary>
+        /// <summary>条件撤单：撤销该操作员该证券该方向还可撤的委托（正报、已报、部成）</summary>
         public List<RetCancel> ConditionCancelEntrust(List<int> menuIds, int operatorNo, string stockCode, int entrustDirection, string schemeCode, bool isAdvice, bool showResult)
         {
             var reader = GContext.Get<BRITEREX.Cache.EquityCache.IClientCacheReader>();
@@ -260,7 +264,7 @@ namespace BRITEREX.EquityCommon
             var nos = reader.SpotEntrust.FindAll(r => r.OperatorNo == operatorNo
                 && (string.IsNullOrEmpty(stockCode) || r.ReportCode == stockCode)
                 && (entrustDirection <= 0 || r.EntrustDirection == entrustDirection)
-                && (r.EntrustStatus == EntrustStatus.待报 || r.EntrustStatus == EntrustStatus.正报 || r.EntrustStatus == EntrustStatus.已申报))
+                && (r.EntrustStatus == EntrustStatus.正报 || r.EntrustStatus == EntrustStatus.已申报 || r.EntrustStatus == EntrustStatus.部成))
                 .Select(r => r.EntrustSerialNo).ToList();
             return EntrustNoCancelEntrust(false, nos, isAdvice, false, string.Empty, showResult);
         }
@@ -277,13 +281,26 @@ namespace BRITEREX.EquityCommon
         public string EntrustPriceUnit { get; set; }
     }
 
-    /// <summary>固收指令风控试算：替身数据不配风控规则，试算全部通过，提示试算结果</summary>
+    /// <summary>固收指令风控试算：交易服务桩按数据的风控规则（[RiskRule]）试算各指令，提示所触发的规则</summary>
     public static class FixedInsRiskService
     {
         public static void CallService(Form owner, FixedInsRiskServiceInParam input)
         {
-            int count = input == null ? 0 : input.InsRiskCheckInList.Count;
-            OMsgBoxUtility.ShowTips(owner, "风控试算完成：共 " + count + " 条指令，未触发风控规则。");
+            var controller = GContext.Get<LSControllerEQ>();
+            if (controller == null || input == null)
+            {
+                OMsgBoxUtility.ShowTips(owner, "风控试算失败：交易服务不可用。");
+                return;
+            }
+            List<hsfix_insrisk_outparam> hits = controller.Server.固定收益_指令风控试算(input.InsRiskCheckInList);
+            if (hits.Count == 0)
+            {
+                OMsgBoxUtility.ShowTips(owner, "风控试算完成：共 " + input.InsRiskCheckInList.Count + " 条指令，未触发风控规则。");
+                return;
+            }
+            OMsgBoxUtility.ShowWarning(owner, "风控试算触发 " + hits.Count + " 条风控规则：" + Environment.NewLine + string.Join(Environment.NewLine, hits.Select(h =>
+                string.Format("[{0}] {1}：计算值 {2:N2} {3}，设置值 {4:N2}，{5}", h.RuleId, h.RuleSummary, h.CalcValue, input.EntrustPriceUnit,
+                    h.SetValue, h.WarnOperation == RuleInfo.WarnForbid ? "禁止" : "警告"))));
         }
     }
 }

@@ -1,7 +1,10 @@
 // Stand-in for the entrust-direction codes of the client's equity library BRITEREX.EquityCommon (the real client
 // library is not available). One code table for every direction name the callers use; the stand-in data
-// (stubs/data) and the trading-server stand-in use the same codes. Several enums of the callers name the same
-// direction under other names: they all take their value from EntrustDirection.
+// (stubs/data: [EntrustDirectionDefine] and dictionary 610403) and the trading-server stand-in use the same codes.
+// Several enums of the callers name the same direction under other names: they all take their value from
+// EntrustDirection. Codes the first-commit code compares as literals: 1/2 buy/sell, 3/4 bond buy/sell, 5/6 pledge
+// in/out, 9 subscription, 10 conversion, 11 put-back, 13 reference subscription, 25 vote, 26/27 ETF subscribe/redeem
+// (two versions of GetTargetReportCodeErrorString, one with literals and one with names, fix 5/6/9/10/11/25).
 using System.ComponentModel;
 
 namespace BRITEREX.EquityCommon
@@ -13,49 +16,58 @@ namespace BRITEREX.EquityCommon
         public const int Sell = 2;                  // 卖出
         public const int BondBuy = 3;               // 债券买入
         public const int BondSell = 4;              // 债券卖出
-        public const int FinancingRepo = 24;         // 融资回购（正回购，卖出）
-        public const int Repurchase = 25;            // 国债质押式回购买入（逆回购）
-        public const int Pledge = 5;                // 质押（提交质押）
-        public const int Pledge_Release = 6;        // 解押（转回质押）
-        public const int ZqSG = 9;                  // 债券申购
+        public const int Pledge = 5;                // 提交质押
+        public const int Pledge_Release = 6;        // 转回质押
         public const int PurchaseShares = 7;       // 配售/申购
         public const int Subscription = 8;         // 认购
-        public const int Postbond2Stock = 38;       // 债转股
-        public const int WithdrawBonds = 66;        // 债券回售
+        public const int ZqSG = 9;                  // 债券申购
+        public const int Conversion = 10;           // 债转股（转股）
+        public const int Repurchase = 11;           // 债券回售
+        public const int ED_ReferencePurchase = 13; // 参考申购
         public const int ZqSs = 14;                 // 债券赎回
         public const int FundPurchase = 15;         // 基金申购
         public const int FundRedemption = 16;       // 基金赎回
-        public const int FundSplit = 54;            // 基金拆分
-        public const int FundMerge = 53;            // 基金合并
+        public const int FinancingRepo = 17;        // 融资回购（正回购，买入方向）
+        public const int ReverseRepo = 18;          // 融券回购（逆回购，卖出方向）
+        public const int Righte_SG = 19;            // 配股/配债
+        public const int ReShou = 20;               // 融资回购到期（再收）
+        public const int ETFBuyReverse = 21;        // ETF 现金替代申赎
+        public const int CashPurchase = 22;         // 现金申购
+        public const int Offers = 23;               // 要约收购（预受）
+        public const int vote = 25;                 // 投票
         public const int EtfApplyShares = 26;       // ETF 申购
         public const int EtfApplyToRansoms = 27;    // ETF 赎回
         public const int ETFPurchase = EtfApplyShares;
         public const int ETFReverseBuy = EtfApplyToRansoms;
-        public const int ETFBuyReverse = 21;        // ETF 现金替代申赎
-        public const int CashPurchase = 22;         // 现金申购
-        public const int Offers = 23;               // 要约收购（预受）
-        public const int PeraccepBuy = 98;          // 预受要约
-        public const int vote = 99;                 // 投票
-        public const int Righte_SG = 19;            // 配股/配债
-        public const int ReShou = 20;               // 融资回购到期（再收）
         public const int ReTui = 28;                // 融券回购到期（再退）
-        public const int JhgWT = 100;                // 买断式回购
-        public const int BingTuiSH = 90;            // 并退回售
-        public const int DaiSh = 91;                // 代售
+        public const int WindowSell = 31;           // 窗口卖出
         public const int AgreeSell = 33;            // 协议卖出
         public const int MarketSell = 34;           // 市价卖出
-        public const int WindowSell = 31;           // 窗口卖出
         public const int AppointBuy = 35;           // 指定买入
-        public const int MidPriceDeal = 92;         // 中间价成交
         public const int StandardBondRepo = 37;     // 标准券融资回购
-        public const int StandardReverseRepo = 101;  // 标准券融券回购
-        public const int ED_ReferencePurchase = 39; // 参考申购
+        public const int Postbond2Stock = 38;       // 债转股（可转债代码段）
         public const int InsBuy = 40;               // 指令买入
-        public const int InsSubmit = 41;            // 指令提交（质押）
-        public const int InsBack = 42;              // 指令返还（解押）
-        public const int 现券买入 = 10;
-        public const int 现券卖出 = 11;
+        public const int InsSubmit = Pledge;        // 指令提交（质押）
+        public const int InsBack = Pledge_Release;  // 指令返还（解押）
+        public const int 现券买入 = BondBuy;
+        public const int 现券卖出 = BondSell;
         public const int 现券买余券返售 = 45;
+        public const int FundMerge = 53;            // 基金合并
+        public const int FundSplit = 54;            // 基金拆分
+        public const int WithdrawBonds = 66;        // 债券回售（可转债代码段）
+        public const int BingTuiSH = 90;            // 并退回售
+        public const int DaiSh = 91;                // 代售
+        public const int MidPriceDeal = 92;         // 中间价成交
+        public const int PeraccepBuy = 98;          // 预受要约
+        public const int JhgWT = 100;               // 买断式回购
+        public const int StandardReverseRepo = 101; // 标准券融券回购
+        // 固收组合指令的方向（ComboEntrustDirection），代码不与上面的重号
+        public const int BondSellBackMoney = 111;       // 卖出返售（按金额）
+        public const int BondBuyBackMoney = 112;        // 买入返售（按金额）
+        public const int BondSellClearingFinance = 113; // 卖出清偿融资
+        public const int BondBuyClearingFinance = 114;  // 买入清偿融资
+        public const int BondOptionSell = 115;          // 债券期权卖出
+        public const int BondOptionBuy = 116;           // 债券期权买入
     }
 
     /// <summary>买卖标志</summary>
@@ -73,7 +85,7 @@ namespace BRITEREX.EquityCommon
         public const int ReversalPledge = EntrustDirection.Pledge_Release;
         public const int Repurchase = EntrustDirection.Repurchase;
         public const int NewPurchase = EntrustDirection.ZqSG;
-        public const int Conversion = EntrustDirection.Postbond2Stock;
+        public const int Conversion = EntrustDirection.Conversion;
         public const int MotionVote = EntrustDirection.vote;
         public const int SharesTransfer_PingPan = 46;   // 股份转让（盘后）
     }
@@ -110,13 +122,13 @@ namespace BRITEREX.EquityCommon
     public static class DB2017EntrustDirection
     {
         public const int BondBuyIn = EntrustDirection.BondBuy;
-        public const int ReverseRepo = EntrustDirection.Repurchase;
+        public const int ReverseRepo = EntrustDirection.ReverseRepo;
         public const int DomesticIpo = EntrustDirection.ZqSG;
         public const int RightsSubscribe = EntrustDirection.Righte_SG;
-        public const int PurchaseIn = 52;       // 申购转入
-        public const int PurchaseOut = 53;      // 申购转出
-        public const int InstitutionIn = 54;    // 机构转入
-        public const int InstitutionOut = 55;   // 机构转出
+        public const int PurchaseIn = 121;      // 申购转入
+        public const int PurchaseOut = 122;     // 申购转出
+        public const int InstitutionIn = 123;   // 机构转入
+        public const int InstitutionOut = 124;  // 机构转出
     }
 
     /// <summary>期货/期权方向</summary>
@@ -177,18 +189,23 @@ namespace BRITEREX.EquityCommon
         }
     }
 
-    /// <summary>委托状态代码（与字典 40102 相同）</summary>
+    /// <summary>
+    /// 委托状态代码（字典 40102：1 未报、2 待报、3 正报、4 已报、5 废单、6 部成、7 已成、8 部撤、9 已撤、a 待撤）。
+    /// 代码中：“未成”为 1/2/3/4/6，可撤可改为 3/4/6，“已成”7，“已撤”9，“废单”5（无挂单），8 只计已成交部分。
+    /// </summary>
     public static class EntrustStatus
     {
         public const char 待报 = '2';
-        public const char 正报 = '1';
-        public const char 已申报 = '3';
+        public const char 正报 = '3';
+        public const char 已申报 = '4';
+        public const char 部成 = '6';
         public const char 待撤 = 'a';
-        public const char 已报撤 = '4';
-        public const char 部撤 = '5';
-        public const char 已撤 = '7';
-        public const char 成交 = '8';
-        public const char 废单 = '9';
+        /// <summary>撤单已报（撤单委托的状态，列表中不显示，不在字典里）</summary>
+        public const char 已报撤 = 'b';
+        public const char 部撤 = '8';
+        public const char 已撤 = '9';
+        public const char 成交 = '7';
+        public const char 废单 = '5';
     }
 }
 
@@ -242,8 +259,8 @@ namespace BRITEREX.GlobalContext
         public const int Sell = BRITEREX.EquityCommon.EntrustDirection.Sell;
         public const int BondBuy = BRITEREX.EquityCommon.EntrustDirection.BondBuy;
         public const int BondSell = BRITEREX.EquityCommon.EntrustDirection.BondSell;
-        public const int RPBuy = BRITEREX.EquityCommon.EntrustDirection.Repurchase;
-        public const int RPSell = BRITEREX.EquityCommon.EntrustDirection.FinancingRepo;
+        public const int RPBuy = BRITEREX.EquityCommon.EntrustDirection.FinancingRepo;
+        public const int RPSell = BRITEREX.EquityCommon.EntrustDirection.ReverseRepo;
         public const int 买入回购 = RPBuy;
         public const int 卖出回购 = RPSell;
         public const int 卖出 = Sell;

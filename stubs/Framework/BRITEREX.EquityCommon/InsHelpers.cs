@@ -79,15 +79,15 @@ namespace BRITEREX.EquityCommon
     /// <summary>风控规则触发信息</summary>
     public class RuleInfo
     {
-        /// <summary>禁止（WarnOperation）</summary>
-        public const int WarnForbid = 1;
+        /// <summary>禁止（WarnOperation：1 警告、需确认，2 禁止；与交易服务桩、数据 [RiskRule] 相同）</summary>
+        public const int WarnForbid = 2;
 
         public int RuleID { get; set; }
         public int RuleType { get; set; }
         public string RuleSummary { get; set; }
         public string Remark { get; set; }
         public int RiskSerialNo { get; set; }
-        /// <summary>触发后的操作：1 禁止，其余为警告</summary>
+        /// <summary>触发后的操作：2 禁止（WarnForbid），其余为警告</summary>
         public int WarnOperation { get; set; }
         public string CompareDirection { get; set; }
         public double SetValue { get; set; }

@@ -55,6 +55,14 @@ namespace BRITEREX.EquityCommon
         Position, Query, Merge, KHB, BondQuotation, 债券登记,
     }
 
+    /// <summary>委托价格类型（按 char 代码比较；'A' 与改单框的"最优五档即时成交剩余转限价"一致）</summary>
+    public enum PriceTypeEnum
+    {
+        市价 = '1',
+        市价剩余转限价 = 'B',
+        市价剩余转限价_五档 = 'A',
+    }
+
     /// <summary>债券价格类型</summary>
     public static class BondPriceType
     {

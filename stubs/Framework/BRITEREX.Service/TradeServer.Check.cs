@@ -44,7 +44,7 @@ namespace BRITEREX.Service
                 get { return Has(Row, "TotalDealAmount") ? Get<double>(Row, "TotalDealAmount") : Get<double>(Row, "BusinAmount"); }
             }
 
-            /// <summary>已报、部成的委托还可撤、可改</summary>
+            /// <summary>正报、已报、部成（3、4、6）的委托还可撤、可改</summary>
             internal bool IsOpen
             {
                 get { return Status == '3' || Status == '4' || Status == '6'; }
@@ -64,50 +64,70 @@ namespace BRITEREX.Service
             return Book(eq.SpotEntrust).Concat(Book(eq.FixedEntrust)).Concat(Book(eq.BulkEntrust));
         }
 
-        /// <summary>指令还在执行（未审批、已下达、执行中、已分发）</summary>
+        /// <summary>指令还在执行（字典 310004 的 0 未执行、1 部分执行、2 全部执行、3 可执行）：可改、可撤、可下委托</summary>
         private static bool InsOpen(char insStatus)
         {
             return insStatus >= '0' && insStatus <= '3';
         }
 
         /// <summary>
-        /// 可用数量。卖出：持仓减去同证券未成交的卖出委托（指令口径：减去未完成卖出指令的未成交量）；
-        /// 买入：资金减去未成交买入委托（指令口径：未完成买入指令）占用的金额，按价格折成数量（价格为 0 时取最新价）。
+        /// 可用的额度：0 资金（买、融券回购），1 该证券的持仓（卖），2 该市场质押券折成的标准券（融资回购）
+        /// </summary>
+        private int Pool(int entrustDirection)
+        {
+            return Side(entrustDirection) > 0 ? 0 : CashOnly(entrustDirection) ? 2 : 1;
+        }
+
+        /// <summary>
+        /// 可用数量。同一额度上未完成的委托（指令口径：未完成指令未成交的部分）先占用：
+        /// 卖出为持仓减去同证券的占用；融资回购为该市场持仓债券按回购参数（[RepoParam] 类型 4）的折算率折成的标准券减去占用；
+        /// 买入与融券回购为资金减去占用的金额，再按价格（价格为 0 时取最新价；回购每张 100 元）折成数量。
         /// </summary>
         private double Available(int fundId, int assetId, int combiId, int marketNo, string reportCode, int entrustDirection, double price, bool forIns)
         {
-            int side = Side(entrustDirection);
-            if (side == 0)
+            if (Side(entrustDirection) == 0)
             {
                 return 0;
             }
+            int pool = Pool(entrustDirection);
+            Func<int, string, int, bool> same = (direction, code, market) => Side(direction) != 0 && Pool(direction) == pool
+                && (pool == 0 || (market == marketNo && (pool == 2 || code == reportCode)));
             double used;
             if (forIns)
             {
                 HashSet<int> open = new HashSet<int>(eq.EquityIns.FindAll(i => InsOpen(i.InsStatus) && i.FundId == fundId && i.AssetId == assetId).Select(i => i.InsId));
-                used = eq.EquityInsStock.FindAll(s => open.Contains(s.InsId) && s.CombiId == combiId && Side(s.EntrustDirection) == side
-                                                 && (side > 0 || (s.ReportCode == reportCode && s.MarketNo == marketNo)))
-                    .Sum(s => Math.Max(0, s.InsAmount - s.DealAmount) * (side > 0 ? s.InsPrice : 1));
+                used = eq.EquityInsStock.FindAll(s => open.Contains(s.InsId) && s.CombiId == combiId && same(s.EntrustDirection, s.ReportCode, s.MarketNo))
+                    .Sum(s => Math.Max(0, s.InsAmount - s.DealAmount) * (pool == 0 ? UnitMoney(s.EntrustDirection, s.InsPrice) : 1));
             }
             else
             {
                 used = ShszEntrusts().Where(e => e.IsOpen && Get<int>(e.Row, "AssetId") == assetId && Get<int>(e.Row, "CombiId") == combiId
-                                                 && Side(Get<int>(e.Row, "EntrustDirection")) == side
-                                                 && (side > 0 || (Get<string>(e.Row, "ReportCode") == reportCode && Get<int>(e.Row, "MarketNo") == marketNo)))
-                    .Sum(e => Math.Max(0, e.Amount - e.Dealt) * (side > 0 ? Get<double>(e.Row, "EntrustPrice") : 1));
+                                                 && same(Get<int>(e.Row, "EntrustDirection"), Get<string>(e.Row, "ReportCode"), Get<int>(e.Row, "MarketNo")))
+                    .Sum(e => Math.Max(0, e.Amount - e.Dealt) * (pool == 0 ? UnitMoney(Get<int>(e.Row, "EntrustDirection"), Get<double>(e.Row, "EntrustPrice")) : 1));
             }
-            if (side < 0)
+            if (pool == 1)
             {
                 double position = eq.SpotPosition.Get2(assetId, reportCode, marketNo).Where(p => p.CombiId == combiId).Sum(p => p.CurrentAmount);
                 return Math.Max(0, position - used);
             }
+            if (pool == 2)
+            {
+                double standard = eq.SpotPosition.FindAll(p => p.AssetId == assetId && p.CombiId == combiId && p.MarketNo == marketNo)
+                    .Sum(p => p.CurrentAmount * PledgeRate(p.MarketNo, p.ReportCode));
+                return Math.Floor(Math.Max(0, standard - used));
+            }
             IShszCashCache cash = eq.ShszCash.GetPK(assetId, fundId);
             double money = (cash == null ? 0 : cash.CurrentCash) - used;
-            if (price <= 0)
-            {
-                price = LastPrice(reportCode, marketNo);
-            }
-            return price > 0 ? Math.Floor(Math.Max(0, money) / price) : 0;
+            double unit = UnitMoney(entrustDirection, price > 0 ? price : LastPrice(reportCode, marketNo));
+            return unit > 0 ? Math.Floor(Math.Max(0, money) / unit) : 0;
+        }
+
+        /// <summary>债券入质押库的折算率（[RepoParam] 的 ParameterType 4），不在质押库中为 0</summary>
+        private double PledgeRate(int marketNo, string reportCode)
+        {
+            Dictionary<string, string> param = Section("RepoParam").FirstOrDefault(p => (int)Num(p, "MarketNo") == marketNo
+                && Cell(p, "ReportCode") == reportCode && (int)Num(p, "ParameterType") == 4);
+            return param == null ? 0 : Num(param, "Value");
         }
 
         /// <summary>
@@ -146,7 +166,7 @@ namespace BRITEREX.Service
         /// <summary>触警中有禁止类规则</summary>
         private static bool Forbidden(List<Dictionary<string, object>> hits)
         {
-            return hits.Exists(h => (int)h["WarnOperation"] == 2);
+            return hits.Exists(h => (int)h["WarnOperation"] == BRITEREX.EquityCommon.RuleInfo.WarnForbid);
         }
     }
 }

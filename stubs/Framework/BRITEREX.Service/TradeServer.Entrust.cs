@@ -32,7 +32,7 @@ namespace BRITEREX.Service
 
         /// <summary>
         /// 逐行下委托：校验代码、可用与风控（同指令下达），通过的行以新委托序号、状态已报（'4'）加入委托表；
-        /// 挂在指令上的委托记入该指令证券的委托数量，指令转为执行中（'2'）。
+        /// 挂在指令上的委托记入该指令证券的委托数量（指令仍为可执行 '3'）。
         /// </summary>
         private List<Dictionary<string, object>> PlaceEntrust<TI, TC>(CacheTable<TI, TC> table, IEnumerable<object> rows, bool interactive,
             List<Dictionary<string, object>> risks, Action<TC> extra = null)
@@ -62,7 +62,7 @@ namespace BRITEREX.Service
                     Merge(r, Result(ErrNotEnough, "可用数量不足，可用数量：" + available));
                     continue;
                 }
-                List<Dictionary<string, object>> hits = RiskHits(market, code, amount, price);
+                List<Dictionary<string, object>> hits = RiskHits(market, code, amount, UnitMoney(direction, price));
                 hits.ForEach(h => Merge(h, new Dictionary<string, object> { { "EntrustDirection", direction }, { "CombiId", Get<int>(row, "CombiId") }, { "InvestType", Get<char>(row, "InvestType") } }));
                 risks.AddRange(hits);
                 if (Forbidden(hits))
@@ -80,7 +80,7 @@ namespace BRITEREX.Service
                 Fill(entrust, new Dictionary<string, object>
                 {
                     { "EntrustSerialNo", no }, { "BatchSerialNo", batch }, { "EntrustStatus", '4' }, { "EntrustTime", NowTime },
-                    { "EntrustPrice", price }, { "EntrustBalance", amount * price }, { "EntrustDirect", direction },
+                    { "EntrustPrice", price }, { "EntrustBalance", amount * UnitMoney(direction, price) }, { "EntrustDirect", direction },
                 });
                 if (extra != null)
                 {
@@ -103,13 +103,8 @@ namespace BRITEREX.Service
                 return;
             }
             stock.EntrustAmount += amount;
-            stock.EntrustBalance += amount * price;
+            stock.EntrustBalance += amount * UnitMoney(stock.EntrustDirection, price);
             eq.EquityInsStock.Update(stock);
-            if (amount > 0 && ins.InsStatus == '1')
-            {
-                ins.InsStatus = '2';
-                eq.EquityIns.Update(ins);
-            }
         }
 
         /// <summary>撤单：已报、部成的委托撤去未成交部分，无成交为已撤（'9'），有成交为部撤（'8'）</summary>
@@ -152,7 +147,7 @@ namespace BRITEREX.Service
             Fill(e.Row, new Dictionary<string, object>
             {
                 { "EntrustAmount", amount }, { "EntrustPrice", price }, { "EntrustPriceType", Get<char>(row, "EntrustPriceType") },
-                { "EntrustBalance", amount * price }, { "IndexDailyModify", Get<int>(e.Row, "IndexDailyModify") + 1 },
+                { "EntrustBalance", amount * UnitMoney(Get<int>(e.Row, "EntrustDirection"), price) }, { "IndexDailyModify", Get<int>(e.Row, "IndexDailyModify") + 1 },
             });
             e.Save();
             return r;

@@ -143,7 +143,7 @@ namespace BRITEREX.Service
         #endregion
 
         #region 债券计算
-        /// <summary>债券要素：面值、票面利率（小数）、年付息次数（0 为到期一次还本付息）、起息日、到期日</summary>
+        /// <summary>债券要素：面值、票面利率（小数，债券信息表的 YearRate 即为小数，如 0.0299）、年付息次数（0 为到期一次还本付息）、起息日、到期日</summary>
         private sealed class Bond
         {
             internal double Face;
@@ -168,7 +168,7 @@ namespace BRITEREX.Service
             return new Bond
             {
                 Face = q.CurrFacePrice > 0 ? q.CurrFacePrice : 100,
-                Rate = q.YearRate / 100,
+                Rate = q.YearRate,
                 Freq = Math.Max(0, q.InterestPayFreq),
                 Value = ToDate(q.ValueDate),
                 Maturity = ToDate(q.MaturityDate),

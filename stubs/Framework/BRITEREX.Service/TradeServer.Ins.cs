@@ -24,8 +24,8 @@ namespace BRITEREX.Service
             return values;
         }
 
-        /// <summary>指令的数量：有指令数量时取之，否则按目标类型由目标值得出（'1' 为数量，其它为金额除以价格）</summary>
-        private static double InsAmountOf(object row, double price)
+        /// <summary>指令的数量：有指令数量时取之，否则按目标类型由目标值得出（'1' 为数量，其它为金额除以每单位金额 unit）</summary>
+        private static double InsAmountOf(object row, double unit)
         {
             double amount = Get<double>(row, "InsAmount");
             if (amount > 0)
@@ -33,7 +33,7 @@ namespace BRITEREX.Service
                 return amount;
             }
             double target = Get<double>(row, "InstrTargetValue");
-            return Get<char>(row, "InsTargetType") == '1' ? target : price > 0 ? Math.Floor(target / price) : 0;
+            return Get<char>(row, "InsTargetType") == '1' ? target : unit > 0 ? Math.Floor(target / unit) : 0;
         }
 
         /// <summary>
@@ -56,7 +56,8 @@ namespace BRITEREX.Service
                 string code = Get<string>(row, "ReportCode");
                 int market = Get<int>(row, "MarketNo");
                 double price = Get<double>(row, "InsPrice");
-                double amount = InsAmountOf(row, price);
+                double unit = UnitMoney(Get<int>(row, "EntrustDirection"), price);
+                double amount = InsAmountOf(row, unit);
                 BRITEREX.Cache.IStockCache stock = Stock(code, market);
                 if (stock == null)
                 {
@@ -73,7 +74,7 @@ namespace BRITEREX.Service
                         continue;
                     }
                 }
-                List<Dictionary<string, object>> hits = RiskHits(market, code, amount, price);
+                List<Dictionary<string, object>> hits = RiskHits(market, code, amount, unit);
                 risks.AddRange(hits);
                 if (Forbidden(hits))
                 {
@@ -92,12 +93,12 @@ namespace BRITEREX.Service
                 insStock.InsId = insId;
                 insStock.InsStockId = 1;
                 insStock.InsAmount = amount;
-                insStock.InsBalance = amount * price;
+                insStock.InsBalance = amount * unit;
                 insStock.StockType = stock.StockType;
                 EquityInsCache ins = Fill(new EquityInsCache(), Props(row));
                 ins.InsId = insId;
                 ins.InsBatchSerialNo = batch;
-                ins.InsStatus = '1';
+                ins.InsStatus = '3';
                 ins.InsType = '1';
                 ins.InsPriority = priority;
                 ins.InsDisplayType = (char)(param == null ? 0 : param.MenuIdOp);
@@ -151,6 +152,18 @@ namespace BRITEREX.Service
             return output;
         }
 
+        /// <summary>固收指令风控试算（FixedInsRiskService）：逐行按数据的风控规则试算，返回触警的规则，不下达指令</summary>
+        internal List<hsfix_insrisk_outparam> 固定收益_指令风控试算(IEnumerable<hsfix_insriskprecheck_inparam> rows)
+        {
+            List<Dictionary<string, object>> risks = new List<Dictionary<string, object>>();
+            foreach (hsfix_insriskprecheck_inparam row in rows)
+            {
+                double unit = UnitMoney(row.EntrustDirection, row.InsPrice);
+                risks.AddRange(RiskHits(row.MarketNo, row.ReportCode, InsAmountOf(row, unit), unit));
+            }
+            return risks.Select(Make<hsfix_insrisk_outparam>).ToList();
+        }
+
         /// <summary>新债交易指令：RiskWarningInteractive 为 '1' 时同时校验可用与风控，为 '0' 时都不拦截</summary>
         internal LSOUTPUT_新债交易_指令批量下达 新债交易_指令批量下达(LSINPUT_新债交易_指令批量下达 input, int companyId)
         {
@@ -174,7 +187,7 @@ namespace BRITEREX.Service
             return output;
         }
 
-        /// <summary>指令撤销：执行中的指令（状态 0-3）改为已撤销（'6'）并记一条操作记录，其它的逐条报错</summary>
+        /// <summary>指令撤销：执行中的指令（状态 0-3）改为已撤单（'6'）并记一条撤销操作记录（操作类型 '3'），其它的逐条报错</summary>
         internal LSOUTPUT_沪深公共_沪深竞价指令批量撤销 沪深公共_沪深竞价指令批量撤销(LSINPUT_沪深公共_沪深竞价指令批量撤销 input, int companyId)
         {
             LSOUTPUT_沪深公共_沪深竞价指令批量撤销 output = new LSOUTPUT_沪深公共_沪深竞价指令批量撤销();
@@ -198,7 +211,7 @@ namespace BRITEREX.Service
                     {
                         SerialNo = NextSerial("InsOperation", eq.EquityInsOperation.GetAll().Select(o => ((EquityInsOperationCache)o).SerialNo)),
                         InsId = ins.InsId,
-                        InsOpType = '6',
+                        InsOpType = '3',
                         OperateDate = Today,
                         OperateTime = NowTime,
                         Remark = row.CancelReason,
@@ -236,8 +249,9 @@ namespace BRITEREX.Service
                     continue;
                 }
                 double price = Has(row, "InsPrice") ? Get<double>(row, "InsPrice") : stocks[0].InsPrice;
-                double amount = Has(row, "InsAmount") || Get<char>(row, "InsTargetType") == '1' ? InsAmountOf(row, price) : stocks[0].InsAmount;
-                List<Dictionary<string, object>> hits = RiskHits(stocks[0].MarketNo, stocks[0].ReportCode, amount, price);
+                double unit = UnitMoney(stocks[0].EntrustDirection, price);
+                double amount = Has(row, "InsAmount") || Get<char>(row, "InsTargetType") == '1' ? InsAmountOf(row, unit) : stocks[0].InsAmount;
+                List<Dictionary<string, object>> hits = RiskHits(stocks[0].MarketNo, stocks[0].ReportCode, amount, unit);
                 hits.ForEach(h => { h["InsId"] = insId; h["InsStockId"] = stocks[0].InsStockId; h["IndexDailyModify"] = ins.IndexDailyModify + 1; });
                 risks.AddRange(hits);
                 if (Forbidden(hits))
@@ -266,7 +280,7 @@ namespace BRITEREX.Service
                 {
                     stock.InsPrice = price;
                     stock.InsAmount = amount;
-                    stock.InsBalance = amount * price;
+                    stock.InsBalance = amount * unit;
                     stock.IndexDailyModify = ins.IndexDailyModify;
                     eq.EquityInsStock.Update(stock);
                 }
@@ -374,7 +388,7 @@ namespace BRITEREX.Service
             return output;
         }
 
-        /// <summary>指令成交录入：把成交数量与金额记到指令证券上，成交满指令数量时指令完成（'3'），否则执行中（'2'）</summary>
+        /// <summary>指令成交录入：把成交数量与金额记到指令证券上，成交满指令数量时指令已完成（'7'），否则不变</summary>
         internal LSOUTPUT_权益公共_指令成交录入 权益公共_指令成交录入(LSINPUT_权益公共_指令成交录入 input, int companyId)
         {
             LSOUTPUT_权益公共_指令成交录入 output = new LSOUTPUT_权益公共_指令成交录入 { InsOpFlag = input.InsOpFlag };
@@ -394,10 +408,13 @@ namespace BRITEREX.Service
                 else
                 {
                     stock.DealAmount += row.DealAmount;
-                    stock.DealBalance += row.DealAmount * row.DealPrice;
+                    stock.DealBalance += row.DealAmount * UnitMoney(stock.EntrustDirection, row.DealPrice);
                     eq.EquityInsStock.Update(stock);
-                    ins.InsStatus = stock.DealAmount >= stock.InsAmount ? '3' : '2';
-                    eq.EquityIns.Update(ins);
+                    if (stock.DealAmount >= stock.InsAmount)
+                    {
+                        ins.InsStatus = '7';
+                        eq.EquityIns.Update(ins);
+                    }
                 }
                 output.JyOimportInsdealinforesult.Add(Make<jy_oimport_insdealinforesult>(r));
             }

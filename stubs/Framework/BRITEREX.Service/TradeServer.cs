@@ -187,15 +187,28 @@ namespace BRITEREX.Service
             return quote.LastPrice != 0 ? quote.LastPrice : quote.PreClosePrice;
         }
 
-        /// <summary>委托方向的买卖：1 证券增加（买），-1 证券减少（卖），0 未定义；由委托方向定义表给出</summary>
+        /// <summary>
+        /// 委托方向的买卖：1 买（证券增加，或证券不变而资金减少，如融券回购），-1 卖（证券减少，或证券不变而资金增加，如融资回购），
+        /// 0 未定义；由委托方向定义表给出（StockChangeDirection、CashChangeDirection：1 增加、2 减少、0 不变）
+        /// </summary>
         private int Side(int entrustDirection)
         {
             IEntrustDirectionDefineCache define = cache.EntrustDirectionDefine.GetPK(entrustDirection);
-            if (define == null)
-            {
-                return 0;
-            }
-            return Math.Sign(define.StockChangeDirection != 0 ? define.StockChangeDirection : -define.CashChangeDirection);
+            int change = define == null ? 0 : define.StockChangeDirection != 0 ? define.StockChangeDirection : 3 - define.CashChangeDirection;
+            return change == 1 ? 1 : change == 2 ? -1 : 0;
+        }
+
+        /// <summary>只动资金、不动证券的方向（回购）：数量按每张面值 100 元计</summary>
+        private bool CashOnly(int entrustDirection)
+        {
+            IEntrustDirectionDefineCache define = cache.EntrustDirectionDefine.GetPK(entrustDirection);
+            return define != null && define.StockChangeDirection == 0 && define.CashChangeDirection != 0;
+        }
+
+        /// <summary>每单位数量的金额：回购为面值 100 元，其它为价格</summary>
+        private double UnitMoney(int entrustDirection, double price)
+        {
+            return CashOnly(entrustDirection) ? 100 : price;
         }
         #endregion
     }

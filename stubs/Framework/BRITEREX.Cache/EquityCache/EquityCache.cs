@@ -1263,7 +1263,7 @@ namespace BRITEREX.Cache.EquityCache
 
     public class SpotPositionCache : CacheRow, ISpotPositionCache
     {
-        public int AccountNo { get; set; }
+        public int AccountNo { get { return AssetId; } }   // 持仓所在账户即资产单元
         public int AssetId { get; set; }
         public string AssetType { get; set; }
         public double BeginAmount { get; set; }
@@ -1578,7 +1578,7 @@ namespace BRITEREX.Cache.EquityCache
         public char PriceType { get; set; }
         public string ReportCode { get; set; }
         public string RivalTradercode { get; set; }
-        public int SzBondTradeMethod { get; set; }
+        public string SzBondTradeMethod { get; set; }
     }
 
     /// <summary>大宗成交</summary>

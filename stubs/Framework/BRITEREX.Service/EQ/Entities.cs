@@ -251,7 +251,7 @@ namespace BRITEREX.Service.EQ
     }
     public class LSINPUT_权益公共_指令成交录入
     {
-        public char InsOpFlag { get; set; }
+        public int InsOpFlag { get; set; }
         public List<jy_oimport_insdealinfo> JyOimportInsdealinfo { get; set; } = new List<jy_oimport_insdealinfo>();
     }
     public class LSINPUT_权益公共_指令查看状态更新
@@ -660,7 +660,7 @@ namespace BRITEREX.Service.EQ
     }
     public class LSOUTPUT_权益公共_指令成交录入 : LSOutputBase
     {
-        public char InsOpFlag { get; set; }
+        public int InsOpFlag { get; set; }
         public List<jy_oimport_insdealinforesult> JyOimportInsdealinforesult { get; set; } = new List<jy_oimport_insdealinforesult>();
     }
     public class LSOUTPUT_权益公共_指令查看状态更新 : LSOutputBase
@@ -2263,7 +2263,7 @@ namespace BRITEREX.Service.EQ
         public double DealPrice { get; set; }
         public int InsId { get; set; }
         public int InsStockId { get; set; }
-        public char TradeInterfaceType { get; set; }
+        public int TradeInterfaceType { get; set; }
     }
     public class jy_oimport_insdealinforesult
     {

@@ -15,6 +15,12 @@ namespace BRITEREX.Service.EQ
             S = server;
         }
 
+        /// <summary>背后的交易服务桩（固收指令风控试算 FixedInsRiskService 直接调用）</summary>
+        internal TradeServer Server
+        {
+            get { return S; }
+        }
+
         public LSFunction<LSINPUT_ETF申赎_交易ETF可申赎数量查询, LSOUTPUT_ETF申赎_交易ETF可申赎数量查询> LS_ETF申赎_交易ETF可申赎数量查询 => new(S.ETF申赎_交易ETF可申赎数量查询);
         public LSFunction<LSINPUT_债券买卖_委托改单, LSOUTPUT_债券买卖_委托改单> LS_债券买卖_委托改单 => new(S.债券买卖_委托改单);
         public LSFunction<LSINPUT_债券买卖_指令修改风控试算, LSOUTPUT_债券买卖_指令修改风控试算> LS_债券买卖_指令修改风控试算 => new(S.债券买卖_指令修改风控试算);
