@@ -1,11 +1,12 @@
 // BondHost: opens a BizControl.Bond panel by class name, for the panels that no menu of this code opens, and does for
 // each what its caller in the client does with it (starting its load, answering the jobs it hands on by events).
+// The callers' part for each group of panels is in a Panels.<group>.cs file.
 using System;
 using System.Windows.Forms;
 
 namespace BondHost
 {
-    public static class Panels
+    public static partial class Panels
     {
         public static Control Create(string className)
         {
@@ -14,7 +15,15 @@ namespace BondHost
             {
                 return null;
             }
-            return (Control)Activator.CreateInstance(type);
+            var control = (Control)Activator.CreateInstance(type);
+            WireOrder(control);
+            WireEntrust(control);
+            WireDeal(control);
+            return control;
         }
+
+        static partial void WireOrder(Control control);
+        static partial void WireEntrust(Control control);
+        static partial void WireDeal(Control control);
     }
 }
