@@ -3,6 +3,7 @@
 using System;
 using System.Windows.Forms;
 using BRITEREX.BaseControlWF;
+using BRITEREX.Menu.Ins.Bond;
 
 namespace BondHost
 {
@@ -15,7 +16,7 @@ namespace BondHost
             using (var main = new Form { Text = "BondHost", Width = 1280, Height = 800 })
             {
                 Shell.Start(main);
-                Control view = args.Length > 0 ? Panels.Create(args[0]) : Menu();
+                Control view = args.Length > 0 ? Panels.Create(args[0]) : new BondInsView();
                 if (view == null)
                 {
                     Console.Error.WriteLine("No panel named " + args[0]);
@@ -35,11 +36,6 @@ namespace BondHost
                 Application.Run(main);
             }
             return 0;
-        }
-
-        private static Control Menu()
-        {
-            return (Control)Activator.CreateInstance(Type.GetType("BRITEREX.Menu.Ins.Bond.BondInsView, BRITEREX.Menu.Ins.Bond", true));
         }
     }
 }

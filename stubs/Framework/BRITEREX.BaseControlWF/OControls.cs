@@ -240,11 +240,15 @@ namespace BRITEREX.BaseControlWF
     }
 
     /// <summary>页签</summary>
-    public class OTabControl : TabControl
+    public class OTabControl : TabControl, System.ComponentModel.ISupportInitialize
     {
         public string MenuName2 { get; set; }
         public string MenuName3 { get; set; }
         public TabControlStyle TabControlStyle { get; set; }
+
+        // The designer brackets its settings with BeginInit/EndInit; a plain tab control has nothing to defer.
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
     }
 
     /// <summary>页签（DevExpress 风格）</summary>

@@ -114,6 +114,9 @@ namespace BRITEREX.EquityCommon
         public new List<ChildCacheTreeModelForEquity<T, TChild>> Detail { get { return typedDetail; } }
         [Browsable(false)]
         public List<T> CacheItemList { get { return typedDetail.Select(p => p.CacheItem).ToList(); } }
+        /// <summary>组内各子视图对象的子缓存列表合在一起</summary>
+        [Browsable(false)]
+        public List<TChild> ChildCacheList { get { return typedDetail.SelectMany(p => p.ChildCacheList).ToList(); } }
         /// <summary>item 为组内的子视图对象(ChildCacheTreeModelForEquity)</summary>
         public override void AddCacheItem(object item) { base.AddCacheItem(item); typedDetail.Add((ChildCacheTreeModelForEquity<T, TChild>)item); }
         public override void RemoveCacheItem(object item) { base.RemoveCacheItem(item); typedDetail.Remove((ChildCacheTreeModelForEquity<T, TChild>)item); }

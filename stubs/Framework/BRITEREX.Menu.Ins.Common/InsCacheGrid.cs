@@ -94,10 +94,10 @@ namespace BRITEREX.Menu.Ins.Common
             base.Dispose(disposing);
         }
 
-        /// <summary>yyyyMMdd 与 HHmmss 显示为 "yyyy-MM-dd HH:mm:ss"</summary>
-        protected static string DateTimeText(int date, int time)
+        /// <summary>日期与时间（DateTime，或 yyyyMMdd 与 HHmmss 整数）显示为 "yyyy-MM-dd HH:mm:ss"</summary>
+        protected static string DateTimeText(object date, object time)
         {
-            return string.Format("{0:0000-00-00} {1:00:00:00}", date, time);
+            return string.Format(date is DateTime ? "{0:yyyy-MM-dd} {1:HH:mm:ss}" : "{0:0000-00-00} {1:00:00:00}", date, time);
         }
 
         protected static string OperatorName(int operatorNo)
