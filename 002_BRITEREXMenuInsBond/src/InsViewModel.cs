@@ -241,7 +241,7 @@ namespace BRITEREX.Menu.Ins.Bond
         [InsDetailAttribute(true, "开始日期", true)]
         public string InsBeginDate
         {
-            get { return this.CacheItem.InsBeginDate.ToString("yyyy-MM-dd"); }
+            get { return this.CacheItem.InsBeginDate.ToString("0000-00-00"); }
         }
 
         [InsDetailAttribute(true, "分发类型", true)]
@@ -404,7 +404,7 @@ namespace BRITEREX.Menu.Ins.Bond
         [InsDetailAttribute(true, "结束日期", true)]
         public string InsEndDate
         {
-            get { return this.CacheItem.InsEndDate.ToString("yyyy-MM-dd"); }
+            get { return this.CacheItem.InsEndDate.ToString("0000-00-00"); }
         }
 
         /// <summary>

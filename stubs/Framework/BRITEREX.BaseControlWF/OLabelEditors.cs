@@ -314,7 +314,8 @@ namespace BRITEREX.BaseControlWF
         public DateTime MaxDate
         {
             get { return box.MaxDate; }
-            set { box.MaxDate = value; }
+            // 日期框只到 DateTimePicker.MaximumDateTime（设计器给 9999-12-31 表示不限）
+            set { box.MaxDate = value > DateTimePicker.MaximumDateTime ? DateTimePicker.MaximumDateTime : value; }
         }
 
         public DateTimePickerFormat Format

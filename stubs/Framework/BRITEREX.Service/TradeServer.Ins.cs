@@ -18,6 +18,16 @@ namespace BRITEREX.Service
                 .Select(p => new KeyValuePair<string, object>(p.Name, p.GetValue(row, null)));
         }
 
+        /// <summary>调用的操作员（登录会话的操作员）：下达、撤销指令时记下</summary>
+        private static int SessionOperator
+        {
+            get
+            {
+                BRITEREX.GlobalContext.IAppSession session = BRITEREX.GlobalContext.GContext.Get<BRITEREX.GlobalContext.IAppSession>();
+                return session == null ? 0 : session.OperatorInfo.OperatorNo;
+            }
+        }
+
         private static Dictionary<string, object> With(Dictionary<string, object> values, string name, object value)
         {
             values[name] = value;
@@ -104,6 +114,7 @@ namespace BRITEREX.Service
                 ins.InsDisplayType = (char)(param == null ? 0 : param.MenuIdOp);
                 ins.MarketNoList = market.ToString();
                 ins.NewinsFlag = '0';
+                ins.DirectOperator = SessionOperator;
                 if (ins.InsBeginDate == 0)
                 {
                     ins.InsBeginDate = Today;
@@ -212,8 +223,9 @@ namespace BRITEREX.Service
                         SerialNo = NextSerial("InsOperation", eq.EquityInsOperation.GetAll().Select(o => ((EquityInsOperationCache)o).SerialNo)),
                         InsId = ins.InsId,
                         InsOpType = '3',
-                        OperateDate = Today,
-                        OperateTime = NowTime,
+                        OperatorNo = SessionOperator,
+                        OperateDate = ToDate(Today),
+                        OperateTime = DateTime.Now,
                         Remark = row.CancelReason,
                     });
                 }

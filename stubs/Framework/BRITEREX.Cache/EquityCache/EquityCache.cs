@@ -444,8 +444,8 @@ namespace BRITEREX.Cache.EquityCache
     public interface IEquityInsOperationCache : ICachePersistent
     {
         char InsOpType { get; }
-        int OperateDate { get; }
-        int OperateTime { get; }
+        DateTime OperateDate { get; }
+        DateTime OperateTime { get; }
         int OperatorNo { get; }
         string Remark { get; }
         int SerialNo { get; }
@@ -454,8 +454,8 @@ namespace BRITEREX.Cache.EquityCache
     public class EquityInsOperationCache : CacheRow, IEquityInsOperationCache
     {
         public char InsOpType { get; set; }
-        public int OperateDate { get; set; }
-        public int OperateTime { get; set; }
+        public DateTime OperateDate { get; set; }
+        public DateTime OperateTime { get; set; }
         public int OperatorNo { get; set; }
         public string Remark { get; set; }
         public int SerialNo { get; set; }
