@@ -292,9 +292,9 @@ namespace BRITEREX.BizControl.Bond
                 // The column may not exist yet while the designer or early property setting runs,
                 // so visibility is applied only when the column is present at runtime.
                 if (!FormHelper.IsDesignMode()
-                    && this.tlsEntrust.Columns["InsId"]!=null)
+                    && this.tlsEntrust.Columns["InsID"]!=null)
                 {
-                    this.tlsEntrust.Columns["InsId"].Visible = isShowInsNo;
+                    this.tlsEntrust.Columns["InsID"].Visible = isShowInsNo;
                 }
             }
         }
@@ -308,9 +308,9 @@ namespace BRITEREX.BizControl.Bond
             set {
                 isShowEntrustBatchNo = value;
                 if (!FormHelper.IsDesignMode()
-                    && this.tlsEntrust.Columns["EntrustBatchSerialNo"]!=null)
+                    && this.tlsEntrust.Columns["EntrustBatchNo"]!=null)
                 {
-                    this.tlsEntrust.Columns["EntrustBatchSerialNo"].Visible = isShowEntrustBatchNo;
+                    this.tlsEntrust.Columns["EntrustBatchNo"].Visible = isShowEntrustBatchNo;
                 }            
             }
         }
@@ -575,9 +575,9 @@ namespace BRITEREX.BizControl.Bond
             }
             
              //隐藏指令Id 按钮
-             if (this.tlsEntrust.Columns["InsId"]!=null)
+             if (this.tlsEntrust.Columns["InsID"]!=null)
              {
-                 this.tlsEntrust.Columns["InsId"].Visible = isShowInsNo;
+                 this.tlsEntrust.Columns["InsID"].Visible = isShowInsNo;
              }
         }
 
@@ -1399,9 +1399,9 @@ namespace BRITEREX.BizControl.Bond
             }
 
             //隐藏指令Id
-            if (this.tlsEntrust.Columns["InsId"]!=null)
+            if (this.tlsEntrust.Columns["InsID"]!=null)
             {
-                this.tlsEntrust.Columns["InsId"].Visible = isShowInsNo;
+                this.tlsEntrust.Columns["InsID"].Visible = isShowInsNo;
             }                                            
         }
 
@@ -2283,7 +2283,7 @@ namespace BRITEREX.BizControl.Bond
             // colStockCode
             // 
             this.colStockCode.Caption = "证券代码";
-            this.colStockCode.FieldName = "ReportCode";
+            this.colStockCode.FieldName = "StockCode";
             this.colStockCode.IsCustomImageColumn = false;
             this.colStockCode.Name = "colStockCode";
             this.colStockCode.OptionsColumn.AllowEdit = false;
@@ -2294,7 +2294,7 @@ namespace BRITEREX.BizControl.Bond
             // colStockName
             // 
             this.colStockName.Caption = "证券简称";
-            this.colStockName.FieldName = "ReportName";
+            this.colStockName.FieldName = "StockName";
             this.colStockName.IsCustomImageColumn = false;
             this.colStockName.Name = "colStockName";
             this.colStockName.OptionsColumn.AllowEdit = false;
@@ -2305,7 +2305,7 @@ namespace BRITEREX.BizControl.Bond
             // colEntrustDirection
             // 
             this.colEntrustDirection.Caption = "委托方向";
-            this.colEntrustDirection.FieldName = "EntrustDirectionName";
+            this.colEntrustDirection.FieldName = "EntrustDirection";
             this.colEntrustDirection.IsCustomImageColumn = false;
             this.colEntrustDirection.Name = "colEntrustDirection";
             this.colEntrustDirection.OptionsColumn.AllowEdit = false;
@@ -2349,7 +2349,7 @@ namespace BRITEREX.BizControl.Bond
             // colEntrustNo
             // 
             this.colEntrustNo.Caption = "委托编号";
-            this.colEntrustNo.FieldName = "EntrustSerialNo";
+            this.colEntrustNo.FieldName = "EntrustNo";
             this.colEntrustNo.IsCustomImageColumn = false;
             this.colEntrustNo.Name = "colEntrustNo";
             this.colEntrustNo.OptionsColumn.AllowEdit = false;
@@ -2360,7 +2360,7 @@ namespace BRITEREX.BizControl.Bond
             // colEntrustBatchNo
             // 
             this.colEntrustBatchNo.Caption = "批次编号";
-            this.colEntrustBatchNo.FieldName = "EntrustBatchSerialNo";
+            this.colEntrustBatchNo.FieldName = "EntrustBatchNo";
             this.colEntrustBatchNo.IsCustomImageColumn = false;
             this.colEntrustBatchNo.Name = "colEntrustBatchNo";
             this.colEntrustBatchNo.OptionsColumn.AllowEdit = false;
@@ -2371,7 +2371,7 @@ namespace BRITEREX.BizControl.Bond
             // colInsID
             // 
             this.colInsID.Caption = "指令编号";
-            this.colInsID.FieldName = "InsId";
+            this.colInsID.FieldName = "InsID";
             this.colInsID.IsCustomImageColumn = false;
             this.colInsID.Name = "colInsID";
             this.colInsID.OptionsColumn.AllowEdit = false;
@@ -2393,7 +2393,7 @@ namespace BRITEREX.BizControl.Bond
             // colAssetName
             // 
             this.colAssetName.Caption = "单元简称";
-            this.colAssetName.FieldName = "AssertName";
+            this.colAssetName.FieldName = "AssetName";
             this.colAssetName.IsCustomImageColumn = false;
             this.colAssetName.Name = "colAssetName";
             this.colAssetName.OptionsColumn.AllowEdit = false;
@@ -2415,7 +2415,7 @@ namespace BRITEREX.BizControl.Bond
             // colMarketName
             // 
             this.colMarketName.Caption = "交易市场";
-            this.colMarketName.FieldName = "ExchangeName";
+            this.colMarketName.FieldName = "MarketName";
             this.colMarketName.IsCustomImageColumn = false;
             this.colMarketName.Name = "colMarketName";
             this.colMarketName.OptionsColumn.AllowEdit = false;

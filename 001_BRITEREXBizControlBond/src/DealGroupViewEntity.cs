@@ -507,7 +507,7 @@ namespace BRITEREX.BizControl.Bond
             {
                 // Only one distinct DealTime exists here, so the first row's time stands for the
                 // group. It is formatted as HHmmss, for example 93015 becomes "093015".
-                _dealTime = DefaultValue.DealTime.ToString("HHmmss");
+                _dealTime = DefaultValue.DealTime.ToString("000000");
             }
         }
         /// <summary>

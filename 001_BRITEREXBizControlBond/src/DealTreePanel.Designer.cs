@@ -122,7 +122,7 @@ namespace BRITEREX.BizControl.Bond
             // colDealNo
             // 
             this.colDealNo.Caption = "指令编号";
-            this.colDealNo.FieldName = "dealno";
+            this.colDealNo.FieldName = "DealNo";
             this.colDealNo.IsCustomImageColumn = false;
             this.colDealNo.Name = "colDealNo";
             this.colDealNo.OptionsColumn.AllowEdit = false;
@@ -133,7 +133,7 @@ namespace BRITEREX.BizControl.Bond
             // colDealTime
             // 
             this.colDealTime.Caption = "成交时间";
-            this.colDealTime.FieldName = "dealtime";
+            this.colDealTime.FieldName = "DealTime";
             this.colDealTime.IsCustomImageColumn = false;
             this.colDealTime.Name = "colDealTime";
             this.colDealTime.OptionsColumn.AllowEdit = false;
@@ -144,7 +144,7 @@ namespace BRITEREX.BizControl.Bond
             // colStockCode
             // 
             this.colStockCode.Caption = "证券代码";
-            this.colStockCode.FieldName = "stkcode";
+            this.colStockCode.FieldName = "StockCode";
             this.colStockCode.IsCustomImageColumn = false;
             this.colStockCode.Name = "colStockCode";
             this.colStockCode.OptionsColumn.AllowEdit = false;
@@ -155,7 +155,7 @@ namespace BRITEREX.BizControl.Bond
             // colStockName
             // 
             this.colStockName.Caption = "证券名称";
-            this.colStockName.FieldName = "bdname";
+            this.colStockName.FieldName = "StockName";
             this.colStockName.IsCustomImageColumn = false;
             this.colStockName.Name = "colStockName";
             this.colStockName.OptionsColumn.AllowEdit = false;
@@ -166,7 +166,7 @@ namespace BRITEREX.BizControl.Bond
             // colEntrustDirection
             // 
             this.colEntrustDirection.Caption = "买卖";
-            this.colEntrustDirection.FieldName = "drctcd";
+            this.colEntrustDirection.FieldName = "EntrustDirection";
             this.colEntrustDirection.IsCustomImageColumn = false;
             this.colEntrustDirection.Name = "colEntrustDirection";
             this.colEntrustDirection.OptionsColumn.AllowEdit = false;
@@ -177,7 +177,7 @@ namespace BRITEREX.BizControl.Bond
             // colDealPrice
             // 
             this.colDealPrice.Caption = "成交价格";
-            this.colDealPrice.FieldName = "dealpr";
+            this.colDealPrice.FieldName = "DealPrice";
             this.colDealPrice.IsCustomImageColumn = false;
             this.colDealPrice.Name = "colDealPrice";
             this.colDealPrice.OptionsColumn.AllowEdit = false;
@@ -188,7 +188,7 @@ namespace BRITEREX.BizControl.Bond
             // colDealNum
             // 
             this.colDealNum.Caption = "成交数量";
-            this.colDealNum.FieldName = "dealamt";
+            this.colDealNum.FieldName = "DealNum";
             this.colDealNum.IsCustomImageColumn = false;
             this.colDealNum.Name = "colDealNum";
             this.colDealNum.OptionsColumn.AllowEdit = false;
@@ -199,7 +199,7 @@ namespace BRITEREX.BizControl.Bond
             // colDealBalance
             // 
             this.colDealBalance.Caption = "成交金额";
-            this.colDealBalance.FieldName = "dealbal";
+            this.colDealBalance.FieldName = "DealBalance";
             this.colDealBalance.IsCustomImageColumn = false;
             this.colDealBalance.Name = "colDealBalance";
             this.colDealBalance.OptionsColumn.AllowEdit = false;
@@ -210,7 +210,7 @@ namespace BRITEREX.BizControl.Bond
             // colEntrustNo
             // 
             this.colEntrustNo.Caption = "委托编号";
-            this.colEntrustNo.FieldName = "rsltsn";
+            this.colEntrustNo.FieldName = "EntrustNo";
             this.colEntrustNo.IsCustomImageColumn = false;
             this.colEntrustNo.Name = "colEntrustNo";
             this.colEntrustNo.OptionsColumn.AllowEdit = false;
@@ -221,7 +221,7 @@ namespace BRITEREX.BizControl.Bond
             // colEntrustBatchNo
             // 
             this.colEntrustBatchNo.Caption = "委托批号";
-            this.colEntrustBatchNo.FieldName = "BatchNo";
+            this.colEntrustBatchNo.FieldName = "EntrustBatchNo";
             this.colEntrustBatchNo.IsCustomImageColumn = false;
             this.colEntrustBatchNo.Name = "colEntrustBatchNo";
             this.colEntrustBatchNo.OptionsColumn.AllowEdit = false;
@@ -232,7 +232,7 @@ namespace BRITEREX.BizControl.Bond
             // colInsID
             // 
             this.colInsID.Caption = "指令编号";
-            this.colInsID.FieldName = "insid";
+            this.colInsID.FieldName = "InsID";
             this.colInsID.IsCustomImageColumn = false;
             this.colInsID.Name = "colInsID";
             this.colInsID.OptionsColumn.AllowEdit = false;
@@ -276,7 +276,7 @@ namespace BRITEREX.BizControl.Bond
             // colMarketName
             // 
             this.colMarketName.Caption = "交易市场";
-            this.colMarketName.FieldName = "mktName";
+            this.colMarketName.FieldName = "MarketName";
             this.colMarketName.IsCustomImageColumn = false;
             this.colMarketName.Name = "colMarketName";
             this.colMarketName.OptionsColumn.AllowEdit = false;
@@ -287,7 +287,7 @@ namespace BRITEREX.BizControl.Bond
             // colTotalFee
             // 
             this.colTotalFee.Caption = "总费用";
-            this.colTotalFee.FieldName = "totelfee";
+            this.colTotalFee.FieldName = "TotalFee";
             this.colTotalFee.IsCustomImageColumn = false;
             this.colTotalFee.Name = "colTotalFee";
             this.colTotalFee.OptionsColumn.AllowEdit = false;

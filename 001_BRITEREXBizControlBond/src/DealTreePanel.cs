@@ -237,9 +237,9 @@ namespace BRITEREX.BizControl.Bond
                 // Column visibility is changed only outside the designer, and only if the column
                 // exists. GetColumsName and EntrustDataSource apply the flag again after data
                 // binds.
-                if (!FormHelper.IsDesignMode() && tlsEntrust.Columns["insid"] != null)
+                if (!FormHelper.IsDesignMode() && tlsEntrust.Columns["InsID"] != null)
                 {
-                    tlsEntrust.Columns["insid"].Visible = isShowInsNo;
+                    tlsEntrust.Columns["InsID"].Visible = isShowInsNo;
                 }
             }
         }
@@ -256,9 +256,9 @@ namespace BRITEREX.BizControl.Bond
             set
             {
                 isShowEntrustBatchNo = value;
-                if (!FormHelper.IsDesignMode() && tlsEntrust.Columns["BatchNo"] != null)
+                if (!FormHelper.IsDesignMode() && tlsEntrust.Columns["EntrustBatchNo"] != null)
                 {
-                    tlsEntrust.Columns["BatchNo"].Visible = isShowEntrustBatchNo;
+                    tlsEntrust.Columns["EntrustBatchNo"].Visible = isShowEntrustBatchNo;
                 }
             }
         }
@@ -547,9 +547,9 @@ namespace BRITEREX.BizControl.Bond
                 // An empty list is bound before any data loads, so that the columns exist.
                 tlsEntrust.DataSource = new List<DetailEntity>();
             }
-            if (tlsEntrust.Columns["insid"] != null)
+            if (tlsEntrust.Columns["InsID"] != null)
             {
-                tlsEntrust.Columns["insid"].Visible = isShowInsNo;
+                tlsEntrust.Columns["InsID"].Visible = isShowInsNo;
             }
         }
 
@@ -954,9 +954,9 @@ namespace BRITEREX.BizControl.Bond
             {
                 _entrustCacheView.RefreshFromCache();
             }
-            if (tlsEntrust.Columns["insid"] != null)
+            if (tlsEntrust.Columns["InsID"] != null)
             {
-                tlsEntrust.Columns["insid"].Visible = IsShowInsNo;
+                tlsEntrust.Columns["InsID"].Visible = IsShowInsNo;
             }
         }
 

@@ -46,7 +46,7 @@ namespace BRITEREX.BizControl.Bond
         {
             get
             {
-                return CacheItem.DealTime.ToString("yyyy-MM-dd HH:mm:ss");
+                return CacheItem.DealTime.ToString("00:00:00");
             }
         }
 

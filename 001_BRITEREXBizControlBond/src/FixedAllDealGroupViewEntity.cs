@@ -399,7 +399,7 @@ namespace BRITEREX.BizControl.Bond
                 {
                     // Only one distinct time exists, so formatting the default row's time gives
                     // that shared value.
-                    this._dealTime = DefaultValue.DealTime.ToString("HH:mm:ss");
+                    this._dealTime = DefaultValue.DealTime.ToString("00:00:00");
 
                 }
             }

@@ -84,7 +84,7 @@ namespace BRITEREX.BizControl.Bond
             {
                 // Only the time of day is shown, so fills from different days with the same clock
                 // time look alike.
-                return BaseCacheItem.DealTime.ToString("HH:mm:ss");
+                return BaseCacheItem.DealTime.ToString("00:00:00");
             }
         }
         /// <summary>

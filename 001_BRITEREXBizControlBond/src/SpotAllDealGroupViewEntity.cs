@@ -462,7 +462,7 @@ namespace BRITEREX.BizControl.Bond
         private void setDealTime()
         {
             // The distinct check compares full DealTime values. The displayed value is
-            // DefaultValue's time formatted as HHmmssfff, so 9:30:15.250 shows as "093015250".
+            // DefaultValue's int HHmmss time, so 93015 shows as "09:30:15".
             var vd = from x in DetailValue select x.DealTime;
 
             var temp = vd.Distinct();
@@ -474,7 +474,7 @@ namespace BRITEREX.BizControl.Bond
             else if (temp.Count() > 1)
                 _dealTime = "-";
             else
-                _dealTime = DefaultValue.DealTime.ToString("HHmmssfff");
+                _dealTime = DefaultValue.DealTime.ToString("00:00:00");
         }
 
         /// <summary>

@@ -77,9 +77,8 @@ namespace BRITEREX.BizControl.Bond
         {
             get
             {
-                // Only the date part is shown, so two trades on the same day show the same text
-                // whatever their time.
-                return BaseCacheItem.DealTime.ToString("yyyyMMdd");
+                // The time is an int HHmmss, so it is shown with digit placeholders.
+                return BaseCacheItem.DealTime.ToString("00:00:00");
             }
 
 

@@ -89,6 +89,18 @@ namespace BRITEREX.Cache
     {
         internal string Key;
 
+        /// <summary>服务端的记录里没有空引用的字符串：没给出的字符串字段为空串</summary>
+        protected CacheRow()
+        {
+            foreach (System.Reflection.PropertyInfo property in GetType().GetProperties())
+            {
+                if (property.PropertyType == typeof(string) && property.CanWrite)
+                {
+                    property.SetValue(this, string.Empty, null);
+                }
+            }
+        }
+
         public bool IsNull()
         {
             return false;

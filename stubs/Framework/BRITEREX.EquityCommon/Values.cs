@@ -439,9 +439,9 @@ namespace BRITEREX.EquityCommon
     /// <summary>交易接口类型（菜单号）</summary>
     public enum TradeInterfaceType : short
     {
-        FixOrder = 1,
-        AlgoIns = 2,
-        AdviseHoldIns = 111,
+        FixOrder = 73,
+        AlgoIns = 278,
+        AdviseHoldIns = 31006,
     }
 
     /// <summary>交易主体类型</summary>

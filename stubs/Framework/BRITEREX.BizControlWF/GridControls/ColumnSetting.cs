@@ -107,6 +107,9 @@ namespace BRITEREX.BizControlWF.GridControls
                 string name = format.DisplayFormat.ToString();
                 if (string.IsNullOrEmpty(setting.FormatString) && name.Length == 2 && name[0] == 'F' && char.IsDigit(name[1]))
                     setting.FormatString = name;
+                // 整数时间 HHmmss 显示为 时:分:秒
+                if (string.IsNullOrEmpty(setting.FormatString) && format.DisplayFormat == BRITEREX.Common.NumberDisplayFormat.time)
+                    setting.FormatString = "00:00:00";
             }
 
             var editor = attributes[typeof(ColumnEditorAttribute)] as ColumnEditorAttribute;
