@@ -308,13 +308,18 @@ namespace BRITEREX.BaseControlWF
         public DateTime MinDate
         {
             get { return box.MinDate; }
-            set { box.MinDate = value; }
+            set
+            {
+                if (value > box.MaxDate) box.MaxDate = DateTimePicker.MaximumDateTime;
+                box.MinDate = value;
+            }
         }
 
         public DateTime MaxDate
         {
             get { return box.MaxDate; }
-            set { box.MaxDate = value; }
+            // the plain picker stops at 9998-12-31; later dates mean "no upper limit"
+            set { box.MaxDate = value > DateTimePicker.MaximumDateTime ? DateTimePicker.MaximumDateTime : value; }
         }
 
         public DateTimePickerFormat Format

@@ -55,8 +55,12 @@ namespace BRITEREX.BaseControlWF
             var service = GContext.Get<IAutoRunHandlerService>();
             if (service != null && autoRunHandlers.Contains(handler))
                 service.RunHandlerNow(handler);
-            else
-                handler?.Invoke();
+            else if (handler != null)
+            {
+                // 与定时服务一样：处理方法的异常只记录，不抛给调用者
+                try { handler(); }
+                catch (Exception ex) { System.Diagnostics.Trace.WriteLine("AutoRun " + handler.Method.Name + ": " + ex); }
+            }
         }
 
         /// <summary>注销定时任务</summary>

@@ -141,7 +141,8 @@ namespace BRITEREX.BizControlWF
             var reader = GContext.Get<IClientCacheReader>();
             if (reader == null) return new IStockCache[0];
             var markets = split(MarketLimit);
-            var types = split(StockTypeLimit);
+            // 只按数字类别限制；"T1" 之类的类别组由真实控件定义，替身不据此限制
+            var types = new HashSet<string>(split(StockTypeLimit).Select(p => p.Trim('(', ')')).Where(p => p.All(char.IsDigit)));
             return reader.Stock.GetAll().Where(p => p != null && !p.IsNull()
                 && (markets.Count == 0 || markets.Contains(p.MarketNo.ToString()))
                 && (types.Count == 0 || types.Contains(p.StockType.ToString())));

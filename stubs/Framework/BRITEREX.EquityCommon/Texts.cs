@@ -23,10 +23,10 @@ namespace BRITEREX.EquityCommon
         public const string EQ000268 = "交易商名称";
         public const string EQ000274 = "交易员代码";
         public const string EQ000280 = "交易员名称";
-        public const string EQ000400 = "市场";
+        public const string EQ000400 = "0";      // 一位字符的标志（否），调用方 Convert.ToChar
         public const string EQ002286 = "获取交易主体失败";
         public const string EQ002312 = "获取交易员失败";
-        public const string EQ002332 = "发行申购";
+        public const string EQ002332 = "1";      // 一位字符的标志（是），调用方 Convert.ToChar
         public const string EQ002344 = "获取交易商失败";
         public const string EQ002358 = "固定收益";
         public const string EQ002370 = "获取交易对手名称失败";

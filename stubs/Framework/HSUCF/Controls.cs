@@ -79,6 +79,7 @@ namespace HSUCF.Controls
         /// <summary>把控件登记到校验组（空组名为取消登记）</summary>
         public void SetValidateGroup(Control control, string group)
         {
+            if (control == null) return; // 尚未创建的控件（如未打开的策略页）不登记
             if (string.IsNullOrEmpty(group)) groups.Remove(control);
             else groups[control] = group;
         }
@@ -86,7 +87,7 @@ namespace HSUCF.Controls
         /// <summary>控件校验失败时的提示文字</summary>
         public void SetValidateFailText(Control control, string text)
         {
-            failTexts[control] = text;
+            if (control != null) failTexts[control] = text;
         }
 
         /// <summary>校验组内所有可见、可用的控件，返回第一个失败的控件（全部通过时为 null）</summary>

@@ -180,8 +180,21 @@ namespace TORREBEX.Controls
             set { visibleColumnNames = value ?? string.Empty; Rebind(); }
         }
 
-        public string Excludes { get; set; }
-        public string Includes { get; set; }
+        private string excludes, includes;
+
+        /// <summary>不列出的键；改后即按新的筛选重新装入行</summary>
+        public string Excludes
+        {
+            get { return excludes; }
+            set { if (excludes == value) return; excludes = value; Rebind(); }
+        }
+
+        /// <summary>只列出的键；改后即按新的筛选重新装入行</summary>
+        public string Includes
+        {
+            get { return includes; }
+            set { if (includes == value) return; includes = value; Rebind(); }
+        }
 
         /// <summary>首行插入空项</summary>
         public bool InsertNullItem { get; set; }
