@@ -278,6 +278,7 @@ namespace BRITEREX.Bond.Tests
                 }
             };
             timer.Start();
+            Ui.TestEnded += timer.Stop;
         }
 
         private static IEnumerable<Control> Controls(Control parent)

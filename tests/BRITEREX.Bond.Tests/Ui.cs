@@ -12,29 +12,69 @@ namespace BRITEREX.Bond.Tests
     /// <summary>Runs a test body on its own UI thread with the host's shell set up, as the program itself starts.</summary>
     public static class Ui
     {
+        // Mono's WinForms marshals every SynchronizationContext post through one control made on the first UI thread,
+        // so all tests run their UI on one thread, one after the other, as the program itself runs on one.
+        private static readonly System.Collections.Concurrent.BlockingCollection<Action> work = new System.Collections.Concurrent.BlockingCollection<Action>();
+        private static readonly Thread uiThread = StartUiThread();
+
+        private static Thread StartUiThread()
+        {
+            var thread = new Thread(() =>
+            {
+                foreach (Action next in work.GetConsumingEnumerable())
+                {
+                    next();
+                }
+            });
+            thread.IsBackground = true;
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            return thread;
+        }
+
+        /// <summary>Raised on the UI thread when a test body ends (and cleared), so that a test's own timers stop there.</summary>
+        public static event Action TestEnded;
+
         public static void Run(Action<Form, StubCacheData> body)
         {
             Exception failure = null;
-            var thread = new Thread(() =>
+            using (var done = new ManualResetEventSlim())
             {
-                try
+                work.Add(() =>
                 {
-                    using (var main = new Form { Width = 1280, Height = 800, ShowInTaskbar = false })
+                    try
                     {
-                        var data = BondHost.Shell.Start(main);
-                        OMsgBoxUtility.AutoAnswer = DialogResult.OK;
-                        main.Show();
-                        body(main, data);
+                        using (var main = new Form { Width = 1280, Height = 800, ShowInTaskbar = false })
+                        {
+                            var data = BondHost.Shell.Start(main);
+                            OMsgBoxUtility.AutoAnswer = DialogResult.OK;
+                            main.Show();
+                            body(main, data);
+                        }
                     }
-                }
-                catch (Exception e)
-                {
-                    failure = e;
-                }
-            });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            thread.Join();
+                    catch (Exception e)
+                    {
+                        failure = e;
+                    }
+                    finally
+                    {
+                        var ended = TestEnded;
+                        TestEnded = null;
+                        if (ended != null)
+                        {
+                            ended();
+                        }
+                        // The next test starts a new shell: this one's timed handlers stop with its window.
+                        var autoRun = BRITEREX.GlobalContext.GContext.Get<BRITEREX.TaskWF.IAutoRunHandlerService>() as BRITEREX.TaskWF.AutoRunHandlerService;
+                        if (autoRun != null)
+                        {
+                            autoRun.Stop();
+                        }
+                        done.Set();
+                    }
+                });
+                done.Wait();
+            }
             if (failure != null)
             {
                 throw new Exception("UI test failed: " + failure.Message, failure);

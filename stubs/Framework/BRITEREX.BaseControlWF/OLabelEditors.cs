@@ -308,7 +308,11 @@ namespace BRITEREX.BaseControlWF
         public DateTime MinDate
         {
             get { return box.MinDate; }
-            set { box.MinDate = value; }
+            set
+            {
+                if (value > box.MaxDate) box.MaxDate = DateTimePicker.MaximumDateTime;
+                box.MinDate = value;
+            }
         }
 
         public DateTime MaxDate

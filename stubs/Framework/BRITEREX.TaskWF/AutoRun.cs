@@ -81,6 +81,7 @@ namespace BRITEREX.TaskWF
         private readonly SynchronizationContext ui;
         private readonly Dictionary<AutoRunGroup, List<AutoRunHandler>> groups = new Dictionary<AutoRunGroup, List<AutoRunHandler>>();
         private readonly AutoResetEvent wake = new AutoResetEvent(false);
+        private volatile bool stopped;
 
         /// <param name="ui">界面线程的同步上下文（在界面线程上创建时可省略）</param>
         public AutoRunHandlerService(SynchronizationContext ui = null)
@@ -130,9 +131,16 @@ namespace BRITEREX.TaskWF
             wake.Set();
         }
 
+        /// <summary>停止全部定时处理（宿主关闭时）</summary>
+        public void Stop()
+        {
+            stopped = true;
+            wake.Set();
+        }
+
         private void Loop(List<AutoRunHandler> list)
         {
-            while (true)
+            while (!stopped)
             {
                 List<AutoRunHandler> due;
                 lock (groups)
