@@ -133,8 +133,8 @@ namespace BRITEREX.BizControl.Bond
             // batch has none.
             if (!_isExistKcb)
             {
-                gvEntrust.Columns["KcbPrice"].Visible = false;
-                gvEntrust.Columns["ProtectPrice"].Visible = false;
+                gvEntrust.Columns["OldProtectEntrustPrice"].Visible = false;
+                gvEntrust.Columns["ProtectEntrustPrice"].Visible = false;
             }
             // The header check box is derived from the rows' Selected flags rather than from its
             // designer default of Checked.

@@ -97,9 +97,9 @@ namespace BRITEREX.BizControl.Bond
     public enum ConfirmType
     {
         /// <summary>
-        /// 无结果（提示列为空）
+        /// 无结果（提示列为空）：与可执行同值，未设结果的行即可执行
         /// </summary>
-        None = -1,
+        None = 0,
         /// <summary>
         /// 可执行
         /// </summary>

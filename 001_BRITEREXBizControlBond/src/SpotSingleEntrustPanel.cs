@@ -116,12 +116,12 @@ namespace BRITEREX.BizControl.Bond
         /// <summary>
         /// 废单
         /// </summary>
-        private char[] AbandonStatus = new char[] {'9'};
+        private char[] AbandonStatus = new char[] {'5'};
 
         /// <summary>
         /// 已撤委托
         /// </summary>
-        private char[] Canceled = new char[] { '5' };
+        private char[] Canceled = new char[] { '9' };
 
         /// <summary>
         /// 是否按双击撤单,默认双击撤单

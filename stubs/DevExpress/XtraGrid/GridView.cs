@@ -208,15 +208,18 @@ namespace DevExpress.XtraGrid.Views.Grid
             _rows.Clear();
             if (_data.List != null)
             {
-                for (int i = 0; i < _data.List.Count; i++)
+                // While CustomRowFilter runs every source row has its handle: handlers read the row through GetRowHandle/GetRow.
+                for (int i = 0; i < _data.List.Count; i++) _rows.Add(i);
+                if (CustomRowFilter != null)
                 {
-                    if (CustomRowFilter != null)
+                    var hidden = new List<int>();
+                    for (int i = 0; i < _data.List.Count; i++)
                     {
                         var e = new RowFilterEventArgs(i);
                         CustomRowFilter(this, e);
-                        if (e.Handled && !e.Visible) continue;
+                        if (e.Handled && !e.Visible) hidden.Add(i);
                     }
-                    _rows.Add(i);
+                    _rows.RemoveAll(hidden.Contains);
                 }
             }
             if (Columns.Count == 0 && _data.List != null) PopulateColumns();

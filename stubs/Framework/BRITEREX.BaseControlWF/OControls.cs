@@ -493,8 +493,10 @@ namespace BRITEREX.BaseControlWF
         {
         }
 
-        public OToolTip(IContainer container) : base(container)
+        /// <summary>加入容器(容器为 null 时只建提示, 调用方的窗体可以不建 components)</summary>
+        public OToolTip(IContainer container)
         {
+            if (container != null) container.Add(this);
         }
 
         /// <summary>附带的数据</summary>

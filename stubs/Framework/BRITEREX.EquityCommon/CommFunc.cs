@@ -356,6 +356,11 @@ namespace BRITEREX.EquityCommon
                 entity.NumUnit = "张";
                 entity.PriceTypeValue = "0,1";
             }
+            else
+            {
+                // 股票：限价与最优五档转限价，深市另有 C-F（与 EntrustChangeDialog 的沪、深价格类型表相同）
+                entity.PriceTypeValue = market == MarketNo.SZ ? "0,A,C,D,E,F" : "0,A";
+            }
             entity.SupportModifyInstradePrice = IsBuySellDirection(direct) || direct == EntrustDirection.BondBuy || direct == EntrustDirection.BondSell;
             return entity;
         }

@@ -212,7 +212,15 @@ namespace BRITEREX.BizControlWF.GridControls
     /// <summary>列以进度条显示(值在 RangeMin..RangeMax)</summary>
     public class ColumnProgressBarAttribute : Attribute
     {
-        public ColumnProgressBarAttribute(bool IsShowText, int RangeMin = 0, int RangeMax = 100) { }
+        private readonly int min, max;
+        public ColumnProgressBarAttribute(bool IsShowText, int RangeMin = 0, int RangeMax = 100) { min = RangeMin; max = RangeMax; }
+        /// <summary>进度条上的文字: 值在范围中所占的百分比</summary>
+        public string Percent(object value)
+        {
+            double v;
+            if (max == min || value == null || !double.TryParse(Convert.ToString(value), out v)) return null;
+            return Math.Round((v - min) * 100 / (max - min)) + "%";
+        }
     }
 
     public class TreeColumnProgressBarAttribute : ColumnProgressBarAttribute

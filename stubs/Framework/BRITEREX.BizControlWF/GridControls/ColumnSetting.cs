@@ -109,6 +109,14 @@ namespace BRITEREX.BizControlWF.GridControls
                     setting.FormatString = name;
             }
 
+            var progress = attributes[typeof(ColumnProgressBarAttribute)] as ColumnProgressBarAttribute;
+            if (progress != null)
+            {
+                // 进度条列显示进度文字, 不用数字格式
+                setting.FormatString = null;
+                setting.AddDisplayText((row, value, text) => progress.Percent(value) ?? text);
+            }
+
             var editor = attributes[typeof(ColumnEditorAttribute)] as ColumnEditorAttribute;
             if (editor != null)
             {

@@ -1204,7 +1204,7 @@ namespace BRITEREX.Cache.EquityCache
         public int RelContractNo { get; set; }
         public string ReportCode { get; set; }
         public string RevokeCause { get; set; }
-        public string SchemeCode { get; set; }
+        public string SchemeCode { get; set; } = ""; // 无方案时服务端给空串
         public string SchemeInsCode { get; set; }
         public double TotalDealAmount { get; set; }
         public double TotalDealBalance { get; set; }

@@ -1,0 +1,40 @@
+// BondHost: the caller's part for the entrust panels (AllEntrustTreePanel, SpotEntrustPanel, SpotSingleEntrustPanel).
+// The client's trading menu places them with the trade interfaces of its menu and starts their load; the panels open
+// their cancel/amend/query dialogs themselves and send through the trading server.
+using System.Windows.Forms;
+using BRITEREX.BizControl.Bond;
+
+namespace BondHost
+{
+    public static partial class Panels
+    {
+        /// <summary>Trade interface of the bond order menu (the interface the bond orders are placed under).</summary>
+        public const string EntrustMenuIds = "1";
+
+        static partial void WireEntrust(Control control)
+        {
+            var tree = control as AllEntrustTreePanel;
+            if (tree != null)
+            {
+                tree.MenuIdList = EntrustMenuIds;
+                tree.SpotMenuIdList = EntrustMenuIds;
+                tree.FixedMenuIdList = EntrustMenuIds;
+                tree.AsynInitAllEntrust();
+                return;
+            }
+            var spot = control as SpotEntrustPanel;
+            if (spot != null)
+            {
+                spot.MenuIdList = EntrustMenuIds;
+                spot.AsynInitAllEntrust();
+                return;
+            }
+            var single = control as SpotSingleEntrustPanel;
+            if (single != null)
+            {
+                single.MenuIdList = EntrustMenuIds;
+                single.AsynInitAllEntrust();
+            }
+        }
+    }
+}
