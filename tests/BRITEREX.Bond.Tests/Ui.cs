@@ -21,6 +21,10 @@ namespace BRITEREX.Bond.Tests
                 {
                     using (var main = new Form { Width = 1280, Height = 800, ShowInTaskbar = false })
                     {
+                        // Posts to the UI thread go through this test's own window (see MainWindowContext).
+                        WindowsFormsSynchronizationContext.AutoInstall = false;
+                        IntPtr handle = main.Handle;
+                        SynchronizationContext.SetSynchronizationContext(new MainWindowContext(main));
                         var data = BondHost.Shell.Start(main);
                         OMsgBoxUtility.AutoAnswer = DialogResult.OK;
                         main.Show();
@@ -71,6 +75,36 @@ namespace BRITEREX.Bond.Tests
         {
             var f = owner.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
             return (T)f.GetValue(owner);
+        }
+
+        /// <summary>
+        /// Posts to the test's UI thread through its main window. Mono's WindowsFormsSynchronizationContext posts through
+        /// one control made on the first thread that used it, so with a UI thread per test the posts of later tests
+        /// (AsyncManager.CallView, ...) would go to a thread that has ended.
+        /// </summary>
+        private sealed class MainWindowContext : SynchronizationContext
+        {
+            private readonly Control window;
+
+            public MainWindowContext(Control window)
+            {
+                this.window = window;
+            }
+
+            public override void Post(SendOrPostCallback d, object state)
+            {
+                window.BeginInvoke(d, state);
+            }
+
+            public override void Send(SendOrPostCallback d, object state)
+            {
+                if (window.InvokeRequired) window.Invoke(d, state); else d(state);
+            }
+
+            public override SynchronizationContext CreateCopy()
+            {
+                return this;
+            }
         }
 
         public static void Pump(int milliseconds)
