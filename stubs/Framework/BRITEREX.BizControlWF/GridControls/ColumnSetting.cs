@@ -112,6 +112,14 @@ namespace BRITEREX.BizControlWF.GridControls
                     setting.FormatString = "00:00:00";
             }
 
+            var progress = attributes[typeof(ColumnProgressBarAttribute)] as ColumnProgressBarAttribute;
+            if (progress != null)
+            {
+                // 进度条列显示进度文字, 不用数字格式
+                setting.FormatString = null;
+                setting.AddDisplayText((row, value, text) => progress.Percent(value) ?? text);
+            }
+
             var editor = attributes[typeof(ColumnEditorAttribute)] as ColumnEditorAttribute;
             if (editor != null)
             {
