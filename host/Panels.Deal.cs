@@ -1,7 +1,15 @@
 // BondHost: the callers' part for the deal panels (AllDealTreePanel, SpotDealPanel, DealTreePanel, QueryDeal,
 // EditDealData) and the instruction queue SpotInsComboTreePanel: what the client does with them when it opens them.
+using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
+using BRITEREX;
+using BRITEREX.BaseControlWF;
 using BRITEREX.BizControl.Bond;
+using BRITEREX.Cache.EquityCache;
+using BRITEREX.EquityCommon;
+using BRITEREX.GlobalContext;
 
 namespace BondHost
 {
@@ -9,6 +17,18 @@ namespace BondHost
     {
         /// <summary>Interface type (menu) of this client's bond orders and deals, as the data file gives them.</summary>
         private const string DealMenuIdList = "1";
+
+        static partial void CreateDeal(Type type, ref Control control)
+        {
+            // Deal entry is opened for an instruction security (the instruction queue hands its focused one).
+            if (type == typeof(EditDealData))
+            {
+                ComboInsViewEntity ins = OpenInstruction();
+                var entry = new EditDealData(ins);
+                entry.FormClosed += (s, e) => EnterDeal(entry, ins);
+                control = entry;
+            }
+        }
 
         static partial void WireDeal(Control control)
         {
@@ -37,6 +57,95 @@ namespace BondHost
                 dealTree.MenuIdList = DealMenuIdList;
                 dealTree.AsynInitAllDeal();
                 return;
+            }
+            var query = control as QueryDeal;
+            if (query != null)
+            {
+                // As a deal panel opens it (its right-click query), with the panel's lists.
+                query.MenuIdList = DealMenuIdList;
+                return;
+            }
+            var insTree = control as SpotInsComboTreePanel;
+            if (insTree != null)
+            {
+                insTree.TreeListName = "BondTrade_InsComboTree";
+                OrderTradePanel order = null;
+                insTree.NormalEntrust += (s, e) =>
+                {
+                    // An instruction that cannot be traded comes with InsStatus -1: the order board is cleared.
+                    if (e.InsStatus == -1)
+                    {
+                        if (order != null && !order.IsDisposed)
+                        {
+                            order.ResetOrderViewForInsTrade();
+                        }
+                        return;
+                    }
+                    if (order == null || order.IsDisposed)
+                    {
+                        order = ShowOrderBoard(insTree.FindForm());
+                    }
+                    order.AutoSetOrderPanelForInsTrade(e, DefaultPrice(order.SpotParamInfo, e.EntrustDirectID));
+                };
+            }
+        }
+
+        /// <summary>The logged-in operator's first executable instruction security not yet fully entrusted.</summary>
+        private static ComboInsViewEntity OpenInstruction()
+        {
+            var reader = GContext.Get<IClientCacheReader>();
+            int operatorNo = GContext.Get<IAppSession>().OperatorInfo.OperatorNo;
+            foreach (var ins in reader.EquityIns.GetAll().Where(i => i.TradeOperator == operatorNo && i.InsStatus == '3'))
+            {
+                foreach (var stock in reader.EquityInsStock.Get1(ins.InsId))
+                {
+                    var entity = new ComboInsViewEntity { CacheItem = ins, ChildCacheItem = stock };
+                    if (entity.UnEntrustAmount != 0)
+                    {
+                        return entity;
+                    }
+                }
+            }
+            return null;
+        }
+
+        /// <summary>What the instruction queue does with a confirmed deal entry: books it on the instruction.</summary>
+        private static void EnterDeal(EditDealData entry, ComboInsViewEntity ins)
+        {
+            if (entry.DialogResult != DialogResult.OK)
+            {
+                return;
+            }
+            var deal = new DataImportEntity { DealFlag = 1, InnerRemark = 4, InsId = ins.InsId, InsStockID = ins.InsStockID, InsPrice = entry.DealPrice, DealNum = entry.DealNum };
+            var failed = new Service().DataImportAndBack(new List<DataImportEntity> { deal }).FirstOrDefault(r => r.ErrorNo != 0);
+            if (failed != null)
+            {
+                OMsgBoxUtility.ShowTips(entry.Owner, failed.ErrorInfo);
+            }
+        }
+
+        /// <summary>The instruction trading order board, in its own window beside the queue.</summary>
+        private static OrderTradePanel ShowOrderBoard(Form owner)
+        {
+            var order = (OrderTradePanel)Create("OrderTradePanel");
+            var window = new Form { Text = "OrderTradePanel", Width = 900, Height = 600, StartPosition = FormStartPosition.Manual, Left = 300, Top = 150 };
+            order.Dock = DockStyle.Fill;
+            window.Show(owner);
+            window.Controls.Add(order);
+            return order;
+        }
+
+        /// <summary>The board's default price for a buy or a sell (its own parameters), as the double-click takes it.</summary>
+        private static PriceValue DefaultPrice(ComSpotParamConfig param, int direction)
+        {
+            switch (CommFunc.IsBuyDirection(direction) ? param.EntrustBuyDefaultPrice : param.EntrustSellDefaultPrice)
+            {
+                case ComPriceTypeParam.BuyPrice1:
+                    return PriceValue.Buy1Price;
+                case ComPriceTypeParam.SellPrice1:
+                    return PriceValue.Sell1Price;
+                default:
+                    return PriceValue.NewPrice;
             }
         }
     }

@@ -15,13 +15,20 @@ namespace BondHost
             {
                 return null;
             }
-            var control = (Control)Activator.CreateInstance(type);
+            Control control = null;
+            CreateDeal(type, ref control);
+            if (control == null)
+            {
+                control = (Control)Activator.CreateInstance(type);
+            }
             WireOrder(control);
             WireEntrust(control);
             WireDeal(control);
             return control;
         }
 
+        /// <summary>Makes a panel or dialog whose constructor takes what its caller hands it.</summary>
+        static partial void CreateDeal(Type type, ref Control control);
         static partial void WireOrder(Control control);
         static partial void WireEntrust(Control control);
         static partial void WireDeal(Control control);

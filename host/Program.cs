@@ -23,6 +23,14 @@ namespace BondHost
                     return 1;
                 }
                 main.Text = "BondHost - " + view.GetType().Name;
+                var dialog = view as Form;
+                if (dialog != null)
+                {
+                    // A dialog is shown as its caller shows it: modal over the main window.
+                    main.Shown += (s, e) => { dialog.ShowDialog(main); main.Close(); };
+                    Application.Run(main);
+                    return 0;
+                }
                 view.Dock = DockStyle.Fill;
                 main.Controls.Add(view);
                 var menu = view as OMenuBase;

@@ -1,23 +1,259 @@
+using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BRITEREX.BaseControlWF;
 using BRITEREX.BizControl.Bond;
+using BRITEREX.BizControlWF;
 using BRITEREX.BizControlWF.GridControls;
 using BRITEREX.Cache.EquityCache;
+using DevExpress.XtraTreeList.Nodes;
 using Xunit;
 
 namespace BRITEREX.Bond.Tests
 {
     public class DealTests
     {
+        private static SpotRealdealCache NewDeal(int serialNo, int insId, string code, int direction, int operatorNo = 1001, string schemeCode = "")
+        {
+            return new SpotRealdealCache
+            {
+                RealdealSerialNo = serialNo, DealNo = serialNo, EntrustSerialNo = 7001, BatchSerialNo = 8001, InsId = insId, FundId = 1001, AssetId = 2001,
+                CombiId = 3001, MarketNo = 1, ReportCode = code, EntrustDirection = direction, DealAmount = 1000, DealPrice = 100.5, DealBalance = 100500,
+                DealTime = 100000, OperatorNo = operatorNo, TradeInterfaceType = 1, SchemeCode = schemeCode,
+            };
+        }
+
+        private static List<object> Records(OTreeList tree)
+        {
+            var records = new List<object>();
+            Action<TreeListNodes> walk = null;
+            walk = nodes => { foreach (TreeListNode n in nodes) { records.Add(tree.GetDataRecordByNode(n)); walk(n.Nodes); } };
+            walk(tree.Nodes);
+            return records;
+        }
+
+        /// <summary>Runs <paramref name="act"/> on the first dialog of type T that opens (from inside its modal loop).</summary>
+        private static void OnDialog<T>(Action<T> act) where T : Form
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (dialog == null)
+                {
+                    return;
+                }
+                timer.Stop();
+                timer.Dispose();
+                act(dialog);
+            };
+            timer.Start();
+        }
+
+        private static void Click(object owner, string button)
+        {
+            Ui.Field<Button>(owner, button).PerformClick();
+        }
+
         [Fact]
-        public void AllDealTreeShowsTheDealsAndFollowsANewOne()
+        public void DealPanelsShowTheDataDealsAndFollowANewOne()
+        {
+            Ui.Run((main, data) =>
+            {
+                int start = data.Equity.SpotRealdeal.GetAll().Count;
+                Assert.True(start > 0);
+                var allDeal = (AllDealTreePanel)BondHost.Panels.Create("AllDealTreePanel");
+                var dealTree = (DealTreePanel)BondHost.Panels.Create("DealTreePanel");
+                var spotDeal = (SpotDealPanel)BondHost.Panels.Create("SpotDealPanel");
+                var table = new TableLayoutPanel { RowCount = 3, ColumnCount = 1 };
+                foreach (Control panel in new Control[] { allDeal, dealTree, spotDeal })
+                {
+                    table.RowStyles.Add(new RowStyle(SizeType.Percent, 33));
+                    panel.Dock = DockStyle.Fill;
+                    table.Controls.Add(panel);
+                }
+                Ui.Show(main, table);
+                var allTree = Ui.Field<OTreeList>(allDeal, "tlsEntrust");
+                var tree = Ui.Field<OTreeList>(dealTree, "tlsEntrust");
+                var grid = Ui.Field<OGridView>(spotDeal, "gvDeal");
+                Assert.True(Ui.WaitFor(() => allTree.AllNodesCount == start && tree.AllNodesCount == start && grid.RowCount == start),
+                    allTree.AllNodesCount + " " + tree.AllNodesCount + " " + grid.RowCount);
+                // The columns show the view entities' values, formatted as they declare.
+                foreach (var panel in new Control[] { allDeal, dealTree })
+                {
+                    var panelTree = Ui.Field<OTreeList>(panel, "tlsEntrust");
+                    var node = panelTree.Nodes.Cast<TreeListNode>().Single(n => Convert.ToString(n.GetValue(Ui.Field<OTreeListColumn>(panel, "colDealNo"))) == "6001");
+                    Assert.Equal("019547", node.GetValue(Ui.Field<OTreeListColumn>(panel, "colStockCode")));
+                    Assert.Equal("09:31:00", node.GetValue(Ui.Field<OTreeListColumn>(panel, "colDealTime")));
+                }
+
+                data.Equity.SpotRealdeal.Add(NewDeal(6101, 501, "019547", 1));
+                Assert.True(Ui.WaitFor(() => allTree.AllNodesCount == start + 1 && tree.AllNodesCount == start + 1 && grid.RowCount == start + 1),
+                    allTree.AllNodesCount + " " + tree.AllNodesCount + " " + grid.RowCount);
+            });
+        }
+
+        [Fact]
+        public void DealTreeSumsDealsOfOneSecurityAndDirectionUnderOneGroup()
         {
             Ui.Run((main, data) =>
             {
                 var panel = Ui.Show(main, (AllDealTreePanel)BondHost.Panels.Create("AllDealTreePanel"));
                 var tree = Ui.Field<OTreeList>(panel, "tlsEntrust");
-                int start = data.Equity.SpotRealdeal.GetAll().Count + data.Equity.FixedRealDeal.GetAll().Count;
-                Assert.True(start > 0);
-                Assert.True(Ui.WaitFor(() => tree.AllNodesCount == start), "nodes: " + tree.AllNodesCount);
+                data.Equity.SpotRealdeal.Add(NewDeal(6101, 501, "019547", 1));
+                Assert.True(Ui.WaitFor(() => tree.AllNodesCount == 3));
+
+                Ui.Field<RadioButton>(panel, "rbtReportCodeAndEntrustDirect").Checked = true;
+                Assert.True(Ui.WaitFor(() => Records(tree).OfType<SpotAllDealGroupViewEntity>().Any(g => g.DealNo == "2个合并")));
+                var group = Records(tree).OfType<SpotAllDealGroupViewEntity>().Single(g => g.DealNo == "2个合并");
+                Assert.Equal("019547", group.StockCode);
+                Assert.Equal(4000, group.DealNum);
+                Assert.Equal(402000, group.DealBalance);
+            });
+        }
+
+        [Fact]
+        public void DealTreeFiltersHideOtherDeals()
+        {
+            Ui.Run((main, data) =>
+            {
+                var panel = Ui.Show(main, (AllDealTreePanel)BondHost.Panels.Create("AllDealTreePanel"));
+                var tree = Ui.Field<OTreeList>(panel, "tlsEntrust");
+                Assert.True(Ui.WaitFor(() => tree.AllNodesCount == 2));
+                // Another operator's deal and an algorithm (strategy) deal stay hidden while "all but algo" is chosen.
+                data.Equity.SpotRealdeal.Add(NewDeal(6101, 501, "019547", 1, operatorNo: 1002));
+                data.Equity.SpotRealdeal.Add(NewDeal(6102, 501, "019547", 1, schemeCode: "9"));
+                Ui.Pump(1200);
+                Assert.Equal(2, tree.AllNodesCount);
+
+                // The deals of one instruction only.
+                panel.AsynInitInsDeal(new List<int> { 502 });
+                Assert.True(Ui.WaitFor(() => tree.AllNodesCount == 1));
+                Assert.Equal("502", Records(tree).OfType<SpotAllDealViewEntity>().Single().InsID);
+
+                // The query dialog: one security.
+                panel.AsynInitInsDeal(new List<int>());
+                Assert.True(Ui.WaitFor(() => tree.AllNodesCount == 2));
+                OnDialog<QueryDeal>(query =>
+                {
+                    Ui.Field<ComboStockHorizontal>(query, "cmbStock").SelectedStockCache = data.Cache.Stock.GetPK("155001", 1, false);
+                    Click(query, "btnOk");
+                });
+                Ui.Field<ToolStripMenuItem>(panel, "btnRightQuery").PerformClick();
+                Assert.True(Ui.WaitFor(() => tree.AllNodesCount == 1));
+                Assert.Equal("155001", Records(tree).OfType<SpotAllDealViewEntity>().Single().StockCode);
+            });
+        }
+
+        private static SpotInsComboTreePanel ShowInsTree(Form main, out OTreeList tree)
+        {
+            var panel = Ui.Show(main, (SpotInsComboTreePanel)BondHost.Panels.Create("SpotInsComboTreePanel"));
+            tree = Ui.Field<OTreeList>(panel, "tlstIns");
+            var t = tree;
+            Assert.True(Ui.WaitFor(() => t.AllNodesCount > 0));
+            return panel;
+        }
+
+        private static void Focus(OTreeList tree, int insId)
+        {
+            Action<TreeListNodes> walk = null;
+            walk = nodes =>
+            {
+                foreach (TreeListNode n in nodes)
+                {
+                    var ins = tree.GetDataRecordByNode(n) as ComboInsViewEntity;
+                    if (ins != null && ins.InsId == insId) tree.FocusedNode = n;
+                    walk(n.Nodes);
+                }
+            };
+            walk(tree.Nodes);
+            Assert.Equal(insId, ((ComboInsViewEntity)tree.GetDataRecordByNode(tree.FocusedNode)).InsId);
+        }
+
+        [Fact]
+        public void DealEntryOfTheInstructionQueueReachesTheServerAndTheCache()
+        {
+            Ui.Run((main, data) =>
+            {
+                OTreeList tree;
+                var panel = ShowInsTree(main, out tree);
+                var stock = data.Equity.EquityInsStock.Get1(503).Single();
+                Assert.Equal(0, stock.DealAmount);
+                Focus(tree, 503);
+                double entered = -1;
+                OnDialog<EditDealData>(entry =>
+                {
+                    entered = (double)Ui.Field<OLabelNumericUpDown>(entry, "nudDealNum").Value;
+                    Click(entry, "btnOK");
+                });
+                Click(panel, "btnDeal");
+                Assert.Equal(stock.InsAmount, entered);
+                Assert.True(Ui.WaitFor(() => stock.DealAmount == entered), "deal amount " + stock.DealAmount);
+                Assert.Equal('7', data.Equity.EquityIns.GetAll().Single(i => i.InsId == 503).InsStatus);
+            });
+        }
+
+        [Fact]
+        public void InvalidDealEntryIsRefused()
+        {
+            Ui.Run((main, data) =>
+            {
+                OTreeList tree;
+                var panel = ShowInsTree(main, out tree);
+                var stock = data.Equity.EquityInsStock.Get1(503).Single();
+                Focus(tree, 503);
+                string tip = null;
+                bool stillOpen = false;
+                OnDialog<EditDealData>(entry =>
+                {
+                    Ui.Field<OLabelNumericUpDown>(entry, "nudDealNum").Value = 0;
+                    Click(entry, "btnOK");
+                    tip = OMsgBoxUtility.LastText;
+                    stillOpen = entry.Visible;
+                    Click(entry, "btnCancel");
+                });
+                Click(panel, "btnDeal");
+                Assert.Equal("请输入成交数量", tip);
+                Assert.True(stillOpen);
+                Ui.Pump(300);
+                Assert.Equal(0, stock.DealAmount);
+            });
+        }
+
+        [Fact]
+        public void InstructionQueueHandsTheFocusedInstructionToItsCaller()
+        {
+            Ui.Run((main, data) =>
+            {
+                var panel = Ui.Show(main, new SpotInsComboTreePanel());
+                var tree = Ui.Field<OTreeList>(panel, "tlstIns");
+                Assert.True(Ui.WaitFor(() => tree.AllNodesCount > 0));
+                var handed = new List<InsDoubleClickEventArgs>();
+                panel.NormalEntrust += (s, e) => handed.Add(e);
+                MethodInfo doubleClick = typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic);
+
+                Focus(tree, 501);
+                doubleClick.Invoke(tree, new object[] { EventArgs.Empty });
+                var order = handed.Single();
+                Assert.Equal(501, order.InsId);
+                Assert.Equal("019547", order.StockCode);
+                Assert.Equal(1, order.MarketNo);
+                Assert.Equal(1, order.EntrustDirectID);
+                Assert.Equal(5000, order.InsRemainNum);
+
+                // A finished instruction is not handed on for trading: InsStatus -1 and a tip.
+                Ui.Field<RadioButton>(panel, "rbtAll").Checked = true;
+                Ui.Field<RadioButton>(panel, "rbtAll").PerformClick();
+                Assert.True(Ui.WaitFor(() => Records(tree).OfType<ComboInsViewEntity>().Any(i => i.InsId == 502)));
+                Focus(tree, 502);
+                OMsgBoxUtility.LastText = null;
+                doubleClick.Invoke(tree, new object[] { EventArgs.Empty });
+                Assert.Equal(2, handed.Count);
+                Assert.Equal(502, handed[1].InsId);
+                Assert.Equal(-1, handed[1].InsStatus);
+                Assert.NotNull(OMsgBoxUtility.LastText);
             });
         }
     }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Threading;
 using System.Windows.Forms;
 using BRITEREX.BaseControlWF;
@@ -9,13 +10,27 @@ using Xunit;
 
 namespace BRITEREX.Bond.Tests
 {
-    /// <summary>Runs a test body on its own UI thread with the host's shell set up, as the program itself starts.</summary>
+    /// <summary>
+    /// Runs a test body on the UI thread with the host's shell set up, as the program itself starts. The tests share one
+    /// UI thread: under Mono every WindowsFormsSynchronizationContext (each new control installs one) posts to the first
+    /// UI thread of the process, so what the code hands back to its UI thread runs only while that thread lives.
+    /// </summary>
     public static class Ui
     {
+        private static readonly BlockingCollection<Action> bodies = new BlockingCollection<Action>();
+        private static readonly Lazy<Thread> uiThread = new Lazy<Thread>(() =>
+        {
+            var t = new Thread(() => { foreach (Action body in bodies.GetConsumingEnumerable()) body(); }) { IsBackground = true };
+            t.SetApartmentState(ApartmentState.STA);
+            t.Start();
+            return t;
+        });
+
         public static void Run(Action<Form, StubCacheData> body)
         {
             Exception failure = null;
-            var thread = new Thread(() =>
+            var done = new ManualResetEventSlim();
+            bodies.Add(() =>
             {
                 try
                 {
@@ -31,10 +46,13 @@ namespace BRITEREX.Bond.Tests
                 {
                     failure = e;
                 }
+                finally
+                {
+                    done.Set();
+                }
             });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            thread.Join();
+            uiThread.Value.ToString();
+            done.Wait();
             if (failure != null)
             {
                 throw new Exception("UI test failed: " + failure.Message, failure);

@@ -144,6 +144,8 @@ namespace BRITEREX.EquityCommon
                 EnabledInfoMode = Common.ConvertType.ToInt(spot.EnabledInfoMode),
                 EnabledInfoModeName = CommFunc.NeedEntrustByBalance(direction) || repo ? "可用金额" : "可用数量",
                 SupportUnlimitedPrice = !repo,
+                // 债券的金额按全价（净价加应计利息）浮动计算
+                BalanceCalcMode = CommFunc.BondTypes.Contains(stockType) && !repo ? BalanceCalcModeEnum.PercentHundred : BalanceCalcModeEnum.Rad,
             };
         }
 
