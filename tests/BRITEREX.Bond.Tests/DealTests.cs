@@ -191,7 +191,15 @@ namespace BRITEREX.Bond.Tests
                 Click(panel, "btnDeal");
                 Assert.Equal(stock.InsAmount, entered);
                 Assert.True(Ui.WaitFor(() => stock.DealAmount == entered), "deal amount " + stock.DealAmount);
-                Assert.Equal('7', data.Equity.EquityIns.GetAll().Single(i => i.InsId == 503).InsStatus);
+                var ins = data.Equity.EquityIns.GetAll().Single(i => i.InsId == 503);
+                Assert.Equal('7', ins.InsStatus);
+
+                // Rolling back the filled amount (已成交回退) takes the entered deal back: the instruction is open again.
+                Ui.Field<RadioButton>(panel, "rbtAll").PerformClick();
+                Assert.True(Ui.WaitFor(() => Records(tree).OfType<ComboInsViewEntity>().Any(i => i.InsId == 503)));
+                Focus(tree, 503);
+                Click(panel, "btnDealBack");
+                Assert.True(Ui.WaitFor(() => stock.DealAmount == 0 && ins.InsStatus == '3'), "deal amount " + stock.DealAmount + " status " + ins.InsStatus);
             });
         }
 
@@ -244,7 +252,6 @@ namespace BRITEREX.Bond.Tests
                 Assert.Equal(5000, order.InsRemainNum);
 
                 // A finished instruction is not handed on for trading: InsStatus -1 and a tip.
-                Ui.Field<RadioButton>(panel, "rbtAll").Checked = true;
                 Ui.Field<RadioButton>(panel, "rbtAll").PerformClick();
                 Assert.True(Ui.WaitFor(() => Records(tree).OfType<ComboInsViewEntity>().Any(i => i.InsId == 502)));
                 Focus(tree, 502);

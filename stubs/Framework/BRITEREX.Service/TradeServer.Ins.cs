@@ -388,35 +388,67 @@ namespace BRITEREX.Service
             return output;
         }
 
-        /// <summary>指令成交录入：把成交数量与金额记到指令证券上，成交满指令数量时指令已完成（'7'），否则不变</summary>
+        /// <summary>录入过的成交（指令号^指令证券号 → 数量、金额），已成交回退时退回</summary>
+        private readonly Dictionary<string, double[]> enteredDeals = new Dictionary<string, double[]>();
+
+        /// <summary>
+        /// 指令成交录入：把成交数量与金额记到指令证券上，成交满指令数量时指令已完成（'7'）；
+        /// InsOpFlag -1 为已成交回退：退回该指令证券录入过的成交，已完成的指令回到可执行（'3'）
+        /// </summary>
         internal LSOUTPUT_权益公共_指令成交录入 权益公共_指令成交录入(LSINPUT_权益公共_指令成交录入 input, int companyId)
         {
             LSOUTPUT_权益公共_指令成交录入 output = new LSOUTPUT_权益公共_指令成交录入 { InsOpFlag = input.InsOpFlag };
-            foreach (jy_oimport_insdealinfo row in input.JyOimportInsdealinfo)
+            lock (sync)
             {
-                Dictionary<string, object> r = Merge(Result(), Props(row));
-                EquityInsCache ins = eq.EquityIns.Find(i => i.InsId == row.InsId) as EquityInsCache;
-                EquityInsStockCache stock = eq.EquityInsStock.Find(s => s.InsId == row.InsId && s.InsStockId == row.InsStockId) as EquityInsStockCache;
-                if (ins == null || stock == null)
+                foreach (jy_oimport_insdealinfo row in input.JyOimportInsdealinfo)
                 {
-                    Merge(r, Result(ErrNoRow, "指令不存在：" + row.InsId + "-" + row.InsStockId));
-                }
-                else if (!InsOpen(ins.InsStatus))
-                {
-                    Merge(r, Result(ErrStatus, "指令当前状态不允许录入成交"));
-                }
-                else
-                {
-                    stock.DealAmount += row.DealAmount;
-                    stock.DealBalance += row.DealAmount * UnitMoney(stock.EntrustDirection, row.DealPrice);
-                    eq.EquityInsStock.Update(stock);
-                    if (stock.DealAmount >= stock.InsAmount)
+                    Dictionary<string, object> r = Merge(Result(), Props(row));
+                    EquityInsCache ins = eq.EquityIns.Find(i => i.InsId == row.InsId) as EquityInsCache;
+                    EquityInsStockCache stock = eq.EquityInsStock.Find(s => s.InsId == row.InsId && s.InsStockId == row.InsStockId) as EquityInsStockCache;
+                    string key = row.InsId + "^" + row.InsStockId;
+                    double[] entered;
+                    if (ins == null || stock == null)
                     {
-                        ins.InsStatus = '7';
-                        eq.EquityIns.Update(ins);
+                        Merge(r, Result(ErrNoRow, "指令不存在：" + row.InsId + "-" + row.InsStockId));
                     }
+                    else if (input.InsOpFlag == -1)
+                    {
+                        if (!enteredDeals.TryGetValue(key, out entered))
+                        {
+                            Merge(r, Result(ErrStatus, "指令没有可回退的录入成交"));
+                        }
+                        else
+                        {
+                            enteredDeals.Remove(key);
+                            stock.DealAmount -= entered[0];
+                            stock.DealBalance -= entered[1];
+                            eq.EquityInsStock.Update(stock);
+                            if (ins.InsStatus == '7' && stock.DealAmount < stock.InsAmount)
+                            {
+                                ins.InsStatus = '3';
+                                eq.EquityIns.Update(ins);
+                            }
+                        }
+                    }
+                    else if (!InsOpen(ins.InsStatus))
+                    {
+                        Merge(r, Result(ErrStatus, "指令当前状态不允许录入成交"));
+                    }
+                    else
+                    {
+                        double balance = row.DealAmount * UnitMoney(stock.EntrustDirection, row.DealPrice);
+                        enteredDeals[key] = enteredDeals.TryGetValue(key, out entered) ? new[] { entered[0] + row.DealAmount, entered[1] + balance } : new[] { row.DealAmount, balance };
+                        stock.DealAmount += row.DealAmount;
+                        stock.DealBalance += balance;
+                        eq.EquityInsStock.Update(stock);
+                        if (stock.DealAmount >= stock.InsAmount)
+                        {
+                            ins.InsStatus = '7';
+                            eq.EquityIns.Update(ins);
+                        }
+                    }
+                    output.JyOimportInsdealinforesult.Add(Make<jy_oimport_insdealinforesult>(r));
                 }
-                output.JyOimportInsdealinforesult.Add(Make<jy_oimport_insdealinforesult>(r));
             }
             return output;
         }
