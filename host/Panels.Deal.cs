@@ -25,7 +25,8 @@ namespace BondHost
             {
                 ComboInsViewEntity ins = OpenInstruction();
                 var entry = new EditDealData(ins);
-                entry.FormClosed += (s, e) => EnterDeal(entry, ins);
+                // Confirmed with OK (the dialog's own OK handler has taken the values by then).
+                entry.Controls.Find("btnOK", true).Single().Click += (s, e) => EnterDeal(entry, ins);
                 control = entry;
             }
         }
@@ -112,10 +113,6 @@ namespace BondHost
         /// <summary>What the instruction queue does with a confirmed deal entry: books it on the instruction.</summary>
         private static void EnterDeal(EditDealData entry, ComboInsViewEntity ins)
         {
-            if (entry.DialogResult != DialogResult.OK)
-            {
-                return;
-            }
             var deal = new DataImportEntity { DealFlag = 1, InnerRemark = 4, InsId = ins.InsId, InsStockID = ins.InsStockID, InsPrice = entry.DealPrice, DealNum = entry.DealNum };
             var failed = new Service().DataImportAndBack(new List<DataImportEntity> { deal }).FirstOrDefault(r => r.ErrorNo != 0);
             if (failed != null)
