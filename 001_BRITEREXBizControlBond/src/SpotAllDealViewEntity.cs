@@ -77,7 +77,8 @@ namespace BRITEREX.BizControl.Bond
         {
             get
             {
-                // The time is an int HHmmss, so it is shown with digit placeholders.
+                // The time is an int HHmmss, so it is shown with digit placeholders, for example
+                // 93100 as "09:31:00".
                 return BaseCacheItem.DealTime.ToString("00:00:00");
             }
 
