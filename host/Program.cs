@@ -23,6 +23,9 @@ namespace BondHost
                     return 1;
                 }
                 main.Text = "BondHost - " + view.GetType().Name;
+                // The shell puts a view into its window once the window is up (a panel hidden by its parent on the way in
+                // would see a VisibleChanged before its own Load).
+                main.Show();
                 view.Dock = DockStyle.Fill;
                 main.Controls.Add(view);
                 var menu = view as OMenuBase;

@@ -52,7 +52,7 @@ namespace BRITEREX.BizControlWF
         protected abstract IEnumerable<OComboItem> LoadItems();
 
         /// <summary>从缓存重新装入下拉项(原选中项仍在时保留)</summary>
-        public new void RefreshData()
+        public override void RefreshData()
         {
             DataSource = CacheReader == null ? new List<OComboItem>() : LoadItems().ToList();
             var handler = AfterDataBinding;

@@ -802,7 +802,7 @@ namespace BRITEREX.Cache
         long SaleRealAmount7 { get; }
         long SaleRealAmount8 { get; }
         long SaleRealAmount9 { get; }
-        int ServiceTime { get; }
+        DateTime ServiceTime { get; }
         string TradeStatusH5 { get; }
         string TradeStatusText { get; }
         DateTime UpdateTime { get; }
@@ -890,7 +890,7 @@ namespace BRITEREX.Cache
         public long SaleRealAmount7 { get; set; }
         public long SaleRealAmount8 { get; set; }
         public long SaleRealAmount9 { get; set; }
-        public int ServiceTime { get; set; }
+        public DateTime ServiceTime { get; set; }
         public string TradeStatusH5 { get; set; }
         public string TradeStatusText { get; set; }
         public DateTime UpdateTime { get; set; }

@@ -227,7 +227,7 @@ namespace TORREBEX.Controls
         }
 
         /// <summary>按当前筛选重新装入行</summary>
-        public void RefreshData() => Rebind();
+        public virtual void RefreshData() => Rebind();
 
         /// <summary>下拉框当前的行</summary>
         protected IList<object> Rows
