@@ -14,6 +14,7 @@ using System.Windows.Forms;
 using BRITEREX.BaseControlWF;
 using BRITEREX.BizControl.Bond;
 using BRITEREX.Cache;
+using BRITEREX.EquityCommon;
 using BRITEREX.GlobalContext;
 using IEquityCacheReader = BRITEREX.Cache.EquityCache.IClientCacheReader;
 
@@ -38,8 +39,10 @@ namespace BondHost
             }
             else if (quote != null)
             {
+                // After the panel's own load (which clears the quote it shows), as a caller subscribes a chosen bond.
                 IStockCache bond = GContext.Get<IClientCacheReader>().Stock.GetAll().First();
-                quote.Load += (s, e) => quote.BeginSubscribe(bond.ReportCode, bond.MarketNo, 1);
+                string format = CommFunc.GetSpotTradeStockTypeRule(bond.MarketNo.ToString(), bond.StockType.ToString()).QuotationFormat;
+                quote.HandleCreated += (s, e) => quote.BeginInvoke(new Action(() => quote.BeginSubscribe(bond.ReportCode, bond.MarketNo, 1, format)));
             }
             else if (form != null)
             {

@@ -9,13 +9,13 @@ using Xunit;
 
 namespace BRITEREX.Bond.Tests
 {
-    /// <summary>Runs a test body on its own UI thread with the host's shell set up, as the program itself starts.</summary>
+    /// <summary>Runs a test body on the UI thread with the host's shell set up, as the program itself starts.</summary>
     public static class Ui
     {
         public static void Run(Action<Form, StubCacheData> body)
         {
             Exception failure = null;
-            var thread = new Thread(() =>
+            OnUiThread(() =>
             {
                 try
                 {
@@ -32,13 +32,39 @@ namespace BRITEREX.Bond.Tests
                     failure = e;
                 }
             });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            thread.Join();
             if (failure != null)
             {
                 throw new Exception("UI test failed: " + failure.Message, failure);
             }
+        }
+
+        private static Control uiThread;
+
+        /// <summary>
+        /// Runs the action on the one UI thread that all tests share, as the program has one. (Under Mono the WinForms
+        /// synchronization context posts to the UI thread that first used it, so work handed back to a second UI thread
+        /// by the async helpers and UI timers would never run.)
+        /// </summary>
+        private static void OnUiThread(Action action)
+        {
+            lock (typeof(Ui))
+            {
+                if (uiThread == null)
+                {
+                    var ready = new ManualResetEvent(false);
+                    var thread = new Thread(() =>
+                    {
+                        uiThread = new Control();
+                        IntPtr handle = uiThread.Handle;
+                        ready.Set();
+                        Application.Run();
+                    }) { IsBackground = true };
+                    thread.SetApartmentState(ApartmentState.STA);
+                    thread.Start();
+                    ready.WaitOne();
+                }
+            }
+            uiThread.Invoke(action);
         }
 
         /// <summary>Shows a control in the main window, docked, and lets it load.</summary>

@@ -1,0 +1,145 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using BRITEREX.BaseControlWF;
+using BRITEREX.BizControl.Bond;
+using BRITEREX.Cache;
+using BRITEREX.Cache.EquityCache;
+using BRITEREX.GlobalContext;
+using Xunit;
+
+namespace BRITEREX.Bond.Tests
+{
+    /// <summary>The bond order panel OrderTradePanel as the host's caller runs it, its parameter dialog, and the quote panel.</summary>
+    public class OrderTradeTests
+    {
+        /// <summary>Opens the order panel through the host (its instruction list and quote panel beside it) and chooses instruction 504
+        /// (bond buy of 112831, 2000 张 left at 100.10), as the trader does in the list.</summary>
+        private static OrderTradePanel OpenWithInstruction504(Form main)
+        {
+            var panel = Ui.Show(main, (OrderTradePanel)BondHost.Panels.Create("OrderTradePanel"));
+            var list = main.Controls.OfType<ListBox>().Single();
+            Assert.True(Ui.WaitFor(() => list.Items.Count == 3), "instructions listed: " + list.Items.Count);
+            list.SelectedIndex = list.Items.Cast<object>().ToList().FindIndex(i => i.ToString().Contains("指令 504"));
+            Assert.True(Ui.WaitFor(() => panel.OrderInput.EntrusDirect == "3" && panel.OrderInput.EntrustPrice == 100.1m), "direction " + panel.OrderInput.EntrusDirect + " price " + panel.OrderInput.EntrustPrice);
+            return panel;
+        }
+
+        private static void PressOrder(OrderTradePanel panel)
+        {
+            OMsgBoxUtility.LastText = null;
+            Ui.Field<OFlatButtonH30>(panel, "btnOrder").PerformClick();
+            Ui.Pump(100);
+        }
+
+        [Fact]
+        public void AnInstructionTakenIntoThePanelGoesOutAsAnOrderAndLandsInTheEntrustTable()
+        {
+            Ui.Run((main, data) =>
+            {
+                var panel = OpenWithInstruction504(main);
+                Assert.Equal("112831", panel.OrderInput.StockCode);
+                Assert.Equal("1002", panel.OrderInput.FundNo);
+                Assert.Equal(2000m, Ui.Field<OLabelNumericUpDown>(panel, "nudNum").Value);
+                int before = data.Equity.FixedEntrust.GetAll().Count;
+
+                PressOrder(panel);
+
+                Assert.True(Ui.WaitFor(() => data.Equity.FixedEntrust.GetAll().Count == before + 1), OMsgBoxUtility.LastText);
+                IFixedEntrustCache row = data.Equity.FixedEntrust.GetAll().OrderBy(e => e.EntrustSerialNo).Last();
+                Assert.Equal(new object[] { "112831", 2, 3, 2000.0, 100.1, 504, 3002, '4' },
+                    new object[] { row.ReportCode, row.MarketNo, row.EntrustDirection, row.EntrustAmount, row.EntrustPrice, row.InsId, row.CombiId, row.EntrustStatus });
+                Assert.Contains(row.EntrustSerialNo.ToString(), OMsgBoxUtility.LastText);
+                // The order is booked on the instruction, which leaves the caller's list of instructions still to trade.
+                Assert.Equal(3000.0, data.Equity.EquityInsStock.Find(s => s.InsId == 504).EntrustAmount);
+                Assert.DoesNotContain(main.Controls.OfType<ListBox>().Single().Items.Cast<object>(), i => i.ToString().Contains("指令 504"));
+            });
+        }
+
+        [Fact]
+        public void AnOrderWithoutAmountOrAboveWhatTheInstructionLeavesOrTheCashAllowsIsRefused()
+        {
+            Ui.Run((main, data) =>
+            {
+                var panel = OpenWithInstruction504(main);
+                var amount = Ui.Field<OLabelNumericUpDown>(panel, "nudNum");
+                int before = data.Equity.FixedEntrust.GetAll().Count;
+
+                amount.Value = 0;
+                PressOrder(panel);
+                Assert.Contains("10", OMsgBoxUtility.LastText); // 最小买量/最小卖量 10张: the panel's own check refuses
+
+                amount.Value = 2010;
+                PressOrder(panel);
+                Assert.Contains("2000", OMsgBoxUtility.LastText); // more than the 2000 the instruction leaves
+
+                // Within the instruction but beyond the unit's cash: the trading server refuses, the panel keeps the order.
+                var cash = (ShszCashCache)data.Equity.ShszCash.GetPK(2002, 1002);
+                cash.CurrentCash = 100000;
+                data.Equity.ShszCash.Update(cash);
+                amount.Value = 2000;
+                PressOrder(panel);
+                Assert.Contains("可用数量不足", OMsgBoxUtility.LastText);
+                Assert.Equal(2000m, amount.Value);
+
+                Assert.Equal(before, data.Equity.FixedEntrust.GetAll().Count);
+            });
+        }
+
+        [Fact]
+        public void TheParameterDialogSavesThePanelsSettingsAndTheNextPanelReadsThemBack()
+        {
+            Ui.Run((main, data) =>
+            {
+                string config = Path.Combine(Path.GetTempPath(), "OrderTradeTests-" + Guid.NewGuid().ToString("N"));
+                GContext.Register<IAppPath>(new AppPath { ConfigPath = config });
+                var panel = Ui.Show(main, (OrderTradePanel)BondHost.Panels.Create("OrderTradePanel"));
+                Assert.Equal(ClearEntrustPanlParam.PriceNumClear, panel.ComSpotParam.ClearEntrustDefaultCal);
+                Assert.Equal(ComPriceTypeParam.SellPrice1, panel.ComSpotParam.EntrustBuyDefaultPrice);
+
+                // The caller opens the dialog modally; the user picks "clear all" and "last price for buys" and confirms.
+                var timer = new Timer { Interval = 50 };
+                timer.Tick += (s, e) =>
+                {
+                    var dialog = Application.OpenForms.OfType<OrderTradeParamSet>().FirstOrDefault();
+                    if (dialog == null || !dialog.Visible) return;
+                    timer.Stop();
+                    Ui.Field<ORadioButtonList>(dialog, "rbtClearEntrust").SelectedIndex = 0;
+                    Ui.Field<ORadioButtonList>(dialog, "rbtEntrustBuy").SelectedIndex = 2;
+                    Ui.Field<OFlatButtonH30>(dialog, "btnOk").PerformClick();
+                };
+                timer.Start();
+                Ui.Field<OButton>(panel, "btnSet").PerformClick();
+                timer.Dispose();
+
+                Assert.True(File.Exists(Path.Combine(config, BondHost.Panels.OrderParamFile)));
+                var next = (OrderTradePanel)BondHost.Panels.Create("OrderTradePanel");
+                Assert.Equal(ClearEntrustPanlParam.AllClear, next.ComSpotParam.ClearEntrustDefaultCal);
+                Assert.Equal(ComPriceTypeParam.NewPrice, next.ComSpotParam.EntrustBuyDefaultPrice);
+                next.Dispose();
+                Directory.Delete(config, true);
+            });
+        }
+
+        [Fact]
+        public void TheQuotePanelShowsTheBondsQuoteAndFollowsItsChange()
+        {
+            Ui.Run((main, data) =>
+            {
+                var quote = Ui.Show(main, (CommonQuotationPanel2)BondHost.Panels.Create("CommonQuotationPanel2"));
+                var last = Ui.Field<OButton>(quote, "lblStockPrice");
+                Assert.True(Ui.WaitFor(() => last.Text == "100.520"), "last price: " + last.Text);
+                Assert.Equal("16国债19", Ui.Field<OLabel>(quote, "lblStockName").Text);
+                Assert.Equal(new[] { "100.530", "2000", "100.510", "3000" },
+                    new[] { "lblSellPrice1", "lblSellNum1", "lblBuyPrice1", "lblBuyNum1" }.Select(n => Ui.Field<OButton>(quote, n).Text));
+
+                var row = (QuotationCache)data.Cache.Quotation.GetPK("019547", 1, false);
+                row.LastPrice = 100.61;
+                row.UpdateTime = row.UpdateTime.AddSeconds(3);
+                data.Cache.Quotation.Update(row);
+                Assert.True(Ui.WaitFor(() => last.Text == "100.610"), "last price after the change: " + last.Text);
+            });
+        }
+    }
+}
