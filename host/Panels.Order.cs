@@ -1,11 +1,11 @@
 // BondHost: the caller's part for the bond order panel OrderTradePanel (in the client, the trading menu that holds the
 // instruction list, the order panel and a quote panel CommonQuotationPanel2 beside it). It starts the panel's default
 // values, lists the operator's executable instructions above it and hands the chosen one to the panel, as the
-// instruction list does on a double-click; it shows the chosen bond's
-// quotes and the available amounts in the quote panel and takes a clicked quote price or amount into the order; it
-// sends the order the panel hands on through the code's own DataBaseAdapter, asking before it overrides a risk
-// warning; and it opens the parameter dialog OrderTradeParamSet on the panel's file. A CommonQuotationPanel2 opened
-// alone shows the first bond of the data; a parameter dialog opened by name shows the settings of that file.
+// instruction list does on a double-click; it shows the chosen bond's quotes and the available amounts in the quote
+// panel and takes a clicked quote price or amount into the order; it sends the order the panel hands on through the
+// code's own DataBaseAdapter, asking before it overrides a risk warning; and it opens the parameter dialog
+// OrderTradeParamSet on the panel's settings file. A CommonQuotationPanel2 opened alone shows the first bond of the
+// data; a parameter dialog opened by name shows the settings of that file.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -28,11 +28,14 @@ namespace BondHost
 
         static partial void WireOrder(Control control)
         {
-            // The menu keeps its panels' settings in the policy folder of the config path.
-            Directory.CreateDirectory(Path.Combine(GContext.Get<IAppPath>().ConfigPath, "policy"));
             var order = control as OrderTradePanel;
             var quote = control as CommonQuotationPanel2;
             var form = control as Form;
+            if (order != null || form != null)
+            {
+                // The menu keeps its panels' settings in the policy folder of the config path.
+                Directory.CreateDirectory(Path.Combine(GContext.Get<IAppPath>().ConfigPath, "policy"));
+            }
             if (order != null)
             {
                 WireOrderTrade(order);
@@ -48,6 +51,7 @@ namespace BondHost
             {
                 // A dialog opened by name is shown in the window, with the settings of the order panel's file.
                 form.TopLevel = false;
+                form.ParentChanged += (s, e) => form.Visible = form.Parent != null;
                 var param = new ComSpotParamConfig().Read(OrderParamFile);
                 (form as CommonParamSet)?.SetData(OrderParamFile, param);
                 (form as OrderTradeParamSet)?.SetData(OrderParamFile, param);
