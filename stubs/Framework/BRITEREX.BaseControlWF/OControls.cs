@@ -131,6 +131,26 @@ namespace BRITEREX.BaseControlWF
             get { return TextAlign; }
             set { TextAlign = value; }
         }
+
+        /// <summary>
+        /// 按标签的样子画：底色、边框与单行文字占满整个按钮（Mono 的平面按钮给文字留的边距使 20 像素高的盘口格不显示文字）。
+        /// </summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            e.Graphics.Clear(BackColor);
+            if (FlatAppearance.BorderSize > 0)
+            {
+                ControlPaint.DrawBorder(e.Graphics, ClientRectangle, Color.FromArgb(70, 70, 70), ButtonBorderStyle.Solid);
+            }
+            if (Image != null)
+            {
+                e.Graphics.DrawImage(Image, (Width - Image.Width) / 2, (Height - Image.Height) / 2);
+            }
+            TextFormatFlags flags = TextFormatFlags.SingleLine | TextFormatFlags.NoPadding | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis;
+            int column = (int)Math.Log((double)TextAlign, 2) % 4;
+            flags |= column == 0 ? TextFormatFlags.Left : column == 1 ? TextFormatFlags.HorizontalCenter : TextFormatFlags.Right;
+            TextRenderer.DrawText(e.Graphics, Text, Font, Rectangle.Inflate(ClientRectangle, -2, 0), Enabled ? ForeColor : SystemColors.GrayText, flags);
+        }
     }
 
     /// <summary>平面按钮基类：菜单/对话框名用于权限登记，EButtonType 决定配色</summary>
