@@ -68,11 +68,11 @@ namespace BRITEREX.Bond.Tests
 
                 amount.Value = 0;
                 PressOrder(panel);
-                Assert.Contains("10", OMsgBoxUtility.LastText); // 最小买量/最小卖量 10张: the panel's own check refuses
+                Assert.Contains("最小买量/最小卖量 10", OMsgBoxUtility.LastText); // the panel's own check refuses
 
                 amount.Value = 2010;
                 PressOrder(panel);
-                Assert.Contains("2000", OMsgBoxUtility.LastText); // more than the 2000 the instruction leaves
+                Assert.Contains("可申购额度为2000", OMsgBoxUtility.LastText); // more than the instruction leaves
 
                 // Within the instruction but beyond the unit's cash: the trading server refuses, the panel keeps the order.
                 var cash = (ShszCashCache)data.Equity.ShszCash.GetPK(2002, 1002);
