@@ -31,6 +31,9 @@ namespace BondHost
                     Application.Run(main);
                     return 0;
                 }
+                // The shell puts a view into its window once the window is up (a panel hidden by its parent on the way in
+                // would see a VisibleChanged before its own Load).
+                main.Show();
                 view.Dock = DockStyle.Fill;
                 main.Controls.Add(view);
                 var menu = view as OMenuBase;
