@@ -21,6 +21,8 @@ namespace BRITEREX.Bond.Tests
                 {
                     using (var main = new Form { Width = 1280, Height = 800, ShowInTaskbar = false })
                     {
+                        WindowsFormsSynchronizationContext.AutoInstall = false;
+                        SynchronizationContext.SetSynchronizationContext(new ThreadContext(main));
                         var data = BondHost.Shell.Start(main);
                         OMsgBoxUtility.AutoAnswer = DialogResult.OK;
                         main.Show();
@@ -76,6 +78,37 @@ namespace BRITEREX.Bond.Tests
         public static void Pump(int milliseconds)
         {
             WaitFor(() => false, milliseconds);
+        }
+
+        /// <summary>
+        /// Posts to this test's UI thread. Mono's WindowsFormsSynchronizationContext posts through one control made on the
+        /// first thread that used it, so on every later test thread its posts (AsyncManager.CallView ...) would be lost
+        /// (and every new control puts that context back unless AutoInstall is off).
+        /// </summary>
+        private class ThreadContext : SynchronizationContext
+        {
+            private readonly Control control;
+
+            public ThreadContext(Control control)
+            {
+                this.control = control;
+                var handle = control.Handle;
+            }
+
+            public override void Post(SendOrPostCallback d, object state)
+            {
+                control.BeginInvoke(d, state);
+            }
+
+            public override void Send(SendOrPostCallback d, object state)
+            {
+                control.Invoke(d, state);
+            }
+
+            public override SynchronizationContext CreateCopy()
+            {
+                return this;
+            }
         }
     }
 }

@@ -97,6 +97,15 @@ namespace BRITEREX.BaseControlWF
             ForeColor = OSkinManager.TextColor;
             StartPosition = FormStartPosition.CenterParent;
             ShowInTaskbar = false;
+            // 自绘的标题栏占窗体顶部 33 像素（设计器把停靠的内容放在 y=33 起）
+            Padding = new Padding(0, 33, 0, 0);
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            TextRenderer.DrawText(e.Graphics, Text, Font, new System.Drawing.Rectangle(8, 0, ClientSize.Width - 16, Padding.Top), ForeColor,
+                TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
         }
 
         protected override bool ProcessDialogKey(Keys keyData)
