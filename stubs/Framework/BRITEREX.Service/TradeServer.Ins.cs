@@ -28,6 +28,12 @@ namespace BRITEREX.Service
             }
         }
 
+        /// <summary>下达或修改生效的指令的触警记入指令风控结果表（指令监控的风控页）</summary>
+        private void KeepRisks(List<Dictionary<string, object>> hits)
+        {
+            hits.ForEach(h => eq.EquityInsRisk.Add(Fill(new EquityInsRiskCache(), h)));
+        }
+
         private static Dictionary<string, object> With(Dictionary<string, object> values, string name, object value)
         {
             values[name] = value;
@@ -126,6 +132,7 @@ namespace BRITEREX.Service
                 // 证券明细先入表，指令入表时其明细已在
                 eq.EquityInsStock.Add(insStock);
                 eq.EquityIns.Add(ins);
+                KeepRisks(hits);
                 r["InsId"] = insId;
                 r["InsStatus"] = ins.InsStatus;
             }
@@ -297,6 +304,7 @@ namespace BRITEREX.Service
                     eq.EquityInsStock.Update(stock);
                 }
                 eq.EquityIns.Update(ins);
+                KeepRisks(hits);
                 r["IndexDailyModify"] = ins.IndexDailyModify;
             }
             return results;
