@@ -131,6 +131,28 @@ namespace BRITEREX.BaseControlWF
             get { return TextAlign; }
             set { TextAlign = value; }
         }
+
+        /// <summary>盘口行只有十几像素高：文字画满整个按钮（普通按钮的内边距会把文字裁掉）</summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            Rectangle r = ClientRectangle;
+            using (var back = new SolidBrush(BackColor)) e.Graphics.FillRectangle(back, r);
+            if (FlatAppearance.BorderSize > 0)
+            {
+                using (var pen = new Pen(FlatAppearance.BorderColor.IsEmpty ? Color.FromArgb(70, 70, 70) : FlatAppearance.BorderColor))
+                    e.Graphics.DrawRectangle(pen, r.X, r.Y, r.Width - 1, r.Height - 1);
+            }
+            r.Inflate(-2, 0);
+            TextRenderer.DrawText(e.Graphics, Text, Font, r, Enabled ? ForeColor : SystemColors.GrayText, TextFlags(TextAlign) | TextFormatFlags.NoPadding | TextFormatFlags.SingleLine | TextFormatFlags.NoPrefix);
+        }
+
+        private static TextFormatFlags TextFlags(ContentAlignment align)
+        {
+            string name = align.ToString();
+            var flags = name.StartsWith("Top") ? TextFormatFlags.Top : name.StartsWith("Bottom") ? TextFormatFlags.Bottom : TextFormatFlags.VerticalCenter;
+            return flags | (name.EndsWith("Left") ? TextFormatFlags.Left : name.EndsWith("Right") ? TextFormatFlags.Right : TextFormatFlags.HorizontalCenter);
+        }
     }
 
     /// <summary>平面按钮基类：菜单/对话框名用于权限登记，EButtonType 决定配色</summary>

@@ -57,6 +57,7 @@ namespace BRITEREX.BaseControlWF
         /// <summary>异常信息</summary>
         public static void ShowException(IWin32Window owner, Exception ex, bool topMost = false)
         {
+            System.Diagnostics.Trace.WriteLine("ShowException: " + ex);
             string text = ex == null ? string.Empty : ex.Message;
             if (ex != null && ex.InnerException != null && ex.InnerException.Message != text)
                 text += Environment.NewLine + ex.InnerException.Message;

@@ -156,13 +156,17 @@ namespace BRITEREX.BizControlWF
         private void fillItems()
         {
             if (localSyncing) return;
-            string text = localBox.Text.Trim();
+            string typed = localBox.Text, text = typed.Trim();
+            localSyncing = true;
             localBox.Items.Clear();
-            if (text.Length == 0) return;
-            foreach (var stock in stocks().Where(p => p.ReportCode.StartsWith(text) || (p.StockName ?? string.Empty).Contains(text)).Take(20))
+            foreach (var stock in stocks().Where(p => text.Length > 0 && (p.ReportCode.StartsWith(text) || (p.StockName ?? string.Empty).Contains(text))).Take(20))
                 localBox.Items.Add(new StockItem(stock));
-            localBox.SelectionStart = localBox.Text.Length;
-            if (localBox.Items.Count > 0) localBox.DroppedDown = true;
+            if (localBox.Items.Count > 0 && !localBox.DroppedDown) localBox.DroppedDown = true;
+            // 清空列表、打开下拉时框里的文字可能被换掉或全选：保持输入的文字，光标在末尾
+            if (localBox.Text != typed) localBox.Text = typed;
+            localBox.SelectionStart = typed.Length;
+            localBox.SelectionLength = 0;
+            localSyncing = false;
         }
 
         /// <summary>按输入的代码选定证券(唯一匹配或代码完全相同时)</summary>

@@ -893,7 +893,8 @@ namespace BRITEREX.Cache
         public int ServiceTime { get; set; }
         public string TradeStatusH5 { get; set; }
         public string TradeStatusText { get; set; }
-        public DateTime UpdateTime { get; set; }
+        /// <summary>行情更新时间：未给出时为行情行生成之时（改行情时应一并改它，面板只重画更新的行情）</summary>
+        public DateTime UpdateTime { get; set; } = DateTime.Now;
         public double UplimitedPrice { get; set; }
         public bool Valid { get; set; }
     }

@@ -65,8 +65,8 @@ namespace BRITEREX.EquityCommon
         public string TargetTypeList { get; set; } = "1,2";
         public string DefaultTargetType { get; set; } = "1";
         public bool SupportUnlimitedPrice { get; set; }
-        /// <summary>不限价时的取价方式</summary>
-        public string UnlimitedPricePrice { get; set; }
+        /// <summary>不限价时的取价方式（空：不取价，用缺省值）</summary>
+        public string UnlimitedPricePrice { get; set; } = string.Empty;
         public bool SupportModifyEntrust { get; set; } = true;
     }
 }

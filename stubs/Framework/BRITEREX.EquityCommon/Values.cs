@@ -270,10 +270,10 @@ namespace BRITEREX.EquityCommon
         public const int Entrustamount = 1;
     }
 
-    /// <summary>指令目标类型</summary>
+    /// <summary>指令目标类型（字典 300000：1 数量、2 金额；下单板按数量只填数量、按金额只填金额，收益率类目标另有代码）</summary>
     public static class InsGoalType
     {
-        public const string RATE = "1", YIELD = "2", YIELDONEYEAR = "3", YIELDTWOYEAR = "4", BURFAST = "5", ASPIRATIONALITEMS = "6";
+        public const string ASPIRATIONALITEMS = "1", BURFAST = "2", RATE = "7", YIELD = "8", YIELDONEYEAR = "9", YIELDTWOYEAR = "10";
     }
 
     /// <summary>LOF 基金类型</summary>
