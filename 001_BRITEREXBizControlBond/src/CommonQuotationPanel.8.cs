@@ -286,7 +286,7 @@ namespace BRITEREX.BizControl.Bond
 			((hsButton)this.lblBuyPrice1).IsSkipByDown = false;
 			((hsButton)this.lblBuyPrice1).IsSkipByUp = false;
 			((Control)this.lblBuyPrice1).Location = new Point(57, 2);
-			((Control)this.lblBuyPrice1).Name = "¦" + 'Î';
+			((Control)this.lblBuyPrice1).Name = "lblBuyPrice1"; // the designer names each control after its field: the click handlers read the price and amount by name
 			this.lblBuyPrice1.OTextAlign = ContentAlignment.MiddleRight;
 			((Control)this.lblBuyPrice1).Size = new Size(82, 20);
 			((Control)this.lblBuyPrice1).TabIndex = 74;
@@ -299,7 +299,7 @@ namespace BRITEREX.BizControl.Bond
 			((hsButton)this.lblBuyNum5).IsSkipByDown = false;
 			((hsButton)this.lblBuyNum5).IsSkipByUp = false;
 			((Control)this.lblBuyNum5).Location = new Point(143, 82);
-			((Control)this.lblBuyNum5).Name = "¦" + 'Ð';
+			((Control)this.lblBuyNum5).Name = "lblBuyNum5";
 			this.lblBuyNum5.OTextAlign = ContentAlignment.MiddleRight;
 			((Control)this.lblBuyNum5).Size = new Size(90, 20);
 			((Control)this.lblBuyNum5).TabIndex = 83;
@@ -312,7 +312,7 @@ namespace BRITEREX.BizControl.Bond
 			((hsButton)this.lblBuyNum4).IsSkipByDown = false;
 			((hsButton)this.lblBuyNum4).IsSkipByUp = false;
 			((Control)this.lblBuyNum4).Location = new Point(143, 62);
-			((Control)this.lblBuyNum4).Name = "¦" + 'Ñ';
+			((Control)this.lblBuyNum4).Name = "lblBuyNum4";
 			this.lblBuyNum4.OTextAlign = ContentAlignment.MiddleRight;
 			((Control)this.lblBuyNum4).Size = new Size(90, 20);
 			((Control)this.lblBuyNum4).TabIndex = 82;
@@ -325,7 +325,7 @@ namespace BRITEREX.BizControl.Bond
 			((hsButton)this.lblBuyNum3).IsSkipByDown = false;
 			((hsButton)this.lblBuyNum3).IsSkipByUp = false;
 			((Control)this.lblBuyNum3).Location = new Point(143, 42);
-			((Control)this.lblBuyNum3).Name = "¦" + 'Ò';
+			((Control)this.lblBuyNum3).Name = "lblBuyNum3";
 			this.lblBuyNum3.OTextAlign = ContentAlignment.MiddleRight;
 			((Control)this.lblBuyNum3).Size = new Size(90, 20);
 			((Control)this.lblBuyNum3).TabIndex = 81;
@@ -338,7 +338,7 @@ namespace BRITEREX.BizControl.Bond
 			((hsButton)this.lblBuyNum2).IsSkipByDown = false;
 			((hsButton)this.lblBuyNum2).IsSkipByUp = false;
 			((Control)this.lblBuyNum2).Location = new Point(143, 22);
-			((Control)this.lblBuyNum2).Name = "¦" + 'Ó';
+			((Control)this.lblBuyNum2).Name = "lblBuyNum2";
 			this.lblBuyNum2.OTextAlign = ContentAlignment.MiddleRight;
 			((Control)this.lblBuyNum2).Size = new Size(90, 20);
 			((Control)this.lblBuyNum2).TabIndex = 80;
@@ -351,7 +351,7 @@ namespace BRITEREX.BizControl.Bond
 			((hsButton)this.lblBuyNum1).IsSkipByDown = false;
 			((hsButton)this.lblBuyNum1).IsSkipByUp = false;
 			((Control)this.lblBuyNum1).Location = new Point(143, 2);
-			((Control)this.lblBuyNum1).Name = "¦" + 'Ô';
+			((Control)this.lblBuyNum1).Name = "lblBuyNum1";
 			this.lblBuyNum1.OTextAlign = ContentAlignment.MiddleRight;
 			((Control)this.lblBuyNum1).Size = new Size(90, 20);
 			((Control)this.lblBuyNum1).TabIndex = 79;
@@ -364,7 +364,7 @@ namespace BRITEREX.BizControl.Bond
 			((hsButton)this.lblBuyPrice5).IsSkipByDown = false;
 			((hsButton)this.lblBuyPrice5).IsSkipByUp = false;
 			((Control)this.lblBuyPrice5).Location = new Point(57, 82);
-			((Control)this.lblBuyPrice5).Name = "¦" + 'Ö';
+			((Control)this.lblBuyPrice5).Name = "lblBuyPrice5";
 			this.lblBuyPrice5.OTextAlign = ContentAlignment.MiddleRight;
 			((Control)this.lblBuyPrice5).Size = new Size(82, 20);
 			((Control)this.lblBuyPrice5).TabIndex = 78;
@@ -377,7 +377,7 @@ namespace BRITEREX.BizControl.Bond
 			((hsButton)this.lblBuyPrice4).IsSkipByDown = false;
 			((hsButton)this.lblBuyPrice4).IsSkipByUp = false;
 			((Control)this.lblBuyPrice4).Location = new Point(57, 62);
-			((Control)this.lblBuyPrice4).Name = "¦" + '×';
+			((Control)this.lblBuyPrice4).Name = "lblBuyPrice4";
 			this.lblBuyPrice4.OTextAlign = ContentAlignment.MiddleRight;
 			((Control)this.lblBuyPrice4).Size = new Size(82, 20);
 			((Control)this.lblBuyPrice4).TabIndex = 77;
@@ -390,7 +390,7 @@ namespace BRITEREX.BizControl.Bond
 			((hsButton)this.lblBuyPrice3).IsSkipByDown = false;
 			((hsButton)this.lblBuyPrice3).IsSkipByUp = false;
 			((Control)this.lblBuyPrice3).Location = new Point(57, 42);
-			((Control)this.lblBuyPrice3).Name = "¦" + 'Ø';
+			((Control)this.lblBuyPrice3).Name = "lblBuyPrice3";
 			this.lblBuyPrice3.OTextAlign = ContentAlignment.MiddleRight;
 			((Control)this.lblBuyPrice3).Size = new Size(82, 20);
 			((Control)this.lblBuyPrice3).TabIndex = 76;
@@ -403,7 +403,7 @@ namespace BRITEREX.BizControl.Bond
 			((hsButton)this.lblBuyPrice2).IsSkipByDown = false;
 			((hsButton)this.lblBuyPrice2).IsSkipByUp = false;
 			((Control)this.lblBuyPrice2).Location = new Point(57, 22);
-			((Control)this.lblBuyPrice2).Name = "¦" + 'Ù';
+			((Control)this.lblBuyPrice2).Name = "lblBuyPrice2";
 			this.lblBuyPrice2.OTextAlign = ContentAlignment.MiddleRight;
 			((Control)this.lblBuyPrice2).Size = new Size(82, 20);
 			((Control)this.lblBuyPrice2).TabIndex = 75;
@@ -515,7 +515,7 @@ namespace BRITEREX.BizControl.Bond
 			((hsButton)this.lblSellPrice5).IsSkipByDown = false;
 			((hsButton)this.lblSellPrice5).IsSkipByUp = false;
 			((Control)this.lblSellPrice5).Location = new Point(57, 1);
-			((Control)this.lblSellPrice5).Name = "¦" + 'Ý';
+			((Control)this.lblSellPrice5).Name = "lblSellPrice5";
 			this.lblSellPrice5.OTextAlign = ContentAlignment.MiddleRight;
 			((Control)this.lblSellPrice5).Size = new Size(82, 20);
 			((Control)this.lblSellPrice5).TabIndex = 58;

@@ -19,6 +19,10 @@ namespace BRITEREX.Bond.Tests
             {
                 try
                 {
+                    // Mono's WindowsFormsSynchronizationContext posts to the first thread that used it; each test runs
+                    // on a thread of its own, so it gets a context that posts to that thread.
+                    WindowsFormsSynchronizationContext.AutoInstall = false;
+                    SynchronizationContext.SetSynchronizationContext(new ThreadContext());
                     using (var main = new Form { Width = 1280, Height = 800, ShowInTaskbar = false })
                     {
                         var data = BondHost.Shell.Start(main);
@@ -71,6 +75,35 @@ namespace BRITEREX.Bond.Tests
         {
             var f = owner.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
             return (T)f.GetValue(owner);
+        }
+
+        /// <summary>Posts and sends to the thread that made it, through a control of that thread.</summary>
+        private sealed class ThreadContext : SynchronizationContext
+        {
+            private readonly Control target = new Control();
+
+            public ThreadContext()
+            {
+                target.CreateControl();
+            }
+
+            public override void Post(SendOrPostCallback d, object state)
+            {
+                if (target.IsHandleCreated && !target.IsDisposed)
+                {
+                    target.BeginInvoke(d, state);
+                }
+            }
+
+            public override void Send(SendOrPostCallback d, object state)
+            {
+                target.Invoke(d, state);
+            }
+
+            public override SynchronizationContext CreateCopy()
+            {
+                return this;
+            }
         }
 
         public static void Pump(int milliseconds)

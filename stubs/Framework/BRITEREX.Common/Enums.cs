@@ -86,11 +86,11 @@ namespace BRITEREX.Common
         public const string CNYuan = "CNY";
     }
 
-    /// <summary>成交方向</summary>
+    /// <summary>成交申报行情的方向：债券买入、债券卖出（与下单板的债券方向同码，下单板以其方向筛行情）</summary>
     public static class DealDirectType
     {
-        public const int BUY = 1;
-        public const int SELL = 2;
+        public const int BUY = 3;
+        public const int SELL = 4;
     }
 
     /// <summary>异常标题</summary>

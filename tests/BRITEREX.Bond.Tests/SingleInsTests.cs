@@ -1,0 +1,189 @@
+using System.Linq;
+using System.Windows.Forms;
+using BRITEREX.Authority;
+using BRITEREX.BaseControlWF;
+using BRITEREX.BizControl.Bond;
+using BRITEREX.BizControlWF;
+using BRITEREX.BizControlWF.GridControls;
+using BRITEREX.EquityCommon;
+using BRITEREX.GlobalContext;
+using BRITEREX.Menu.Ins.Bond;
+using DevExpress.XtraTab;
+using Xunit;
+
+namespace BRITEREX.Bond.Tests
+{
+    /// <summary>The menu BondInsView and its single-product instruction page on the data of stubs/data.</summary>
+    public class SingleInsTests
+    {
+        [Fact]
+        public void MenuShowsTheLicenceMessageAndBuildsAPageOnlyWithTheRight()
+        {
+            Ui.Run((main, data) =>
+            {
+                OMsgBoxUtility.LastText = null;
+                var menu = Ui.Show(main, new BondInsView());
+                // The platform is on (310102/310103) but its period check always refuses: the message names both
+                // markets and the tabs keep their designer visibility.
+                Assert.Contains("固定收益平台二代已过排单期", OMsgBoxUtility.LastText);
+                Assert.Contains("固定收益平台二代已过专用席位使用期", OMsgBoxUtility.LastText);
+                Assert.True(Ui.Field<XtraTabPage>(menu, "tabSingle").PageVisible && Ui.Field<XtraTabPage>(menu, "tabInsAdmin").PageVisible);
+
+                Select(menu, "tabInsAdmin");
+                Select(menu, "tabSingle");
+                var page = Ui.Field<BondSingleInsView>(menu, "localSingleInsView");
+                Assert.NotNull(Ui.Field<InsAdmin>(menu, "localInsAdmin"));
+                Assert.Same(Ui.Field<XtraTabPage>(menu, "tabSingle"), page.Parent);
+                menu.RefreshData();
+                menu.ClosePlugin();
+                main.Controls.Remove(menu);
+
+                // An operator without the single-product right gets the instruction admin but not this page.
+                GContext.Register<IAuthorityManage>(new AuthorityManage(new[] { MenuNo.CNS_31002202_债券指令指令管理 }));
+                var limited = Ui.Show(main, new BondInsView());
+                Select(limited, "tabInsAdmin");
+                Select(limited, "tabSingle");
+                Assert.Null(Ui.Field<BondSingleInsView>(limited, "localSingleInsView"));
+                Assert.NotNull(Ui.Field<InsAdmin>(limited, "localInsAdmin"));
+            });
+        }
+
+        [Fact]
+        public void InstructionSentFromTheBoardReachesTheServerAndTheAdminTree()
+        {
+            Ui.Run((main, data) =>
+            {
+                var menu = Ui.Show(main, new BondInsView());
+                Select(menu, "tabInsAdmin");
+                Select(menu, "tabSingle");
+                var board = new Board(Ui.Field<BondSingleInsView>(menu, "localSingleInsView"));
+                int before = data.Equity.EquityIns.GetAll().Max(i => i.InsId);
+
+                board.Choose("1001", "019547");
+                Assert.Equal("3", board.Direct.Value);
+                board.QuoteButton("lblSellPrice1").PerformClick();
+                board.Amount(100);
+                board.Send.PerformClick();
+
+                Assert.True(Ui.WaitFor(() => data.Equity.EquityIns.GetAll().Any(i => i.InsId > before)), OMsgBoxUtility.LastText);
+                var ins = data.Equity.EquityIns.GetAll().Single(i => i.InsId > before);
+                var stock = data.Equity.EquityInsStock.GetAll().Single(s => s.InsId == ins.InsId);
+                Assert.Equal(new object[] { 1001, 2001, 3001 }, new object[] { ins.FundId, ins.AssetId, ins.CombiId });
+                Assert.Equal(new object[] { "019547", 1, 3, 100.53, 100.0 }, new object[] { stock.ReportCode, stock.MarketNo, stock.EntrustDirection, stock.InsPrice, stock.InsAmount });
+                Assert.True(Ui.WaitFor(() => board.Send.Enabled));
+
+                // The second tab lists it.
+                Select(menu, "tabInsAdmin");
+                var tree = Ui.Field<OTreeList>(Ui.Field<InsAdmin>(menu, "localInsAdmin"), "tlstIns");
+                Assert.True(Ui.WaitFor(() => Enumerable.Range(0, tree.VisibleNodesCount)
+                    .Select(n => tree.GetDataRecordByNode(tree.GetNodeByVisibleIndex(n)) as IInsViewModel)
+                    .Any(r => r != null && r.InsId == ins.InsId)), "rows: " + tree.VisibleNodesCount);
+            });
+        }
+
+        [Fact]
+        public void ZeroPriceOrZeroQuantityIsRefusedBeforeTheServer()
+        {
+            Ui.Run((main, data) =>
+            {
+                var board = new Board(Ui.Show(main, new BondSingleInsView()));
+                int count = data.Equity.EquityIns.GetAll().Count;
+                board.Choose("1001", "019547");
+
+                board.Price.Value = 0;
+                board.Amount(100);
+                OMsgBoxUtility.LastText = null;
+                board.Send.PerformClick();
+                Assert.StartsWith(board.Price.LabelText, OMsgBoxUtility.LastText); // "<price label> may not be zero"
+
+                board.Price.Value = 100.5m;
+                board.Amount(0);
+                OMsgBoxUtility.LastText = null;
+                board.Send.PerformClick();
+                Assert.False(string.IsNullOrEmpty(OMsgBoxUtility.LastText));
+
+                Ui.Pump(300);
+                Assert.Equal(count, data.Equity.EquityIns.GetAll().Count);
+                Assert.True(board.Send.Enabled);
+            });
+        }
+
+        [Fact]
+        public void ChosenBondFillsTheQuoteInfoAndDeclarePanelsAndAQuoteClickSetsThePrice()
+        {
+            Ui.Run((main, data) =>
+            {
+                var view = Ui.Show(main, new BondSingleInsView());
+                var board = new Board(view);
+                board.Choose("1002", "112831");
+
+                // The quote panel shows the bond's book from the quotation cache.
+                Assert.True(Ui.WaitFor(() => board.QuoteButton("lblSellPrice1").Text == "100.120"), board.QuoteButton("lblSellPrice1").Text);
+                Assert.Equal("100.080", board.QuoteButton("lblBuyPrice1").Text);
+                board.QuoteButton("lblBuyPrice1").PerformClick();
+                Assert.Equal(100.08m, board.Price.Value);
+                board.QuoteButton("lblSellPrice1").PerformClick();
+                Assert.Equal(100.12m, board.Price.Value);
+
+                // The bond's elements: coupon 4.65 %, interest 1.55.
+                var info = Ui.Field<FixedInfo>(view, "fixedInfo1");
+                Assert.Contains("4.65", Ui.Field<Control>(info, "ltxtYearIntrest").Text);
+                Assert.True(Ui.WaitFor(() => Ui.Field<Control>(info, "ltxtAI").Text.Contains("1.55")), Ui.Field<Control>(info, "ltxtAI").Text);
+
+                // A buy board shows the platform's sell quotes of that bond only (on the quote tab).
+                Ui.Field<TabControl>(view, "tcSingle").SelectedTab = Ui.Field<TabPage>(view, "tabHQ");
+                var declare = Ui.Field<OGridView>(Ui.Field<DealDeclareQuotePanel>(view, "dealDeclareQuotePanel"), "gvDealQuote");
+                Assert.True(Ui.WaitFor(() => declare.RowCount == 1), "quotes: " + declare.RowCount);
+                Assert.Equal(100.12, ((DealQuoteViewEntiy)declare.GetRow(0)).EntrustPrice);
+            });
+        }
+
+        private static void Select(BondInsView menu, string page)
+        {
+            Ui.Field<ODevTabControl>(menu, "tabBondIns").SelectedTabPage = Ui.Field<XtraTabPage>(menu, page);
+            Ui.Pump(200);
+        }
+
+        /// <summary>The order board of a single-product page, driven through its own controls.</summary>
+        private class Board
+        {
+            private readonly BondSingleInsView view;
+            private readonly CommonOrderPanel order;
+
+            public Board(BondSingleInsView view)
+            {
+                this.view = view;
+                order = Ui.Field<CommonOrderPanel>(view, "bondInsOrderPanel");
+                Assert.True(Ui.WaitFor(() => Ui.Field<ComboFund>(order, "cmbFund").DataSource != null));
+            }
+
+            public ComboEntrustDirection Direct => Ui.Field<ComboEntrustDirection>(order, "cmbDirect");
+            public OLabelNumericUpDown Price => Ui.Field<OLabelNumericUpDown>(order, "nudDirectPrice");
+            public Button Send => Ui.Field<Button>(order, "btnOrder");
+
+            public Button QuoteButton(string name) => Ui.Field<Button>(Ui.Field<CommonQuotationPanel>(view, "pnlQuotation"), name);
+
+            /// <summary>Picks the fund (its first combi follows) and types the bond code, leaving the box as a user does.</summary>
+            public void Choose(string fundId, string code)
+            {
+                Ui.Field<ComboFund>(order, "cmbFund").Value = fundId;
+                var stock = Ui.Field<ComboStockHorizontal>(order, "cmbStock");
+                var box = stock.Controls.OfType<ComboBox>().First();
+                box.Focus();
+                box.Text = code;
+                Price.Focus();
+                Assert.True(Ui.WaitFor(() => stock.StockCode == code && Direct.Value != ""), "stock: " + stock.StockCode);
+            }
+
+            /// <summary>Types the quantity and leaves the box.</summary>
+            public void Amount(decimal value)
+            {
+                var num = Ui.Field<OLabelNumericUpDown>(order, "nudNum");
+                num.Focus();
+                num.Value = value;
+                Send.Focus();
+                Ui.Pump(100);
+            }
+        }
+    }
+}
