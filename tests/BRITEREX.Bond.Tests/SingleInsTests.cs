@@ -138,6 +138,33 @@ namespace BRITEREX.Bond.Tests
             });
         }
 
+        [Fact]
+        public void DoubleClickedPositionSetsTheBoardToSellIt()
+        {
+            Ui.Run((main, data) =>
+            {
+                var view = Ui.Show(main, new BondSingleInsView());
+                var board = new Board(view);
+                Ui.Field<ComboFund>(Ui.Field<CommonOrderPanel>(view, "bondInsOrderPanel"), "cmbFund").Value = "1001";
+                var positions = Ui.Field<InsPositionPanel>(view, "insPositionPanel");
+                var grid = Ui.Field<OGridView>(positions, "gvPosition");
+                Assert.True(Ui.WaitFor(() => grid.RowCount > 1));
+                int row = Enumerable.Range(0, grid.RowCount).First(r => ((InsPositionViewModel)grid.GetRow(r)).StockCode == "155001");
+                grid.FocusedRowHandle = row;
+
+                // The user double-clicks that row: the panel hit-tests the mouse position.
+                var inner = grid.GridControl.Controls.OfType<DataGridView>().First();
+                var cell = inner.GetCellDisplayRectangle(0, row, false);
+                Cursor.Position = inner.PointToScreen(new System.Drawing.Point(cell.X + 5, cell.Y + cell.Height / 2));
+                Ui.Pump(100);
+                typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(inner, new object[] { System.EventArgs.Empty });
+
+                var stock = Ui.Field<ComboStockHorizontal>(Ui.Field<CommonOrderPanel>(view, "bondInsOrderPanel"), "cmbStock");
+                Assert.True(Ui.WaitFor(() => stock.StockCode == "155001"), "stock: " + stock.StockCode);
+                Assert.Equal("4", board.Direct.Value);
+            });
+        }
+
         private static void Select(BondInsView menu, string page)
         {
             Ui.Field<ODevTabControl>(menu, "tabBondIns").SelectedTabPage = Ui.Field<XtraTabPage>(menu, page);

@@ -189,10 +189,10 @@ namespace BRITEREX.EquityCommon
 
 namespace BRITEREX.ExBusiness.Common
 {
-    /// <summary>持仓表列名</summary>
+    /// <summary>持仓表列名（持仓表格行的字段名：证券代码列为 StockCode，单元列为 AssetNo）</summary>
     public static class SpotPositionCacheColumn
     {
-        public const string ReportCode = "ReportCode", MarketNo = "MarketNo", AssetId = "AssetId", CombiId = "CombiId";
+        public const string ReportCode = "StockCode", MarketNo = "MarketNo", AssetId = "AssetNo", CombiId = "CombiId";
         public const string CurrentAmount = "CurrentAmount", AvailableAmount = "AvailableAmount", HistoryPosition = "HistoryPosition";
         public const string BuyEntrustAmount = "BuyEntrustAmount", SellEntrustAmount = "SellEntrustAmount", BuyEntrustPrice = "BuyEntrustPrice";
         public const string AveragePrice = "AveragePrice", MarketPrice = "MarketPrice", LastPrice = "LastPrice", FloatProfit = "FloatProfit";
