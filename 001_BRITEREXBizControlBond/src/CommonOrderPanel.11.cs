@@ -25,7 +25,7 @@ namespace BRITEREX.BizControl.Bond
         private void secondCancelSetProperty()
         {
             cboCancelPriceMode.AllowEmpty = false;
-            cboCancelPriceMode.Font = new System.Drawing.Font(StringTable.Get(1228), 10.0F);
+            cboCancelPriceMode.Font = new System.Drawing.Font(Dictionary.Get(1228), 10.0F);
             cboCancelPriceMode.LabelText = "定价方式：";
             cboCancelPriceMode.LabelWidth = 95;
             cboCancelPriceMode.Location = new System.Drawing.Point(2, 361);
@@ -39,8 +39,8 @@ namespace BRITEREX.BizControl.Bond
             // 
             cboCancelH5Price.AllowEmpty = false;
             cboCancelH5Price.DictionaryNo = 400006;
-            cboCancelH5Price.Excludes = StringTable.Get(3696);
-            cboCancelH5Price.Font = new System.Drawing.Font(StringTable.Get(1228), 10.0F);
+            cboCancelH5Price.Excludes = Dictionary.Get(3696);
+            cboCancelH5Price.Font = new System.Drawing.Font(Dictionary.Get(1228), 10.0F);
             cboCancelH5Price.LabelText = "价格选择：";
             cboCancelH5Price.LabelWidth = 95;
             cboCancelH5Price.Location = new System.Drawing.Point(2, 389);
@@ -55,7 +55,7 @@ namespace BRITEREX.BizControl.Bond
             cboCancelPriceType.DictionaryNo = 610088;
             cboCancelPriceType.ErrorMessage = "请选择收益率类型";
             cboCancelPriceType.Excludes = "1";
-            cboCancelPriceType.Font = new System.Drawing.Font(StringTable.Get(1228), 10.0F);
+            cboCancelPriceType.Font = new System.Drawing.Font(Dictionary.Get(1228), 10.0F);
             cboCancelPriceType.LabelText = "收益率类型：";
             cboCancelPriceType.LabelWidth = 95;
             cboCancelPriceType.Location = new System.Drawing.Point(2, 417);
