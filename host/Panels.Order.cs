@@ -49,9 +49,7 @@ namespace BondHost
             }
             else if (form != null)
             {
-                // A dialog opened by name is shown in the window, with the settings of the order panel's file.
-                form.TopLevel = false;
-                form.ParentChanged += (s, e) => form.Visible = form.Parent != null;
+                // A dialog opened by name shows the settings of the order panel's file.
                 var param = new ComSpotParamConfig().Read(OrderParamFile);
                 (form as CommonParamSet)?.SetData(OrderParamFile, param);
                 (form as OrderTradeParamSet)?.SetData(OrderParamFile, param);
