@@ -18,7 +18,7 @@ using TradeType = BRITEREX.Service.EQ.TradeType;
 namespace BRITEREX.BizControl.Bond
 {
     using System.Runtime.CompilerServices;
-using IClientCacheReader = BRITEREX.Cache.IClientCacheReader;
+    using IClientCacheReader = BRITEREX.Cache.IClientCacheReader;
 
     public partial class CommonOrderPanel : BRITEREX.BaseControlWF.OUserControl, IFixedInsOrderView
     {

@@ -58,7 +58,7 @@ namespace BRITEREX.BizControl.Bond
                 nudDirectPrice.Enabled = true;
             }
             
-            // For these two directions (债转股, 债券回售) the price upper limit is lifted; on Shenzhen the quote
+            // For these two directions the price upper limit is lifted; on Shenzhen the quote
             // label is shown and the method returns early, leaving the label visible.
             if (cmbDirect.Value == EntrustDirection.Postbond2Stock.ToString() || cmbDirect.Value == EntrustDirection.WithdrawBonds.ToString())
             {

@@ -286,7 +286,7 @@ namespace BRITEREX.BizControl.Bond
 			((hsButton)this.lblBuyPrice1).IsSkipByDown = false;
 			((hsButton)this.lblBuyPrice1).IsSkipByUp = false;
 			((Control)this.lblBuyPrice1).Location = new Point(57, 2);
-			((Control)this.lblBuyPrice1).Name = "lblBuyPrice1"; // the designer names each control after its field: the click handlers read the price and amount by name
+			((Control)this.lblBuyPrice1).Name = "lblBuyPrice1";
 			this.lblBuyPrice1.OTextAlign = ContentAlignment.MiddleRight;
 			((Control)this.lblBuyPrice1).Size = new Size(82, 20);
 			((Control)this.lblBuyPrice1).TabIndex = 74;
