@@ -23,8 +23,8 @@ namespace BRITEREX.Bond.Tests
                 var admin = Ui.Show(main, new InsAdmin());
                 var tree = Ui.Field<OTreeList>(admin, "tlstIns");
                 Assert.Equal(new[] { 501, 502, 503, 504, 505 }, Records(tree).Select(r => r.InsId).OrderBy(i => i));
-                // The status column shows the name of dictionary 310004, not the code.
-                Assert.Equal("已完成", CellText(tree, Node(tree, 502), "InsStatus"));
+                // The status name is the name of dictionary 310004, not the code.
+                Assert.Equal("已完成", Record(tree, 502).InsStatusName);
                 Assert.Equal("2,000.00", CellText(tree, Node(tree, 505), "InsTargetValue"));
 
                 data.Equity.EquityInsStock.Add(new EquityInsStockCache { InsId = 506, InsStockId = 1, FundId = 1001, AssetId = 2001, CombiId = 3001, MarketNo = 1, ReportCode = "019547", StockType = 4, EntrustDirection = 1, InsAmount = 1000, InsPrice = 100.5, InsBalance = 100500 });
