@@ -8,7 +8,6 @@ using BRITEREX;
 using BRITEREX.BaseControlWF;
 using BRITEREX.BizControl.Bond;
 using BRITEREX.Cache.EquityCache;
-using BRITEREX.EquityCommon;
 using BRITEREX.GlobalContext;
 
 namespace BondHost
@@ -73,20 +72,16 @@ namespace BondHost
                 OrderTradePanel order = null;
                 insTree.NormalEntrust += (s, e) =>
                 {
-                    // An instruction that cannot be traded comes with InsStatus -1: the order board is cleared.
+                    // An instruction that cannot be traded comes with InsStatus -1 (the queue says why): nothing to trade.
                     if (e.InsStatus == -1)
                     {
-                        if (order != null && !order.IsDisposed)
-                        {
-                            order.ResetOrderViewForInsTrade();
-                        }
                         return;
                     }
                     if (order == null || order.IsDisposed)
                     {
                         order = ShowOrderBoard(insTree.FindForm());
                     }
-                    order.AutoSetOrderPanelForInsTrade(e, DefaultPrice(order.SpotParamInfo, e.EntrustDirectID));
+                    order.AutoSetOrderPanelForInsTrade(e, PriceValue.NewPrice);
                 };
             }
         }
@@ -125,25 +120,11 @@ namespace BondHost
         private static OrderTradePanel ShowOrderBoard(Form owner)
         {
             var order = (OrderTradePanel)Create("OrderTradePanel");
-            var window = new Form { Text = "OrderTradePanel", Width = 900, Height = 600, StartPosition = FormStartPosition.Manual, Left = 300, Top = 150 };
+            var window = new Form { Text = "OrderTradePanel", Width = 900, Height = 600 };
             order.Dock = DockStyle.Fill;
             window.Show(owner);
             window.Controls.Add(order);
             return order;
-        }
-
-        /// <summary>The board's default price for a buy or a sell (its own parameters), as the double-click takes it.</summary>
-        private static PriceValue DefaultPrice(ComSpotParamConfig param, int direction)
-        {
-            switch (CommFunc.IsBuyDirection(direction) ? param.EntrustBuyDefaultPrice : param.EntrustSellDefaultPrice)
-            {
-                case ComPriceTypeParam.BuyPrice1:
-                    return PriceValue.Buy1Price;
-                case ComPriceTypeParam.SellPrice1:
-                    return PriceValue.Sell1Price;
-                default:
-                    return PriceValue.NewPrice;
-            }
         }
     }
 }

@@ -43,8 +43,8 @@ namespace BondHost
             session.OperatorInfo.OperatorNo = operatorNo;
             session.OperatorInfo.CompanyId = int.Parse(login["CompanyId"]);
             session.OperatorInfo.CombiEnable = login["CombiEnable"] == "1";
-            session.OperatorInfo.OperatorCode = op != null ? op.OperatorCode : null;
-            session.OperatorInfo.OperatorName = op != null ? op.OperatorName : null;
+            session.OperatorInfo.OperatorCode = op.OperatorCode;
+            session.OperatorInfo.OperatorName = op.OperatorName;
             session.BizDate.ShBizDate = int.Parse(login["BizDate"]);
             GContext.Register<IAppSession>(session);
             GContext.Register<IAppPath>(new AppPath());
