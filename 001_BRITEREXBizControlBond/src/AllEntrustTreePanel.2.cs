@@ -401,7 +401,7 @@ namespace BRITEREX.BizControl.Bond
             if (_entrustCacheView == null)
             {
                 // Sort callback for inserted rows: the larger BatchSerialNo comes first.
-                _entrustCacheView = new MultiCacheTreeController<IAllEntrustViewEntity>(tlsEntrust, CompareByBatchSerialNoDesc);
+                _entrustCacheView = new MultiCacheTreeController<IAllEntrustViewEntity>(tlsEntrust, CompareByBatchSerialNoDesc, 1000);
 
                 //设置是否所有委托状态过滤函数
                 var statusFilterDic = new Dictionary<string, Predicate<ISpotEntrustCache>>();
