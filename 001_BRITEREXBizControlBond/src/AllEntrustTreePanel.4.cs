@@ -173,8 +173,7 @@ namespace BRITEREX.BizControl.Bond
                     {
                         this.AddList(listno, ((SpotAllEntrustViewEntity)entity).EntrustId);
                         // Markets 35 and 36 go to the HK list and all other spot orders go to the
-                        // spot list. A single order also goes into listno, but the details of a
-                        // group row are added only to the per-market lists.
+                        // spot list. Every order, single or in a group row, also goes into listno.
                         if ((entity.MarketNo == 35) || (entity.MarketNo == 36))
                             this.AddList(hklistno, ((SpotAllEntrustViewEntity)entity).EntrustId);
                         else
@@ -185,11 +184,12 @@ namespace BRITEREX.BizControl.Bond
                         ((SpotAllEntrustGroupViewEntity)entity).DetailValue.ForEach(
                             det =>
                             {
+                                AddList(listno, det.EntrustSerialNo);
                                 if ((det.MarketNo == 35) || (det.MarketNo == 36)) {
-                                    AddList(hklistno, det.EntrustId);
+                                    AddList(hklistno, det.EntrustSerialNo);
                                 }
                                 else
-                                    AddList(spotlistno, det.EntrustId);
+                                    AddList(spotlistno, det.EntrustSerialNo);
                             });
                     }
 
@@ -213,7 +213,8 @@ namespace BRITEREX.BizControl.Bond
                         ((FixedAllEntrustGroupViewEntity)entity).DetailValue.ForEach(
                             det =>
                             {
-                                this.AddList(fixedlistno, det.EntrustId);
+                                this.AddList(listno, det.EntrustSerialNo);
+                                this.AddList(fixedlistno, det.EntrustSerialNo);
                             });
                     }
                 }
@@ -361,12 +362,13 @@ namespace BRITEREX.BizControl.Bond
                             ((SpotAllEntrustGroupViewEntity)entity).DetailValue.ForEach(
                                 det =>
                                 {
+                                    this.AddList(listno, det.EntrustSerialNo);
                                     if (det.MarketNo == 35 || det.MarketNo == 36)
                                     {
-                                        this.AddList(hklistno, det.EntrustId);
+                                        this.AddList(hklistno, det.EntrustSerialNo);
                                     }
                                     else
-                                        this.AddList(spotlistno, det.EntrustId);
+                                        this.AddList(spotlistno, det.EntrustSerialNo);
                                 });
                         }
 
@@ -387,7 +389,8 @@ namespace BRITEREX.BizControl.Bond
                             ((FixedAllEntrustGroupViewEntity)entity).DetailValue.ForEach(
                                 det =>
                                 {
-                                    this.AddList(fixedlistno, det.EntrustId);
+                                    this.AddList(listno, det.EntrustSerialNo);
+                                    this.AddList(fixedlistno, det.EntrustSerialNo);
                                 });
                         }
                     }

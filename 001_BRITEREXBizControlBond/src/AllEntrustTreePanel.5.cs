@@ -240,14 +240,14 @@ namespace BRITEREX.BizControl.Bond
                 {
                     (entity as SpotAllEntrustGroupViewEntity).DetailValue.ForEach(delegate(ISpotEntrustCache spotentity)
                     {
-                        AddList(listno, spotentity.EntrustId);
+                        AddList(listno, spotentity.EntrustSerialNo);
                         if (spotentity.MarketNo == (int)EnumMarketNo.港港交易市场 || spotentity.MarketNo == (int)EnumMarketNo.港沪交易市场)
                         {
-                            AddList(hklistno, spotentity.EntrustId);
+                            AddList(hklistno, spotentity.EntrustSerialNo);
                         }
                         else
                         {
-                            AddList(spotlistno, spotentity.EntrustId);
+                            AddList(spotlistno, spotentity.EntrustSerialNo);
                         }
                     });
                 }
@@ -272,14 +272,14 @@ namespace BRITEREX.BizControl.Bond
                 {
                     (entity as FixedAllEntrustGroupViewEntity).DetailValue.ForEach(delegate(IFixedEntrustCache fixedentity)
                     {
-                        AddList(listno, fixedentity.EntrustId);
+                        AddList(listno, fixedentity.EntrustSerialNo);
                         if (fixedentity.MarketNo == (int)EnumMarketNo.债券交易市场 && (fixedentity.EntrustDirect == (int)EntrustDirection.现券买入 || fixedentity.EntrustDirect == (int)EntrustDirection.现券买余券返售 || fixedentity.EntrustDirect == (int)EntrustDirection.现券卖出))
                         {
-                            AddList(fixedlistno, fixedentity.EntrustId);
+                            AddList(fixedlistno, fixedentity.EntrustSerialNo);
                         }
                         else
                         {
-                            AddList(repolistno, fixedentity.EntrustId);
+                            AddList(repolistno, fixedentity.EntrustSerialNo);
                         }
                     });
                 }

@@ -1011,7 +1011,7 @@ namespace BRITEREX.BizControl.Bond {
                 return CNS_NOSHOW * insIds.Count();
             } else {
                 // 获取指令序号
-                IFixedEntrustCache _inst = GContext.Get<BRITEREX.Cache.EquityCache.IClientCacheReader>().FixedEntrust.GetPK(insIds.First());
+                IFixedEntrustCache _inst = GContext.Get<BRITEREX.Cache.EquityCache.IClientCacheReader>().FixedEntrust.GetPK(DefaultValue.EntrustSerialNo);
                 // 判断是否为空
                 if (_inst == null) {
                     return CNS_NOSHOW;

@@ -987,7 +987,7 @@ namespace BRITEREX.BizControl.Bond
                 // means n distinct values.
                 return -1 * values.Count();
             }
-            var cache = GContext.Get<BRITEREX.Cache.EquityCache.IClientCacheReader>().SpotEntrust.GetPK(values.First());
+            var cache = GContext.Get<BRITEREX.Cache.EquityCache.IClientCacheReader>().SpotEntrust.GetPK(DefaultValue.EntrustSerialNo);
             // Unlike the other lookups, this does not check IsNull(), so a null-object result
             // returns its InsId.
             if (cache == null)

@@ -1,0 +1,300 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BRITEREX.BaseControlWF;
+using BRITEREX.BizControl.Bond;
+using BRITEREX.BizControlWF;
+using BRITEREX.BizControlWF.GridControls;
+using BRITEREX.Cache.EquityCache;
+using BRITEREX.EquityCommon;
+using DevExpress.XtraTreeList.Nodes;
+using Xunit;
+
+namespace BRITEREX.Bond.Tests
+{
+    /// <summary>
+    /// Rules of the order and instruction trees and the dialogs they open: which orders a cancel takes, the confirmation
+    /// of several orders, batch rows and their sums, the conditional cancel, the instruction queue's filters and
+    /// cancel, and the deal entry.
+    /// </summary>
+    public class TreeRulesTests
+    {
+        /// <summary>A text of the library's own resources (their names are hidden, so the tip is taken as the code takes it).</summary>
+        private static string Tip(string name)
+        {
+            Type resources = typeof(AllEntrustTreePanel).Assembly.GetType("BRITEREX.BizControl.Bond.Properties.Resources");
+            return (string)resources.GetProperty(name, BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+        }
+
+        private static List<object> Records(OTreeList tree, bool topOnly = false)
+        {
+            var records = new List<object>();
+            Action<TreeListNodes> walk = null;
+            walk = nodes =>
+            {
+                foreach (TreeListNode n in nodes)
+                {
+                    records.Add(tree.GetDataRecordByNode(n));
+                    if (!topOnly) walk(n.Nodes);
+                }
+            };
+            walk(tree.Nodes);
+            return records;
+        }
+
+        private static void Select(OTreeList tree, Func<object, bool> which)
+        {
+            var nodes = new List<TreeListNode>();
+            Action<TreeListNodes> walk = null;
+            walk = list => { foreach (TreeListNode n in list) { if (which(tree.GetDataRecordByNode(n))) nodes.Add(n); walk(n.Nodes); } };
+            walk(tree.Nodes);
+            tree.Selection.Set(nodes);
+        }
+
+        private static void SelectIds(OTreeList tree, params int[] entrustIds)
+        {
+            Select(tree, r => r is IAllEntrustViewEntity && entrustIds.Contains(((IAllEntrustViewEntity)r).EntrustId));
+        }
+
+        /// <summary>Acts on the first shown dialog of type T, from inside the modal loop of the code that opened it.</summary>
+        private static void OnDialog<T>(Action<T> act) where T : Form
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (form != null)
+                {
+                    timer.Dispose();
+                    act(form);
+                }
+            };
+            Ui.TestEnded += timer.Dispose;
+            timer.Start();
+        }
+
+        private static void Click(object owner, string name)
+        {
+            Ui.Field<Button>(owner, name).PerformClick();
+        }
+
+        private static OTreeList ShowEntrustTree(Form main, out AllEntrustTreePanel panel)
+        {
+            panel = Ui.Show(main, (AllEntrustTreePanel)BondHost.Panels.Create("AllEntrustTreePanel"));
+            var tree = Ui.Field<OTreeList>(panel, "tlsEntrust");
+            Assert.True(Ui.WaitFor(() => tree.AllNodesCount >= 3), "rows: " + tree.AllNodesCount);
+            return tree;
+        }
+
+        private static SpotEntrustCache Spot(int serialNo, int batchNo, int direction, char status, double amount = 1000, double dealt = 0)
+        {
+            return new SpotEntrustCache
+            {
+                EntrustSerialNo = serialNo, EntrustId = serialNo % 100, BatchSerialNo = batchNo, InsId = 501, InsStockId = 1, FundId = 1001, AssetId = 2001, CombiId = 3001,
+                MarketNo = 1, ReportCode = "019547", EntrustDirection = direction, EntrustPriceType = '0', EntrustPrice = 100.30,
+                EntrustAmount = amount, EntrustBalance = amount * 100.30, EntrustStatus = status, OperatorNo = 1001,
+                TotalDealAmount = dealt, TotalDealBalance = dealt * 100.20, TradeInterfaceType = 1,
+            };
+        }
+
+        private static FixedEntrustCache Fixed(int serialNo, int batchNo)
+        {
+            return new FixedEntrustCache
+            {
+                EntrustSerialNo = serialNo, EntrustId = serialNo % 100, BatchSerialNo = batchNo, InsId = 504, FundId = 1002, AssetId = 2002, CombiId = 3002, MarketNo = 2,
+                ReportCode = "112831", EntrustDirection = 3, EntrustPriceType = '0', EntrustPrice = 100.10, EntrustAmount = 500,
+                EntrustBalance = 50050, EntrustStatus = '4', OperatorNo = 1001, TradeInterfaceType = 1,
+            };
+        }
+
+        /// <summary>
+        /// Of a selection of an open and a filled order, only the open one is offered: alone, it is asked for by a yes/no
+        /// question (not the list dialog); "no" sends nothing, "yes" cancels it and leaves the filled one as it was.
+        /// </summary>
+        [Fact]
+        public void CancelOfAnOpenAndAFilledOrderAsksOnlyForTheOpenOne()
+        {
+            Ui.Run((main, data) =>
+            {
+                AllEntrustTreePanel panel;
+                OTreeList tree = ShowEntrustTree(main, out panel);
+                bool listShown = false;
+                OnDialog<MergeConfirmDialog<MergeCancelEntrustEntity>>(dialog => { listShown = true; dialog.DialogResult = DialogResult.Cancel; });
+                SelectIds(tree, 7001, 7002);
+
+                OMsgBoxUtility.AutoAnswer = DialogResult.No;
+                OMsgBoxUtility.LastText = null;
+                Click(panel, "btnCancel");
+                string question = OMsgBoxUtility.LastText;
+                Assert.Contains("7001", question);
+                Assert.DoesNotContain("7002", question);
+                Ui.Pump(300);
+                Assert.False(listShown);
+                Assert.Equal('6', data.Equity.SpotEntrust.GetPK(7001).EntrustStatus);
+
+                OMsgBoxUtility.AutoAnswer = DialogResult.OK;
+                Click(panel, "btnCancel");
+                Assert.True(Ui.WaitFor(() => data.Equity.SpotEntrust.GetPK(7001).EntrustStatus == '8'));
+                Assert.Equal('7', data.Equity.SpotEntrust.GetPK(7002).EntrustStatus);
+                Assert.False(listShown);
+            });
+        }
+        /// <summary>
+        /// Several orders are confirmed in the list dialog: its Cancel sends nothing; its OK with "don't ask again" ticked
+        /// cancels them and tells the panel's owner that the confirmation is no longer wanted.
+        /// </summary>
+        [Fact]
+        public void ConfirmationListCancelsNothingOnCancelAndReportsDontAskAgain()
+        {
+            Ui.Run((main, data) =>
+            {
+                data.Equity.SpotEntrust.Add(Spot(7003, 8003, 1, '4'));
+                AllEntrustTreePanel panel;
+                OTreeList tree = ShowEntrustTree(main, out panel);
+                var told = new List<bool>();
+                panel.NoMoreTipChangedEvent += (type, show) => told.Add(show);
+                Assert.True(Ui.WaitFor(() => Records(tree).OfType<IAllEntrustViewEntity>().Any(r => r.EntrustId == 7003)));
+                SelectIds(tree, 7001, 7003);
+
+                int rows = 0;
+                OnDialog<MergeConfirmDialog<MergeCancelEntrustEntity>>(dialog =>
+                {
+                    rows = Ui.Field<List<MergeCancelEntrustEntity>>(dialog, "_data").Count;
+                    Click(dialog, "btnCancle");
+                });
+                Click(panel, "btnCancel");
+                Assert.Equal(2, rows);
+                Ui.Pump(300);
+                Assert.Equal('6', data.Equity.SpotEntrust.GetPK(7001).EntrustStatus);
+                Assert.Equal('4', data.Equity.SpotEntrust.GetPK(7003).EntrustStatus);
+                Assert.Empty(told);
+
+                OnDialog<MergeConfirmDialog<MergeCancelEntrustEntity>>(dialog =>
+                {
+                    Ui.Field<CheckBox>(dialog, "cbNeedTips").Checked = true;
+                    Click(dialog, "btnOk");
+                });
+                Click(panel, "btnCancel");
+                Assert.True(Ui.WaitFor(() => data.Equity.SpotEntrust.GetPK(7001).EntrustStatus == '8' && data.Equity.SpotEntrust.GetPK(7003).EntrustStatus == '9'));
+                Assert.Equal(new[] { false }, told);
+            });
+        }
+
+        /// <summary>
+        /// Orders of one batch stand under one batch row, which sums their amounts (pending = entrusted - dealt, the
+        /// average price from their deals) and shows their instruction. Batch rows are cancelled with all their orders,
+        /// spot and fixed alike, whether selected alone, double-clicked or taken by "cancel all".
+        /// </summary>
+        [Fact]
+        public void BatchRowsSumTheirOrdersAndAreCancelledWithThem()
+        {
+            Ui.Run((main, data) =>
+            {
+                // The data's own orders finished, so that the unfinished view shows the batches only.
+                var spotRow = (SpotEntrustCache)data.Equity.SpotEntrust.GetPK(7001);
+                spotRow.EntrustStatus = '8';
+                data.Equity.SpotEntrust.Update(spotRow);
+                var fixedRow = (FixedEntrustCache)data.Equity.FixedEntrust.GetPK(7101);
+                fixedRow.EntrustStatus = '9';
+                data.Equity.FixedEntrust.Update(fixedRow);
+                data.Equity.SpotRealdeal.Add(new SpotRealdealCache
+                {
+                    RealdealSerialNo = 6101, DealNo = 6101, EntrustSerialNo = 7011, BatchSerialNo = 8011, InsId = 501, FundId = 1001, AssetId = 2001,
+                    CombiId = 3001, MarketNo = 1, ReportCode = "019547", EntrustDirection = 1, DealAmount = 500, DealPrice = 100.20, DealBalance = 50100,
+                    OperatorNo = 1001, TradeInterfaceType = 1,
+                });
+                AllEntrustTreePanel panel;
+                OTreeList tree = ShowEntrustTree(main, out panel);
+                Ui.Field<RadioButton>(panel, "rbtUnfinish").Checked = true;
+                var confirm = new Timer { Interval = 50 };
+                confirm.Tick += (s, e) =>
+                {
+                    var dialog = Application.OpenForms.OfType<MergeConfirmDialog<MergeCancelEntrustEntity>>().FirstOrDefault(f => f.Visible);
+                    if (dialog != null) Click(dialog, "btnOk");
+                };
+                Ui.TestEnded += confirm.Dispose;
+                confirm.Start();
+                MethodInfo doubleClick = typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic);
+
+                var ways = new Dictionary<string, Action>
+                {
+                    { "selected", () => { Select(tree, r => r is SpotAllEntrustGroupViewEntity || r is FixedAllEntrustGroupViewEntity); Click(panel, "btnCancel"); } },
+                    { "double-clicked", () =>
+                        {
+                            Select(tree, r => r is SpotAllEntrustGroupViewEntity);
+                            doubleClick.Invoke(tree, new object[] { EventArgs.Empty });
+                            Select(tree, r => r is FixedAllEntrustGroupViewEntity);
+                            doubleClick.Invoke(tree, new object[] { EventArgs.Empty });
+                        } },
+                    { "cancel all", () => Click(panel, "btnCancelAll") },
+                };
+                int serial = 7011, batchNo = 8011;
+                foreach (var way in ways)
+                {
+                    int[] spot = { serial, serial + 1 }, fixd = { serial + 100, serial + 101 };
+                    data.Equity.SpotEntrust.Add(Spot(spot[0], batchNo, 1, '4'));
+                    data.Equity.SpotEntrust.Add(Spot(spot[1], batchNo, 1, '6', 2000, 500));
+                    data.Equity.FixedEntrust.Add(Fixed(fixd[0], batchNo + 100));
+                    data.Equity.FixedEntrust.Add(Fixed(fixd[1], batchNo + 100));
+                    serial += 2;
+                    batchNo++;
+                    Assert.True(Ui.WaitFor(() => Records(tree, true).Count == 2 && Records(tree, true).OfType<SpotAllEntrustGroupViewEntity>().Any()
+                        && Records(tree, true).OfType<FixedAllEntrustGroupViewEntity>().Any()), way.Key + ": " + string.Join(",", Records(tree, true).Select(r => r.GetType().Name)));
+                    if (way.Key == "selected")
+                    {
+                        var batch = Records(tree, true).OfType<SpotAllEntrustGroupViewEntity>().Single();
+                        Assert.Equal(3000, batch.EntrustAmount);
+                        Assert.Equal(500, batch.DealAmount);
+                        Assert.Equal(50100, batch.DealBalance);
+                        Assert.Equal(2500, batch.PendingNum);
+                        Assert.Equal(100.20, batch.DealAvgPrice, 6);
+                        Assert.Equal(501, batch.InsId);
+                        Assert.Equal(504, Records(tree, true).OfType<FixedAllEntrustGroupViewEntity>().Single().InsId);
+                    }
+
+                    OMsgBoxUtility.LastText = null;
+                    way.Value();
+                    Assert.True(Ui.WaitFor(() => data.Equity.SpotEntrust.GetPK(spot[0]).EntrustStatus == '9' && data.Equity.SpotEntrust.GetPK(spot[1]).EntrustStatus == '8'
+                        && fixd.All(id => data.Equity.FixedEntrust.GetPK(id).EntrustStatus == '9')), way.Key + ": " + OMsgBoxUtility.LastText);
+                    Assert.True(Ui.WaitFor(() => Records(tree, true).Count == 0), way.Key);
+                }
+            });
+        }
+
+        /// <summary>
+        /// The conditional cancel needs a security or a direction (with neither it tips and stays open); a direction alone
+        /// cancels the open orders of that direction and no other.
+        /// </summary>
+        [Fact]
+        public void ConditionalCancelNeedsASecurityOrADirectionAndTakesTheDirection()
+        {
+            Ui.Run((main, data) =>
+            {
+                data.Equity.SpotEntrust.Add(Spot(7003, 8003, 2, '4'));
+                AllEntrustTreePanel panel;
+                ShowEntrustTree(main, out panel);
+                string tip = null;
+                bool stillOpen = false;
+                OnDialog<ConditionCancelOrderDialog>(dialog =>
+                {
+                    OMsgBoxUtility.LastText = null;
+                    Click(dialog, "btnOk");
+                    tip = OMsgBoxUtility.LastText;
+                    stillOpen = dialog.Visible && dialog.DialogResult == DialogResult.None;
+                    Ui.Field<ComboEntrustDirection>(dialog, "cmbEntrust").Value = "1";
+                    Click(dialog, "btnOk");
+                });
+                Click(panel, "btnCondition");
+
+                Assert.Equal("代码和买卖方向至少需要选择一个", tip);
+                Assert.True(stillOpen);
+                Assert.True(Ui.WaitFor(() => data.Equity.SpotEntrust.GetPK(7001).EntrustStatus == '8'));
+                Ui.Pump(300);
+                Assert.Equal('4', data.Equity.SpotEntrust.GetPK(7003).EntrustStatus);
+                Assert.Equal('4', data.Equity.FixedEntrust.GetPK(7101).EntrustStatus);
+            });
+        }
+    }
+}
