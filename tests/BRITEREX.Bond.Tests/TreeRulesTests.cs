@@ -296,5 +296,185 @@ namespace BRITEREX.Bond.Tests
                 Assert.Equal('4', data.Equity.FixedEntrust.GetPK(7101).EntrustStatus);
             });
         }
+        private static SpotInsComboTreePanel ShowQueue(Form main, out OTreeList tree)
+        {
+            var panel = Ui.Show(main, (SpotInsComboTreePanel)BondHost.Panels.Create("SpotInsComboTreePanel"));
+            tree = Ui.Field<OTreeList>(panel, "tlstIns");
+            var t = tree;
+            Assert.True(Ui.WaitFor(() => t.AllNodesCount > 0));
+            return panel;
+        }
+
+        private static string InsIds(OTreeList tree)
+        {
+            return string.Join(",", Records(tree).OfType<ComboInsViewEntity>().Select(i => i.InsId).Distinct().OrderBy(i => i));
+        }
+
+        /// <summary>
+        /// The queue's status buttons follow an instruction's progress: entrust unfinished below 100% entrusted, entrust
+        /// finished once fully entrusted but not dealt, deal finished once fully dealt (or completed), cancelled alone
+        /// under 已撤单. (Of the data, 501 and 503 are open, 502 completed; 504 and 505 are for market 2 only.)
+        /// </summary>
+        [Fact]
+        public void QueueStatusButtonsFollowTheProgressOfAnInstruction()
+        {
+            Ui.Run((main, data) =>
+            {
+                OTreeList tree;
+                var panel = ShowQueue(main, out tree);
+                Func<string, string, bool> shows = (radio, ids) => Ui.WaitFor(() =>
+                {
+                    Ui.Field<RadioButton>(panel, radio).PerformClick();
+                    return InsIds(tree) == ids;
+                }, 3000);
+                Func<string, string> now = radio => radio + ": " + InsIds(tree);
+                Assert.True(shows("rbtEntrustUnfinish", "501,503"), now("rbtEntrustUnfinish"));
+                Assert.True(shows("rbtEntrustFinish", ""), now("rbtEntrustFinish"));
+                Assert.True(shows("rbtDealFinish", "502"), now("rbtDealFinish"));
+                Assert.True(shows("rbtCancel", ""), now("rbtCancel"));
+
+                var stock = (EquityInsStockCache)data.Equity.EquityInsStock.Get1(501).Single();
+                stock.EntrustAmount = 10000;
+                data.Equity.EquityInsStock.Update(stock);
+                Assert.True(shows("rbtEntrustFinish", "501"), now("rbtEntrustFinish"));
+                Assert.True(shows("rbtEntrustUnfinish", "503"), now("rbtEntrustUnfinish"));
+
+                stock.DealAmount = 10000;
+                data.Equity.EquityInsStock.Update(stock);
+                Assert.True(shows("rbtDealFinish", "501,502"), now("rbtDealFinish"));
+                Assert.True(shows("rbtEntrustFinish", ""), now("rbtEntrustFinish"));
+
+                var ins = (EquityInsCache)data.Equity.EquityIns.GetAll().Single(i => i.InsId == 501);
+                ins.InsStatus = '6';
+                data.Equity.EquityIns.Update(ins);
+                Assert.True(shows("rbtCancel", "501"), now("rbtCancel"));
+                Assert.True(shows("rbtDealFinish", "502"), now("rbtDealFinish"));
+                Assert.True(shows("rbtAll", "501,502,503"), now("rbtAll"));
+            });
+        }
+
+        /// <summary>
+        /// The queue's cancel takes the open orders of the ticked executable instructions; with nothing ticked, or only a
+        /// completed instruction ticked, it tips and sends nothing.
+        /// </summary>
+        [Fact]
+        public void QueueCancelTakesTheOpenOrdersOfTheTickedExecutableInstructions()
+        {
+            Ui.Run((main, data) =>
+            {
+                OTreeList tree;
+                var panel = ShowQueue(main, out tree);
+                panel.CommonShowBtnCancel = true;   // a caller that lets the queue cancel shows its cancel button
+                Ui.Field<RadioButton>(panel, "rbtAll").PerformClick();
+                Assert.True(Ui.WaitFor(() => InsIds(tree) == "501,502,503"), InsIds(tree));
+                Action<int[]> tick = ids =>
+                {
+                    Action<TreeListNodes> walk = null;
+                    walk = nodes =>
+                    {
+                        foreach (TreeListNode n in nodes)
+                        {
+                            var ins = tree.GetDataRecordByNode(n) as ComboInsViewEntity;
+                            n.Checked = ins != null && ids.Contains(ins.InsId);
+                            walk(n.Nodes);
+                        }
+                    };
+                    walk(tree.Nodes);
+                };
+
+                OMsgBoxUtility.LastText = null;
+                Click(panel, "btnCancel");
+                Assert.Equal(Tip("TipInsPanelNoCheckedInsToCancel"), OMsgBoxUtility.LastText);
+                tick(new[] { 502 });
+                Click(panel, "btnCancel");
+                Assert.Equal(Tip("TipInsPanelNoDirectInsToCancel"), OMsgBoxUtility.LastText);
+
+                tick(new[] { 501, 503 });
+                Click(panel, "btnCancel");
+                Assert.True(Ui.WaitFor(() => data.Equity.SpotEntrust.GetPK(7001).EntrustStatus == '8'), OMsgBoxUtility.LastText);
+                Assert.Equal('7', data.Equity.SpotEntrust.GetPK(7002).EntrustStatus);
+                Assert.Equal('4', data.Equity.FixedEntrust.GetPK(7101).EntrustStatus);
+            });
+        }
+
+        /// <summary>
+        /// Deal entry, as the host opens it for an open bond instruction (501: 5000 not yet entrusted at 100.50): the
+        /// amount of a net-price bond is quantity x (price + accrued interest), and a zero price is refused.
+        /// </summary>
+        [Fact]
+        public void DealEntryPricesABondWithItsInterestAndRefusesAZeroPrice()
+        {
+            Ui.Run((main, data) =>
+            {
+                using (var entry = (EditDealData)BondHost.Panels.Create("EditDealData"))
+                {
+                    entry.Show(main);
+                    Ui.Pump(200);
+                    var num = Ui.Field<OLabelNumericUpDown>(entry, "nudDealNum");
+                    var price = Ui.Field<OLabelNumericUpDown>(entry, "nudDealPrice");
+                    var amount = Ui.Field<OLabelNumericUpDown>(entry, "nudDealAmount");
+                    decimal interest = (decimal)data.Cache.BondQuery.GetPK(1, "019547", true).BondInterest;
+                    Assert.Equal(5000m, num.Value);
+                    Assert.Equal(100.50m, price.Value);
+                    Assert.Equal(5000m * (100.50m + interest), amount.Value);
+                    num.Value = 100;
+                    Assert.Equal(100m * (100.50m + interest), amount.Value);
+
+                    price.Value = 0;
+                    OMsgBoxUtility.LastText = null;
+                    Click(entry, "btnOK");
+                    Assert.Equal("请输入成交价格", OMsgBoxUtility.LastText);
+                    Assert.True(entry.Visible);
+                    Ui.Pump(300);
+                    Assert.Equal(3000, data.Equity.EquityInsStock.Get1(501).Single().DealAmount);
+                }
+            });
+        }
+        /// <summary>
+        /// The deal grid: a query by direction alone keeps the deals of that direction, the reset shows all again; the
+        /// summary view sums the deals of one security and direction (quantity, balance, average price weighted by
+        /// quantity) and offers no query there.
+        /// </summary>
+        [Fact]
+        public void DealGridQueriesByDirectionAndSumsBySecurityAndDirection()
+        {
+            Ui.Run((main, data) =>
+            {
+                data.Equity.SpotRealdeal.Add(new SpotRealdealCache
+                {
+                    RealdealSerialNo = 6101, DealNo = 6101, EntrustSerialNo = 7003, BatchSerialNo = 8003, InsId = 501, FundId = 1001, AssetId = 2001,
+                    CombiId = 3001, MarketNo = 1, ReportCode = "019547", EntrustDirection = 1, DealAmount = 1000, DealPrice = 101.10, DealBalance = 101100,
+                    DealTime = 100000, OperatorNo = 1001, TradeInterfaceType = 1,
+                });
+                var panel = Ui.Show(main, (SpotDealPanel)BondHost.Panels.Create("SpotDealPanel"));
+                var grid = Ui.Field<OGridView>(panel, "gvDeal");
+                // (the detail rows' type is the library's own; their values are read as the grid reads them)
+                Func<object, string, object> value = (row, name) => row.GetType().GetProperty(name).GetValue(row);
+                Func<string> codes = () => string.Join(",", Enumerable.Range(0, grid.RowCount).Select(i => grid.GetRow(i)).Where(r => !(r is DetailSumEntity))
+                    .Select(r => value(r, "StockCode") + "/" + value(r, "EntrustDirect")).OrderBy(c => c));
+                Assert.True(Ui.WaitFor(() => codes() == "019547/1,019547/1,155001/2"), codes());
+
+                OnDialog<QueryDeal>(query =>
+                {
+                    Ui.Field<OMultiComboEntrustDirection>(query, "cmbDirection").Value = "2";
+                    Click(query, "btnOk");
+                });
+                Ui.Field<ToolStripMenuItem>(panel, "btnRightQuery").PerformClick();
+                Assert.True(Ui.WaitFor(() => codes() == "155001/2"), codes());
+                Ui.Field<ToolStripMenuItem>(panel, "btnReset").PerformClick();
+                Assert.True(Ui.WaitFor(() => codes() == "019547/1,019547/1,155001/2"), codes());
+
+                Ui.Field<RadioButton>(panel, "rbtSum").Checked = true;
+                Func<List<DetailSumEntity>> sums = () => Enumerable.Range(0, grid.RowCount).Select(i => grid.GetRow(i)).OfType<DetailSumEntity>().ToList();
+                Assert.True(Ui.WaitFor(() => sums().Count == 2), grid.RowCount.ToString());
+                var bought = sums().Single(r => r.ReportCode == "019547");
+                Assert.Equal(1, bought.EntrustDirect);
+                Assert.Equal(4000, bought.DealNum);
+                Assert.Equal(402600, bought.DealAmount, 6);
+                Assert.Equal((3000 * 100.50 + 1000 * 101.10) / 4000, bought.DealAvgPrice, 6);
+                Assert.Equal(2000, sums().Single(r => r.ReportCode == "155001").DealNum);
+                Assert.False(Ui.Field<ToolStripMenuItem>(panel, "btnRightQuery").Enabled);
+            });
+        }
     }
 }
