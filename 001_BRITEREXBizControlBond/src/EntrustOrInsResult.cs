@@ -34,7 +34,7 @@ namespace BRITEREX.BizControl.Bond
         /// <param name="shortcut">是否启用快捷键（回车、Esc 关闭窗体）</param>
         public EntrustOrInsResult(List<T> data, string title, bool shortcut)
         {
-            this.localData = data ?? new List<T>();
+            this.localData = data;
             this.localShortcut = shortcut;
             this.Text = title;
             this.Size = new System.Drawing.Size(720, 360);
@@ -50,13 +50,13 @@ namespace BRITEREX.BizControl.Bond
         }
 
         /// <summary>只写属性：动作词汇</summary>
-        public string Active { set { if (!string.IsNullOrEmpty(value)) this.localActive = value; } }
+        public string Active { set { this.localActive = value; } }
 
         /// <summary>只写属性：名词词汇</summary>
-        public string Noun { set { if (!string.IsNullOrEmpty(value)) this.localNoun = value; } }
+        public string Noun { set { this.localNoun = value; } }
 
         /// <summary>只写属性：单位</summary>
-        public string Unit { set { if (!string.IsNullOrEmpty(value)) this.localUnit = value; } }
+        public string Unit { set { this.localUnit = value; } }
 
         /// <summary>只写属性：要排除的字段</summary>
         public string[] ExcludeFieldName { set { this.localExcludeFieldName = value; } }
