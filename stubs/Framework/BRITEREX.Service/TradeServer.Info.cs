@@ -272,18 +272,18 @@ namespace BRITEREX.Service
             return ToDate(liquidateDate == 0 ? Today : liquidateDate);
         }
 
-        /// <summary>由到期收益率（%）求全价（每百元面值口径随债券面值）</summary>
+        /// <summary>由到期收益率（小数，调用方把界面上的百分数除以 100 后传入）求全价（每百元面值口径随债券面值）</summary>
         internal LSOUTPUT_基础信息_债券全价获取 基础信息_债券全价获取(LSINPUT_基础信息_债券全价获取 input, int companyId)
         {
             Bond b = BondOf(input.ReportCode, input.MarketNo);
-            return new LSOUTPUT_基础信息_债券全价获取 { FullPrice = FullPrice(b, SettleDate(input.LiquidateDate), input.MatureYield / 100) };
+            return new LSOUTPUT_基础信息_债券全价获取 { FullPrice = FullPrice(b, SettleDate(input.LiquidateDate), input.MatureYield) };
         }
 
-        /// <summary>由全价求到期收益率（%）</summary>
+        /// <summary>由全价求到期收益率（小数，调用方乘 100 显示为百分数）</summary>
         internal LSOUTPUT_基础信息_债券到期收益率获取 基础信息_债券到期收益率获取(LSINPUT_基础信息_债券到期收益率获取 input, int companyId)
         {
             Bond b = BondOf(input.ReportCode, input.MarketNo);
-            return new LSOUTPUT_基础信息_债券到期收益率获取 { MatureYield = Yield(b, SettleDate(input.LiquidateDate), input.FullPrice) * 100 };
+            return new LSOUTPUT_基础信息_债券到期收益率获取 { MatureYield = Yield(b, SettleDate(input.LiquidateDate), input.FullPrice) };
         }
 
         internal LSOUTPUT_基础信息_债券应计利息获取 基础信息_债券应计利息获取(LSINPUT_基础信息_债券应计利息获取 input, int companyId)
