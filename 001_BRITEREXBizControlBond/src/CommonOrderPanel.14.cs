@@ -430,7 +430,7 @@ namespace BRITEREX.BizControl.Bond
             double tempVal = this.nudNum.ToDouble();
             // The unit label is set before the value is converted; the conversion below compares
             // the old and new unit texts.
-            if (InsParam.Intance.AmountUnit == "张/手")
+            if (InsParam.Intance.AmountUnit == "张")
             {
                 this.nudNum.LabelText = "购买张数";
                 this.nudNum.NumericUpDownUnit = "张/手";
@@ -476,7 +476,7 @@ namespace BRITEREX.BizControl.Bond
             {
                 return;
             }
-            if (InsParam.Intance.AmountUnit == "张/手")
+            if (InsParam.Intance.AmountUnit == "张")
             {
                 this.nudNum.NumericUpDownUnit = "张/手";
                 this.insOrderEntity.AmountUnit = "张/手";

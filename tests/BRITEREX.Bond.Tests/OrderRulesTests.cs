@@ -288,5 +288,50 @@ namespace BRITEREX.Bond.Tests
                 Assert.Equal(100.53, data.Equity.EquityInsStock.GetAll().Single(s => s.InsId == data.Equity.EquityIns.GetAll().Max(i => i.InsId)).InsPrice);
             });
         }
+
+        /// <summary>
+        /// The unit chosen in the instruction board's parameter dialog (张 or 万元) is the unit the board's quantity box then
+        /// counts in; it is saved in the settings file.
+        /// </summary>
+        [Fact]
+        public void TheUnitChosenInTheBoardsParameterDialogIsTheUnitOfItsQuantityBox()
+        {
+            Ui.Run((main, data) =>
+            {
+                string config = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "OrderRulesTests-" + Guid.NewGuid().ToString("N"));
+                System.IO.Directory.CreateDirectory(config);
+                BRITEREX.GlobalContext.GContext.Register<BRITEREX.GlobalContext.IAppPath>(new BRITEREX.GlobalContext.AppPath { ConfigPath = config });
+                string unit = InsParam.Intance.AmountUnit;   // one process-wide setting: put back at the end
+                try
+                {
+                    var view = Ui.Show(main, new BondSingleInsView());
+                    var order = Ui.Field<CommonOrderPanel>(view, "bondInsOrderPanel");
+                    var num = Ui.Field<OLabelNumericUpDown>(order, "nudNum");
+                    foreach (string choice in new[] { "rbtZhang", "rbtWanyuan" })
+                    {
+                        var timer = new Timer { Interval = 50 };
+                        timer.Tick += (s, e) =>
+                        {
+                            var dialog = Application.OpenForms.OfType<InsParamForm>().FirstOrDefault(f => f.Visible);
+                            if (dialog == null) return;
+                            timer.Dispose();
+                            Ui.Field<RadioButton>(dialog, choice).Checked = true;
+                            Ui.Field<Button>(dialog, "btnOK").PerformClick();
+                        };
+                        timer.Start();
+                        Ui.Field<OButton>(order, "btnSet").PerformClick();
+                        string expected = choice == "rbtZhang" ? "张/手" : "万元";
+                        Assert.True(Ui.WaitFor(() => num.NumericUpDownUnit == expected), choice + ": " + num.NumericUpDownUnit);
+                        Assert.Contains(choice == "rbtZhang" ? "<AmountUnit>张</AmountUnit>" : "<AmountUnit>万元</AmountUnit>",
+                            System.IO.File.ReadAllText(System.IO.Path.Combine(config, "FixedParamInfo.xml")));
+                    }
+                }
+                finally
+                {
+                    InsParam.Intance.AmountUnit = unit;
+                    System.IO.Directory.Delete(config, true);
+                }
+            });
+        }
     }
 }
