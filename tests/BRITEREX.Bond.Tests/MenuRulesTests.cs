@@ -1,0 +1,293 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BRITEREX.BaseControlWF;
+using BRITEREX.BizControlWF.GridControls;
+using BRITEREX.Cache;
+using BRITEREX.Cache.EquityCache;
+using BRITEREX.Menu.Ins.Bond;
+using DevExpress.XtraTreeList.Nodes;
+using Xunit;
+
+namespace BRITEREX.Bond.Tests
+{
+    /// <summary>The rules of the instruction menu (002): modify and its risk answers, cancel, query, grids, sending.</summary>
+    public class MenuRulesTests
+    {
+        [Fact]
+        public void ModifyOverARiskRuleGoesThroughOnlyWhenTheWarningIsConfirmed()
+        {
+            Ui.Run((main, data) =>
+            {
+                // 3000 of 112831 at 100.2 is 300 600 yuan, over this rule's 300 500 (504 stands at 300 300).
+                var rule = AddRiskRule(data, "112831", 300500, 1);
+                var admin = Ui.Show(main, new InsAdmin());
+                var tree = Ui.Field<OTreeList>(admin, "tlstIns");
+                var btnModify = Ui.Field<OFlatButtonH28>(admin, "btnModify");
+                Select(tree, 504);
+
+                // Declined: nothing changes and the dialog stays open for another try.
+                new Steps()
+                    .On(f => f is InsModifyDialogEx, f => SetPriceAndOk(f, 100.2m))
+                    .On(f => f.Text == "风控提示", f => Click(f, "否"))
+                    .On(f => f is InsModifyDialogEx && Ui.Field<OFlatButtonH30>(f, "btnOK").Enabled, f => Ui.Field<OFlatButtonH30>(f, "btnCancel").PerformClick());
+                btnModify.PerformClick();
+                Ui.Pump(200);
+                Assert.Equal(100.10, Stock(data, 504).InsPrice);
+                Assert.Equal(0, Ins(data, 504).IndexDailyModify);
+
+                // A forbidding rule only tells why and offers no way on.
+                rule["WarnOperation"] = "2";
+                bool forbidOffersYes = true;
+                new Steps()
+                    .On(f => f is InsModifyDialogEx, f => SetPriceAndOk(f, 100.2m))
+                    .On(f => f.Text == "风控提示", f => { forbidOffersYes = Buttons(f).Any(b => b.Text == "是"); Click(f, "确定"); })
+                    .On(f => f is InsModifyDialogEx && Ui.Field<OFlatButtonH30>(f, "btnOK").Enabled, f => Ui.Field<OFlatButtonH30>(f, "btnCancel").PerformClick());
+                btnModify.PerformClick();
+                Ui.Pump(200);
+                Assert.False(forbidOffersYes);
+                Assert.Equal(100.10, Stock(data, 504).InsPrice);
+
+                // Confirmed: sent again without the warning; the modify takes effect and its hit goes to the risk tab.
+                rule["WarnOperation"] = "1";
+                new Steps()
+                    .On(f => f is InsModifyDialogEx, f => SetPriceAndOk(f, 100.2m))
+                    .On(f => f.Text == "风控提示", f => Click(f, "是"));
+                btnModify.PerformClick();
+                Assert.True(Ui.WaitFor(() => Stock(data, 504).InsPrice == 100.2), "504: " + Stock(data, 504).InsPrice);
+                Assert.Equal(1, Ins(data, 504).IndexDailyModify);
+                Assert.Contains(data.Equity.EquityInsRisk.FindAll(r => r.InsId == 504), r => r.RuleId == 9 && r.IndexDailyModify == 1);
+            });
+        }
+
+        [Fact]
+        public void ModifyWithoutAChangeSendsNothingAndARefusedModifyKeepsTheDialogOpen()
+        {
+            Ui.Run((main, data) =>
+            {
+                var admin = Ui.Show(main, new InsAdmin());
+                var tree = Ui.Field<OTreeList>(admin, "tlstIns");
+                var btnModify = Ui.Field<OFlatButtonH28>(admin, "btnModify");
+                Select(tree, 504);
+
+                // OK with nothing changed closes the dialog as a cancel.
+                new Steps().On(f => f is InsModifyDialogEx, f => Ui.Field<OFlatButtonH30>(f, "btnOK").PerformClick());
+                btnModify.PerformClick();
+                Ui.Pump(300);
+                Assert.Equal(0, Ins(data, 504).IndexDailyModify);
+
+                // The instruction finishes while the dialog is open: the server refuses, the result window says so and
+                // the dialog stays for another try.
+                bool resultShown = false;
+                new Steps()
+                    .On(f => f is InsModifyDialogEx, f => { Ins(data, 504).InsStatus = '7'; SetPriceAndOk(f, 100.2m); })
+                    .On(f => f.Text == "交易结果：", f => { resultShown = true; NoTipsAgainAndOk(f); })
+                    .On(f => f is InsModifyDialogEx && Ui.Field<OFlatButtonH30>(f, "btnOK").Enabled, f => Ui.Field<OFlatButtonH30>(f, "btnCancel").PerformClick());
+                btnModify.PerformClick();
+                Assert.True(resultShown);
+                Assert.Equal(100.10, Stock(data, 504).InsPrice);
+                Assert.Equal(0, Ins(data, 504).IndexDailyModify);
+            });
+        }
+
+        [Fact]
+        public void ModifyOfSeveralBatchesNeedsOneBondAndTradeMethodAndOneBatchTakesTheOneBatchDialog()
+        {
+            Ui.Run((main, data) =>
+            {
+                AddIns(data, 506, 9006, "019547", 1, 4, 3, 1000, 100.5, -1);      // another bond
+                AddIns(data, 507, 9007, "112831", 2, 2, 3, 1000, 100.1, 2);       // same bond, other trade method
+                AddIns(data, 508, 9004, "112831", 2, 2, 3, 1000, 100.1, 1);       // in 504's batch
+                var admin = Ui.Show(main, new InsAdmin());
+                var tree = Ui.Field<OTreeList>(admin, "tlstIns");
+                Assert.True(Ui.WaitFor(() => Node(tree, 508) != null));
+                var btnModify = Ui.Field<OFlatButtonH28>(admin, "btnModify");
+                bool opened = false;
+                var unexpected = new Steps().On(f => f is InsModifyDialogEx || f is InsModifyDialogExBatch, f => { opened = true; f.Close(); });
+                Func<int[], string> refusal = ids =>
+                {
+                    Select(tree, ids);
+                    OMsgBoxUtility.LastText = null;
+                    btnModify.PerformClick();
+                    return OMsgBoxUtility.LastText;
+                };
+
+                Assert.Equal(Res("InsModifyBatchError"), refusal(new[] { 504, 506 }));
+                Assert.Equal(Res("PdGMarketModifyBatchError"), refusal(new[] { 504, 507 }));
+                Assert.False(opened);
+                unexpected.Stop();
+
+                // One batch (the group row of 504 and 508) is modified in the one-batch dialog, both rows in it.
+                int rows = 0;
+                new Steps().On(f => f is InsModifyDialogEx, f => { rows = Ui.Field<OGridView>(f, "grdvIns").RowCount; f.Close(); });
+                var group = Enumerable.Range(0, tree.VisibleNodesCount).Select(i => tree.GetNodeByVisibleIndex(i))
+                    .First(n => tree.GetDataRecordByNode(n) is InsGroupViewModel && ((InsGroupViewModel)tree.GetDataRecordByNode(n)).InsBatchSerialNo == 9004);
+                tree.FocusedNode = group;
+                tree.Selection.Set(new List<TreeListNode> { group });
+                btnModify.PerformClick();
+                Assert.Equal(2, rows);
+            });
+        }
+
+        #region helpers
+        /// <summary>Adds a risk rule of the trading-server stand-in on one bond (CompareDirection 1: amount above the limit hits).</summary>
+        private static Dictionary<string, string> AddRiskRule(StubCacheData data, string reportCode, double limit, int warnOperation)
+        {
+            var rule = new Dictionary<string, string>
+            {
+                { "RuleId", "9" }, { "RuleSummary", "单笔金额上限" }, { "RuleType", "1" }, { "RuleTypeName", "单笔金额控制" }, { "MarketNo", "0" },
+                { "ReportCode", reportCode }, { "CompareDirection", "1" }, { "SetValue", limit.ToString(System.Globalization.CultureInfo.InvariantCulture) },
+                { "WarnOperation", warnOperation.ToString() }, { "DisplayUnit", "0" },
+            };
+            data.Sections["RiskRule"].Add(rule);
+            return rule;
+        }
+
+        /// <summary>Adds an open instruction of operator 1001 (fund 1002) with its one security, as the server enters it.</summary>
+        private static void AddIns(StubCacheData data, int insId, int batch, string code, int market, int stockType, int direction,
+            double amount, double price, int tradeMethod)
+        {
+            data.Equity.EquityInsStock.Add(new EquityInsStockCache { InsId = insId, InsStockId = 1, FundId = 1002, AssetId = 2002, CombiId = 3002, MarketNo = market, ReportCode = code, StockType = stockType, EntrustDirection = direction, InsAmount = amount, InsPrice = price, InsBalance = amount * price, SzBondTradeMethod = tradeMethod });
+            data.Equity.EquityIns.Add(new EquityInsCache { InsId = insId, FundId = 1002, AssetId = 2002, CombiId = 3002, InsType = '1', InsDisplayType = ':', InsStatus = '3', InsTargetType = '1', InstrTargetValue = amount, InsBeginDate = 20240105, InsEndDate = 20240105, DirectOperator = 1001, TradeOperator = 1001, MarketNoList = market.ToString(), InsPriority = 1, InsBatchSerialNo = batch });
+        }
+
+        /// <summary>A message of the menu's own resources.</summary>
+        private static string Res(string name)
+        {
+            return new System.Resources.ResourceManager("BRITEREX.Menu.Ins.Bond.Properties.Resources", typeof(InsAdmin).Assembly).GetString(name);
+        }
+
+        private static EquityInsCache Ins(StubCacheData data, int insId)
+        {
+            return (EquityInsCache)data.Equity.EquityIns.Find(i => i.InsId == insId);
+        }
+
+        private static IEquityInsStockCache Stock(StubCacheData data, int insId)
+        {
+            return data.Equity.EquityInsStock.Find(s => s.InsId == insId);
+        }
+
+        /// <summary>The instruction's row (a batch's group rows opened, as the user opens them to reach an instruction).</summary>
+        private static TreeListNode Node(OTreeList tree, int insId)
+        {
+            foreach (TreeListNode top in tree.Nodes)
+            {
+                if (top.HasChildren && !top.Expanded)
+                {
+                    top.Expanded = true;
+                }
+            }
+            for (int i = 0; i < tree.VisibleNodesCount; i++)
+            {
+                var node = tree.GetNodeByVisibleIndex(i);
+                var record = tree.GetDataRecordByNode(node) as IInsViewModel;
+                if (record != null && record.InsId == insId && record is InsViewModel)
+                {
+                    return node;
+                }
+            }
+            return null;
+        }
+
+        private static void Select(OTreeList tree, params int[] insIds)
+        {
+            var nodes = insIds.Select(id => Node(tree, id)).ToList();
+            Assert.DoesNotContain(null, nodes);
+            tree.FocusedNode = nodes[0];
+            tree.Selection.Set(nodes);
+            Ui.Pump(50);
+        }
+
+        private static void SetPriceAndOk(Form dialog, decimal price)
+        {
+            Ui.Field<OLabelNumericUpDown>(dialog, "nudPrice").Value = price;
+            Ui.Field<OFlatButtonH30>(dialog, "btnOK").PerformClick();
+        }
+
+        /// <summary>Ticks "不再提示" of a result window and closes it, leaving the tip setting as the program starts with it.</summary>
+        private static void NoTipsAgainAndOk(Form form)
+        {
+            Controls(form).OfType<CheckBox>().First(c => c.Text == "不再提示").Checked = true;
+            Click(form, "确定");
+        }
+
+        private static IEnumerable<Control> Controls(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                yield return child;
+                foreach (Control grandChild in Controls(child))
+                {
+                    yield return grandChild;
+                }
+            }
+        }
+
+        private static IEnumerable<Button> Buttons(Form form)
+        {
+            return Controls(form).OfType<Button>();
+        }
+
+        private static void Click(Form form, string text)
+        {
+            Buttons(form).First(b => b.Text == text).PerformClick();
+        }
+
+        /// <summary>
+        /// Answers the windows the code under test opens, one step after the other: each step waits for a visible form
+        /// that matches and acts on it once (posted, so that a window the act opens runs its own loop). 20 s after the
+        /// start the modal windows still open are closed, so that a test that went wrong ends.
+        /// </summary>
+        private sealed class Steps
+        {
+            private readonly Queue<KeyValuePair<Func<Form, bool>, Action<Form>>> steps = new Queue<KeyValuePair<Func<Form, bool>, Action<Form>>>();
+            private readonly Timer timer = new Timer { Interval = 100 };
+            private readonly DateTime end = DateTime.Now.AddSeconds(20);
+
+            public Steps()
+            {
+                timer.Tick += Tick;
+                timer.Start();
+                Ui.TestEnded += timer.Stop;
+            }
+
+            public void Stop()
+            {
+                timer.Stop();
+            }
+
+            public Steps On(Func<Form, bool> match, Action<Form> act)
+            {
+                steps.Enqueue(new KeyValuePair<Func<Form, bool>, Action<Form>>(match, act));
+                return this;
+            }
+
+            private void Tick(object sender, EventArgs e)
+            {
+                if (DateTime.Now > end)
+                {
+                    timer.Stop();
+                    foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).Reverse().ToList())
+                    {
+                        open.Close();
+                    }
+                    return;
+                }
+                if (steps.Count == 0)
+                {
+                    return;
+                }
+                var step = steps.Peek();
+                Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && step.Key(f));
+                if (form != null)
+                {
+                    steps.Dequeue();
+                    form.BeginInvoke(step.Value, form);
+                }
+            }
+        }
+        #endregion
+    }
+}
