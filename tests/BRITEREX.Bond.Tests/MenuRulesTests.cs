@@ -122,12 +122,93 @@ namespace BRITEREX.Bond.Tests
                 // One batch (the group row of 504 and 508) is modified in the one-batch dialog, both rows in it.
                 int rows = 0;
                 new Steps().On(f => f is InsModifyDialogEx, f => { rows = Ui.Field<OGridView>(f, "grdvIns").RowCount; f.Close(); });
-                var group = Enumerable.Range(0, tree.VisibleNodesCount).Select(i => tree.GetNodeByVisibleIndex(i))
-                    .First(n => tree.GetDataRecordByNode(n) is InsGroupViewModel && ((InsGroupViewModel)tree.GetDataRecordByNode(n)).InsBatchSerialNo == 9004);
+                var group = GroupNode(tree, 9004);
                 tree.FocusedNode = group;
                 tree.Selection.Set(new List<TreeListNode> { group });
                 btnModify.PerformClick();
                 Assert.Equal(2, rows);
+            });
+        }
+
+        [Fact]
+        public void BatchGroupRowSumsItsInstructionsAndIsCancelledAsAWhole()
+        {
+            Ui.Run((main, data) =>
+            {
+                // 504 (3000 at 100.10, 1000 entrusted) with two more of its batch: 508 (1000 at 100.05, 3 dealt) and
+                // 509, cancelled before (2000 at 100.05).
+                AddIns(data, 508, 9004, "112831", 2, 2, 3, 1000, 100.05, 1, dealAmount: 3);
+                AddIns(data, 509, 9004, "112831", 2, 2, 3, 2000, 100.05, 1, status: '6');
+                var admin = Ui.Show(main, new InsAdmin());
+                var tree = Ui.Field<OTreeList>(admin, "tlstIns");
+                TreeListNode node = null;
+                Assert.True(Ui.WaitFor(() => (node = GroupNode(tree, 9004)) != null && node.Nodes.Count == 3));
+                var group = (InsGroupViewModel)tree.GetDataRecordByNode(node);
+
+                Assert.Equal(6000, group.InsAmount);
+                Assert.Equal(300300 + 100050 + 200100, group.InsBalance, 6);
+                Assert.Equal(16, group.EntrustRatio);             // 1000 of 6000, cut to whole percent
+                Assert.Equal(1, group.DealRatio);                 // 3 of 6000 is under 1 %, shown as 1 once anything is dealt
+                Assert.Equal("部分委托", group.NewEntrustStatus);
+                Assert.Equal('m', group.InsStatus);               // open and cancelled members
+                Assert.Equal(-999999998, group.InsPrice);         // two prices: none shown
+
+                // Cancelling the group row sends its open members once each; the cancelled one is only listed.
+                int listed = 0;
+                new Steps().On(f => f.GetType().Name.StartsWith("ConfirmDialog"), f =>
+                {
+                    listed = Controls(f).OfType<DataGridView>().Sum(g => g.Rows.Count);
+                    f.DialogResult = DialogResult.OK;
+                });
+                tree.FocusedNode = node;
+                tree.Selection.Set(new List<TreeListNode> { node, node.Nodes[0] });
+                Ui.Field<OFlatButtonH28>(admin, "btnCancel").PerformClick();
+
+                Assert.True(Ui.WaitFor(() => Ins(data, 504).InsStatus == '6' && Ins(data, 508).InsStatus == '6'), "504: " + Ins(data, 504).InsStatus + ", 508: " + Ins(data, 508).InsStatus);
+                Assert.Equal(3, listed);
+                Assert.Single(data.Equity.EquityInsOperation.Get1(504), o => o.InsOpType == '3');
+                Assert.DoesNotContain(data.Equity.EquityInsOperation.Get1(509), o => o.InsOpType == '3');
+            });
+        }
+
+        [Fact]
+        public void QueryByEntrustAndDealProgressOrBondNarrowsTheTreeAndTheLinkClearsIt()
+        {
+            Ui.Run((main, data) =>
+            {
+                var admin = Ui.Show(main, new InsAdmin());
+                var tree = Ui.Field<OTreeList>(admin, "tlstIns");
+                var link = Ui.Field<Control>(admin, "linkCopyDetail");
+                Func<int[]> shown = () => Enumerable.Range(0, tree.VisibleNodesCount).Select(i => tree.GetDataRecordByNode(tree.GetNodeByVisibleIndex(i)) as IInsViewModel)
+                    .Where(r => r != null).Select(r => r.InsId).OrderBy(i => i).ToArray();
+                Assert.Equal(new[] { 501, 502, 503, 504, 505 }, shown());
+                Assert.False(link.Visible);
+
+                // 部分委托 (entrusted, not all: 501 and 504) and 未成交 (nothing dealt: 503, 504, 505).
+                new Steps().On(f => f.Text == "指令查询", f =>
+                {
+                    Check(f, "委托状态", "部分委托");
+                    Check(f, "成交状态", "未成交");
+                    Click(f, "确定");
+                });
+                Ui.Field<OFlatButtonH28>(admin, "btnQry").PerformClick();
+                Assert.True(Ui.WaitFor(() => shown().SequenceEqual(new[] { 504 })), string.Join(",", shown()));
+                Assert.True(link.Visible);
+
+                // The link drops every condition.
+                typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(null) });
+                Assert.True(Ui.WaitFor(() => shown().Length == 5), string.Join(",", shown()));
+                Assert.False(link.Visible);
+
+                // A bond code keeps the instructions of that bond only.
+                new Steps().On(f => f.Text == "指令查询", f =>
+                {
+                    Controls(f).OfType<TextBox>().Single().Text = "112831";
+                    Click(f, "确定");
+                });
+                Ui.Field<OFlatButtonH28>(admin, "btnQry").PerformClick();
+                Assert.True(Ui.WaitFor(() => shown().SequenceEqual(new[] { 504, 505 })), string.Join(",", shown()));
             });
         }
 
@@ -147,10 +228,10 @@ namespace BRITEREX.Bond.Tests
 
         /// <summary>Adds an open instruction of operator 1001 (fund 1002) with its one security, as the server enters it.</summary>
         private static void AddIns(StubCacheData data, int insId, int batch, string code, int market, int stockType, int direction,
-            double amount, double price, int tradeMethod)
+            double amount, double price, int tradeMethod, double dealAmount = 0, char status = '3')
         {
-            data.Equity.EquityInsStock.Add(new EquityInsStockCache { InsId = insId, InsStockId = 1, FundId = 1002, AssetId = 2002, CombiId = 3002, MarketNo = market, ReportCode = code, StockType = stockType, EntrustDirection = direction, InsAmount = amount, InsPrice = price, InsBalance = amount * price, SzBondTradeMethod = tradeMethod });
-            data.Equity.EquityIns.Add(new EquityInsCache { InsId = insId, FundId = 1002, AssetId = 2002, CombiId = 3002, InsType = '1', InsDisplayType = ':', InsStatus = '3', InsTargetType = '1', InstrTargetValue = amount, InsBeginDate = 20240105, InsEndDate = 20240105, DirectOperator = 1001, TradeOperator = 1001, MarketNoList = market.ToString(), InsPriority = 1, InsBatchSerialNo = batch });
+            data.Equity.EquityInsStock.Add(new EquityInsStockCache { InsId = insId, InsStockId = 1, FundId = 1002, AssetId = 2002, CombiId = 3002, MarketNo = market, ReportCode = code, StockType = stockType, EntrustDirection = direction, InsAmount = amount, InsPrice = price, InsBalance = amount * price, DealAmount = dealAmount, DealBalance = dealAmount * price, SzBondTradeMethod = tradeMethod });
+            data.Equity.EquityIns.Add(new EquityInsCache { InsId = insId, FundId = 1002, AssetId = 2002, CombiId = 3002, InsType = '1', InsDisplayType = ':', InsStatus = status, InsTargetType = '1', InstrTargetValue = amount, InsBeginDate = 20240105, InsEndDate = 20240105, DirectOperator = 1001, TradeOperator = 1001, MarketNoList = market.ToString(), InsPriority = 1, InsBatchSerialNo = batch });
         }
 
         /// <summary>A message of the menu's own resources.</summary>
@@ -191,6 +272,11 @@ namespace BRITEREX.Bond.Tests
             return null;
         }
 
+        private static TreeListNode GroupNode(OTreeList tree, int batch)
+        {
+            return tree.Nodes.Cast<TreeListNode>().FirstOrDefault(n => tree.GetDataRecordByNode(n) is InsGroupViewModel && ((InsGroupViewModel)tree.GetDataRecordByNode(n)).InsBatchSerialNo == batch);
+        }
+
         private static void Select(OTreeList tree, params int[] insIds)
         {
             var nodes = insIds.Select(id => Node(tree, id)).ToList();
@@ -228,6 +314,13 @@ namespace BRITEREX.Bond.Tests
         private static IEnumerable<Button> Buttons(Form form)
         {
             return Controls(form).OfType<Button>();
+        }
+
+        /// <summary>Ticks the item of a check list of the query dialog, found by its group's caption and its text.</summary>
+        private static void Check(Form form, string caption, string item)
+        {
+            var box = Controls(form).OfType<GroupBox>().Single(g => g.Text == caption).Controls.OfType<CheckedListBox>().Single();
+            box.SetItemChecked(box.Items.Cast<object>().ToList().FindIndex(i => box.GetItemText(i) == item), true);
         }
 
         private static void Click(Form form, string text)
