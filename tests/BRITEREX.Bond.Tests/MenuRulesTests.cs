@@ -212,6 +212,39 @@ namespace BRITEREX.Bond.Tests
             });
         }
 
+        [Fact]
+        public void EntrustAndDealTabsJoinBothPlatformsWithProgressAndAveragePrice()
+        {
+            Ui.Run((main, data) =>
+            {
+                // 504 has the platform order 7101 (data); here also a platform order with 4 of 1000 dealt, an exchange
+                // order dealt in full and an exchange order in an upper-case (internal) status.
+                data.Equity.FixedEntrust.Add(new FixedEntrustCache { EntrustSerialNo = 7102, EntrustId = 4, BatchSerialNo = 8102, InsId = 504, FundId = 1002, AssetId = 2002, CombiId = 3002, MarketNo = 2, ReportCode = "112831", EntrustDirection = 3, EntrustPrice = 100.1, EntrustAmount = 1000, EntrustBalance = 100100, EntrustStatus = '6', EntrustTime = 102000, OperatorNo = 1001, BusinAmount = 4, BusinBalance = 400.4, TradeInterfaceType = 1 });
+                data.Equity.FixedRealDeal.Add(new FixedRealDealCache { RealdealSerialNo = 6101, EntrustSerialNo = 7102, BatchSerialNo = 8102, InsId = 504, FundId = 1002, AssetId = 2002, CombiId = 3002, MarketNo = 2, ReportCode = "112831", EntrustDirection = 3, DealAmount = 4, DealPrice = 100.1, DealBalance = 400.4, DealTime = 102100, OperatorNo = 1001, TradeInterfaceType = 1 });
+                data.Equity.SpotEntrust.Add(new SpotEntrustCache { EntrustSerialNo = 7003, EntrustId = 5, BatchSerialNo = 8003, InsId = 504, InsStockId = 1, FundId = 1002, AssetId = 2002, CombiId = 3002, MarketNo = 2, ReportCode = "112831", EntrustDirection = 3, EntrustPrice = 100.1, EntrustAmount = 500, EntrustBalance = 50050, EntrustStatus = 'D', EntrustTime = 103000, OperatorNo = 1001, TradeInterfaceType = 1 });
+                data.Equity.SpotEntrust.Add(new SpotEntrustCache { EntrustSerialNo = 7004, EntrustId = 6, BatchSerialNo = 8004, InsId = 504, InsStockId = 1, FundId = 1002, AssetId = 2002, CombiId = 3002, MarketNo = 2, ReportCode = "112831", EntrustDirection = 3, EntrustPrice = 100.1, EntrustAmount = 200, EntrustBalance = 20020, EntrustStatus = '7', EntrustTime = 104000, OperatorNo = 1001, TotalDealAmount = 200, TotalDealBalance = 20020, TradeInterfaceType = 1 });
+                data.Equity.SpotRealdeal.Add(new SpotRealdealCache { RealdealSerialNo = 6003, DealNo = 3, EntrustSerialNo = 7004, BatchSerialNo = 8004, InsId = 504, FundId = 1002, AssetId = 2002, CombiId = 3002, MarketNo = 2, ReportCode = "112831", EntrustDirection = 3, DealAmount = 200, DealPrice = 100.1, DealBalance = 20020, DealTime = 104100, BusinessDate = 20240105, OperatorNo = 1001, TradeInterfaceType = 1 });
+                var admin = Ui.Show(main, new InsAdmin());
+                Select(Ui.Field<OTreeList>(admin, "tlstIns"), 504);
+
+                var entrusts = Ui.Field<OGridView>(Ui.Field<InsEntrustGrid>(admin, "gcEntrust"), "gvInsEntrust");
+                Func<List<ISpotMergeEntrustEntity>> rows = () => Enumerable.Range(0, entrusts.RowCount).Select(r => (ISpotMergeEntrustEntity)entrusts.GetRow(r)).ToList();
+                Assert.True(Ui.WaitFor(() => rows().Count == 3), "entrusts: " + string.Join(",", rows().Select(r => r.EntrustNo)));
+                Assert.Equal(new[] { 7004, 7101, 7102 }, rows().Select(r => r.EntrustNo).OrderBy(n => n));
+                var platform = (InsEntrustViewModel2)rows().Single(r => r.EntrustNo == 7102);
+                Assert.Equal(1, platform.DealProgress);           // 0.4 % dealt shows as 1
+                Assert.Equal(100.1, platform.ConAvgPrice);
+                var exchange = (InsEntrustViewModel)rows().Single(r => r.EntrustNo == 7004);
+                Assert.Equal(100, exchange.DealProgress);
+                Assert.Equal(100.1, exchange.ConAvgPrice);
+
+                var deals = Ui.Field<OGridView>(Ui.Field<InsDealGrid>(admin, "gcDeal"), "gvInsCon");
+                Assert.True(Ui.WaitFor(() => deals.RowCount == 2), "deals: " + deals.RowCount);
+                Assert.Equal(new[] { 4.0, 200.0 }, Enumerable.Range(0, 2).Select(r => ((ISpotMergeDealEntity)deals.GetRow(r)).ConValue).OrderBy(v => v));
+                Assert.All(Enumerable.Range(0, 2), r => Assert.Equal(100.1, ((ISpotMergeDealEntity)deals.GetRow(r)).ConAvgPrice));
+            });
+        }
+
         #region helpers
         /// <summary>Adds a risk rule of the trading-server stand-in on one bond (CompareDirection 1: amount above the limit hits).</summary>
         private static Dictionary<string, string> AddRiskRule(StubCacheData data, string reportCode, double limit, int warnOperation)
