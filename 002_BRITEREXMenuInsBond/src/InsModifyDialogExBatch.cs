@@ -434,7 +434,7 @@ namespace BRITEREX.Menu.Ins.Bond
                 // A standalone column with the target field name is passed to the cell handler so
                 // that each row's target recalculation runs for the new price. Amount-target rows
                 // only get the balance recomputed above.
-                colTemp.FieldName = temp.InsTargetType == '2' ? "InsTargetBalance" : "InsTargetValue";
+                colTemp.FieldName = temp.InsTargetType == '2' ? "InsBalance" : "InsTargetValue";
                 CellValueChangedEventArgs cellArgs = new CellValueChangedEventArgs(rowhandle, colTemp, temp.InsBalance);
                 grdvIns_CellValueChanged(sender, cellArgs);
                 index++;
@@ -545,7 +545,7 @@ namespace BRITEREX.Menu.Ins.Bond
                         temp.InsTargetValue = temp.InsAmount;
                         break;
                     }
-                case "InsTargetBalance":
+                case "InsBalance":
                     {
                         if (temp.InsTargetType != '2')
                         {
@@ -680,7 +680,7 @@ namespace BRITEREX.Menu.Ins.Bond
                     // percentage step.
                     editor.Properties.Increment = localMinEntrustNum;
                     break;
-                case "InsTargetBalance":
+                case "InsBalance":
                     editor.Properties.Increment = localMinEntrustBalance;
                     break;
                 case "InsTargetValue":
@@ -1408,7 +1408,7 @@ namespace BRITEREX.Menu.Ins.Bond
             this.colInsTargetBalance.AppearanceCell.Options.UseBackColor = true;
             this.colInsTargetBalance.Caption = "指令金额";
             this.colInsTargetBalance.ColumnEditBackColor = System.Drawing.Color.FromArgb(230, 230, 231);
-            this.colInsTargetBalance.FieldName = "InsTargetBalance";
+            this.colInsTargetBalance.FieldName = "InsBalance";
             this.colInsTargetBalance.IsCustomImageColumn = false;
             this.colInsTargetBalance.Name = "colInsTargetBalance";
             this.colInsTargetBalance.OptionsColumn.AllowShowHide = false;

@@ -4,11 +4,16 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using BRITEREX.BaseControlWF;
+using BRITEREX.BizControl.Bond;
+using BRITEREX.BizControlWF;
 using BRITEREX.BizControlWF.GridControls;
+using BRITEREX.EquityCommon;
 using BRITEREX.Cache;
 using BRITEREX.Cache.EquityCache;
 using BRITEREX.Menu.Ins.Bond;
 using DevExpress.XtraTreeList.Nodes;
+using ISpotMergeDealEntity = BRITEREX.Menu.Ins.Bond.ISpotMergeDealEntity;
+using ISpotMergeEntrustEntity = BRITEREX.Menu.Ins.Bond.ISpotMergeEntrustEntity;
 using Xunit;
 
 namespace BRITEREX.Bond.Tests
@@ -245,6 +250,90 @@ namespace BRITEREX.Bond.Tests
             });
         }
 
+        [Fact]
+        public void InstructionOverTheRiskLimitIsPlacedOnlyWhenTheWarningIsConfirmed()
+        {
+            Ui.Run((main, data) =>
+            {
+                var view = Ui.Show(main, new BondSingleInsView());
+                var order = Ui.Field<CommonOrderPanel>(view, "bondInsOrderPanel");
+                var send = Ui.Field<Button>(order, "btnOrder");
+                Assert.True(Ui.WaitFor(() => Ui.Field<ComboFund>(order, "cmbFund").DataSource != null));
+                Choose(order, "1001", "019547");
+                Ui.Field<Button>(Ui.Field<CommonQuotationPanel>(view, "pnlQuotation"), "lblSellPrice1").PerformClick();
+                Amount(order, 60000);                             // 60 000 at 100.53: over the 5 million of rule 1
+                int before = data.Equity.EquityIns.GetAll().Count;
+                Action sendAndWait = () =>
+                {
+                    OMsgBoxUtility.LastText = null;
+                    send.PerformClick();
+                    Ui.WaitFor(() => !send.Enabled, 1000);
+                    Assert.True(Ui.WaitFor(() => send.Enabled), "send stays off");
+                };
+
+                // Declined at the warning: nothing is placed.
+                OMsgBoxUtility.AutoAnswer = DialogResult.No;
+                sendAndWait();
+                Assert.StartsWith("风控警告", OMsgBoxUtility.LastText);
+                Assert.Equal(before, data.Equity.EquityIns.GetAll().Count);
+
+                // A forbidding rule is refused by the server whatever the answer; the result window tells why.
+                OMsgBoxUtility.AutoAnswer = DialogResult.OK;
+                data.Sections["RiskRule"][0]["WarnOperation"] = "2";
+                string refusal = null;
+                new Steps().On(f => f.Text.EndsWith("执行结果"), f =>
+                {
+                    refusal = string.Join("|", Controls(f).OfType<DataGridView>().SelectMany(g => g.Rows.Cast<DataGridViewRow>()).SelectMany(r => r.Cells.Cast<DataGridViewCell>()).Select(c => Convert.ToString(c.Value)));
+                    Click(f, "确定");
+                });
+                sendAndWait();
+                Assert.True(Ui.WaitFor(() => refusal != null));
+                Assert.Contains("触发风控禁止规则", refusal);
+                Assert.Equal(before, data.Equity.EquityIns.GetAll().Count);
+
+                // Confirmed: sent again without interaction, placed, and the hit kept for the instruction's risk tab.
+                data.Sections["RiskRule"][0]["WarnOperation"] = "1";
+                sendAndWait();
+                Assert.True(Ui.WaitFor(() => data.Equity.EquityIns.GetAll().Count == before + 1), OMsgBoxUtility.LastText);
+                int insId = data.Equity.EquityIns.GetAll().Max(i => i.InsId);
+                Assert.Equal(60000, Stock(data, insId).InsAmount);
+                Assert.Contains(data.Equity.EquityInsRisk.FindAll(r => r.InsId == insId), r => r.RuleId == 1);
+            });
+        }
+
+        [Fact]
+        public void BatchModifyOfAmountInstructionsTakesANewAmountAndSendsItsQuantity()
+        {
+            Ui.Run((main, data) =>
+            {
+                // Two amount-target instructions (target type 2) of one bond in two batches: 100 100 yuan each.
+                AddIns(data, 506, 9006, "112831", 2, 2, 3, 1000, 100.1, 1, targetType: '2');
+                AddIns(data, 507, 9007, "112831", 2, 2, 3, 1000, 100.1, 1, targetType: '2');
+                var admin = Ui.Show(main, new InsAdmin());
+                var tree = Ui.Field<OTreeList>(admin, "tlstIns");
+                Assert.True(Ui.WaitFor(() => Node(tree, 507) != null));
+                Select(tree, 506, 507);
+
+                InsModifyEntity row = null;
+                Func<Form, OGridView> grid = f => Ui.Field<OGridView>(f, "grdvIns");
+                new Steps().On(f => f is InsModifyDialogExBatch && ((InsModifyEntity)grid(f).GetRow(0)).Available > 0, f =>
+                {
+                    // The user types 50 000 yuan into 506's amount cell: its quantity follows at the price, in whole lots.
+                    int handle = Enumerable.Range(0, grid(f).RowCount).Single(r => ((InsModifyEntity)grid(f).GetRow(r)).InsId == 506);
+                    grid(f).SetRowCellValue(handle, Ui.Field<OGridColumn>(f, "colInsTargetBalance"), 50000.0);
+                    row = (InsModifyEntity)grid(f).GetRow(handle);
+                    Ui.Field<OFlatButtonH30>(f, "btnOK").PerformClick();
+                });
+                Ui.Field<OFlatButtonH28>(admin, "btnModify").PerformClick();
+
+                Assert.Equal(new[] { 500, 50050.0 }, new[] { row.InsAmount, row.InsBalance });
+                Assert.True(Ui.WaitFor(() => Ins(data, 506).IndexDailyModify == 1), "506 not modified");
+                Assert.Equal(500, Stock(data, 506).InsAmount);
+                Assert.Equal(50050, Ins(data, 506).InstrTargetValue, 6);
+                Assert.Equal(0, Ins(data, 507).IndexDailyModify);     // unchanged: not sent
+            });
+        }
+
         #region helpers
         /// <summary>Adds a risk rule of the trading-server stand-in on one bond (CompareDirection 1: amount above the limit hits).</summary>
         private static Dictionary<string, string> AddRiskRule(StubCacheData data, string reportCode, double limit, int warnOperation)
@@ -261,16 +350,38 @@ namespace BRITEREX.Bond.Tests
 
         /// <summary>Adds an open instruction of operator 1001 (fund 1002) with its one security, as the server enters it.</summary>
         private static void AddIns(StubCacheData data, int insId, int batch, string code, int market, int stockType, int direction,
-            double amount, double price, int tradeMethod, double dealAmount = 0, char status = '3')
+            double amount, double price, int tradeMethod, double dealAmount = 0, char status = '3', char targetType = '1')
         {
             data.Equity.EquityInsStock.Add(new EquityInsStockCache { InsId = insId, InsStockId = 1, FundId = 1002, AssetId = 2002, CombiId = 3002, MarketNo = market, ReportCode = code, StockType = stockType, EntrustDirection = direction, InsAmount = amount, InsPrice = price, InsBalance = amount * price, DealAmount = dealAmount, DealBalance = dealAmount * price, SzBondTradeMethod = tradeMethod });
-            data.Equity.EquityIns.Add(new EquityInsCache { InsId = insId, FundId = 1002, AssetId = 2002, CombiId = 3002, InsType = '1', InsDisplayType = ':', InsStatus = status, InsTargetType = '1', InstrTargetValue = amount, InsBeginDate = 20240105, InsEndDate = 20240105, DirectOperator = 1001, TradeOperator = 1001, MarketNoList = market.ToString(), InsPriority = 1, InsBatchSerialNo = batch });
+            data.Equity.EquityIns.Add(new EquityInsCache { InsId = insId, FundId = 1002, AssetId = 2002, CombiId = 3002, InsType = '1', InsDisplayType = ':', InsStatus = status, InsTargetType = targetType, InstrTargetValue = targetType == '1' ? amount : amount * price, InsBeginDate = 20240105, InsEndDate = 20240105, DirectOperator = 1001, TradeOperator = 1001, MarketNoList = market.ToString(), InsPriority = 1, InsBatchSerialNo = batch });
         }
 
         /// <summary>A message of the menu's own resources.</summary>
         private static string Res(string name)
         {
             return new System.Resources.ResourceManager("BRITEREX.Menu.Ins.Bond.Properties.Resources", typeof(InsAdmin).Assembly).GetString(name);
+        }
+
+        /// <summary>Picks the fund and types the bond code on the order board, leaving the box as a user does.</summary>
+        private static void Choose(CommonOrderPanel order, string fundId, string code)
+        {
+            Ui.Field<ComboFund>(order, "cmbFund").Value = fundId;
+            var stock = Ui.Field<ComboStockHorizontal>(order, "cmbStock");
+            var box = stock.Controls.OfType<ComboBox>().First();
+            box.Focus();
+            box.Text = code;
+            Ui.Field<OLabelNumericUpDown>(order, "nudDirectPrice").Focus();
+            Assert.True(Ui.WaitFor(() => stock.StockCode == code && Ui.Field<ComboEntrustDirection>(order, "cmbDirect").Value != ""), "stock: " + stock.StockCode);
+        }
+
+        /// <summary>Types the quantity on the order board and leaves the box.</summary>
+        private static void Amount(CommonOrderPanel order, decimal value)
+        {
+            var num = Ui.Field<OLabelNumericUpDown>(order, "nudNum");
+            num.Focus();
+            num.Value = value;
+            Ui.Field<Button>(order, "btnOrder").Focus();
+            Ui.Pump(100);
         }
 
         private static EquityInsCache Ins(StubCacheData data, int insId)
