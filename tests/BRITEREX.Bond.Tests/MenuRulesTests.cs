@@ -334,6 +334,37 @@ namespace BRITEREX.Bond.Tests
             });
         }
 
+        [Fact]
+        public void ModifyDialogAvailableCountsBackWhatTheInstructionItselfHolds()
+        {
+            Ui.Run((main, data) =>
+            {
+                // A sell of 1000 of the 8000 112831 that the unit holds.
+                AddIns(data, 506, 9006, "112831", 2, 2, 4, 1000, 100.1, 1);
+                var admin = Ui.Show(main, new InsAdmin());
+                var tree = Ui.Field<OTreeList>(admin, "tlstIns");
+                Assert.True(Ui.WaitFor(() => Node(tree, 506) != null));
+                var btnModify = Ui.Field<OFlatButtonH28>(admin, "btnModify");
+                Func<int, double> available = insId =>
+                {
+                    double value = 0;
+                    new Steps().On(f => f is InsModifyDialogEx && ((InsModifyEntity)Ui.Field<OGridView>(f, "grdvIns").GetRow(0)).Available > 0, f =>
+                    {
+                        value = ((InsModifyEntity)Ui.Field<OGridView>(f, "grdvIns").GetRow(0)).Available;
+                        f.Close();
+                    });
+                    Select(tree, insId);
+                    btnModify.PerformClick();
+                    return value;
+                };
+
+                // Buy 504: (cash the unit may use 29 899 900 + its own 300 300 - 100 100 already entrusted) / 100.1.
+                Assert.Equal(300700, available(504));
+                // Sell 506: what the server leaves free (8000 less this open sell) plus the instruction's own 1000.
+                Assert.Equal(8000, available(506));
+            });
+        }
+
         #region helpers
         /// <summary>Adds a risk rule of the trading-server stand-in on one bond (CompareDirection 1: amount above the limit hits).</summary>
         private static Dictionary<string, string> AddRiskRule(StubCacheData data, string reportCode, double limit, int warnOperation)
