@@ -258,17 +258,19 @@ namespace BRITEREX.Bond.Tests
         private static void OnDialog<T>(Func<T, bool> match, Action<T> answer) where T : Form
         {
             var timer = new Timer { Interval = 100 };
-            DateTime end = DateTime.Now.AddSeconds(10);
+            DateTime end = DateTime.MaxValue;
             bool answered = false;
             timer.Tick += (s, e) =>
             {
                 var form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && (match == null || match(f)));
                 if (form != null && !answered)
                 {
+                    // However late the dialog opens, it is answered; one still open 10 s after its answer is closed.
                     answered = true;
+                    end = DateTime.Now.AddSeconds(10);
                     answer(form);
                 }
-                else if (DateTime.Now > end || (answered && form == null))
+                else if (answered && (form == null || DateTime.Now > end))
                 {
                     timer.Stop();
                     if (form != null)

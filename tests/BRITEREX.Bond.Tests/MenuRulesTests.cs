@@ -512,7 +512,6 @@ namespace BRITEREX.Bond.Tests
         {
             private readonly Queue<KeyValuePair<Func<Form, bool>, Action<Form>>> steps = new Queue<KeyValuePair<Func<Form, bool>, Action<Form>>>();
             private readonly Timer timer = new Timer { Interval = 100 };
-            private readonly DateTime end = DateTime.Now.AddSeconds(20);
 
             public Steps()
             {
@@ -534,15 +533,6 @@ namespace BRITEREX.Bond.Tests
 
             private void Tick(object sender, EventArgs e)
             {
-                if (DateTime.Now > end)
-                {
-                    timer.Stop();
-                    foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).Reverse().ToList())
-                    {
-                        open.Close();
-                    }
-                    return;
-                }
                 if (steps.Count == 0)
                 {
                     return;

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using BRITEREX.BaseControlWF;
@@ -49,12 +50,25 @@ namespace BRITEREX.Bond.Tests
                             var data = BondHost.Shell.Start(main);
                             OMsgBoxUtility.AutoAnswer = DialogResult.OK;
                             main.Show();
-                            body(main, data);
+                            // A dialog that no answer reaches would hold the one UI thread, and every later test, for good:
+                            // after two minutes the test fails and its modal dialogs are closed.
+                            DateTime deadline = DateTime.Now.AddMinutes(2);
+                            using (var watchdog = new System.Windows.Forms.Timer { Interval = 1000 })
+                            {
+                                watchdog.Tick += (s, e) =>
+                                {
+                                    if (DateTime.Now < deadline) return;
+                                    failure = new TimeoutException("a dialog stayed open: " + string.Join(", ", Application.OpenForms.Cast<Form>().Where(f => f.Modal).Select(f => f.GetType().Name)));
+                                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) f.Close();
+                                };
+                                watchdog.Start();
+                                body(main, data);
+                            }
                         }
                     }
                     catch (Exception e)
                     {
-                        failure = e;
+                        failure = failure ?? e;
                     }
                     finally
                     {
