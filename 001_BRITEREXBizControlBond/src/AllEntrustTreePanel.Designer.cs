@@ -427,12 +427,14 @@ namespace BRITEREX.BizControl.Bond
             this.改单ToolStripMenuItem.Name = "改单ToolStripMenuItem";
             this.改单ToolStripMenuItem.Size = new System.Drawing.Size(136, 22);
             this.改单ToolStripMenuItem.Text = "改单(订正委托)";
+            this.改单ToolStripMenuItem.Click += new System.EventHandler(this.btnChange_Click);
             // 
             // 盘口价改单ToolStripMenuItem
             // 
             this.盘口价改单ToolStripMenuItem.Name = "盘口价改单ToolStripMenuItem";
             this.盘口价改单ToolStripMenuItem.Size = new System.Drawing.Size(136, 22);
             this.盘口价改单ToolStripMenuItem.Text = "盘口价改单";
+            this.盘口价改单ToolStripMenuItem.Click += new System.EventHandler(this.btnQuoteChange_Click);
             // 
             // tlsEntrust
             // 

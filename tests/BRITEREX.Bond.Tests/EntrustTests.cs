@@ -232,6 +232,27 @@ namespace BRITEREX.Bond.Tests
             });
         }
 
+        [Fact]
+        public void AmendFromTheTreesMenuSendsTheNewPrice()
+        {
+            Ui.Run((main, data) =>
+            {
+                data.Equity.SpotEntrust.Add(Spot(7003, 3, '4'));   // an open bond buy
+                AllEntrustTreePanel panel;
+                OTreeList tree = ShowTree(main, out panel, 4);
+                Select(tree, 7003);
+                WhenOpen<EntrustChangeDialog>(dialog =>
+                {
+                    var grid = Ui.Field<OGridView>(dialog, "gvEntrust");
+                    grid.SetRowCellValue(0, grid.Columns["EntrustPrice"], 100.80);
+                    Ui.Field<Button>(dialog, "btnOks").PerformClick();
+                });
+                Ui.Field<ToolStripMenuItem>(panel, "改单ToolStripMenuItem").PerformClick();   // 改单 in the tree's context menu
+
+                Assert.True(Ui.WaitFor(() => data.Equity.SpotEntrust.GetPK(7003).EntrustPrice == 100.80), data.Equity.SpotEntrust.GetPK(7003).EntrustPrice.ToString());
+            });
+        }
+
         /// <summary>
         /// The query dialog opens with its controls where its Designer places them (scaled, as the Designer asks, by the
         /// form font's size against the design font's), and offers the price types of both markets.
