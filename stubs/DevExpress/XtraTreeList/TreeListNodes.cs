@@ -92,7 +92,6 @@ namespace DevExpress.XtraTreeList.Columns
     public class OptionsColumn
     {
         public bool AllowEdit { get; set; } = true;
-        public bool AllowShowHide { get; set; } = true;
     }
 
     /// <summary>A column of a tree list: a field of the records shown with caption, width, order and format.</summary>

@@ -52,10 +52,6 @@ namespace BRITEREX.Cache
     {
         CacheInitStatus Status { get; }
 
-        void AsyncInit();
-
-        void WaitForInit();
-
         /// <summary>表是否已加载完</summary>
         bool CacheTableStatusIsEnd();
 
@@ -73,8 +69,6 @@ namespace BRITEREX.Cache
         List<T> GetAll();
 
         T Find(Predicate<T> match);
-
-        List<T> FindAll(Predicate<T> match);
     }
 
     /// <summary>缓存表写入</summary>

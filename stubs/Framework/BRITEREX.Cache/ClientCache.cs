@@ -97,8 +97,6 @@ namespace BRITEREX.Cache
 
     public interface IAssetCacheTable : ICacheReader<IAssetCache>
     {
-        IAssetCache GetPK(int assetId);
-        IAssetCache GetPK(int assetId, bool refresh);
     }
 
     public class AssetCacheTable : CacheTable<IAssetCache, AssetCache>, IAssetCacheTable
@@ -236,8 +234,6 @@ namespace BRITEREX.Cache
 
     public interface ICombiCacheTable : ICacheReader<ICombiCache>
     {
-        ICombiCache GetPK(int combiId);
-        ICombiCache GetPK(int combiId, bool refresh);
     }
 
     public class CombiCacheTable : CacheTable<ICombiCache, CombiCache>, ICombiCacheTable
@@ -452,8 +448,6 @@ namespace BRITEREX.Cache
 
     public interface IFundCacheTable : ICacheReader<IFundCache>
     {
-        IFundCache GetPK(int fundId);
-        IFundCache GetPK(int fundId, bool refresh);
     }
 
     public class FundCacheTable : CacheTable<IFundCache, FundCache>, IFundCacheTable
@@ -950,7 +944,6 @@ namespace BRITEREX.Cache
 
     public interface IStockCacheTable : ICacheReader<IStockCache>
     {
-        IStockCache GetPK(string reportCode, int marketNo);
         IStockCache GetPK(string reportCode, int marketNo, bool refresh);
     }
 
@@ -1094,7 +1087,6 @@ namespace BRITEREX.Cache
     public interface ITcdrpropertyCacheTable : ICacheReader<ITcdrpropertyCache>
     {
         ITcdrpropertyCache GetPK(string reportCode, int marketNo);
-        ITcdrpropertyCache GetPK(string reportCode, int marketNo, bool refresh);
     }
 
     public class TcdrpropertyCacheTable : CacheTable<ITcdrpropertyCache, TcdrpropertyCache>, ITcdrpropertyCacheTable

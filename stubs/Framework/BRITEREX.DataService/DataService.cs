@@ -17,9 +17,6 @@ namespace BRITEREX.DataService
     {
         private readonly List<Control> menus = new List<Control>();
 
-        /// <summary>已登记的菜单</summary>
-        public IList<Control> Menus { get { return menus.AsReadOnly(); } }
-
         /// <summary>登记菜单（关闭时自动注销）</summary>
         public void RegisterMenu(Control menu)
         {

@@ -253,9 +253,6 @@ namespace BRITEREX.EquityCommon
         /// <summary>交易可用（沪深）</summary>
         public BRITEREX.Cache.EquityCache.IShszTradeAvailCache ShszTradeAvail { get; set; }
 
-        /// <summary>可用资金</summary>
-        public double UseWorth { get { return GetUseWorth(); } }
-
         protected abstract double GetUseWorth();
     }
 

@@ -80,10 +80,7 @@ namespace BRITEREX.EquityCommon
         public virtual string ParentKey { get { return "0"; } }
         [Browsable(false)]
         public bool hasLoadChildren { get; set; }
-        [Browsable(false)]
-        public bool HasAddPageSon { get; set; }
         public virtual void AddCacheItem(object item) { detail.Add(item); }
-        public virtual void RemoveCacheItem(object item) { detail.Remove(item); }
         /// <summary>组成员变化后重算默认(首个)成员</summary>
         public virtual void setDefaultValue() { }
         public virtual void SetValue() { }
@@ -95,7 +92,6 @@ namespace BRITEREX.EquityCommon
         [Browsable(false)]
         public new List<T> Detail { get { return typedDetail; } }
         public override void AddCacheItem(object item) { base.AddCacheItem(item); typedDetail.Add((T)item); }
-        public override void RemoveCacheItem(object item) { base.RemoveCacheItem(item); typedDetail.Remove((T)item); }
     }
 
     /// <summary>带子缓存列表的树节点: CacheItem 为主行, ChildCacheList 为其子行</summary>
@@ -119,7 +115,6 @@ namespace BRITEREX.EquityCommon
         public List<TChild> ChildCacheList { get { return typedDetail.SelectMany(p => p.ChildCacheList).ToList(); } }
         /// <summary>item 为组内的子视图对象(ChildCacheTreeModelForEquity)</summary>
         public override void AddCacheItem(object item) { base.AddCacheItem(item); typedDetail.Add((ChildCacheTreeModelForEquity<T, TChild>)item); }
-        public override void RemoveCacheItem(object item) { base.RemoveCacheItem(item); typedDetail.Remove((ChildCacheTreeModelForEquity<T, TChild>)item); }
     }
 
     /// <summary>明细树节点: CacheItem 为所属主行(TParent), ChildCacheItem 为本行(T)</summary>
@@ -138,7 +133,6 @@ namespace BRITEREX.EquityCommon
         [Browsable(false)]
         public List<T> ChildCacheItemList { get { return typedDetail.Select(p => p.ChildCacheItem).ToList(); } }
         public override void AddCacheItem(object item) { base.AddCacheItem(item); typedDetail.Add((DetailCacheTreeModelForEquity<T, TParent>)item); }
-        public override void RemoveCacheItem(object item) { base.RemoveCacheItem(item); typedDetail.Remove((DetailCacheTreeModelForEquity<T, TParent>)item); }
     }
 
     /// <summary>多缓存订阅: 缓存类型与其读取器(或视图对象)</summary>

@@ -406,7 +406,6 @@ namespace BRITEREX.EquityCommon
     /// <summary>证券类别（与证券表 stock_type 相同）</summary>
     public static class StockType
     {
-        public const int Stock = 1;
         public const int Bond = 2;
         public const int BondFund = 3;
         /// <summary>新股名称后缀</summary>

@@ -76,23 +76,12 @@ namespace HSUCF.Controls
     /// <summary>画下拉行的事件参数</summary>
     public class DrawRowEventHandle : EventArgs
     {
-        public DrawRowEventHandle(object rowInfo)
-        {
-            RowInfo = rowInfo;
-        }
-
         public object RowInfo { get; }
     }
 
     /// <summary>下拉行的信息：行号和各列文字</summary>
     public class LookUpRowInfo
     {
-        public LookUpRowInfo(int rowIndex, IList recordStrings)
-        {
-            RowIndex = rowIndex;
-            RecordStrings = recordStrings;
-        }
-
         public int RowIndex { get; }
         public IList RecordStrings { get; }
     }

@@ -98,7 +98,6 @@ namespace TORREBEX.Controls
 
         public static readonly RoundStyle None = HSUCF.Controls.RoundStyle.None;
         public static readonly RoundStyle Right = HSUCF.Controls.RoundStyle.Right;
-        public static readonly RoundStyle Truncate = HSUCF.Controls.RoundStyle.Truncate;
 
         public static implicit operator HSUCF.Controls.RoundStyle(RoundStyle style) => style.value;
         public static implicit operator RoundStyle(HSUCF.Controls.RoundStyle style) => new RoundStyle(style);
@@ -107,19 +106,5 @@ namespace TORREBEX.Controls
         public override bool Equals(object obj) => obj is RoundStyle && ((RoundStyle)obj).value == value;
         public override int GetHashCode() => (int)value;
         public override string ToString() => value.ToString();
-    }
-
-    /// <summary>数值范围类型（HSUCF.Controls.NumericRangeType 的另一名称）</summary>
-    public struct NumericRangeType
-    {
-        private readonly HSUCF.Controls.NumericRangeType value;
-        private NumericRangeType(HSUCF.Controls.NumericRangeType value) { this.value = value; }
-
-        public static readonly NumericRangeType POSDecimal = HSUCF.Controls.NumericRangeType.POSDecimal;
-        public static readonly NumericRangeType POSDouble = HSUCF.Controls.NumericRangeType.POSDouble;
-        public static readonly NumericRangeType POSRoundDecimal = HSUCF.Controls.NumericRangeType.POSRoundDecimal;
-
-        public static implicit operator HSUCF.Controls.NumericRangeType(NumericRangeType type) => type.value;
-        public static implicit operator NumericRangeType(HSUCF.Controls.NumericRangeType type) => new NumericRangeType(type);
     }
 }

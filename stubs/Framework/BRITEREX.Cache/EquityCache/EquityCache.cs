@@ -1408,9 +1408,6 @@ namespace BRITEREX.Cache.EquityCache
 
     public interface ISpotRealdealCacheTable : ICacheReader<ISpotRealdealCache>
     {
-        ISpotRealdealCache GetPK(int realdealSerialNo, bool refresh);
-        List<ISpotRealdealCache> Get4(int entrustSerialNo);
-        List<ISpotRealdealCache> Get5(int insId);
     }
 
     public class SpotRealdealCacheTable : CacheTable<ISpotRealdealCache, SpotRealdealCache>, ISpotRealdealCacheTable
