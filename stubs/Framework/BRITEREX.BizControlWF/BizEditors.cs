@@ -315,9 +315,7 @@ namespace BRITEREX.BizControlWF
         {
             foreach (var item in localItems)
             {
-                object value;
-                try { value = item.Key.GetValue(DataSource); }
-                catch (Exception) { value = null; }
+                object value = item.Key.GetValue(DataSource);
                 var format = item.Key.Attributes[typeof(CellNumberDisplayFormatAttribute)] as CellNumberDisplayFormatAttribute;
                 string text = format != null ? format.FormatValue(value) : Convert.ToString(value);
                 item.Value.Text = item.Key.DisplayName + ": " + text;

@@ -126,15 +126,7 @@ namespace BRITEREX.Menu.Ins.Common
 
         private static string displayText(object row, PropertyInfo property, InsDetailAttribute attribute)
         {
-            object value;
-            try
-            {
-                value = property.GetValue(row, null);
-            }
-            catch (TargetInvocationException)
-            {
-                return string.Empty;
-            }
+            object value = property.GetValue(row, null);
             if (value == null)
             {
                 return string.Empty;

@@ -27,20 +27,13 @@ namespace BRITEREX.Menu.Ins.Common
                 if (intance == null)
                 {
                     InsParam param = new InsParam();
-                    try
+                    string path = FilePath();
+                    if (File.Exists(path))
                     {
-                        string path = FilePath();
-                        if (File.Exists(path))
+                        using (FileStream stream = File.OpenRead(path))
                         {
-                            using (FileStream stream = File.OpenRead(path))
-                            {
-                                param = (InsParam)new XmlSerializer(typeof(InsParam)).Deserialize(stream);
-                            }
+                            param = (InsParam)new XmlSerializer(typeof(InsParam)).Deserialize(stream);
                         }
-                    }
-                    catch (Exception)
-                    {
-                        param = new InsParam();
                     }
                     intance = param;
                 }

@@ -142,22 +142,10 @@ namespace BRITEREX.BizControlWF.GridControls
             return Interlocked.Increment(ref localKeyId);
         }
 
-        /// <summary>过滤: 无过滤函数时接受; 过滤函数出错的行不显示(记入日志)</summary>
+        /// <summary>过滤: 无过滤函数时接受</summary>
         protected static bool Matches<T>(Predicate<T> match, T item)
         {
-            if (match == null)
-                return true;
-            try
-            {
-                return match(item);
-            }
-            catch (Exception ex)
-            {
-                var log = GContext.Get<ILogManager>();
-                if (log != null)
-                    log.LogPublic("Error", ex.ToString());
-                return false;
-            }
+            return match == null || match(item);
         }
 
         /// <summary>按排序函数(与倒序设置)排序</summary>
