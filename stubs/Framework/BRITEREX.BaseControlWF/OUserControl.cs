@@ -43,19 +43,16 @@ namespace BRITEREX.BaseControlWF
         /// </summary>
         protected void RegisterVisibleAutoRunHandler(Action handler, int interval, bool runInUI)
         {
-            var service = GContext.Get<IAutoRunHandlerService>();
-            if (service == null || handler == null) return;
             autoRunHandlers.Add(handler);
-            service.RegisterHandler(new AutoRunHandler(handler, runInUI, interval));
+            GContext.Get<IAutoRunHandlerService>().RegisterHandler(new AutoRunHandler(handler, runInUI, interval));
         }
 
-        /// <summary>立即运行一次定时任务（未登记或没有定时服务时直接运行）</summary>
+        /// <summary>立即运行一次定时任务（未登记时直接运行）</summary>
         protected void RunHandlerNow(Action handler)
         {
-            var service = GContext.Get<IAutoRunHandlerService>();
-            if (service != null && autoRunHandlers.Contains(handler))
-                service.RunHandlerNow(handler);
-            else if (handler != null)
+            if (autoRunHandlers.Contains(handler))
+                GContext.Get<IAutoRunHandlerService>().RunHandlerNow(handler);
+            else
             {
                 // 与定时服务一样：处理方法的异常只记录，不抛给调用者
                 try { handler(); }
@@ -67,7 +64,7 @@ namespace BRITEREX.BaseControlWF
         protected void RemoveHandler(Action handler)
         {
             autoRunHandlers.Remove(handler);
-            GContext.Get<IAutoRunHandlerService>()?.RemoveHandler(handler);
+            GContext.Get<IAutoRunHandlerService>().RemoveHandler(handler);
         }
 
         protected override void Dispose(bool disposing)
@@ -75,10 +72,7 @@ namespace BRITEREX.BaseControlWF
             if (disposing)
             {
                 var service = GContext.Get<IAutoRunHandlerService>();
-                if (service != null)
-                {
-                    foreach (Action handler in autoRunHandlers) service.RemoveHandler(handler);
-                }
+                foreach (Action handler in autoRunHandlers) service.RemoveHandler(handler);
                 autoRunHandlers.Clear();
             }
             base.Dispose(disposing);

@@ -54,7 +54,7 @@ namespace BRITEREX.BizControlWF
         /// <summary>从缓存重新装入下拉项(原选中项仍在时保留)</summary>
         public override void RefreshData()
         {
-            DataSource = CacheReader == null ? new List<OComboItem>() : LoadItems().ToList();
+            DataSource = LoadItems().ToList();
             var handler = AfterDataBinding;
             if (handler != null) handler(this, EventArgs.Empty);
         }
@@ -121,8 +121,7 @@ namespace BRITEREX.BizControlWF
         {
             get
             {
-                var session = GContext.Get<IAppSession>();
-                return session != null && session.OperatorInfo != null && session.OperatorInfo.CombiEnable;
+                return GContext.Get<IAppSession>().OperatorInfo.CombiEnable;
             }
         }
 
@@ -203,7 +202,7 @@ namespace BRITEREX.BizControlWF
         public static Color DirectionColor(string direction)
         {
             int value;
-            var define = GContext.Get<IClientCacheReader>() == null || !int.TryParse(direction, out value) ? null : GContext.Get<IClientCacheReader>().EntrustDirectionDefine.GetPK(value);
+            var define = !int.TryParse(direction, out value) ? null : GContext.Get<IClientCacheReader>().EntrustDirectionDefine.GetPK(value);
             if (define == null || define.IsNull() || (define.StockChangeDirection != 1 && define.StockChangeDirection != 2)) return OSkinManager.TextColor;
             return OSkinManager.GetColor(define.StockChangeDirection == 1 ? OSkinManager.ColorSetEnum.EquityBuyTextColor : OSkinManager.ColorSetEnum.EquitySellTextColor);
         }
@@ -238,11 +237,8 @@ namespace BRITEREX.BizControlWF
             string value = Value;
             var includes = (Includes ?? string.Empty).Split(',').Where(p => p.Length > 0).ToList();
             localList.Items.Clear();
-            if (GContext.Get<IClientCacheReader>() != null)
-            {
-                foreach (var item in LoadItems().Where(p => includes.Count == 0 || includes.Contains(p.Key)))
-                    localList.Items.Add(item);
-            }
+            foreach (var item in LoadItems().Where(p => includes.Count == 0 || includes.Contains(p.Key)))
+                localList.Items.Add(item);
             Value = value;
         }
 

@@ -139,7 +139,6 @@ namespace BRITEREX.BizControlWF
         private IEnumerable<IStockCache> stocks()
         {
             var reader = GContext.Get<IClientCacheReader>();
-            if (reader == null) return new IStockCache[0];
             var markets = split(MarketLimit);
             // 只按数字类别限制；"T1" 之类的类别组由真实控件定义，替身不据此限制
             var types = new HashSet<string>(split(StockTypeLimit).Select(p => p.Trim('(', ')')).Where(p => p.All(char.IsDigit)));
@@ -372,11 +371,7 @@ namespace BRITEREX.BizControlWF
         private string fileName()
         {
             var path = GContext.Get<IAppPath>();
-            if (path == null || string.IsNullOrEmpty(localMenuPanelName)) return null;
-            foreach (char c in Path.GetInvalidFileNameChars())
-            {
-                if (localMenuPanelName.IndexOf(c) >= 0) return null;
-            }
+            if (string.IsNullOrEmpty(localMenuPanelName)) return null;
             return Path.Combine(path.ConfigPath, "ShortCutKey_" + localMenuPanelName + ".txt");
         }
     }

@@ -10,25 +10,17 @@ namespace BRITEREX.Common
     /// <summary>窗体帮助</summary>
     public static class FormHelper
     {
-        /// <summary>是否处于设计器中（设计器进程为 devenv，或设计时许可）</summary>
+        /// <summary>是否处于设计器中（设计时许可）</summary>
         public static bool IsDesignMode()
         {
-            if (LicenseManager.UsageMode == LicenseUsageMode.Designtime) return true;
-            string process = System.Diagnostics.Process.GetCurrentProcess().ProcessName;
-            return process.Equals("devenv", StringComparison.OrdinalIgnoreCase);
+            return LicenseManager.UsageMode == LicenseUsageMode.Designtime;
         }
 
-        /// <summary>整数日期 yyyyMMdd（和时间 HHmmss）转为日期，0 或非法值为 DateTime.MinValue</summary>
+        /// <summary>整数日期 yyyyMMdd（和时间 HHmmss）转为日期，0 为 DateTime.MinValue</summary>
         public static DateTime IntToDate(int date, int time = 0)
         {
-            try
-            {
-                return new DateTime(date / 10000, date / 100 % 100, date % 100, time / 10000, time / 100 % 100, time % 100);
-            }
-            catch (ArgumentOutOfRangeException)
-            {
-                return DateTime.MinValue;
-            }
+            if (date == 0) return DateTime.MinValue;
+            return new DateTime(date / 10000, date / 100 % 100, date % 100, time / 10000, time / 100 % 100, time % 100);
         }
 
         /// <summary>对象序列化为 XML 文本</summary>

@@ -37,9 +37,7 @@ namespace BRITEREX.EquityCommon
         /// <summary>系统参数值（无此参数时为空）</summary>
         internal static string SysParam(int paramNo)
         {
-            var reader = Reader;
-            if (reader == null) return string.Empty;
-            var row = reader.SysParamValue.GetPK(paramNo, false);
+            var row = Reader.SysParamValue.GetPK(paramNo, false);
             return row == null || row.IsNull() ? string.Empty : Convert.ToString(row.ParamValue);
         }
 
@@ -52,9 +50,8 @@ namespace BRITEREX.EquityCommon
         /// <summary>证券信息（无此证券时为 null）</summary>
         public static IStockCache getStockCache(int marketNo, string stockCode)
         {
-            var reader = Reader;
-            if (reader == null || string.IsNullOrEmpty(stockCode)) return null;
-            var stock = reader.Stock.GetPK(stockCode, marketNo, false);
+            if (string.IsNullOrEmpty(stockCode)) return null;
+            var stock = Reader.Stock.GetPK(stockCode, marketNo, false);
             return stock == null || stock.IsNull() ? null : stock;
         }
 
@@ -199,7 +196,6 @@ namespace BRITEREX.EquityCommon
         public static bool IsAssetCombiRightAvailable(int assetId, int combiId)
         {
             var reader = Reader;
-            if (reader == null) return false;
             var asset = reader.Asset.GetPK(assetId, false);
             if (asset == null || asset.IsNull()) return false;
             if (combiId <= 0) return true;
@@ -210,8 +206,7 @@ namespace BRITEREX.EquityCommon
         /// <summary>投资顾问类基金（基金管理类型 2）</summary>
         public static bool IsAdviceFund(int fundId)
         {
-            var reader = Reader;
-            var fund = reader == null ? null : reader.Fund.GetPK(fundId, false);
+            var fund = Reader.Fund.GetPK(fundId, false);
             return fund != null && !fund.IsNull() && Convert.ToString(fund.FundManageType) == "2";
         }
 
@@ -225,7 +220,7 @@ namespace BRITEREX.EquityCommon
         public static void OpenWebBrowser(int wfInstanceId)
         {
             var log = GContext.Get<ILogManager>();
-            if (log != null) log.LogMenu("OpenWebBrowser", "审批流程 " + wfInstanceId);
+            log.LogMenu("OpenWebBrowser", "审批流程 " + wfInstanceId);
         }
 
         #endregion
@@ -415,7 +410,7 @@ namespace BRITEREX.EquityCommon
             if (string.IsNullOrEmpty(caption)) caption = "价格";
             if (!IsBond(stockCode, marketNo)) return caption;
             var reader = GContext.Get<BRITEREX.Cache.IClientCacheReader>();
-            var bond = reader == null ? null : reader.BondQuery.GetPK(marketNo, stockCode, false);
+            var bond = reader.BondQuery.GetPK(marketNo, stockCode, false);
             if (bond == null || bond.IsNull()) return caption;
             return caption + (Convert.ToString(bond.IsNetPrice) == "1" ? "(净价)" : "(全价)");
         }
@@ -425,7 +420,7 @@ namespace BRITEREX.EquityCommon
         {
             if (entity == null || !BondTypes.Contains(entity.StockType) || RepoTypes.Contains(entity.StockType)) return price;
             var reader = GContext.Get<BRITEREX.Cache.IClientCacheReader>();
-            var bond = reader == null ? null : reader.BondQuery.GetPK(marketNo, stockCode, false);
+            var bond = reader.BondQuery.GetPK(marketNo, stockCode, false);
             if (bond == null || bond.IsNull() || Convert.ToString(bond.IsNetPrice) != "1") return price;
             return price + Convert.ToDouble(bond.BondInterest);
         }

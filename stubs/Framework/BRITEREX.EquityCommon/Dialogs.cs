@@ -177,9 +177,8 @@ namespace BRITEREX.EquityCommon
         private static List<Row> BuildRows(List<int> entrustNos)
         {
             var reader = GContext.Get<BRITEREX.Cache.EquityCache.IClientCacheReader>();
-            var quotes = GContext.Get<BRITEREX.QuotationService.IQuotationService>() ?? BRITEREX.QuotationService.QuotationServiceProvider.CreateInstance();
-            if (reader == null || entrustNos == null) return new List<Row>();
-            return reader.SpotEntrust.FindAll(r => entrustNos.Contains(r.EntrustSerialNo)).Select(r => new Row
+            var quotes = GContext.Get<BRITEREX.QuotationService.IQuotationService>();
+                        return reader.SpotEntrust.FindAll(r => entrustNos.Contains(r.EntrustSerialNo)).Select(r => new Row
             {
                 EntrustSerialNo = r.EntrustSerialNo,
                 ReportCode = r.ReportCode,
@@ -196,10 +195,10 @@ namespace BRITEREX.EquityCommon
             var session = GContext.Get<IAppSession>();
             foreach (var row in rows)
             {
-                if (controller == null || row.NewPrice <= 0) { row.Result = "无可用价格"; continue; }
+                if (row.NewPrice <= 0) { row.Result = "无可用价格"; continue; }
                 var input = new LSINPUT_债券买卖_委托改单();
                 input.HsbondReviseentrust.Add(new hsbond_reviseentrust { EntrustSerialNo = row.EntrustSerialNo, EntrustPrice = row.NewPrice, EntrustAmount = row.RemainAmount, EntrustPriceType = '0' });
-                var output = controller.LS_债券买卖_委托改单.Call(input, session == null ? -1 : session.OperatorInfo.CompanyId);
+                var output = controller.LS_债券买卖_委托改单.Call(input, session.OperatorInfo.CompanyId);
                 row.Result = output == null ? "无返回" : output.ErrorNo == 0 ? "成功" : output.ErrorInfo;
             }
             NeedShowResult = !NoTipsAgain.Checked;
@@ -239,13 +238,12 @@ namespace BRITEREX.EquityCommon
             if (isShowConfirm && !OMsgBoxUtility.ShowConfirmYesNo(owner, "确定撤销所选的 " + entrustNos.Count + " 笔委托？", FocusedMessageBoxButton.No)) return results;
             var controller = GContext.Get<LSControllerEQ>();
             var session = GContext.Get<IAppSession>();
-            if (controller == null) return results;
             var input = new LSINPUT_沪深公共_按委托序号撤单();
             foreach (int no in entrustNos) input.QypubOsecupubserialno.Add(new qypub_osecupubserialno { EntrustSerialNo = no });
-            var output = controller.LS_沪深公共_按委托序号撤单.Call(input, session == null ? -1 : session.OperatorInfo.CompanyId);
+            var output = controller.LS_沪深公共_按委托序号撤单.Call(input, session.OperatorInfo.CompanyId);
             foreach (int no in entrustNos)
             {
-                var row = output == null ? null : output.QypubOsecupubcanentreturn.FirstOrDefault(r => r.EntrustSerialNo == no);
+                var row = output.QypubOsecupubcanentreturn.FirstOrDefault(r => r.EntrustSerialNo == no);
                 results.Add(row == null ? new RetCancel { EntrustSerialNo = no, ErrorNo = -1, ErrorMsg = "无返回" }
                     : new RetCancel { EntrustSerialNo = no, ErrorNo = row.ErrorNo, ErrorMsg = row.ErrorInfo });
             }
@@ -260,7 +258,6 @@ namespace BRITEREX.EquityCommon
         public List<RetCancel> ConditionCancelEntrust(List<int> menuIds, int operatorNo, string stockCode, int entrustDirection, string schemeCode, bool isAdvice, bool showResult)
         {
             var reader = GContext.Get<BRITEREX.Cache.EquityCache.IClientCacheReader>();
-            if (reader == null) return new List<RetCancel>();
             var nos = reader.SpotEntrust.FindAll(r => r.OperatorNo == operatorNo
                 && (string.IsNullOrEmpty(stockCode) || r.ReportCode == stockCode)
                 && (entrustDirection <= 0 || r.EntrustDirection == entrustDirection)
@@ -287,11 +284,6 @@ namespace BRITEREX.EquityCommon
         public static void CallService(Form owner, FixedInsRiskServiceInParam input)
         {
             var controller = GContext.Get<LSControllerEQ>();
-            if (controller == null || input == null)
-            {
-                OMsgBoxUtility.ShowTips(owner, "风控试算失败：交易服务不可用。");
-                return;
-            }
             List<hsfix_insrisk_outparam> hits = controller.Server.固定收益_指令风控试算(input.InsRiskCheckInList);
             if (hits.Count == 0)
             {

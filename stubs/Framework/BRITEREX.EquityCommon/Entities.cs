@@ -207,9 +207,9 @@ namespace BRITEREX.EquityCommon
         public void Save(StrategyLastRecord record, string fileName)
         {
             var path = GContext.Get<IAppPath>();
-            string file = Path.Combine(path != null ? path.ConfigPath : Path.GetTempPath(), fileName ?? "StrategyLastRecord.xml");
+            string file = Path.Combine(path.ConfigPath, fileName ?? "StrategyLastRecord.xml");
             using (var stream = File.Create(file))
-                new XmlSerializer(typeof(StrategyLastRecord)).Serialize(stream, record ?? this);
+                new XmlSerializer(typeof(StrategyLastRecord)).Serialize(stream, record);
         }
     }
 
@@ -221,7 +221,7 @@ namespace BRITEREX.EquityCommon
         {
             if (autoShowPriceMode == AutoShowPriceMode.OriginalPrice || autoShowPriceMode == AutoShowPriceMode.FirstNone) return price;
             var service = GContext.Get<BRITEREX.QuotationService.IQuotationService>();
-            var quote = service == null ? null : service.GetSnapShot(stockCode, marketNo);
+            var quote = service.GetSnapShot(stockCode, marketNo);
             double result = PositionCalculate.GetnewPrice(quote, 0);
             return NumberHelper.DoubleEqualZero(result) ? price : result;
         }

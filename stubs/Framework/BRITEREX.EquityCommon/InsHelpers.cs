@@ -21,7 +21,7 @@ namespace BRITEREX.EquityCommon
         public static int GetBusinessDate()
         {
             var session = GContext.Get<IAppSession>();
-            return session != null ? session.BizDate.ShBizDate : new BizDateInfo().ShBizDate;
+            return session.BizDate.ShBizDate;
         }
 
         /// <summary>空值显示为给定文字</summary>
@@ -57,7 +57,7 @@ namespace BRITEREX.EquityCommon
         {
             if (!DoubleEqualZero(price) || business == null || !business.SupportUnlimitedPrice) return price;
             var service = GContext.Get<BRITEREX.QuotationService.IQuotationService>();
-            var quote = service == null ? null : service.GetSnapShot(stockCode, marketNo);
+            var quote = service.GetSnapShot(stockCode, marketNo);
             if (quote == null || quote.IsNull()) return price;
             return CommFunc.IsBuyDirection(direction) ? quote.UplimitedPrice : quote.DownlimitedPrice;
         }

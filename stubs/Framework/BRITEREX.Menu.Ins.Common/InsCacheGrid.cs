@@ -78,7 +78,7 @@ namespace BRITEREX.Menu.Ins.Common
                 this.BeginInvoke(new Action(this.Reload));
                 return;
             }
-            if (this.insId != -1 && this.unsubscribe == null && GContext.Get<CacheReader>() != null && GContext.Get<EquityCacheReader>() != null)
+            if (this.insId != -1 && this.unsubscribe == null)
             {
                 this.Subscribe();
             }

@@ -90,8 +90,7 @@ namespace BRITEREX.Menu.Ins.Common
             this.values.Clear();
             if (this.dataSourceType != null)
             {
-                IAppSession session = GContext.Get<IAppSession>();
-                bool combi = session != null && session.OperatorInfo != null && session.OperatorInfo.CombiEnable;
+                bool combi = GContext.Get<IAppSession>().OperatorInfo.CombiEnable;
                 foreach (PropertyInfo property in this.dataSourceType.GetProperties().OrderBy(p => p.MetadataToken))
                 {
                     InsDetailAttribute attribute = property.GetCustomAttributes(typeof(InsDetailAttribute), true).Cast<InsDetailAttribute>().FirstOrDefault();
@@ -134,7 +133,7 @@ namespace BRITEREX.Menu.Ins.Common
             if (attribute.DictNo > 0)
             {
                 IClientCacheReader reader = GContext.Get<IClientCacheReader>();
-                IDictionaryCache item = reader == null ? null : reader.Dictionary.GetPK(attribute.DictNo, Convert.ToString(value), false);
+                IDictionaryCache item = reader.Dictionary.GetPK(attribute.DictNo, Convert.ToString(value), false);
                 return item == null || item.IsNull() ? Convert.ToString(value) : item.SubDicName;
             }
             return string.IsNullOrEmpty(attribute.Format) ? Convert.ToString(value) : string.Format(attribute.Format, value);

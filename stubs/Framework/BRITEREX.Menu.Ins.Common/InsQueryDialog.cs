@@ -91,8 +91,7 @@ namespace BRITEREX.Menu.Ins.Common
         public void RefreshData()
         {
             IClientCacheReader reader = GContext.Get<IClientCacheReader>();
-            IAppSession session = GContext.Get<IAppSession>();
-            bool combi = session != null && session.OperatorInfo != null && session.OperatorInfo.CombiEnable;
+            bool combi = GContext.Get<IAppSession>().OperatorInfo.CombiEnable;
 
             this.table.Controls.Clear();
             this.boxes.Clear();

@@ -25,17 +25,17 @@ namespace BRITEREX.QuotationService
         public IQuotationCache GetSnapShot(string stockCode, int marketNo, bool refresh = false, ProxyQuotationType type = ProxyQuotationType.Normal, bool wait = false)
         {
             var reader = GContext.Get<IClientCacheReader>();
-            return reader == null || string.IsNullOrEmpty(stockCode) ? null : reader.Quotation.GetPK(stockCode, marketNo, refresh);
+            return string.IsNullOrEmpty(stockCode) ? null : reader.Quotation.GetPK(stockCode, marketNo, refresh);
         }
     }
 
     /// <summary>行情服务提供者</summary>
     public static class QuotationServiceProvider
     {
-        /// <summary>登记在上下文中的行情服务；未登记时读缓存行情表</summary>
+        /// <summary>登记在上下文中的行情服务</summary>
         public static IQuotationService CreateInstance()
         {
-            return GContext.Get<IQuotationService>() ?? new CacheQuotationService();
+            return GContext.Get<IQuotationService>();
         }
     }
 

@@ -24,7 +24,7 @@ namespace BRITEREX.Service
         public LSFunction(Func<TIn, int, TOut> handler, [CallerMemberName] string name = null)
         {
             this.handler = handler;
-            Info = new LogicServiceInfo { FunctionId = name, Name = name == null ? null : name.Substring(3) };
+            Info = new LogicServiceInfo { FunctionId = name, Name = name.Substring(3) };
         }
 
         public LogicServiceInfo Info { get; }

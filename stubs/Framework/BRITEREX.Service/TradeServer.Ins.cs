@@ -24,7 +24,7 @@ namespace BRITEREX.Service
             get
             {
                 BRITEREX.GlobalContext.IAppSession session = BRITEREX.GlobalContext.GContext.Get<BRITEREX.GlobalContext.IAppSession>();
-                return session == null ? 0 : session.OperatorInfo.OperatorNo;
+                return session.OperatorInfo.OperatorNo;
             }
         }
 

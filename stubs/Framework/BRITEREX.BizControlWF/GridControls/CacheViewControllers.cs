@@ -68,8 +68,7 @@ namespace BRITEREX.BizControlWF.GridControls
                 return;
             localLoaded = true;
             localAutoRun = GContext.Get<IAutoRunHandlerService>();
-            if (localAutoRun != null)
-                localAutoRun.RegisterHandler(new AutoRunHandler(autoRefresh, false, localInterval));
+            localAutoRun.RegisterHandler(new AutoRunHandler(autoRefresh, false, localInterval));
             RefreshFromCache();
         }
 
@@ -171,8 +170,7 @@ namespace BRITEREX.BizControlWF.GridControls
             localIsDisposed = true;
             foreach (var unsubscribe in localUnsubscribe)
                 unsubscribe();
-            if (localAutoRun != null)
-                localAutoRun.RemoveHandler(autoRefresh);
+            localAutoRun.RemoveHandler(autoRefresh);
         }
     }
 

@@ -182,7 +182,7 @@ namespace BRITEREX.BizControlWF.GridControls
         private static string DictionaryText(int dictionaryNo, object value)
         {
             var reader = GContext.Get<IClientCacheReader>();
-            if (value == null || reader == null)
+            if (value == null)
                 return null;
             var item = reader.Dictionary.GetPK(dictionaryNo, Convert.ToString(value));
             return item == null || item.IsNull() ? null : item.SubDicName;
