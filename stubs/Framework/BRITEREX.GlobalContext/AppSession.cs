@@ -29,25 +29,16 @@ namespace BRITEREX.GlobalContext
         public char Level2Flag { get; set; } = '0';
     }
 
-    /// <summary>业务日期：未设定时取当天；系统时间取时钟</summary>
+    /// <summary>业务日期（宿主填写）与系统时间</summary>
     public class BizDateInfo
     {
-        private int? shBizDate;
-
-        /// <summary>时钟（测试可替换）</summary>
-        public Func<DateTime> Clock { get; set; } = () => DateTime.Now;
-
         /// <summary>上交所业务日期 yyyyMMdd</summary>
-        public int ShBizDate
-        {
-            get { DateTime d = Clock(); return shBizDate ?? (d.Year * 10000 + d.Month * 100 + d.Day); }
-            set { shBizDate = value; }
-        }
+        public int ShBizDate { get; set; }
 
         /// <summary>系统时间 HHmmss</summary>
         public int SysTime
         {
-            get { DateTime d = Clock(); return d.Hour * 10000 + d.Minute * 100 + d.Second; }
+            get { DateTime d = DateTime.Now; return d.Hour * 10000 + d.Minute * 100 + d.Second; }
         }
     }
 

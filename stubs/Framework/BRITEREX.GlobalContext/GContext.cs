@@ -17,12 +17,10 @@ namespace BRITEREX.GlobalContext
             return services.TryGetValue(typeof(T), out service) ? (T)service : default(T);
         }
 
-        /// <summary>登记 T 的服务（宿主与测试调用）；null 取消登记</summary>
+        /// <summary>登记 T 的服务（宿主与测试调用）</summary>
         public static void Register<T>(T instance)
         {
-            object removed;
-            if (instance == null) services.TryRemove(typeof(T), out removed);
-            else services[typeof(T)] = instance;
+            services[typeof(T)] = instance;
         }
 
         /// <summary>清空全部登记</summary>

@@ -1,8 +1,7 @@
 // Stand-in for the client's log service (BRITEREX.GlobalContext.ILogManager; the real client library is not
-// available): writes each entry to Trace and, when a file is set, appends it there.
+// available): writes each entry to Trace.
 using System;
 using System.Diagnostics;
-using System.IO;
 
 namespace BRITEREX.GlobalContext
 {
@@ -20,11 +19,6 @@ namespace BRITEREX.GlobalContext
     /// <summary>日志的普通实现</summary>
     public class LogManager : ILogManager
     {
-        private readonly object fileLock = new object();
-
-        /// <summary>日志文件（null 时只写 Trace）</summary>
-        public string FilePath { get; set; }
-
         public void LogMenu(string title, string content) { Write("MENU", title, content); }
 
         public void LogPublic(string title, string content) { Write("PUBLIC", title, content); }
@@ -35,8 +29,6 @@ namespace BRITEREX.GlobalContext
         {
             string line = string.Format("{0:yyyy-MM-dd HH:mm:ss.fff} [{1}] {2}: {3}", DateTime.Now, kind, title, content);
             Trace.WriteLine(line);
-            if (FilePath == null) return;
-            lock (fileLock) File.AppendAllText(FilePath, line + Environment.NewLine);
         }
     }
 }

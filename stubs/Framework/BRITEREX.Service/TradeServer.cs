@@ -50,15 +50,10 @@ namespace BRITEREX.Service
             sections = data.Sections;
         }
 
-        /// <summary>业务日期：数据文件节 [Login] 的 BizDate，没有时为今天</summary>
+        /// <summary>业务日期：数据文件节 [Login] 的 BizDate</summary>
         private int Today
         {
-            get
-            {
-                Dictionary<string, string> login = Section("Login").FirstOrDefault();
-                int bizDate = login == null ? 0 : (int)Num(login, "BizDate");
-                return bizDate != 0 ? bizDate : ToInt(DateTime.Today);
-            }
+            get { return (int)Num(Section("Login").First(), "BizDate"); }
         }
 
         private static int NowTime

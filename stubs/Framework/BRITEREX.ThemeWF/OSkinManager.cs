@@ -232,7 +232,6 @@ namespace BRITEREX.ThemeWF.Skin
         /// <summary>刷新控件及其子控件中所有 ISkinControl 的皮肤</summary>
         public static void ChangeSkin(Control control)
         {
-            if (control == null) return;
             (control as ISkinControl)?.RefreshSkin();
             foreach (Control child in control.Controls)
             {
