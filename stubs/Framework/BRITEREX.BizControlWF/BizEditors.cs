@@ -21,7 +21,7 @@ namespace BRITEREX.BizControlWF
     public enum OUsableRange { Fund, OnlyInput }
 
     /// <summary>产品/单元下拉框按哪种操作权限取数</summary>
-    public enum OperateRight { Trade, Query }
+    public enum OperateRight { Trade }
 
     /// <summary>标签 + 编辑控件</summary>
     public abstract class OLabelEditorBase : UserControl

@@ -58,9 +58,9 @@ namespace BRITEREX.Common
             return decimal.TryParse(text, NumberStyles.Any, CultureInfo.CurrentCulture, out value) ? value : defaultValue;
         }
 
-        public static string DisplayFormat(double value, NumberDisplayFormat format, string pattern, RoundMode mode = RoundMode.Round)
+        public static string DisplayFormat(double value, NumberDisplayFormat format, string pattern)
         {
-            return DisplayFormat((decimal)value, format, pattern, mode);
+            return DisplayFormat((decimal)value, format, pattern);
         }
 
         /// <summary>按显示格式格式化；格式串不含数字占位符时用该显示格式的缺省格式</summary>

@@ -348,7 +348,6 @@ namespace BRITEREX.EquityCommon
     {
         public enum DIC_OPT_OPTIONCOVEDFLAG
         {
-            Uncovered = 0,
             Covered = 1,
         }
     }

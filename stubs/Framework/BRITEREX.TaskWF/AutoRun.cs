@@ -83,10 +83,10 @@ namespace BRITEREX.TaskWF
         private readonly AutoResetEvent wake = new AutoResetEvent(false);
         private volatile bool stopped;
 
-        /// <param name="ui">界面线程的同步上下文（在界面线程上创建时可省略）</param>
-        public AutoRunHandlerService(SynchronizationContext ui = null)
+        /// <summary>在界面线程上创建：界面处理方法投递到该线程</summary>
+        public AutoRunHandlerService()
         {
-            this.ui = ui ?? SynchronizationContext.Current;
+            ui = SynchronizationContext.Current;
         }
 
         public void RegisterHandler(AutoRunHandler handler)
