@@ -143,7 +143,7 @@ namespace BRITEREX.EquityCommon
     /// <summary>可确认的行</summary>
     public interface IConfirmModel
     {
-        ConfirmType ConfirmResult { get; set; }
+        ConfirmType ConfirmResult { get; }
     }
 
     /// <summary>要约收购（投标书）</summary>

@@ -339,7 +339,6 @@ namespace BRITEREX.BizControlWF.GridControls
         public int PageSize
         {
             get { return localPageController.PageSize; }
-            set { localPageController.PageSize = value; }
         }
 
         /// <summary>根节点多于一页时分页</summary>
