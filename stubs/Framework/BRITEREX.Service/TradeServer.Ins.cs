@@ -223,8 +223,7 @@ namespace BRITEREX.Service
                 }
                 else
                 {
-                    ins.InsStatus = '6';
-                    eq.EquityIns.Update(ins);
+                    // 操作记录先入表，再改状态：看到已撤单的读者也看得到撤销记录
                     eq.EquityInsOperation.Add(new EquityInsOperationCache
                     {
                         SerialNo = NextSerial("InsOperation", eq.EquityInsOperation.GetAll().Select(o => ((EquityInsOperationCache)o).SerialNo)),
@@ -235,6 +234,8 @@ namespace BRITEREX.Service
                         OperateTime = DateTime.Now,
                         Remark = row.CancelReason,
                     });
+                    ins.InsStatus = '6';
+                    eq.EquityIns.Update(ins);
                 }
                 output.HspubOpubinscancelreturn.Add(Make<hspub_opubinscancelreturn>(r));
             }
