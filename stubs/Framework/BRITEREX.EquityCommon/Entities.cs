@@ -143,7 +143,7 @@ namespace BRITEREX.EquityCommon
     /// <summary>可确认的行</summary>
     public interface IConfirmModel
     {
-        ConfirmType ConfirmResult { get; set; }
+        ConfirmType ConfirmResult { get; }
     }
 
     /// <summary>要约收购（投标书）</summary>
@@ -207,9 +207,9 @@ namespace BRITEREX.EquityCommon
         public void Save(StrategyLastRecord record, string fileName)
         {
             var path = GContext.Get<IAppPath>();
-            string file = Path.Combine(path != null ? path.ConfigPath : Path.GetTempPath(), fileName ?? "StrategyLastRecord.xml");
+            string file = Path.Combine(path.ConfigPath, fileName ?? "StrategyLastRecord.xml");
             using (var stream = File.Create(file))
-                new XmlSerializer(typeof(StrategyLastRecord)).Serialize(stream, record ?? this);
+                new XmlSerializer(typeof(StrategyLastRecord)).Serialize(stream, record);
         }
     }
 
@@ -221,7 +221,7 @@ namespace BRITEREX.EquityCommon
         {
             if (autoShowPriceMode == AutoShowPriceMode.OriginalPrice || autoShowPriceMode == AutoShowPriceMode.FirstNone) return price;
             var service = GContext.Get<BRITEREX.QuotationService.IQuotationService>();
-            var quote = service == null ? null : service.GetSnapShot(stockCode, marketNo);
+            var quote = service.GetSnapShot(stockCode, marketNo);
             double result = PositionCalculate.GetnewPrice(quote, 0);
             return NumberHelper.DoubleEqualZero(result) ? price : result;
         }
@@ -252,9 +252,6 @@ namespace BRITEREX.EquityCommon
     {
         /// <summary>交易可用（沪深）</summary>
         public BRITEREX.Cache.EquityCache.IShszTradeAvailCache ShszTradeAvail { get; set; }
-
-        /// <summary>可用资金</summary>
-        public double UseWorth { get { return GetUseWorth(); } }
 
         protected abstract double GetUseWorth();
     }

@@ -90,8 +90,7 @@ namespace BRITEREX.Menu.Ins.Common
             this.values.Clear();
             if (this.dataSourceType != null)
             {
-                IAppSession session = GContext.Get<IAppSession>();
-                bool combi = session != null && session.OperatorInfo != null && session.OperatorInfo.CombiEnable;
+                bool combi = GContext.Get<IAppSession>().OperatorInfo.CombiEnable;
                 foreach (PropertyInfo property in this.dataSourceType.GetProperties().OrderBy(p => p.MetadataToken))
                 {
                     InsDetailAttribute attribute = property.GetCustomAttributes(typeof(InsDetailAttribute), true).Cast<InsDetailAttribute>().FirstOrDefault();
@@ -126,15 +125,7 @@ namespace BRITEREX.Menu.Ins.Common
 
         private static string displayText(object row, PropertyInfo property, InsDetailAttribute attribute)
         {
-            object value;
-            try
-            {
-                value = property.GetValue(row, null);
-            }
-            catch (TargetInvocationException)
-            {
-                return string.Empty;
-            }
+            object value = property.GetValue(row, null);
             if (value == null)
             {
                 return string.Empty;
@@ -142,7 +133,7 @@ namespace BRITEREX.Menu.Ins.Common
             if (attribute.DictNo > 0)
             {
                 IClientCacheReader reader = GContext.Get<IClientCacheReader>();
-                IDictionaryCache item = reader == null ? null : reader.Dictionary.GetPK(attribute.DictNo, Convert.ToString(value), false);
+                IDictionaryCache item = reader.Dictionary.GetPK(attribute.DictNo, Convert.ToString(value), false);
                 return item == null || item.IsNull() ? Convert.ToString(value) : item.SubDicName;
             }
             return string.IsNullOrEmpty(attribute.Format) ? Convert.ToString(value) : string.Format(attribute.Format, value);

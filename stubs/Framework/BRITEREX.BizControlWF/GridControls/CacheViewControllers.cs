@@ -68,8 +68,7 @@ namespace BRITEREX.BizControlWF.GridControls
                 return;
             localLoaded = true;
             localAutoRun = GContext.Get<IAutoRunHandlerService>();
-            if (localAutoRun != null)
-                localAutoRun.RegisterHandler(new AutoRunHandler(autoRefresh, false, localInterval));
+            localAutoRun.RegisterHandler(new AutoRunHandler(autoRefresh, false, localInterval));
             RefreshFromCache();
         }
 
@@ -142,22 +141,10 @@ namespace BRITEREX.BizControlWF.GridControls
             return Interlocked.Increment(ref localKeyId);
         }
 
-        /// <summary>过滤: 无过滤函数时接受; 过滤函数出错的行不显示(记入日志)</summary>
+        /// <summary>过滤: 无过滤函数时接受</summary>
         protected static bool Matches<T>(Predicate<T> match, T item)
         {
-            if (match == null)
-                return true;
-            try
-            {
-                return match(item);
-            }
-            catch (Exception ex)
-            {
-                var log = GContext.Get<ILogManager>();
-                if (log != null)
-                    log.LogPublic("Error", ex.ToString());
-                return false;
-            }
+            return match == null || match(item);
         }
 
         /// <summary>按排序函数(与倒序设置)排序</summary>
@@ -183,8 +170,7 @@ namespace BRITEREX.BizControlWF.GridControls
             localIsDisposed = true;
             foreach (var unsubscribe in localUnsubscribe)
                 unsubscribe();
-            if (localAutoRun != null)
-                localAutoRun.RemoveHandler(autoRefresh);
+            localAutoRun.RemoveHandler(autoRefresh);
         }
     }
 
@@ -353,7 +339,6 @@ namespace BRITEREX.BizControlWF.GridControls
         public int PageSize
         {
             get { return localPageController.PageSize; }
-            set { localPageController.PageSize = value; }
         }
 
         /// <summary>根节点多于一页时分页</summary>
