@@ -232,12 +232,12 @@ namespace BRITEREX.Bond.Tests
             return Convert.ToString(grid.Rows[row].Cells[column.Index].FormattedValue);
         }
 
-        private static EquityInsCache Ins(BRITEREX.Cache.StubCacheData data, int insId)
+        internal static EquityInsCache Ins(BRITEREX.Cache.StubCacheData data, int insId)
         {
             return (EquityInsCache)data.Equity.EquityIns.Find(i => i.InsId == insId);
         }
 
-        private static IEquityInsStockCache Stock(BRITEREX.Cache.StubCacheData data, int insId)
+        internal static IEquityInsStockCache Stock(BRITEREX.Cache.StubCacheData data, int insId)
         {
             return data.Equity.EquityInsStock.Find(s => s.InsId == insId);
         }
@@ -248,13 +248,13 @@ namespace BRITEREX.Bond.Tests
             Ui.Pump(50);
         }
 
-        private static void SetPriceAndOk(Form dialog, decimal price)
+        internal static void SetPriceAndOk(Form dialog, decimal price)
         {
             Ui.Field<OLabelNumericUpDown>(dialog, "nudPrice").Value = price;
             Ui.Field<OFlatButtonH30>(dialog, "btnOK").PerformClick();
         }
 
-        /// <summary>Answers the next modal dialog that matches (shown by the code under test) once it is up; closes it after 10 s.</summary>
+        /// <summary>Answers the next modal dialog that matches (shown by the code under test) once it is up; closes it if still open 10 s after the answer.</summary>
         private static void OnDialog<T>(Func<T, bool> match, Action<T> answer) where T : Form
         {
             var timer = new Timer { Interval = 100 };
@@ -283,7 +283,7 @@ namespace BRITEREX.Bond.Tests
             Ui.TestEnded += timer.Stop;
         }
 
-        private static IEnumerable<Control> Controls(Control parent)
+        internal static IEnumerable<Control> Controls(Control parent)
         {
             foreach (Control child in parent.Controls)
             {

@@ -15,6 +15,7 @@ using DevExpress.XtraTreeList.Nodes;
 using ISpotMergeDealEntity = BRITEREX.Menu.Ins.Bond.ISpotMergeDealEntity;
 using ISpotMergeEntrustEntity = BRITEREX.Menu.Ins.Bond.ISpotMergeEntrustEntity;
 using Xunit;
+using static BRITEREX.Bond.Tests.InsAdminTests;
 
 namespace BRITEREX.Bond.Tests
 {
@@ -415,16 +416,6 @@ namespace BRITEREX.Bond.Tests
             Ui.Pump(100);
         }
 
-        private static EquityInsCache Ins(StubCacheData data, int insId)
-        {
-            return (EquityInsCache)data.Equity.EquityIns.Find(i => i.InsId == insId);
-        }
-
-        private static IEquityInsStockCache Stock(StubCacheData data, int insId)
-        {
-            return data.Equity.EquityInsStock.Find(s => s.InsId == insId);
-        }
-
         /// <summary>The instruction's row (a batch's group rows opened, as the user opens them to reach an instruction).</summary>
         private static TreeListNode Node(OTreeList tree, int insId)
         {
@@ -461,29 +452,11 @@ namespace BRITEREX.Bond.Tests
             Ui.Pump(50);
         }
 
-        private static void SetPriceAndOk(Form dialog, decimal price)
-        {
-            Ui.Field<OLabelNumericUpDown>(dialog, "nudPrice").Value = price;
-            Ui.Field<OFlatButtonH30>(dialog, "btnOK").PerformClick();
-        }
-
         /// <summary>Ticks "不再提示" of a result window and closes it, leaving the tip setting as the program starts with it.</summary>
         private static void NoTipsAgainAndOk(Form form)
         {
             Controls(form).OfType<CheckBox>().First(c => c.Text == "不再提示").Checked = true;
             Click(form, "确定");
-        }
-
-        private static IEnumerable<Control> Controls(Control parent)
-        {
-            foreach (Control child in parent.Controls)
-            {
-                yield return child;
-                foreach (Control grandChild in Controls(child))
-                {
-                    yield return grandChild;
-                }
-            }
         }
 
         private static IEnumerable<Button> Buttons(Form form)
@@ -505,8 +478,7 @@ namespace BRITEREX.Bond.Tests
 
         /// <summary>
         /// Answers the windows the code under test opens, one step after the other: each step waits for a visible form
-        /// that matches and acts on it once (posted, so that a window the act opens runs its own loop). 20 s after the
-        /// start the modal windows still open are closed, so that a test that went wrong ends.
+        /// that matches and acts on it once (posted, so that a window the act opens runs its own loop).
         /// </summary>
         private sealed class Steps
         {
