@@ -253,6 +253,25 @@ namespace BRITEREX.Bond.Tests
             });
         }
 
+        /// <summary>An order whose business row is missing (direction 1 has none) is left out of the amend: a tip, nothing sent.</summary>
+        [Fact]
+        public void AmendOfAnOrderWithoutItsBusinessRowOnlyTells()
+        {
+            Ui.Run((main, data) =>
+            {
+                AllEntrustTreePanel panel;
+                OTreeList tree = ShowTree(main, out panel);
+                Select(tree, 7001);
+                OMsgBoxUtility.LastText = null;
+                Ui.Field<ToolStripMenuItem>(panel, "改单ToolStripMenuItem").PerformClick();
+                Ui.Pump(300);
+
+                Assert.False(string.IsNullOrEmpty(OMsgBoxUtility.LastText));
+                Assert.Empty(Application.OpenForms.OfType<EntrustChangeDialog>());
+                Assert.Equal(new object[] { 100.50, 0 }, new object[] { data.Equity.SpotEntrust.GetPK(7001).EntrustPrice, data.Equity.SpotEntrust.GetPK(7001).IndexDailyModify });
+            });
+        }
+
         /// <summary>
         /// The query dialog opens with its controls where its Designer places them (scaled, as the Designer asks, by the
         /// form font's size against the design font's), and offers the price types of both markets.

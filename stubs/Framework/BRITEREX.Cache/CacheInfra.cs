@@ -83,6 +83,9 @@ namespace BRITEREX.Cache
     {
         internal string Key;
 
+        /// <summary>查找不到时表给出的空行</summary>
+        internal bool Empty;
+
         /// <summary>服务端的记录里没有空引用的字符串：没给出的字符串字段为空串</summary>
         protected CacheRow()
         {
@@ -97,7 +100,7 @@ namespace BRITEREX.Cache
 
         public bool IsNull()
         {
-            return false;
+            return Empty;
         }
 
         public bool IsNotNull()
@@ -124,7 +127,7 @@ namespace BRITEREX.Cache
     /// </summary>
     public class CacheTable<TI, TC> : ICacheReader<TI>, ICache<TC>
         where TI : class, ICachePersistent
-        where TC : CacheRow, TI
+        where TC : CacheRow, TI, new()
     {
         private readonly object sync = new object();
         private readonly List<TC> rows = new List<TC>();
@@ -238,10 +241,10 @@ namespace BRITEREX.Cache
             }
         }
 
-        /// <summary>第一条符合条件的行，没有时为 null</summary>
+        /// <summary>第一条符合条件的行；没有时为本表行类的一个新空行（IsNull 为真，字符串为空串、数值为零）</summary>
         protected TI One(Func<TC, bool> match)
         {
-            return Rows().FirstOrDefault(match);
+            return Rows().FirstOrDefault(match) ?? new TC { Empty = true };
         }
 
         /// <summary>全部符合条件的行</summary>

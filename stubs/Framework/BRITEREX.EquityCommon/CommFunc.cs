@@ -38,7 +38,7 @@ namespace BRITEREX.EquityCommon
         internal static string SysParam(int paramNo)
         {
             var row = Reader.SysParamValue.GetPK(paramNo, false);
-            return row == null || row.IsNull() ? string.Empty : Convert.ToString(row.ParamValue);
+            return row.IsNull() ? string.Empty : Convert.ToString(row.ParamValue);
         }
 
         internal static bool SysParamOn(int paramNo) { return SysParam(paramNo) == "1"; }
@@ -52,7 +52,7 @@ namespace BRITEREX.EquityCommon
         {
             if (string.IsNullOrEmpty(stockCode)) return null;
             var stock = Reader.Stock.GetPK(stockCode, marketNo, false);
-            return stock == null || stock.IsNull() ? null : stock;
+            return stock.IsNull() ? null : stock;
         }
 
         private static int StockTypeOf(string stockCode, int marketNo)
@@ -197,17 +197,17 @@ namespace BRITEREX.EquityCommon
         {
             var reader = Reader;
             var asset = reader.Asset.GetPK(assetId, false);
-            if (asset == null || asset.IsNull()) return false;
+            if (asset.IsNull()) return false;
             if (combiId <= 0) return true;
             var combi = reader.Combi.GetPK(combiId, false);
-            return combi != null && !combi.IsNull();
+            return !combi.IsNull();
         }
 
         /// <summary>投资顾问类基金（基金管理类型 2）</summary>
         public static bool IsAdviceFund(int fundId)
         {
             var fund = Reader.Fund.GetPK(fundId, false);
-            return fund != null && !fund.IsNull() && Convert.ToString(fund.FundManageType) == "2";
+            return !fund.IsNull() && Convert.ToString(fund.FundManageType) == "2";
         }
 
         /// <summary>基金支持的算法：替身数据不配算法</summary>
@@ -411,7 +411,7 @@ namespace BRITEREX.EquityCommon
             if (!IsBond(stockCode, marketNo)) return caption;
             var reader = GContext.Get<BRITEREX.Cache.IClientCacheReader>();
             var bond = reader.BondQuery.GetPK(marketNo, stockCode, false);
-            if (bond == null || bond.IsNull()) return caption;
+            if (bond.IsNull()) return caption;
             return caption + (Convert.ToString(bond.IsNetPrice) == "1" ? "(净价)" : "(全价)");
         }
 
@@ -421,7 +421,7 @@ namespace BRITEREX.EquityCommon
             if (entity == null || !BondTypes.Contains(entity.StockType) || RepoTypes.Contains(entity.StockType)) return price;
             var reader = GContext.Get<BRITEREX.Cache.IClientCacheReader>();
             var bond = reader.BondQuery.GetPK(marketNo, stockCode, false);
-            if (bond == null || bond.IsNull() || Convert.ToString(bond.IsNetPrice) != "1") return price;
+            if (bond.IsNull() || Convert.ToString(bond.IsNetPrice) != "1") return price;
             return price + Convert.ToDouble(bond.BondInterest);
         }
 

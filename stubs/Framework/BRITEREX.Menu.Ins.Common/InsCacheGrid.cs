@@ -103,7 +103,7 @@ namespace BRITEREX.Menu.Ins.Common
         protected static string OperatorName(int operatorNo)
         {
             IOperatorCache op = GContext.Get<CacheReader>().Operator.GetPK(operatorNo, false);
-            return op == null || op.IsNull() ? Convert.ToString(operatorNo) : op.OperatorName;
+            return op.IsNull() ? Convert.ToString(operatorNo) : op.OperatorName;
         }
     }
 

@@ -134,7 +134,7 @@ namespace BRITEREX.Menu.Ins.Common
             {
                 IClientCacheReader reader = GContext.Get<IClientCacheReader>();
                 IDictionaryCache item = reader.Dictionary.GetPK(attribute.DictNo, Convert.ToString(value), false);
-                return item == null || item.IsNull() ? Convert.ToString(value) : item.SubDicName;
+                return item.IsNull() ? Convert.ToString(value) : item.SubDicName;
             }
             return string.IsNullOrEmpty(attribute.Format) ? Convert.ToString(value) : string.Format(attribute.Format, value);
         }

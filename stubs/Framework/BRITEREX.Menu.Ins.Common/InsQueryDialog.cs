@@ -159,7 +159,7 @@ namespace BRITEREX.Menu.Ins.Common
             if (code.Length > 0)
             {
                 stock = GContext.Get<IClientCacheReader>().Stock.Find(x => x.ReportCode == code && this.MarketsIncludeLimit.Contains(x.MarketNo));
-                if (stock == null)
+                if (stock.IsNull())
                 {
                     MessageBox.Show(this, string.Format("证券代码{0}不存在！", code), this.Text);
                     return;
@@ -182,19 +182,19 @@ namespace BRITEREX.Menu.Ins.Common
         private static string marketName(IClientCacheReader reader, int marketNo)
         {
             IMarketCache market = reader.Market.GetPK(marketNo, false);
-            return market == null || market.IsNull() ? Convert.ToString(marketNo) : market.MarketName;
+            return market.IsNull() ? Convert.ToString(marketNo) : market.MarketName;
         }
 
         private static string stockTypeName(IClientCacheReader reader, int stockType)
         {
             IStockTypeDefineCache define = reader.StockTypeDefine.GetPK(stockType, false);
-            return define == null || define.IsNull() ? Convert.ToString(stockType) : define.StocktypeName;
+            return define.IsNull() ? Convert.ToString(stockType) : define.StocktypeName;
         }
 
         private static string directionName(IClientCacheReader reader, int direction)
         {
             IEntrustDirectionDefineCache define = reader.EntrustDirectionDefine.GetPK(direction);
-            return define == null || define.IsNull() ? Convert.ToString(direction) : define.EntrustDirectionName;
+            return define.IsNull() ? Convert.ToString(direction) : define.EntrustDirectionName;
         }
     }
 }

@@ -24,8 +24,12 @@ namespace BRITEREX.QuotationService
     {
         public IQuotationCache GetSnapShot(string stockCode, int marketNo, bool refresh = false, ProxyQuotationType type = ProxyQuotationType.Normal, bool wait = false)
         {
-            var reader = GContext.Get<IClientCacheReader>();
-            return string.IsNullOrEmpty(stockCode) ? null : reader.Quotation.GetPK(stockCode, marketNo, refresh);
+            if (string.IsNullOrEmpty(stockCode))
+            {
+                return null;
+            }
+            IQuotationCache quote = GContext.Get<IClientCacheReader>().Quotation.GetPK(stockCode, marketNo, refresh);
+            return quote.IsNull() ? null : quote;
         }
     }
 

@@ -53,7 +53,7 @@ namespace BRITEREX.Service
 
         private static IEnumerable<Entrust> Book<TI, TC>(CacheTable<TI, TC> table)
             where TI : class, ICachePersistent
-            where TC : CacheRow, TI
+            where TC : CacheRow, TI, new()
         {
             return table.GetAll().Select(r => new Entrust(r, () => table.Update((TC)r)));
         }
@@ -117,7 +117,7 @@ namespace BRITEREX.Service
                 return Math.Floor(Math.Max(0, standard - used));
             }
             IShszCashCache cash = eq.ShszCash.GetPK(assetId, fundId);
-            double money = (cash == null ? 0 : cash.CurrentCash) - used;
+            double money = (cash.IsNull() ? 0 : cash.CurrentCash) - used;
             double unit = UnitMoney(entrustDirection, price > 0 ? price : LastPrice(reportCode, marketNo));
             return unit > 0 ? Math.Floor(Math.Max(0, money) / unit) : 0;
         }

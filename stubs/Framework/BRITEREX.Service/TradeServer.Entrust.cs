@@ -51,7 +51,7 @@ namespace BRITEREX.Service
                 Dictionary<string, object> r = Result();
                 Merge(r, new Dictionary<string, object> { { "BatchSerialNo", batch }, { "EntrustAmount", amount }, { "ExternalOrdid", Get<int>(row, "ExternalOrdid") }, { "RiskWarningFlag", '0' } });
                 results.Add(r);
-                if (Stock(code, market) == null)
+                if (Stock(code, market).IsNull())
                 {
                     Merge(r, Result(ErrNoStock, "证券代码不存在：" + code));
                     continue;
@@ -98,7 +98,7 @@ namespace BRITEREX.Service
         {
             EquityInsStockCache stock = eq.EquityInsStock.Find(s => s.InsId == insId && (s.InsStockId == insStockId || insStockId == 0)) as EquityInsStockCache;
             EquityInsCache ins = eq.EquityIns.Find(i => i.InsId == insId) as EquityInsCache;
-            if (insId == 0 || stock == null || ins == null)
+            if (insId == 0 || stock.IsNull() || ins.IsNull())
             {
                 return;
             }
@@ -342,7 +342,7 @@ namespace BRITEREX.Service
         private Dictionary<string, object> NewScheme(object order, IEnumerable<int> used, Action<int> add)
         {
             string code = Get<string>(order, "ReportCode");
-            if (Stock(code, Get<int>(order, "MarketNo")) == null)
+            if (Stock(code, Get<int>(order, "MarketNo")).IsNull())
             {
                 return Result(ErrNoStock, "证券代码不存在：" + code);
             }
@@ -401,7 +401,7 @@ namespace BRITEREX.Service
         private Dictionary<string, object> LightTo(qyqlcl_strategy_serial_no x, char status)
         {
             SpotStrategyCache row = eq.SpotStrategy.Find(s => ((SpotStrategyCache)s).StrategyId == x.StrategySerialNo) as SpotStrategyCache;
-            return row == null ? Result(ErrNoRow, "方案不存在：" + x.StrategySerialNo) : SchemeTo(x.StrategySerialNo, status, () => eq.SpotStrategy.Remove(row));
+            return row.IsNull() ? Result(ErrNoRow, "方案不存在：" + x.StrategySerialNo) : SchemeTo(x.StrategySerialNo, status, () => eq.SpotStrategy.Remove(row));
         }
 
         private Dictionary<string, object> NewPre(object order)
@@ -412,7 +412,7 @@ namespace BRITEREX.Service
         private Dictionary<string, object> PreTo(qymdcl_serial_no x, char status)
         {
             SpotPreCache row = eq.SpotPre.GetPK(x.AdvSerialNo) as SpotPreCache;
-            return row == null ? Result(ErrNoRow, "方案不存在：" + x.AdvSerialNo) : SchemeTo(x.AdvSerialNo, status, () => eq.SpotPre.Remove(row));
+            return row.IsNull() ? Result(ErrNoRow, "方案不存在：" + x.AdvSerialNo) : SchemeTo(x.AdvSerialNo, status, () => eq.SpotPre.Remove(row));
         }
 
         internal LSOUTPUT_轻量策略方案_现货轻量级策略方案新建 轻量策略方案_现货轻量级策略方案新建(LSINPUT_轻量策略方案_现货轻量级策略方案新建 input, int companyId)

@@ -22,7 +22,7 @@ namespace BRITEREX.Service
             foreach (object row in rows)
             {
                 string code = Get<string>(row, "ReportCode");
-                bool known = Stock(code, Get<int>(row, "MarketNo")) != null;
+                bool known = !Stock(code, Get<int>(row, "MarketNo")).IsNull();
                 if (!known && output.ErrorNo == 0)
                 {
                     output.ErrorNo = ErrNoStock;
@@ -70,15 +70,15 @@ namespace BRITEREX.Service
         /// <summary>证券的最新价与昨收；代码不存在时为 null</summary>
         internal LSOUTPUT_基础信息_证券信息获取 基础信息_证券信息获取(LSINPUT_基础信息_证券信息获取 input, int companyId)
         {
-            if (Stock(input.ReportCode, input.MarketNo) == null)
+            if (Stock(input.ReportCode, input.MarketNo).IsNull())
             {
                 return null;
             }
             IQuotationCache quote = cache.Quotation.GetPK(input.ReportCode, input.MarketNo, false);
             return new LSOUTPUT_基础信息_证券信息获取
             {
-                LastPrice = quote == null ? 0 : quote.LastPrice,
-                YesterdayClosePrice = quote == null ? 0 : quote.PreClosePrice,
+                LastPrice = quote.IsNull() ? 0 : quote.LastPrice,
+                YesterdayClosePrice = quote.IsNull() ? 0 : quote.PreClosePrice,
             };
         }
 
@@ -157,7 +157,7 @@ namespace BRITEREX.Service
         private Bond BondOf(string reportCode, int marketNo)
         {
             BondQueryCache q = cache.BondQuery.GetPK(marketNo, reportCode, false) as BondQueryCache;
-            if (q == null)
+            if (q.IsNull())
             {
                 throw Fail(ErrNoStock, "债券不存在：" + reportCode);
             }
@@ -323,13 +323,13 @@ namespace BRITEREX.Service
         {
             ShszFixedStockCache self = eq.ShszFixedStock.Find(s => ((ShszFixedStockCache)s).ReportCode == input.ReportCode
                 && ((ShszFixedStockCache)s).MarketNo == input.MarketNo) as ShszFixedStockCache;
-            if (self == null)
+            if (self.IsNull())
             {
                 return null;
             }
             BondQueryCache sibling = eq.ShszFixedStock.GetAll().Cast<ShszFixedStockCache>()
                 .Where(s => s.IssuerId == self.IssuerId && s != self)
-                .Select(s => cache.BondQuery.GetPK(s.MarketNo, s.ReportCode, false) as BondQueryCache).Where(q => q != null)
+                .Select(s => cache.BondQuery.GetPK(s.MarketNo, s.ReportCode, false) as BondQueryCache).Where(q => !q.IsNull())
                 .OrderByDescending(q => q.PublishDate).FirstOrDefault();
             if (sibling == null)
             {
@@ -340,7 +340,7 @@ namespace BRITEREX.Service
             {
                 ReportCode = sibling.ReportCode,
                 MarketNo = sibling.MarketNo,
-                StockName = stock == null ? sibling.ReportCode : stock.StockName,
+                StockName = stock.IsNull() ? sibling.ReportCode : stock.StockName,
                 IssueAmount = sibling.IssueAmount,
                 PublishDate = sibling.PublishDate,
                 ListingDate = sibling.ListingDate,
@@ -398,7 +398,7 @@ namespace BRITEREX.Service
         /// <summary>新增联系人：交易对手须存在，联系人以新编号入表</summary>
         internal LSOUTPUT_基础信息_交易对手联系人新增 基础信息_交易对手联系人新增(LSINPUT_基础信息_交易对手联系人新增 input, int companyId)
         {
-            if (cache.TradeRival.Find(r => r.RivalCode == input.RivalCode) == null)
+            if (cache.TradeRival.Find(r => r.RivalCode == input.RivalCode).IsNull())
             {
                 throw Fail(ErrNoRow, "交易对手不存在：" + input.RivalCode);
             }
@@ -414,7 +414,7 @@ namespace BRITEREX.Service
         private TradeRivalLinkmanCache Linkman(int contactId)
         {
             TradeRivalLinkmanCache row = cache.TradeRivalLinkman.GetPK(contactId, false) as TradeRivalLinkmanCache;
-            if (row == null)
+            if (row.IsNull())
             {
                 throw Fail(ErrNoRow, "联系人不存在：" + contactId);
             }

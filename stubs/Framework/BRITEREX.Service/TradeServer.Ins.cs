@@ -75,7 +75,7 @@ namespace BRITEREX.Service
                 double unit = UnitMoney(Get<int>(row, "EntrustDirection"), price);
                 double amount = InsAmountOf(row, unit);
                 BRITEREX.Cache.IStockCache stock = Stock(code, market);
-                if (stock == null)
+                if (stock.IsNull())
                 {
                     Merge(r, Result(ErrNoStock, "证券代码不存在：" + code));
                     continue;
@@ -213,7 +213,7 @@ namespace BRITEREX.Service
             {
                 Dictionary<string, object> r = With(Result(), "InsId", row.InsId);
                 EquityInsCache ins = eq.EquityIns.Find(i => i.InsId == row.InsId) as EquityInsCache;
-                if (ins == null)
+                if (ins.IsNull())
                 {
                     Merge(r, Result(ErrNoRow, "指令不存在：" + row.InsId));
                 }
@@ -257,7 +257,7 @@ namespace BRITEREX.Service
                 results.Add(r);
                 EquityInsCache ins = eq.EquityIns.Find(i => i.InsId == insId) as EquityInsCache;
                 List<EquityInsStockCache> stocks = eq.EquityInsStock.Get1(insId).Cast<EquityInsStockCache>().ToList();
-                if (ins == null || stocks.Count == 0)
+                if (ins.IsNull() || stocks.Count == 0)
                 {
                     Merge(r, Result(ErrNoRow, "指令不存在：" + insId));
                     continue;
@@ -399,12 +399,12 @@ namespace BRITEREX.Service
             foreach (qypub_insnewflag_in row in input.QypubInsnewflagIn)
             {
                 EquityInsCache ins = eq.EquityIns.Find(i => i.InsId == row.InsId) as EquityInsCache;
-                if (ins != null)
+                if (!ins.IsNull())
                 {
                     ins.NewinsFlag = row.NewinsFlag;
                     eq.EquityIns.Update(ins);
                 }
-                output.QypubInsnewflagmodifyOut.Add(Make<qypub_insnewflagmodify_out>(ins == null ? Result(ErrNoRow, "指令不存在：" + row.InsId) : Result()));
+                output.QypubInsnewflagmodifyOut.Add(Make<qypub_insnewflagmodify_out>(ins.IsNull() ? Result(ErrNoRow, "指令不存在：" + row.InsId) : Result()));
             }
             return output;
         }
@@ -428,7 +428,7 @@ namespace BRITEREX.Service
                     EquityInsStockCache stock = eq.EquityInsStock.Find(s => s.InsId == row.InsId && s.InsStockId == row.InsStockId) as EquityInsStockCache;
                     string key = row.InsId + "^" + row.InsStockId;
                     double[] entered;
-                    if (ins == null || stock == null)
+                    if (ins.IsNull() || stock.IsNull())
                     {
                         Merge(r, Result(ErrNoRow, "指令不存在：" + row.InsId + "-" + row.InsStockId));
                     }

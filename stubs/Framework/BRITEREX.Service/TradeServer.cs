@@ -175,7 +175,7 @@ namespace BRITEREX.Service
         private double LastPrice(string reportCode, int marketNo)
         {
             IQuotationCache quote = cache.Quotation.GetPK(reportCode, marketNo, false);
-            if (quote == null)
+            if (quote.IsNull())
             {
                 return 0;
             }
@@ -189,7 +189,7 @@ namespace BRITEREX.Service
         private int Side(int entrustDirection)
         {
             IEntrustDirectionDefineCache define = cache.EntrustDirectionDefine.GetPK(entrustDirection);
-            int change = define == null ? 0 : define.StockChangeDirection != 0 ? define.StockChangeDirection : 3 - define.CashChangeDirection;
+            int change = define.IsNull() ? 0 : define.StockChangeDirection != 0 ? define.StockChangeDirection : 3 - define.CashChangeDirection;
             return change == 1 ? 1 : change == 2 ? -1 : 0;
         }
 
@@ -197,7 +197,7 @@ namespace BRITEREX.Service
         private bool CashOnly(int entrustDirection)
         {
             IEntrustDirectionDefineCache define = cache.EntrustDirectionDefine.GetPK(entrustDirection);
-            return define != null && define.StockChangeDirection == 0 && define.CashChangeDirection != 0;
+            return !define.IsNull() && define.StockChangeDirection == 0 && define.CashChangeDirection != 0;
         }
 
         /// <summary>每单位数量的金额：回购为面值 100 元，其它为价格</summary>

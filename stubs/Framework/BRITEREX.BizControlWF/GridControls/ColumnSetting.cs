@@ -185,7 +185,7 @@ namespace BRITEREX.BizControlWF.GridControls
             if (value == null)
                 return null;
             var item = reader.Dictionary.GetPK(dictionaryNo, Convert.ToString(value));
-            return item == null || item.IsNull() ? null : item.SubDicName;
+            return item.IsNull() ? null : item.SubDicName;
         }
 
         /// <summary>在缓存表中按主键(列值或 KeyFields 属性的值)找行, 取其 NameField</summary>
