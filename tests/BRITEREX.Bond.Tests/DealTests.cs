@@ -34,24 +34,6 @@ namespace BRITEREX.Bond.Tests
             return records;
         }
 
-        /// <summary>Runs <paramref name="act"/> on the first dialog of type T that opens (from inside its modal loop).</summary>
-        private static void OnDialog<T>(Action<T> act) where T : Form
-        {
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                var dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-                if (dialog == null)
-                {
-                    return;
-                }
-                timer.Stop();
-                timer.Dispose();
-                act(dialog);
-            };
-            timer.Start();
-        }
-
         private static void Click(object owner, string button)
         {
             Ui.Field<Button>(owner, button).PerformClick();
@@ -136,7 +118,7 @@ namespace BRITEREX.Bond.Tests
                 // The query dialog: one security.
                 panel.AsynInitInsDeal(new List<int>());
                 Assert.True(Ui.WaitFor(() => tree.AllNodesCount == 2));
-                OnDialog<QueryDeal>(query =>
+                Ui.WhenOpen<QueryDeal>(query =>
                 {
                     Ui.Field<ComboStockHorizontal>(query, "cmbStock").SelectedStockCache = data.Cache.Stock.GetPK("155001", 1, false);
                     Click(query, "btnOk");
@@ -183,7 +165,7 @@ namespace BRITEREX.Bond.Tests
                 Assert.Equal(0, stock.DealAmount);
                 Focus(tree, 503);
                 double entered = -1;
-                OnDialog<EditDealData>(entry =>
+                Ui.WhenOpen<EditDealData>(entry =>
                 {
                     entered = (double)Ui.Field<OLabelNumericUpDown>(entry, "nudDealNum").Value;
                     Click(entry, "btnOK");
@@ -214,7 +196,7 @@ namespace BRITEREX.Bond.Tests
                 Focus(tree, 503);
                 string tip = null;
                 bool stillOpen = false;
-                OnDialog<EditDealData>(entry =>
+                Ui.WhenOpen<EditDealData>(entry =>
                 {
                     Ui.Field<OLabelNumericUpDown>(entry, "nudDealNum").Value = 0;
                     Click(entry, "btnOK");

@@ -59,22 +59,6 @@ namespace BRITEREX.Bond.Tests
             tree.Selection.Set(nodes);
         }
 
-        /// <summary>Acts on a dialog once the panel has opened it (the panels show their dialogs modally).</summary>
-        private static void WhenOpen<T>(Action<T> act) where T : Form
-        {
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-                if (form != null)
-                {
-                    timer.Dispose();
-                    act(form);
-                }
-            };
-            timer.Start();
-        }
-
         private static SpotEntrustCache Spot(int serialNo, int direction, char status)
         {
             return new SpotEntrustCache
@@ -149,7 +133,7 @@ namespace BRITEREX.Bond.Tests
                 OTreeList tree = ShowTree(main, out panel);
                 Select(tree, 7001, 7101);
                 int confirmRows = -1;
-                WhenOpen<MergeConfirmDialog<MergeCancelEntrustEntity>>(dialog =>
+                Ui.WhenOpen<MergeConfirmDialog<MergeCancelEntrustEntity>>(dialog =>
                 {
                     confirmRows = Ui.Field<List<MergeCancelEntrustEntity>>(dialog, "_data").Count;
                     dialog.DialogResult = DialogResult.OK;
@@ -195,7 +179,7 @@ namespace BRITEREX.Bond.Tests
             {
                 AllEntrustTreePanel panel;
                 ShowTree(main, out panel);
-                WhenOpen<ConditionCancelOrderDialog>(dialog =>
+                Ui.WhenOpen<ConditionCancelOrderDialog>(dialog =>
                 {
                     Ui.Field<ComboStockHorizontal>(dialog, "cmbStock").SelectedStockCache = data.Cache.Stock.GetPK("112831", 2, false);
                     dialog.DialogResult = DialogResult.OK;
@@ -219,7 +203,7 @@ namespace BRITEREX.Bond.Tests
                 int row = Enumerable.Range(0, view.RowCount).Single(i => ((EntrustEntity)view.GetRow(i)).EntrustNo == 7003);
                 view.FocusedRowHandle = row;
                 view.SelectRow(row, true);
-                WhenOpen<EntrustChangeDialog>(dialog =>
+                Ui.WhenOpen<EntrustChangeDialog>(dialog =>
                 {
                     var grid = Ui.Field<OGridView>(dialog, "gvEntrust");
                     grid.SetRowCellValue(0, grid.Columns["EntrustPrice"], 100.80);
@@ -241,7 +225,7 @@ namespace BRITEREX.Bond.Tests
                 AllEntrustTreePanel panel;
                 OTreeList tree = ShowTree(main, out panel, 4);
                 Select(tree, 7003);
-                WhenOpen<EntrustChangeDialog>(dialog =>
+                Ui.WhenOpen<EntrustChangeDialog>(dialog =>
                 {
                     var grid = Ui.Field<OGridView>(dialog, "gvEntrust");
                     grid.SetRowCellValue(0, grid.Columns["EntrustPrice"], 100.80);

@@ -215,12 +215,8 @@ namespace BRITEREX.Bond.Tests
                 view.SelectRow(row, true);
 
                 var refusals = new List<string>();
-                var timer = new Timer { Interval = 50 };
-                timer.Tick += (s, e) =>
+                Ui.WhenOpen<EntrustChangeDialog>(dialog =>
                 {
-                    var dialog = Application.OpenForms.OfType<EntrustChangeDialog>().FirstOrDefault(f => f.Visible);
-                    if (dialog == null) return;
-                    timer.Dispose();
                     var grid = Ui.Field<OGridView>(dialog, "gvEntrust");
                     var ok = Ui.Field<OFlatButtonH30>(dialog, "btnOks");
                     foreach (double price in new[] { 100.30, 0.0 })   // unchanged, then zero
@@ -233,8 +229,7 @@ namespace BRITEREX.Bond.Tests
                     grid.SetRowCellValue(0, grid.Columns["EntrustPrice"], 130.0);
                     Ui.Field<OCheckBox>(dialog, "ckbUpDowmPeice").Checked = true;
                     ok.PerformClick();
-                };
-                timer.Start();
+                });
                 Ui.Field<ToolStripMenuItem>(panel, "改单ToolStripMenuItem").PerformClick();
 
                 Assert.Equal(new[] { "没有需要改单的委托 None", "没有需要改单的委托 None" }, refusals);
@@ -309,16 +304,11 @@ namespace BRITEREX.Bond.Tests
                     var num = Ui.Field<OLabelNumericUpDown>(order, "nudNum");
                     foreach (string choice in new[] { "rbtZhang", "rbtWanyuan" })
                     {
-                        var timer = new Timer { Interval = 50 };
-                        timer.Tick += (s, e) =>
+                        Ui.WhenOpen<InsParamForm>(dialog =>
                         {
-                            var dialog = Application.OpenForms.OfType<InsParamForm>().FirstOrDefault(f => f.Visible);
-                            if (dialog == null) return;
-                            timer.Dispose();
                             Ui.Field<RadioButton>(dialog, choice).Checked = true;
                             Ui.Field<Button>(dialog, "btnOK").PerformClick();
-                        };
-                        timer.Start();
+                        });
                         Ui.Field<OButton>(order, "btnSet").PerformClick();
                         string expected = choice == "rbtZhang" ? "张/手" : "万元";
                         Assert.True(Ui.WaitFor(() => num.NumericUpDownUnit == expected), choice + ": " + num.NumericUpDownUnit);

@@ -99,19 +99,13 @@ namespace BRITEREX.Bond.Tests
                 Assert.Equal(ComPriceTypeParam.SellPrice1, panel.ComSpotParam.EntrustBuyDefaultPrice);
 
                 // The caller opens the dialog modally; the user picks "clear all" and "last price for buys" and confirms.
-                var timer = new Timer { Interval = 50 };
-                timer.Tick += (s, e) =>
+                Ui.WhenOpen<OrderTradeParamSet>(dialog =>
                 {
-                    var dialog = Application.OpenForms.OfType<OrderTradeParamSet>().FirstOrDefault();
-                    if (dialog == null || !dialog.Visible) return;
-                    timer.Stop();
                     Ui.Field<ORadioButtonList>(dialog, "rbtClearEntrust").SelectedIndex = 0;
                     Ui.Field<ORadioButtonList>(dialog, "rbtEntrustBuy").SelectedIndex = 2;
                     Ui.Field<OFlatButtonH30>(dialog, "btnOk").PerformClick();
-                };
-                timer.Start();
+                });
                 Ui.Field<OButton>(panel, "btnSet").PerformClick();
-                timer.Dispose();
 
                 Assert.True(File.Exists(Path.Combine(config, BondHost.Panels.OrderParamFile)));
                 var next = (OrderTradePanel)BondHost.Panels.Create("OrderTradePanel");

@@ -58,23 +58,6 @@ namespace BRITEREX.Bond.Tests
             Select(tree, r => r is IAllEntrustViewEntity && entrustIds.Contains(((IAllEntrustViewEntity)r).EntrustId));
         }
 
-        /// <summary>Acts on the first shown dialog of type T, from inside the modal loop of the code that opened it.</summary>
-        private static void OnDialog<T>(Action<T> act) where T : Form
-        {
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-                if (form != null)
-                {
-                    timer.Dispose();
-                    act(form);
-                }
-            };
-            Ui.TestEnded += timer.Dispose;
-            timer.Start();
-        }
-
         private static void Click(object owner, string name)
         {
             Ui.Field<Button>(owner, name).PerformClick();
@@ -121,7 +104,7 @@ namespace BRITEREX.Bond.Tests
                 AllEntrustTreePanel panel;
                 OTreeList tree = ShowEntrustTree(main, out panel);
                 bool listShown = false;
-                OnDialog<MergeConfirmDialog<MergeCancelEntrustEntity>>(dialog => { listShown = true; dialog.DialogResult = DialogResult.Cancel; });
+                Ui.WhenOpen<MergeConfirmDialog<MergeCancelEntrustEntity>>(dialog => { listShown = true; dialog.DialogResult = DialogResult.Cancel; });
                 SelectIds(tree, 7001, 7002);
 
                 OMsgBoxUtility.AutoAnswer = DialogResult.No;
@@ -159,7 +142,7 @@ namespace BRITEREX.Bond.Tests
                 SelectIds(tree, 7001, 7003);
 
                 int rows = 0;
-                OnDialog<MergeConfirmDialog<MergeCancelEntrustEntity>>(dialog =>
+                Ui.WhenOpen<MergeConfirmDialog<MergeCancelEntrustEntity>>(dialog =>
                 {
                     rows = Ui.Field<List<MergeCancelEntrustEntity>>(dialog, "_data").Count;
                     Click(dialog, "btnCancle");
@@ -171,7 +154,7 @@ namespace BRITEREX.Bond.Tests
                 Assert.Equal('4', data.Equity.SpotEntrust.GetPK(7003).EntrustStatus);
                 Assert.Empty(told);
 
-                OnDialog<MergeConfirmDialog<MergeCancelEntrustEntity>>(dialog =>
+                Ui.WhenOpen<MergeConfirmDialog<MergeCancelEntrustEntity>>(dialog =>
                 {
                     Ui.Field<CheckBox>(dialog, "cbNeedTips").Checked = true;
                     Click(dialog, "btnOk");
@@ -277,7 +260,7 @@ namespace BRITEREX.Bond.Tests
                 ShowEntrustTree(main, out panel);
                 string tip = null;
                 bool stillOpen = false;
-                OnDialog<ConditionCancelOrderDialog>(dialog =>
+                Ui.WhenOpen<ConditionCancelOrderDialog>(dialog =>
                 {
                     OMsgBoxUtility.LastText = null;
                     Click(dialog, "btnOk");
@@ -454,7 +437,7 @@ namespace BRITEREX.Bond.Tests
                     .Select(r => value(r, "StockCode") + "/" + value(r, "EntrustDirect")).OrderBy(c => c));
                 Assert.True(Ui.WaitFor(() => codes() == "019547/1,019547/1,155001/2"), codes());
 
-                OnDialog<QueryDeal>(query =>
+                Ui.WhenOpen<QueryDeal>(query =>
                 {
                     Ui.Field<OMultiComboEntrustDirection>(query, "cmbDirection").Value = "2";
                     Click(query, "btnOk");

@@ -95,6 +95,23 @@ namespace BRITEREX.Bond.Tests
             }
         }
 
+        /// <summary>Acts once on the first shown dialog of type T, from inside the modal loop of the code that opened it.</summary>
+        public static void WhenOpen<T>(Action<T> act) where T : Form
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (form != null)
+                {
+                    timer.Dispose();
+                    act(form);
+                }
+            };
+            TestEnded += timer.Dispose;
+            timer.Start();
+        }
+
         /// <summary>Shows a control in the main window, docked, and lets it load.</summary>
         public static T Show<T>(Form main, T control) where T : Control
         {
