@@ -80,7 +80,8 @@ namespace BRITEREX.BizControl.Bond
         {
             // Only acts when the displayed quantity differs from the entity's stored quantity, so
             // writing the rounded value back into nudNum below does not start a second pass.
-            if (this.insOrderEntity.InsAmount != this.nudNum.ToDouble())
+            // Before a bond and direction give entrust info there is no unit to round to: left as typed.
+            if (spotEntrustEntity != null && this.insOrderEntity.InsAmount != this.nudNum.ToDouble())
             {
                 long orderNumTmp = 0;
                 if (insOrderEntity.AmountUnit == FixedInsAmountUnitType.GuShu)

@@ -323,5 +323,48 @@ namespace BRITEREX.Bond.Tests
                 }
             });
         }
+
+        /// <summary>The instruction board of a new single-product view, fund 1001 chosen and no bond yet.</summary>
+        private static CommonOrderPanel Board(Form main)
+        {
+            var order = Ui.Field<CommonOrderPanel>(Ui.Show(main, new BondSingleInsView()), "bondInsOrderPanel");
+            var fund = Ui.Field<ComboFund>(order, "cmbFund");
+            Assert.True(Ui.WaitFor(() => fund.DataSource != null));
+            fund.Value = "1001";
+            return order;
+        }
+
+        /// <summary>Types the bond 019547 into the board and gives it the price 100.53, as the user does.</summary>
+        private static void ChooseBond(CommonOrderPanel order)
+        {
+            var box = Ui.Field<ComboStockHorizontal>(order, "cmbStock").Controls.OfType<ComboBox>().First();
+            box.Focus();
+            box.Text = "019547";
+            var price = Ui.Field<OLabelNumericUpDown>(order, "nudDirectPrice");
+            price.Focus();
+            Assert.True(Ui.WaitFor(() => order.InsOrderEntity.StockCode == "019547" && order.InsOrderEntity.BidingHighPrice > 0));
+            price.Value = 100.53m;
+        }
+
+        /// <summary>
+        /// A quantity typed on the board before a bond is chosen has no trading unit to be rounded to: leaving the box keeps
+        /// it as typed, and choosing the bond then clears it.
+        /// </summary>
+        [Fact]
+        public void AQuantityTypedBeforeTheBondIsKeptAsTypedUntilTheBondClearsIt()
+        {
+            Ui.Run((main, data) =>
+            {
+                var order = Board(main);
+                var num = Ui.Field<OLabelNumericUpDown>(order, "nudNum");
+                num.Focus();
+                num.Value = 50;
+                Ui.Field<Button>(order, "btnOrder").Focus();
+                Ui.Pump(100);
+                Assert.Equal(50m, num.Value);
+                ChooseBond(order);
+                Assert.Equal(0m, num.Value);
+            });
+        }
     }
 }
