@@ -346,6 +346,18 @@ namespace BRITEREX.Bond.Tests
             price.Value = 100.53m;
         }
 
+        /// <summary>Sends the board's instruction and gives the new instruction and its security row.</summary>
+        private static Tuple<IEquityInsCache, IEquityInsStockCache> Send(CommonOrderPanel order, StubCacheData data)
+        {
+            int count = data.Equity.EquityIns.GetAll().Count;
+            var send = Ui.Field<Button>(order, "btnOrder");
+            send.Focus();
+            send.PerformClick();
+            Assert.True(Ui.WaitFor(() => data.Equity.EquityIns.GetAll().Count == count + 1), OMsgBoxUtility.LastText);
+            var ins = data.Equity.EquityIns.GetAll().OrderBy(i => i.InsId).Last();
+            return Tuple.Create(ins, data.Equity.EquityInsStock.GetAll().Single(s => s.InsId == ins.InsId));
+        }
+
         /// <summary>
         /// A quantity typed on the board before a bond is chosen has no trading unit to be rounded to: leaving the box keeps
         /// it as typed, and choosing the bond then clears it.
@@ -364,6 +376,23 @@ namespace BRITEREX.Bond.Tests
                 Assert.Equal(50m, num.Value);
                 ChooseBond(order);
                 Assert.Equal(0m, num.Value);
+            });
+        }
+
+        /// <summary>An amount goal (code 2 of dictionary 300000) gives the new instruction the amount as its target value.</summary>
+        [Fact]
+        public void AnAmountGoalIsTheNewInstructionsTargetValue()
+        {
+            Ui.Run((main, data) =>
+            {
+                var order = Board(main);
+                ChooseBond(order);
+                Ui.Field<ComboDictionary>(order, "insGoal").Value = "2";
+                var amount = Ui.Field<OLabelNumericUpDown>(order, "neAmount");
+                amount.Focus();
+                amount.Value = 502650;
+                var sent = Send(order, data);
+                Assert.Equal(new object[] { '2', 502650.0, 5000.0 }, new object[] { sent.Item1.InsTargetType, sent.Item1.InstrTargetValue, sent.Item2.InsAmount });
             });
         }
     }

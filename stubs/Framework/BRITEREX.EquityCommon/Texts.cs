@@ -8,9 +8,9 @@ namespace BRITEREX.EquityCommon
     {
         public const string eq000013 = "元";
         public const string eq000014 = "股";
-        public const string eq000400 = "市场";
+        public const string eq000400 = "1";      // 指令目标方式（字典 300000）：数量
         public const string eq001276 = "手";
-        public const string eq001338 = "证券代码";
+        public const string eq001338 = "2";      // 指令目标方式：金额
         public const string eq002124 = "人民币";
         public const string eq002299 = "张";
         public const string eq002623 = "新增联系人失败";
@@ -19,10 +19,10 @@ namespace BRITEREX.EquityCommon
         public const string eq002884 = "查询失败";
         public const string eq002924 = "下达失败";
         public const string EQ000124 = "交易商";
-        public const string EQ000262 = "交易商代码";
-        public const string EQ000268 = "交易商名称";
-        public const string EQ000274 = "交易员代码";
-        public const string EQ000280 = "交易员名称";
+        public const string EQ000262 = "3";      // 指令目标方式：持仓比例
+        public const string EQ000268 = "4";      // 指令目标方式：可用资金比例
+        public const string EQ000274 = "5";      // 指令目标方式：单元净值比例
+        public const string EQ000280 = "6";      // 指令目标方式：产品净值比例
         public const string EQ000400 = "0";      // 一位字符的标志（否），调用方 Convert.ToChar
         public const string EQ002286 = "获取交易主体失败";
         public const string EQ002312 = "获取交易员失败";
