@@ -262,7 +262,7 @@ namespace BRITEREX.Bond.Tests
                 Assert.True(Ui.WaitFor(() => Ui.Field<ComboFund>(order, "cmbFund").DataSource != null));
                 Choose(order, "1001", "019547");
                 Ui.Field<Button>(Ui.Field<CommonQuotationPanel>(view, "pnlQuotation"), "lblSellPrice1").PerformClick();
-                Amount(order, 60000);                             // 60 000 at 100.53: over the 5 million of rule 1
+                Amount(order, 600);                               // 600 万元 = 60 000 张 at 100.53: over the 5 million of rule 1
                 int before = data.Equity.EquityIns.GetAll().Count;
                 Action sendAndWait = () =>
                 {

@@ -379,6 +379,26 @@ namespace BRITEREX.Bond.Tests
             });
         }
 
+        /// <summary>
+        /// In the board's unit 万元 a quantity counts hundreds of 张 (1 万元 of face value = 100 张 of 100 元): 50 万元 go out as
+        /// 5 000 张, and a quantity goal's target value is that quantity.
+        /// </summary>
+        [Fact]
+        public void FiftyWanYuanOfABondGoOutAs5000ZhangAndAreTheQuantityGoalsTarget()
+        {
+            Ui.Run((main, data) =>
+            {
+                var order = Board(main);
+                ChooseBond(order);
+                var num = Ui.Field<OLabelNumericUpDown>(order, "nudNum");
+                Assert.Equal(new object[] { "万元", "1" }, new object[] { num.NumericUpDownUnit, order.InsOrderEntity.GoalType });
+                num.Focus();
+                num.Value = 50;
+                var sent = Send(order, data);
+                Assert.Equal(new object[] { 5000.0, 5000.0 }, new object[] { sent.Item2.InsAmount, sent.Item1.InstrTargetValue });
+            });
+        }
+
         /// <summary>An amount goal (code 2 of dictionary 300000) gives the new instruction the amount as its target value.</summary>
         [Fact]
         public void AnAmountGoalIsTheNewInstructionsTargetValue()

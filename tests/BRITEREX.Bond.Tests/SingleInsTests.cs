@@ -69,7 +69,7 @@ namespace BRITEREX.Bond.Tests
                 var ins = data.Equity.EquityIns.GetAll().Single(i => i.InsId > before);
                 var stock = data.Equity.EquityInsStock.GetAll().Single(s => s.InsId == ins.InsId);
                 Assert.Equal(new object[] { 1001, 2001, 3001 }, new object[] { ins.FundId, ins.AssetId, ins.CombiId });
-                Assert.Equal(new object[] { "019547", 1, 3, 100.53, 100.0 }, new object[] { stock.ReportCode, stock.MarketNo, stock.EntrustDirection, stock.InsPrice, stock.InsAmount });
+                Assert.Equal(new object[] { "019547", 1, 3, 100.53, 10000.0 }, new object[] { stock.ReportCode, stock.MarketNo, stock.EntrustDirection, stock.InsPrice, stock.InsAmount });
                 Assert.True(Ui.WaitFor(() => board.Send.Enabled));
 
                 // The second tab lists it.

@@ -9,7 +9,7 @@ namespace BRITEREX.EquityCommon
         public const string eq000013 = "元";
         public const string eq000014 = "股";
         public const string eq000400 = "1";      // 指令目标方式（字典 300000）：数量
-        public const string eq001276 = "手";
+        public const string eq001276 = "万元";   // 指令板的数量单位万元（另一单位为"张/手"），1 万元 = 100 张
         public const string eq001338 = "2";      // 指令目标方式：金额
         public const string eq002124 = "人民币";
         public const string eq002299 = "张";
