@@ -323,5 +323,97 @@ namespace BRITEREX.Bond.Tests
                 }
             });
         }
+
+        /// <summary>The instruction board of a new single-product view, fund 1001 chosen and no bond yet.</summary>
+        private static CommonOrderPanel Board(Form main)
+        {
+            var order = Ui.Field<CommonOrderPanel>(Ui.Show(main, new BondSingleInsView()), "bondInsOrderPanel");
+            var fund = Ui.Field<ComboFund>(order, "cmbFund");
+            Assert.True(Ui.WaitFor(() => fund.DataSource != null));
+            fund.Value = "1001";
+            return order;
+        }
+
+        /// <summary>Types the bond 019547 into the board and gives it the price 100.53, as the user does.</summary>
+        private static void ChooseBond(CommonOrderPanel order)
+        {
+            var box = Ui.Field<ComboStockHorizontal>(order, "cmbStock").Controls.OfType<ComboBox>().First();
+            box.Focus();
+            box.Text = "019547";
+            var price = Ui.Field<OLabelNumericUpDown>(order, "nudDirectPrice");
+            price.Focus();
+            Assert.True(Ui.WaitFor(() => order.InsOrderEntity.StockCode == "019547" && order.InsOrderEntity.BidingHighPrice > 0));
+            price.Value = 100.53m;
+        }
+
+        /// <summary>Sends the board's instruction and gives the new instruction and its security row.</summary>
+        private static Tuple<IEquityInsCache, IEquityInsStockCache> Send(CommonOrderPanel order, StubCacheData data)
+        {
+            int count = data.Equity.EquityIns.GetAll().Count;
+            var send = Ui.Field<Button>(order, "btnOrder");
+            send.Focus();
+            send.PerformClick();
+            Assert.True(Ui.WaitFor(() => data.Equity.EquityIns.GetAll().Count == count + 1), OMsgBoxUtility.LastText);
+            var ins = data.Equity.EquityIns.GetAll().OrderBy(i => i.InsId).Last();
+            return Tuple.Create(ins, data.Equity.EquityInsStock.GetAll().Single(s => s.InsId == ins.InsId));
+        }
+
+        /// <summary>
+        /// A quantity typed on the board before a bond is chosen has no trading unit to be rounded to: leaving the box keeps
+        /// it as typed, and choosing the bond then clears it.
+        /// </summary>
+        [Fact]
+        public void AQuantityTypedBeforeTheBondIsKeptAsTypedUntilTheBondClearsIt()
+        {
+            Ui.Run((main, data) =>
+            {
+                var order = Board(main);
+                var num = Ui.Field<OLabelNumericUpDown>(order, "nudNum");
+                num.Focus();
+                num.Value = 50;
+                Ui.Field<Button>(order, "btnOrder").Focus();
+                Ui.Pump(100);
+                Assert.Equal(50m, num.Value);
+                ChooseBond(order);
+                Assert.Equal(0m, num.Value);
+            });
+        }
+
+        /// <summary>
+        /// In the board's unit 万元 a quantity counts hundreds of 张 (1 万元 of face value = 100 张 of 100 元): 50 万元 go out as
+        /// 5 000 张, and a quantity goal's target value is that quantity.
+        /// </summary>
+        [Fact]
+        public void FiftyWanYuanOfABondGoOutAs5000ZhangAndAreTheQuantityGoalsTarget()
+        {
+            Ui.Run((main, data) =>
+            {
+                var order = Board(main);
+                ChooseBond(order);
+                var num = Ui.Field<OLabelNumericUpDown>(order, "nudNum");
+                Assert.Equal(new object[] { "万元", "1" }, new object[] { num.NumericUpDownUnit, order.InsOrderEntity.GoalType });
+                num.Focus();
+                num.Value = 50;
+                var sent = Send(order, data);
+                Assert.Equal(new object[] { 5000.0, 5000.0 }, new object[] { sent.Item2.InsAmount, sent.Item1.InstrTargetValue });
+            });
+        }
+
+        /// <summary>An amount goal (code 2 of dictionary 300000) gives the new instruction the amount as its target value.</summary>
+        [Fact]
+        public void AnAmountGoalIsTheNewInstructionsTargetValue()
+        {
+            Ui.Run((main, data) =>
+            {
+                var order = Board(main);
+                ChooseBond(order);
+                Ui.Field<ComboDictionary>(order, "insGoal").Value = "2";
+                var amount = Ui.Field<OLabelNumericUpDown>(order, "neAmount");
+                amount.Focus();
+                amount.Value = 502650;
+                var sent = Send(order, data);
+                Assert.Equal(new object[] { '2', 502650.0, 5000.0 }, new object[] { sent.Item1.InsTargetType, sent.Item1.InstrTargetValue, sent.Item2.InsAmount });
+            });
+        }
     }
 }
