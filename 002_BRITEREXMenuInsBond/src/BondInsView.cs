@@ -82,6 +82,7 @@ namespace BRITEREX.Menu.Ins.Bond
                 this.tabSingle.PageVisible = false;
                 this.tabInsAdmin.PageVisible = false;
             }
+            tabBondIns_SelectedPageChanged(this.tabBondIns, null);
         }
         private void tabBondIns_SelectedPageChanged(object sender, DevExpress.XtraTab.TabPageChangedEventArgs e)
         {
@@ -170,19 +171,15 @@ namespace BRITEREX.Menu.Ins.Bond
             }
         }
 
-        /// <summary>
-        /// A tab that was selected but never built, because the user lacked rights, leaves its
-        /// field null. That field is dereferenced here.
-        /// </summary>
         public override void RefreshData()
         {
             if (this.tabBondIns.SelectedTabPage == tabSingle)
             {
-                localSingleInsView.RefreshData();
+                localSingleInsView?.RefreshData();
             }
             else if (this.tabBondIns.SelectedTabPage == tabInsAdmin)
             {
-                localInsAdmin.RefreshData();
+                localInsAdmin?.RefreshData();
             }
 
         }

@@ -366,6 +366,24 @@ namespace BRITEREX.Bond.Tests
             });
         }
 
+        [Fact]
+        public void MenuBuildsItsSelectedPageOnOpenAndF5PassesOverAnUnbuiltPage()
+        {
+            Ui.Run((main, data) =>
+            {
+                var menu = Ui.Show(main, new BondInsView());
+                Assert.Same(Ui.Field<DevExpress.XtraTab.XtraTabPage>(menu, "tabSingle"), Ui.Field<BondSingleInsView>(menu, "localSingleInsView").Parent);
+                menu.ClosePlugin();
+                main.Controls.Remove(menu);
+
+                // Without the single-product right the selected page stays unbuilt: F5 there does nothing.
+                BRITEREX.GlobalContext.GContext.Register<BRITEREX.Authority.IAuthorityManage>(new BRITEREX.Authority.AuthorityManage(new[] { BRITEREX.Authority.MenuNo.CNS_31002202_债券指令指令管理 }));
+                var limited = Ui.Show(main, new BondInsView());
+                limited.RefreshData();
+                Assert.Null(Ui.Field<BondSingleInsView>(limited, "localSingleInsView"));
+            });
+        }
+
         #region helpers
         /// <summary>Adds a risk rule of the trading-server stand-in on one bond (CompareDirection 1: amount above the limit hits).</summary>
         private static Dictionary<string, string> AddRiskRule(StubCacheData data, string reportCode, double limit, int warnOperation)
