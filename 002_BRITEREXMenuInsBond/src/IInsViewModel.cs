@@ -81,6 +81,7 @@ namespace BRITEREX.Menu.Ins.Bond
         /// 指令状态
         /// </summary>
         [TreeColumnWidth(80)]
+        [CellDictionary(310004)]
         char InsStatus { get; }
 
         /// <summary>

@@ -2903,7 +2903,7 @@ namespace BRITEREX.Menu.Ins.Bond
             // 
             this.col_new.Caption = "新";
             this.col_new.FieldName = "IsNewIns";
-            this.col_new.IsCustomImageColumn = false;
+            this.col_new.IsCustomImageColumn = true;
             this.col_new.Name = "col_new";
             this.col_new.OptionsColumn.AllowEdit = false;
             this.col_new.Visible = true;

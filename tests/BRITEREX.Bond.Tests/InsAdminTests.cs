@@ -224,7 +224,7 @@ namespace BRITEREX.Bond.Tests
         }
 
         /// <summary>The text the tree shows in a cell (its grid's formatted value, after the tree's own drawing events).</summary>
-        private static string CellText(OTreeList tree, TreeListNode node, string fieldName)
+        internal static string CellText(OTreeList tree, TreeListNode node, string fieldName)
         {
             var grid = Controls(tree).OfType<DataGridView>().First();
             int row = Enumerable.Range(0, tree.VisibleNodesCount).First(i => tree.GetNodeByVisibleIndex(i) == node);

@@ -384,6 +384,31 @@ namespace BRITEREX.Bond.Tests
             });
         }
 
+        [Fact]
+        public void StatusColumnShowsCaptionsAndAPausedInstructionsStatusCellOpensItsApprovalFlow()
+        {
+            Ui.Run((main, data) =>
+            {
+                var admin = Ui.Show(main, new InsAdmin());
+                var tree = Ui.Field<OTreeList>(admin, "tlstIns");
+                Assert.Equal(new[] { "可执行", "已暂停" }, new[] { 504, 505 }.Select(id => CellText(tree, Node(tree, id), "InsStatus")));
+                // 新 is an image column: no "False"/"True", the new 505 gets the mark drawn instead.
+                Assert.Equal(new[] { "", "" }, new[] { 504, 505 }.Select(id => CellText(tree, Node(tree, id), "IsNewIns")));
+
+                // A click on 505's status cell opens the workflow of its approval rows (the stand-in logs it).
+                var log = new System.IO.StringWriter();
+                var listener = new System.Diagnostics.TextWriterTraceListener(log);
+                System.Diagnostics.Trace.Listeners.Add(listener);
+                var grid = Controls(tree).OfType<DataGridView>().First();
+                var column = grid.Columns.Cast<DataGridViewColumn>().First(c => ((DevExpress.XtraTreeList.Columns.TreeListColumn)c.Tag).FieldName == "InsStatus");
+                var cell = grid.GetCellDisplayRectangle(column.Index, Enumerable.Range(0, tree.VisibleNodesCount).First(i => tree.GetNodeByVisibleIndex(i) == Node(tree, 505)), false);
+                typeof(Control).GetMethod("OnMouseClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(tree, new object[] { new MouseEventArgs(MouseButtons.Left, 1, cell.X + 5, cell.Y + 5, 0) });
+                Assert.True(Ui.WaitFor(() => log.ToString().Contains("审批流程 60505")), log.ToString());
+                System.Diagnostics.Trace.Listeners.Remove(listener);
+            });
+        }
+
         #region helpers
         /// <summary>Adds a risk rule of the trading-server stand-in on one bond (CompareDirection 1: amount above the limit hits).</summary>
         private static Dictionary<string, string> AddRiskRule(StubCacheData data, string reportCode, double limit, int warnOperation)

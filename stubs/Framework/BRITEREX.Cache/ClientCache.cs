@@ -504,6 +504,8 @@ namespace BRITEREX.Cache
         int ApproveTime { get; }
         int InsId { get; }
         int SerialNo { get; }
+        /// <summary>审批流程实例号</summary>
+        int WfInstanceId { get; }
     }
 
     public class InsApproveResultCache : CacheRow, IInsApproveResultCache
@@ -515,6 +517,7 @@ namespace BRITEREX.Cache
         public int ApproveTime { get; set; }
         public int InsId { get; set; }
         public int SerialNo { get; set; }
+        public int WfInstanceId { get; set; }
     }
 
     public class InsApproveResultCacheTable : CacheTable<IInsApproveResultCache, InsApproveResultCache>

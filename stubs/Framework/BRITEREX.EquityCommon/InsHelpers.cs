@@ -386,8 +386,12 @@ namespace BRITEREX.EquityCommon
             return value.ToString("0");
         }
 
-        /// <summary>指令修改的审批流程号：替身数据无审批流程，为 0</summary>
-        public static int getWfInstanceIdService(int insId, int modifyId) { return 0; }
+        /// <summary>指令的审批流程号：指令审批记录（InsApproveResult，不分修改次数）中最后一步所属的流程，无审批记录时为 0</summary>
+        public static int getWfInstanceIdService(int insId, int modifyId)
+        {
+            var steps = GContext.Get<BRITEREX.Cache.IClientCacheReader>().InsApproveResult.FindAll(r => r.InsId == insId);
+            return steps.Count == 0 ? 0 : steps.OrderBy(r => r.SerialNo).Last().WfInstanceId;
+        }
     }
 
     /// <summary>公共系统参数</summary>

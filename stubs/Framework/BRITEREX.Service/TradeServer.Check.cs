@@ -64,7 +64,7 @@ namespace BRITEREX.Service
             return Book(eq.SpotEntrust).Concat(Book(eq.FixedEntrust)).Concat(Book(eq.BulkEntrust));
         }
 
-        /// <summary>指令还在执行（字典 310004 的 0 未执行、1 部分执行、2 全部执行、3 可执行）：可改、可撤、可下委托</summary>
+        /// <summary>指令还在执行（字典 310004 的 0 未执行、1 已暂停、2 全部执行、3 可执行）：可改、可撤、可下委托</summary>
         private static bool InsOpen(char insStatus)
         {
             return insStatus >= '0' && insStatus <= '3';

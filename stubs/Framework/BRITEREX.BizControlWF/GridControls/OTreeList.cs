@@ -5,6 +5,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using BRITEREX.EquityCommon;
 using BRITEREX.ThemeWF.Skin;
 using DevExpress.Utils;
@@ -35,6 +36,8 @@ namespace BRITEREX.BizControlWF.GridControls
         public OTreeList()
         {
             CustomDrawNodeCell += oTreeList_CustomDrawNodeCell;
+            foreach (var grid in Controls.OfType<System.Windows.Forms.DataGridView>())
+                grid.CellPainting += grid_CellPainting;
         }
 
         /// <summary>绑定数据: 树形视图对象按 PrimaryKey/ParentKey 挂接; 按行类型的属性设置列</summary>
@@ -126,8 +129,34 @@ namespace BRITEREX.BizControlWF.GridControls
                 var args = new TreeListImageCellCustomImageArgs(e.Node, column, e.CellText);
                 handler(this, args);
                 bool noImage = args.Image == null && (args.ImageEnum == OSkinManager.ImageSetEnum.None || args.ImageEnum == OSkinManager.ImageSetEnum.Empty);
-                e.CellText = noImage && !args.ImageIsNullShowDisPlay ? string.Empty : args.DisplayText;
+                // 有图片时单元格显示图片(grid_CellPainting 画出), 文字只显示事件给出的文字
+                e.CellText = noImage && !args.ImageIsNullShowDisPlay || !noImage && args.DisplayText == e.CellText ? string.Empty : args.DisplayText;
             }
+        }
+
+        /// <summary>图片列: 事件给出的图片画在单元格左侧, 其后是单元格文字</summary>
+        private void grid_CellPainting(object sender, System.Windows.Forms.DataGridViewCellPaintingEventArgs e)
+        {
+            var grid = (System.Windows.Forms.DataGridView)sender;
+            var column = e.RowIndex < 0 || e.ColumnIndex < 0 || e.Handled ? null : grid.Columns[e.ColumnIndex].Tag as OTreeListColumn;
+            var handler = TreeListImageCellCustomImage;
+            var node = GetNodeByVisibleIndex(e.RowIndex);
+            if (column == null || !column.IsCustomImageColumn || handler == null || node == null)
+                return;
+            var args = new TreeListImageCellCustomImageArgs(node, column, Convert.ToString(e.FormattedValue));
+            handler(this, args);
+            var image = args.Image ?? OSkinManager.GetImage(args.ImageEnum);
+            if (image == null)
+                return;
+            var r = e.CellBounds;
+            bool selected = (e.State & System.Windows.Forms.DataGridViewElementStates.Selected) != 0;
+            e.Paint(e.ClipBounds, System.Windows.Forms.DataGridViewPaintParts.All & ~System.Windows.Forms.DataGridViewPaintParts.ContentForeground);
+            e.Graphics.DrawImage(image, r.X + 3, r.Y + (r.Height - image.Height) / 2);
+            System.Windows.Forms.TextRenderer.DrawText(e.Graphics, Convert.ToString(e.FormattedValue), e.CellStyle.Font,
+                new Rectangle(r.X + image.Width + 6, r.Y, Math.Max(0, r.Width - image.Width - 6), r.Height),
+                selected ? e.CellStyle.SelectionForeColor : e.CellStyle.ForeColor,
+                System.Windows.Forms.TextFormatFlags.VerticalCenter | System.Windows.Forms.TextFormatFlags.Left | System.Windows.Forms.TextFormatFlags.EndEllipsis);
+            e.Handled = true;
         }
     }
 
