@@ -1069,7 +1069,7 @@ namespace BRITEREX.Menu.Ins.Bond
                 double Interval = (double)(checkBondPara.PriceInterval);
                 int v = Interval.ToString().Length - 2;
 
-                string strf = "0." + v;
+                string strf = "f" + v;
                 this.formatting = (0.0).ToString(strf);
             }
 
@@ -1146,23 +1146,23 @@ namespace BRITEREX.Menu.Ins.Bond
                 colInsTargetBalance.OptionsColumn.AllowEdit = false;
             }
             // The target type is applied after the by-balance setting and overrides its
-            // editability. Types "2" to "5" lock both the quantity and the balance and edit only
+            // editability. Types "3" to "6" lock both the quantity and the balance and edit only
             // the target value.
             switch (localInsTargetType)
             {
-                case "0":
+                case "1":
                     colInsTargetAmount.OptionsColumn.AllowEdit = true;
                     colInsTargetBalance.OptionsColumn.AllowEdit = false;
                     colInsTargetType.Visible = false;
                     colInsTargetValue.Visible = false;
                     break;
-                case "1":
+                case "2":
                     colInsTargetAmount.OptionsColumn.AllowEdit = false;
                     colInsTargetBalance.OptionsColumn.AllowEdit = true;
                     colInsTargetType.Visible = false;
                     colInsTargetValue.Visible = false;
                     break;
-                case "2":
+                case "6":
                     colInsTargetAmount.OptionsColumn.AllowEdit = false;
                     colInsTargetBalance.OptionsColumn.AllowEdit = false;
                     colInsTargetType.Visible = true;

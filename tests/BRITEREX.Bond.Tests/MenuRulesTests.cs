@@ -409,6 +409,45 @@ namespace BRITEREX.Bond.Tests
             });
         }
 
+        [Fact]
+        public void BothModifyDialogsRaiseAQuantityAndTheOneInstructionDialogQuotesInPriceDecimals()
+        {
+            Ui.Run((main, data) =>
+            {
+                var admin = Ui.Show(main, new InsAdmin());
+                var tree = Ui.Field<OTreeList>(admin, "tlstIns");
+                var btnModify = Ui.Field<OFlatButtonH28>(admin, "btnModify");
+                Func<Form, OGridView> grid = f => Ui.Field<OGridView>(f, "grdvIns");
+                Func<Form, Button> sell1 = f => Ui.Field<Button>(Ui.Field<CommonQuotationPanel>(f, "cqpQuotaion"), "lblSellPrice1");
+
+                // 504, a quantity target of 3000: the user types 4000 into its quantity and a new price.
+                string quote = null;
+                Select(tree, 504);
+                new Steps().On(f => f is InsModifyDialogEx && sell1(f).Text != "", f =>
+                {
+                    quote = sell1(f).Text;
+                    grid(f).SetRowCellValue(0, Ui.Field<OGridColumn>(f, "colInsTargetAmount"), 4000.0);
+                    SetPriceAndOk(f, 100.2m);
+                });
+                btnModify.PerformClick();
+                Assert.True(Ui.WaitFor(() => Stock(data, 504).InsAmount == 4000 && Stock(data, 504).InsPrice == 100.2), "504: " + Stock(data, 504).InsAmount);
+                Assert.Equal(1, Ins(data, 504).IndexDailyModify);
+                Assert.Equal("100.120", quote);
+
+                // In the batch dialog 505 goes from 2000 to 3000.
+                Select(tree, 504, 505);
+                new Steps().On(f => f is InsModifyDialogExBatch, f =>
+                {
+                    int handle = Enumerable.Range(0, grid(f).RowCount).Single(r => ((InsModifyEntity)grid(f).GetRow(r)).InsId == 505);
+                    grid(f).SetRowCellValue(handle, Ui.Field<OGridColumn>(f, "colInsTargetAmount"), 3000.0);
+                    Ui.Field<OFlatButtonH30>(f, "btnOK").PerformClick();
+                });
+                btnModify.PerformClick();
+                Assert.True(Ui.WaitFor(() => Stock(data, 505).InsAmount == 3000), "505: " + Stock(data, 505).InsAmount);
+                Assert.Equal(1, Ins(data, 505).IndexDailyModify);
+            });
+        }
+
         #region helpers
         /// <summary>Adds a risk rule of the trading-server stand-in on one bond (CompareDirection 1: amount above the limit hits).</summary>
         private static Dictionary<string, string> AddRiskRule(StubCacheData data, string reportCode, double limit, int warnOperation)

@@ -452,7 +452,8 @@ namespace BRITEREX.EquityCommon
             return GetEntrustNum(GetMinEntrustNum(marketNo.ToString(), stockType.ToString(), direction.ToString(), blockType), direction, 0, amount, mode);
         }
 
-        public static long GetEntrustNum(int marketNo, int stockType, int direction, long remain, long amount, string blockType, StockNumberMode mode, bool limitByRemain = true, bool allowOdd = false)
+        /// <summary>委托数量：按最小单位取整，调用方要求时（limitByRemain）不超过剩余（指令修改传入原数量，不以其为上限）</summary>
+        public static long GetEntrustNum(int marketNo, int stockType, int direction, long remain, long amount, string blockType, StockNumberMode mode, bool limitByRemain = false, bool allowOdd = false)
         {
             int minVolume = GetMinEntrustNum(marketNo.ToString(), stockType.ToString(), direction.ToString(), blockType);
             long result = limitByRemain && remain >= 0 && amount > remain ? remain : amount;
