@@ -448,6 +448,24 @@ namespace BRITEREX.Bond.Tests
             });
         }
 
+        [Fact]
+        public void DetailTabsShowEntrustAndDealTimesAsTimes()
+        {
+            Ui.Run((main, data) =>
+            {
+                var admin = Ui.Show(main, new InsAdmin());
+                Select(Ui.Field<OTreeList>(admin, "tlstIns"), 501);
+                Func<Control, string, string> firstCell = (owner, field) =>
+                {
+                    var grid = Controls(owner).OfType<DataGridView>().First();
+                    var column = grid.Columns.Cast<DataGridViewColumn>().First(c => ((DevExpress.XtraGrid.Columns.GridColumn)c.Tag).FieldName == field);
+                    return grid.RowCount == 0 ? null : Convert.ToString(grid.Rows[0].Cells[column.Index].FormattedValue);
+                };
+                Assert.True(Ui.WaitFor(() => firstCell(Ui.Field<InsEntrustGrid>(admin, "gcEntrust"), "EntrustTime") == "09:30:15"), firstCell(Ui.Field<InsEntrustGrid>(admin, "gcEntrust"), "EntrustTime"));
+                Assert.True(Ui.WaitFor(() => firstCell(Ui.Field<InsDealGrid>(admin, "gcDeal"), "ConTime") == "09:31:00"), firstCell(Ui.Field<InsDealGrid>(admin, "gcDeal"), "ConTime"));
+            });
+        }
+
         #region helpers
         /// <summary>Adds a risk rule of the trading-server stand-in on one bond (CompareDirection 1: amount above the limit hits).</summary>
         private static Dictionary<string, string> AddRiskRule(StubCacheData data, string reportCode, double limit, int warnOperation)

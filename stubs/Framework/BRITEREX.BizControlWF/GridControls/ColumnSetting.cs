@@ -107,8 +107,9 @@ namespace BRITEREX.BizControlWF.GridControls
                 string name = format.DisplayFormat.ToString();
                 if (string.IsNullOrEmpty(setting.FormatString) && name.Length == 2 && name[0] == 'F' && char.IsDigit(name[1]))
                     setting.FormatString = name;
-                // 整数时间 HHmmss 显示为 时:分:秒
-                if (string.IsNullOrEmpty(setting.FormatString) && format.DisplayFormat == BRITEREX.Common.NumberDisplayFormat.time)
+                // 整数时间 HHmmss 显示为 时:分:秒 (TimeDigit/TIME_DOT 为时间格式, 不用其数字格式串)
+                if (string.IsNullOrEmpty(setting.FormatString) && format.DisplayFormat == BRITEREX.Common.NumberDisplayFormat.time
+                    || format.DisplayFormat == BRITEREX.Common.NumberDisplayFormat.TimeDigit || format.DisplayFormat == BRITEREX.Common.NumberDisplayFormat.TIME_DOT)
                     setting.FormatString = "00:00:00";
             }
 
