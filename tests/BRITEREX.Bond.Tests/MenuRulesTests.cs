@@ -366,6 +366,106 @@ namespace BRITEREX.Bond.Tests
             });
         }
 
+        [Fact]
+        public void MenuBuildsItsSelectedPageOnOpenAndF5PassesOverAnUnbuiltPage()
+        {
+            Ui.Run((main, data) =>
+            {
+                var menu = Ui.Show(main, new BondInsView());
+                Assert.Same(Ui.Field<DevExpress.XtraTab.XtraTabPage>(menu, "tabSingle"), Ui.Field<BondSingleInsView>(menu, "localSingleInsView").Parent);
+                menu.ClosePlugin();
+                main.Controls.Remove(menu);
+
+                // Without the single-product right the selected page stays unbuilt: F5 there does nothing.
+                BRITEREX.GlobalContext.GContext.Register<BRITEREX.Authority.IAuthorityManage>(new BRITEREX.Authority.AuthorityManage(new[] { BRITEREX.Authority.MenuNo.CNS_31002202_债券指令指令管理 }));
+                var limited = Ui.Show(main, new BondInsView());
+                limited.RefreshData();
+                Assert.Null(Ui.Field<BondSingleInsView>(limited, "localSingleInsView"));
+            });
+        }
+
+        [Fact]
+        public void StatusColumnShowsCaptionsAndAPausedInstructionsStatusCellOpensItsApprovalFlow()
+        {
+            Ui.Run((main, data) =>
+            {
+                var admin = Ui.Show(main, new InsAdmin());
+                var tree = Ui.Field<OTreeList>(admin, "tlstIns");
+                Assert.Equal(new[] { "可执行", "已暂停" }, new[] { 504, 505 }.Select(id => CellText(tree, Node(tree, id), "InsStatus")));
+                // 新 is an image column: no "False"/"True", the new 505 gets the mark drawn instead.
+                Assert.Equal(new[] { "", "" }, new[] { 504, 505 }.Select(id => CellText(tree, Node(tree, id), "IsNewIns")));
+
+                // A click on 505's status cell opens the workflow of its approval rows (the stand-in logs it).
+                var log = new System.IO.StringWriter();
+                var listener = new System.Diagnostics.TextWriterTraceListener(log);
+                System.Diagnostics.Trace.Listeners.Add(listener);
+                var grid = Controls(tree).OfType<DataGridView>().First();
+                var column = grid.Columns.Cast<DataGridViewColumn>().First(c => ((DevExpress.XtraTreeList.Columns.TreeListColumn)c.Tag).FieldName == "InsStatus");
+                var cell = grid.GetCellDisplayRectangle(column.Index, Enumerable.Range(0, tree.VisibleNodesCount).First(i => tree.GetNodeByVisibleIndex(i) == Node(tree, 505)), false);
+                typeof(Control).GetMethod("OnMouseClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(tree, new object[] { new MouseEventArgs(MouseButtons.Left, 1, cell.X + 5, cell.Y + 5, 0) });
+                Assert.True(Ui.WaitFor(() => log.ToString().Contains("审批流程 60505")), log.ToString());
+                System.Diagnostics.Trace.Listeners.Remove(listener);
+            });
+        }
+
+        [Fact]
+        public void BothModifyDialogsRaiseAQuantityAndTheOneInstructionDialogQuotesInPriceDecimals()
+        {
+            Ui.Run((main, data) =>
+            {
+                var admin = Ui.Show(main, new InsAdmin());
+                var tree = Ui.Field<OTreeList>(admin, "tlstIns");
+                var btnModify = Ui.Field<OFlatButtonH28>(admin, "btnModify");
+                Func<Form, OGridView> grid = f => Ui.Field<OGridView>(f, "grdvIns");
+                Func<Form, Button> sell1 = f => Ui.Field<Button>(Ui.Field<CommonQuotationPanel>(f, "cqpQuotaion"), "lblSellPrice1");
+
+                // 504, a quantity target of 3000: the user types 4000 into its quantity and a new price.
+                string quote = null;
+                Select(tree, 504);
+                new Steps().On(f => f is InsModifyDialogEx && sell1(f).Text != "", f =>
+                {
+                    quote = sell1(f).Text;
+                    grid(f).SetRowCellValue(0, Ui.Field<OGridColumn>(f, "colInsTargetAmount"), 4000.0);
+                    SetPriceAndOk(f, 100.2m);
+                });
+                btnModify.PerformClick();
+                Assert.True(Ui.WaitFor(() => Stock(data, 504).InsAmount == 4000 && Stock(data, 504).InsPrice == 100.2), "504: " + Stock(data, 504).InsAmount);
+                Assert.Equal(1, Ins(data, 504).IndexDailyModify);
+                Assert.Equal("100.120", quote);
+
+                // In the batch dialog 505 goes from 2000 to 3000.
+                Select(tree, 504, 505);
+                new Steps().On(f => f is InsModifyDialogExBatch, f =>
+                {
+                    int handle = Enumerable.Range(0, grid(f).RowCount).Single(r => ((InsModifyEntity)grid(f).GetRow(r)).InsId == 505);
+                    grid(f).SetRowCellValue(handle, Ui.Field<OGridColumn>(f, "colInsTargetAmount"), 3000.0);
+                    Ui.Field<OFlatButtonH30>(f, "btnOK").PerformClick();
+                });
+                btnModify.PerformClick();
+                Assert.True(Ui.WaitFor(() => Stock(data, 505).InsAmount == 3000), "505: " + Stock(data, 505).InsAmount);
+                Assert.Equal(1, Ins(data, 505).IndexDailyModify);
+            });
+        }
+
+        [Fact]
+        public void DetailTabsShowEntrustAndDealTimesAsTimes()
+        {
+            Ui.Run((main, data) =>
+            {
+                var admin = Ui.Show(main, new InsAdmin());
+                Select(Ui.Field<OTreeList>(admin, "tlstIns"), 501);
+                Func<Control, string, string> firstCell = (owner, field) =>
+                {
+                    var grid = Controls(owner).OfType<DataGridView>().First();
+                    var column = grid.Columns.Cast<DataGridViewColumn>().First(c => ((DevExpress.XtraGrid.Columns.GridColumn)c.Tag).FieldName == field);
+                    return grid.RowCount == 0 ? null : Convert.ToString(grid.Rows[0].Cells[column.Index].FormattedValue);
+                };
+                Assert.True(Ui.WaitFor(() => firstCell(Ui.Field<InsEntrustGrid>(admin, "gcEntrust"), "EntrustTime") == "09:30:15"), firstCell(Ui.Field<InsEntrustGrid>(admin, "gcEntrust"), "EntrustTime"));
+                Assert.True(Ui.WaitFor(() => firstCell(Ui.Field<InsDealGrid>(admin, "gcDeal"), "ConTime") == "09:31:00"), firstCell(Ui.Field<InsDealGrid>(admin, "gcDeal"), "ConTime"));
+            });
+        }
+
         #region helpers
         /// <summary>Adds a risk rule of the trading-server stand-in on one bond (CompareDirection 1: amount above the limit hits).</summary>
         private static Dictionary<string, string> AddRiskRule(StubCacheData data, string reportCode, double limit, int warnOperation)
