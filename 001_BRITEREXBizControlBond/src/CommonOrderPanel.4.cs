@@ -365,9 +365,8 @@ namespace BRITEREX.BizControl.Bond
 				else
 				{
 					insGoal.Includes = businessEntity.TargetTypeList;
-					// The value assigned here is the separator-wrapped include string, not a
-					// single target code.
-					insGoal.Value = includes;
+					// The current target stays selected.
+					insGoal.Value = insOrderEntity.GoalType;
 				}
 				if (insRate != null)
 				{

@@ -165,6 +165,34 @@ namespace BRITEREX.Bond.Tests
             });
         }
 
+        /// <summary>A direction changed after the bond keeps the instruction's goal, so every send of a session goes through.</summary>
+        [Fact]
+        public void LaterInstructionsOfASessionAreSentWithTheirOwnFigures()
+        {
+            Ui.Run((main, data) =>
+            {
+                var board = new Board(Ui.Show(main, new BondSingleInsView()));
+                var sends = new[] { new { Fund = "1001", Code = "019547", Direct = "3", Price = 100.53m, Amount = 100m },
+                    new { Fund = "1002", Code = "112831", Direct = "4", Price = 100.08m, Amount = 200m },
+                    new { Fund = "1001", Code = "155001", Direct = "4", Price = 101.18m, Amount = 300m } };
+                foreach (var one in sends)
+                {
+                    int before = data.Equity.EquityIns.GetAll().Max(i => i.InsId);
+                    board.Choose(one.Fund, one.Code);
+                    board.Direct.Value = one.Direct;
+                    board.Price.Value = one.Price;
+                    board.Amount(one.Amount);
+                    OMsgBoxUtility.LastText = null;
+                    board.Send.PerformClick();
+                    Assert.True(Ui.WaitFor(() => data.Equity.EquityIns.GetAll().Any(i => i.InsId > before)), one.Code + ": " + OMsgBoxUtility.LastText);
+                    var stock = data.Equity.EquityInsStock.GetAll().Single(s => s.InsId > before);
+                    Assert.Equal(int.Parse(one.Fund), data.Equity.EquityIns.GetAll().Single(i => i.InsId > before).FundId);
+                    Assert.Equal(new object[] { one.Code, int.Parse(one.Direct), (double)one.Price, (double)one.Amount }, new object[] { stock.ReportCode, stock.EntrustDirection, stock.InsPrice, stock.InsAmount });
+                    Assert.True(Ui.WaitFor(() => board.Send.Enabled));
+                }
+            });
+        }
+
         private static void Select(BondInsView menu, string page)
         {
             Ui.Field<ODevTabControl>(menu, "tabBondIns").SelectedTabPage = Ui.Field<XtraTabPage>(menu, page);
