@@ -128,8 +128,8 @@ namespace BRITEREX.BizControl.Bond
         }
 
         /// <summary>
-        /// When the service returns null the previous entity is kept as it is, so the panel keeps
-        /// showing the last bond found.
+        /// When the service returns null (no bond of the same issuer) the entity is dropped, so the
+        /// panel shows its captions alone.
         /// </summary>
         private void GetEntity()
         {
@@ -158,6 +158,7 @@ namespace BRITEREX.BizControl.Bond
                 entity.MaturityDate = isbond.MaturityDate;
                 entity.MarketNo = isbond.MarketNo;
             }
+            else entity = null;
         }
 
         /// <summary>

@@ -193,6 +193,21 @@ namespace BRITEREX.Bond.Tests
             });
         }
 
+        [Fact]
+        public void IssuerInfoFollowsTheChosenBondAndEmptiesWithoutSiblings()
+        {
+            Ui.Run((main, data) =>
+            {
+                var view = Ui.Show(main, new BondSingleInsView());
+                var board = new Board(view);
+                var code = Ui.Field<Control>(Ui.Field<IssuerFixedInfo>(view, "issuerFixedInfo1"), "ltxtStockCode");
+                board.Choose("1001", "019547");
+                Assert.True(Ui.WaitFor(() => code.Text.EndsWith("101901")), code.Text);
+                board.Choose("1001", "155001");
+                Assert.True(Ui.WaitFor(() => code.Text == "证券代码:"), code.Text);
+            });
+        }
+
         private static void Select(BondInsView menu, string page)
         {
             Ui.Field<ODevTabControl>(menu, "tabBondIns").SelectedTabPage = Ui.Field<XtraTabPage>(menu, page);
