@@ -512,6 +512,8 @@ namespace BRITEREX.BizControl.Bond
             {
                 return false;
             }
+            // Only the chosen unit's holdings (and the chosen combination's, when one is chosen) are listed.
+            if ((localAssetId > 0 && cache.AssetId != localAssetId) || (localCombiId > 0 && cache.CombiId != localCombiId)) return false;
             // Holdings whose asset type is the single character "a" are never listed.
             if (cache.AssetType == 'a'.ToString())
             {

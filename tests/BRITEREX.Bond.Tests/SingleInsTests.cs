@@ -208,6 +208,24 @@ namespace BRITEREX.Bond.Tests
             });
         }
 
+        [Fact]
+        public void PositionsFollowTheChosenUnitAndShowTheirAvailableQuantity()
+        {
+            Ui.Run((main, data) =>
+            {
+                var view = Ui.Show(main, new BondSingleInsView());
+                new Board(view);
+                var fund = Ui.Field<ComboFund>(Ui.Field<CommonOrderPanel>(view, "bondInsOrderPanel"), "cmbFund");
+                var grid = Ui.Field<OGridView>(Ui.Field<InsPositionPanel>(view, "insPositionPanel"), "gvPosition");
+                System.Func<string> rows = () => string.Join(" ", Enumerable.Range(0, grid.RowCount).Select(r => (InsPositionViewModel)grid.GetRow(r))
+                    .OrderBy(p => p.StockCode).Select(p => p.StockCode + ":" + p.AvailableNum));
+                fund.Value = "1001";
+                Assert.True(Ui.WaitFor(() => rows() == "019547:17000 155001:5000"), rows());
+                fund.Value = "1002";
+                Assert.True(Ui.WaitFor(() => rows() == "101901:10000 112831:8000"), rows());
+            });
+        }
+
         private static void Select(BondInsView menu, string page)
         {
             Ui.Field<ODevTabControl>(menu, "tabBondIns").SelectedTabPage = Ui.Field<XtraTabPage>(menu, page);

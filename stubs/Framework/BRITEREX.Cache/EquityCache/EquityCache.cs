@@ -3,6 +3,7 @@
 // that implement the row interfaces the code reads; rows start from stubs/data/cache.txt (StubCacheData).
 using System;
 using System.Collections.Generic;
+using BRITEREX.GlobalContext;
 
 namespace BRITEREX.Cache.EquityCache
 {
@@ -1454,9 +1455,15 @@ namespace BRITEREX.Cache.EquityCache
     {
         public SpotStockInsSellEnableCacheTable() : base(r => r.CombiId + "^" + r.MarketNo + "^" + r.ReportCode + "^" + r.InvestType + "^" + r.EntrustDirection + "^" + r.FundId + "^" + r.AssetId) { }
 
+        /// <summary>存放的行；没有时由持仓得出（持仓可用为该持仓的可用数量），也无持仓时为空行</summary>
         public ISpotStockInsSellEnableCache GetPK(int combiId, int marketNo, string reportCode, char investType, int entrustDirection, int fundId, int assetId, bool refresh)
         {
-            return One(r => r.CombiId == combiId && r.MarketNo == marketNo && r.ReportCode == reportCode && r.InvestType == investType && r.EntrustDirection == entrustDirection && r.FundId == fundId && r.AssetId == assetId);
+            ISpotStockInsSellEnableCache row = One(r => r.CombiId == combiId && r.MarketNo == marketNo && r.ReportCode == reportCode && r.InvestType == investType && r.EntrustDirection == entrustDirection && r.FundId == fundId && r.AssetId == assetId);
+            var positions = GContext.Get<IClientCacheReader>().SpotPosition.Get4(combiId, reportCode, marketNo).FindAll(p => p.InvestType == investType && p.FundId == fundId && p.AssetId == assetId);
+            if (!row.IsNull() || positions.Count == 0) return row;
+            double enable = 0;
+            positions.ForEach(p => enable += p.EnableAmount);
+            return new SpotStockInsSellEnableCache { CombiId = combiId, MarketNo = marketNo, ReportCode = reportCode, InvestType = investType, EntrustDirection = entrustDirection, FundId = fundId, AssetId = assetId, PositionEnableAmount = enable };
         }
     }
 
