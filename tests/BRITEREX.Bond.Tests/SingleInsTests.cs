@@ -226,6 +226,19 @@ namespace BRITEREX.Bond.Tests
             });
         }
 
+        [Fact]
+        public void QuoteShowsTheChangeFromThePreviousClose()
+        {
+            Ui.Run((main, data) =>
+            {
+                var view = Ui.Show(main, new BondSingleInsView());
+                new Board(view).Choose("1001", "019547");
+                // Last 100.52 against the previous close 100.48.
+                var change = Ui.Field<Control>(Ui.Field<CommonQuotationPanel>(view, "pnlQuotation"), "lblChgPct");
+                Assert.True(Ui.WaitFor(() => change.Text == "0.040 0.04%"), change.Text);
+            });
+        }
+
         private static void Select(BondInsView menu, string page)
         {
             Ui.Field<ODevTabControl>(menu, "tabBondIns").SelectedTabPage = Ui.Field<XtraTabPage>(menu, page);

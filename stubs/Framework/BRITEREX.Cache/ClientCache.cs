@@ -851,8 +851,10 @@ namespace BRITEREX.Cache
         public double MinPrice { get; set; }
         public double OpenPrice { get; set; }
         public double PreClosePrice { get; set; }
-        public double PriceChange { get; set; }
-        public double PriceChangeRatio { get; set; }
+        /// <summary>涨跌：最新价减昨收（无最新价或昨收时为 0）</summary>
+        public double PriceChange { get { return LastPrice == 0 || PreClosePrice == 0 ? 0 : LastPrice - PreClosePrice; } }
+        /// <summary>涨跌幅：涨跌占昨收的百分数（0.04 即 0.04%）</summary>
+        public double PriceChangeRatio { get { return PreClosePrice == 0 ? 0 : PriceChange / PreClosePrice * 100; } }
         public string ReportCode { get; set; }
         public long SaleAmount1 { get; set; }
         public long SaleAmount10 { get; set; }
