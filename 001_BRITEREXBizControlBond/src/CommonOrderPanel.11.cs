@@ -490,8 +490,8 @@ namespace BRITEREX.BizControl.Bond
 
             //固定收益类有关“报价双击”界面字段填充
 
-            var stockCache = GContext.Get<IClientCacheReader>().Stock.GetPK(entity.ReportCode, (int)MarketTypeEnum.银行间);
-            if (stockCache == null)
+            var stockCache = GContext.Get<IClientCacheReader>().Stock.GetPK(entity.ReportCode, entity.MarketNo);
+            if (stockCache.IsNull())
             {
                 return;
             }
@@ -524,12 +524,12 @@ namespace BRITEREX.BizControl.Bond
 
             this.LabOrderNum.Value = entity.CustomOrderNo;
             //报价成交单双击处理成交信息
-            string companyName = FixedDataService.GetCompanyNameByCode(entity.SelfCompanycode, (int)MarketTypeEnum.银行间);
+            string companyName = FixedDataService.GetCompanyNameByCode(entity.SelfCompanycode, entity.MarketNo);
 
             cmbOpponent.SetTradeCompanyRivalCode(entity.SelfCompanycode + Const.Splitter + companyName);
             insOrderEntity.RivalCompanycode = entity.SelfCompanycode;
 
-            List<String> tradeSubject = FixedDataService.GetTradeSubjectByCompanyCode(entity.SelfCompanycode, entity.SelfTradeParty, (int)MarketTypeEnum.银行间);
+            List<String> tradeSubject = FixedDataService.GetTradeSubjectByCompanyCode(entity.SelfCompanycode, entity.SelfTradeParty, entity.MarketNo);
             String tradeSubjectName = "";
             if (tradeSubject.Count > 0)
             {
@@ -543,7 +543,7 @@ namespace BRITEREX.BizControl.Bond
             insOrderEntity.RivalTradeParty = entity.SelfTradeParty;
             insOrderEntity.RivalTradePartyType = entity.SelfTradePartyType;
 
-            var traderName = FixedDataService.GetTraderNameByCompanyCode(entity.SelfCompanycode, entity.SelfTradercode, (int)MarketTypeEnum.银行间);
+            var traderName = FixedDataService.GetTraderNameByCompanyCode(entity.SelfCompanycode, entity.SelfTradercode, entity.MarketNo);
             cmbOpponentTrader.Clear();
             cmbOpponentTrader.DataSource = new[] { entity.SelfTradercode + Const.Splitter + traderName }.ToList();
             cmbOpponentTrader.SelectedIndex = 0;

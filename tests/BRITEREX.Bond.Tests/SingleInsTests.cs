@@ -193,6 +193,32 @@ namespace BRITEREX.Bond.Tests
             });
         }
 
+        /// <summary>The deal-declare quotes are the Shenzhen platform's: a double-click looks bond and counterparty up in the quote's market.</summary>
+        [Fact]
+        public void DoubleClickedDeclareQuotePrefillsBondDirectionAndCounterparty()
+        {
+            Ui.Run((main, data) =>
+            {
+                var view = Ui.Show(main, new BondSingleInsView());
+                var board = new Board(view);
+                var order = Ui.Field<CommonOrderPanel>(view, "bondInsOrderPanel");
+                Ui.Field<ComboFund>(order, "cmbFund").Value = "1002";
+                Ui.Field<TabControl>(view, "tcSingle").SelectedTab = Ui.Field<TabPage>(view, "tabHQ");
+                var declare = Ui.Field<OGridView>(Ui.Field<DealDeclareQuotePanel>(view, "dealDeclareQuotePanel"), "gvDealQuote");
+                Assert.True(Ui.WaitFor(() => declare.RowCount == 3), "quotes: " + declare.RowCount);
+                declare.FocusedRowHandle = Enumerable.Range(0, 3).First(r => ((DealQuoteViewEntiy)declare.GetRow(r)).CustomOrderNo == "Q0002");
+                typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(declare.GridControl.Controls.OfType<DataGridView>().First(), new object[] { System.EventArgs.Empty });
+
+                // The sell quote of 112831 from 华泰资管 (trader T002 李华) becomes a buy at its price and quantity.
+                Assert.True(Ui.WaitFor(() => Ui.Field<ComboStockHorizontal>(order, "cmbStock").StockCode == "112831"));
+                Assert.Equal(new object[] { "3", 100.12m }, new object[] { board.Direct.Value, board.Price.Value });
+                Assert.NotEqual(0m, Ui.Field<OLabelNumericUpDown>(order, "nudNum").Value);
+                Assert.Contains("华泰资管", Ui.Field<OLabelComboBox>(order, "cmbTradeSubject").Text);
+                Assert.Contains("李华", Ui.Field<OLabelComboBox>(order, "cmbOpponentTrader").Text);
+            });
+        }
+
         [Fact]
         public void IssuerInfoFollowsTheChosenBondAndEmptiesWithoutSiblings()
         {
