@@ -165,6 +165,106 @@ namespace BRITEREX.Bond.Tests
             });
         }
 
+        /// <summary>A direction changed after the bond keeps the instruction's goal, so every send of a session goes through.</summary>
+        [Fact]
+        public void LaterInstructionsOfASessionAreSentWithTheirOwnFigures()
+        {
+            Ui.Run((main, data) =>
+            {
+                var board = new Board(Ui.Show(main, new BondSingleInsView()));
+                var sends = new[] { new { Fund = "1001", Code = "019547", Direct = "3", Price = 100.53m, Amount = 100m },
+                    new { Fund = "1002", Code = "112831", Direct = "4", Price = 100.08m, Amount = 200m },
+                    new { Fund = "1001", Code = "155001", Direct = "4", Price = 101.18m, Amount = 300m } };
+                foreach (var one in sends)
+                {
+                    int before = data.Equity.EquityIns.GetAll().Max(i => i.InsId);
+                    board.Choose(one.Fund, one.Code);
+                    board.Direct.Value = one.Direct;
+                    board.Price.Value = one.Price;
+                    board.Amount(one.Amount);
+                    OMsgBoxUtility.LastText = null;
+                    board.Send.PerformClick();
+                    Assert.True(Ui.WaitFor(() => data.Equity.EquityIns.GetAll().Any(i => i.InsId > before)), one.Code + ": " + OMsgBoxUtility.LastText);
+                    var stock = data.Equity.EquityInsStock.GetAll().Single(s => s.InsId > before);
+                    Assert.Equal(int.Parse(one.Fund), data.Equity.EquityIns.GetAll().Single(i => i.InsId > before).FundId);
+                    Assert.Equal(new object[] { one.Code, int.Parse(one.Direct), (double)one.Price, (double)one.Amount }, new object[] { stock.ReportCode, stock.EntrustDirection, stock.InsPrice, stock.InsAmount });
+                    Assert.True(Ui.WaitFor(() => board.Send.Enabled));
+                }
+            });
+        }
+
+        /// <summary>The deal-declare quotes are the Shenzhen platform's: a double-click looks bond and counterparty up in the quote's market.</summary>
+        [Fact]
+        public void DoubleClickedDeclareQuotePrefillsBondDirectionAndCounterparty()
+        {
+            Ui.Run((main, data) =>
+            {
+                var view = Ui.Show(main, new BondSingleInsView());
+                var board = new Board(view);
+                var order = Ui.Field<CommonOrderPanel>(view, "bondInsOrderPanel");
+                Ui.Field<ComboFund>(order, "cmbFund").Value = "1002";
+                Ui.Field<TabControl>(view, "tcSingle").SelectedTab = Ui.Field<TabPage>(view, "tabHQ");
+                var declare = Ui.Field<OGridView>(Ui.Field<DealDeclareQuotePanel>(view, "dealDeclareQuotePanel"), "gvDealQuote");
+                Assert.True(Ui.WaitFor(() => declare.RowCount == 3), "quotes: " + declare.RowCount);
+                declare.FocusedRowHandle = Enumerable.Range(0, 3).First(r => ((DealQuoteViewEntiy)declare.GetRow(r)).CustomOrderNo == "Q0002");
+                typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(declare.GridControl.Controls.OfType<DataGridView>().First(), new object[] { System.EventArgs.Empty });
+
+                // The sell quote of 112831 from 华泰资管 (trader T002 李华) becomes a buy at its price and quantity.
+                Assert.True(Ui.WaitFor(() => Ui.Field<ComboStockHorizontal>(order, "cmbStock").StockCode == "112831"));
+                Assert.Equal(new object[] { "3", 100.12m }, new object[] { board.Direct.Value, board.Price.Value });
+                Assert.NotEqual(0m, Ui.Field<OLabelNumericUpDown>(order, "nudNum").Value);
+                Assert.Contains("华泰资管", Ui.Field<OLabelComboBox>(order, "cmbTradeSubject").Text);
+                Assert.Contains("李华", Ui.Field<OLabelComboBox>(order, "cmbOpponentTrader").Text);
+            });
+        }
+
+        [Fact]
+        public void IssuerInfoFollowsTheChosenBondAndEmptiesWithoutSiblings()
+        {
+            Ui.Run((main, data) =>
+            {
+                var view = Ui.Show(main, new BondSingleInsView());
+                var board = new Board(view);
+                var code = Ui.Field<Control>(Ui.Field<IssuerFixedInfo>(view, "issuerFixedInfo1"), "ltxtStockCode");
+                board.Choose("1001", "019547");
+                Assert.True(Ui.WaitFor(() => code.Text.EndsWith("101901")), code.Text);
+                board.Choose("1001", "155001");
+                Assert.True(Ui.WaitFor(() => code.Text == "证券代码:"), code.Text);
+            });
+        }
+
+        [Fact]
+        public void PositionsFollowTheChosenUnitAndShowTheirAvailableQuantity()
+        {
+            Ui.Run((main, data) =>
+            {
+                var view = Ui.Show(main, new BondSingleInsView());
+                new Board(view);
+                var fund = Ui.Field<ComboFund>(Ui.Field<CommonOrderPanel>(view, "bondInsOrderPanel"), "cmbFund");
+                var grid = Ui.Field<OGridView>(Ui.Field<InsPositionPanel>(view, "insPositionPanel"), "gvPosition");
+                System.Func<string> rows = () => string.Join(" ", Enumerable.Range(0, grid.RowCount).Select(r => (InsPositionViewModel)grid.GetRow(r))
+                    .OrderBy(p => p.StockCode).Select(p => p.StockCode + ":" + p.AvailableNum));
+                fund.Value = "1001";
+                Assert.True(Ui.WaitFor(() => rows() == "019547:17000 155001:5000"), rows());
+                fund.Value = "1002";
+                Assert.True(Ui.WaitFor(() => rows() == "101901:10000 112831:8000"), rows());
+            });
+        }
+
+        [Fact]
+        public void QuoteShowsTheChangeFromThePreviousClose()
+        {
+            Ui.Run((main, data) =>
+            {
+                var view = Ui.Show(main, new BondSingleInsView());
+                new Board(view).Choose("1001", "019547");
+                // Last 100.52 against the previous close 100.48.
+                var change = Ui.Field<Control>(Ui.Field<CommonQuotationPanel>(view, "pnlQuotation"), "lblChgPct");
+                Assert.True(Ui.WaitFor(() => change.Text == "0.040 0.04%"), change.Text);
+            });
+        }
+
         private static void Select(BondInsView menu, string page)
         {
             Ui.Field<ODevTabControl>(menu, "tabBondIns").SelectedTabPage = Ui.Field<XtraTabPage>(menu, page);
