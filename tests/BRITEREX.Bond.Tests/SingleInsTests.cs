@@ -172,9 +172,9 @@ namespace BRITEREX.Bond.Tests
             Ui.Run((main, data) =>
             {
                 var board = new Board(Ui.Show(main, new BondSingleInsView()));
-                var sends = new[] { new { Fund = "1001", Code = "019547", Direct = "3", Price = 100.53m, Amount = 100m },
-                    new { Fund = "1002", Code = "112831", Direct = "4", Price = 100.08m, Amount = 200m },
-                    new { Fund = "1001", Code = "155001", Direct = "4", Price = 101.18m, Amount = 300m } };
+                var sends = new[] { new { Fund = "1001", Code = "019547", Direct = "3", Price = 100.53m, Amount = 1m },
+                    new { Fund = "1002", Code = "112831", Direct = "4", Price = 100.08m, Amount = 2m },
+                    new { Fund = "1001", Code = "155001", Direct = "4", Price = 101.18m, Amount = 3m } };
                 foreach (var one in sends)
                 {
                     int before = data.Equity.EquityIns.GetAll().Max(i => i.InsId);
@@ -187,7 +187,8 @@ namespace BRITEREX.Bond.Tests
                     Assert.True(Ui.WaitFor(() => data.Equity.EquityIns.GetAll().Any(i => i.InsId > before)), one.Code + ": " + OMsgBoxUtility.LastText);
                     var stock = data.Equity.EquityInsStock.GetAll().Single(s => s.InsId > before);
                     Assert.Equal(int.Parse(one.Fund), data.Equity.EquityIns.GetAll().Single(i => i.InsId > before).FundId);
-                    Assert.Equal(new object[] { one.Code, int.Parse(one.Direct), (double)one.Price, (double)one.Amount }, new object[] { stock.ReportCode, stock.EntrustDirection, stock.InsPrice, stock.InsAmount });
+                    // The board's unit is 万元: 1 万元 = 100 张.
+                    Assert.Equal(new object[] { one.Code, int.Parse(one.Direct), (double)one.Price, (double)one.Amount * 100 }, new object[] { stock.ReportCode, stock.EntrustDirection, stock.InsPrice, stock.InsAmount });
                     Assert.True(Ui.WaitFor(() => board.Send.Enabled));
                 }
             });
