@@ -1994,6 +1994,10 @@ namespace BRITEREX.BizControl.Bond
 
             this.rbtAllAlgo.CheckedChanged += new EventHandler(rbtAll_CheckedChanged);
             this.rbtAll.CheckedChanged += new EventHandler(rbtAll_CheckedChanged);
+            this.pageControl1.PageHeadLinkClicked += new LinkLabelLinkClickedEventHandler(lk_pageHead_LinkClicked);
+            this.pageControl1.PageLeftClicked += new EventHandler(btn_PageLeft_Click);
+            this.pageControl1.PageRightClicked += new EventHandler(btn_pageRight_Click);
+            this.pageControl1.PageTailLinkClicked += new LinkLabelLinkClickedEventHandler(lk_pageTail_LinkClicked);
         }
 
         /// <summary>

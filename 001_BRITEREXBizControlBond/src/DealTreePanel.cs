@@ -1178,11 +1178,13 @@ namespace BRITEREX.BizControl.Bond
             // for example, 2500 groups with a page size of 1000 gives Ceiling(2.5) = 3 pages.
             int pageCount = (int)Math.Ceiling((Decimal)_entrustCacheView.GroupDataCount / (Decimal)_entrustCacheView.PageSize);
             _entrustCacheView.PageIndex = pageCount;
+            _entrustCacheView.RefreshPageViewNow();
         }
 
         void pageControl1_PageHeadLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             _entrustCacheView.PageIndex = 1;
+            _entrustCacheView.RefreshPageViewNow();
         }
 
         void pageControl1_PageRightClicked(object sender, EventArgs e)
@@ -1192,6 +1194,7 @@ namespace BRITEREX.BizControl.Bond
             {
                 _entrustCacheView.PageIndex = _entrustCacheView.PageIndex + 1;
             }
+            _entrustCacheView.RefreshPageViewNow();
         }
 
         void pageControl1_PageLeftClicked(object sender, EventArgs e)
@@ -1201,6 +1204,7 @@ namespace BRITEREX.BizControl.Bond
             {
                 _entrustCacheView.PageIndex = _entrustCacheView.PageIndex - 1;
             }
+            _entrustCacheView.RefreshPageViewNow();
         }
 
         private void Setrbt(EntrustSumMode summode)

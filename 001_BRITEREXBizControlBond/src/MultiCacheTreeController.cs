@@ -57,7 +57,7 @@ namespace BRITEREX.BizControl.Bond
 
         private Int32 CNS_MIN_CHANGE = 800;
         private Int32 CNS_MAX_CHANGE = 1000;
-        private Int32 CNS_MIN_TOTAL = 80000;
+        private Int32 CNS_MIN_TOTAL = 8000;
         private Int32 CNS_MAX_TOTAL = 10000;
         private Int32 CNS_LOAD_SON = 10000;
         private Boolean openPage = false;
@@ -847,9 +847,9 @@ namespace BRITEREX.BizControl.Bond
             if (openPage == true)
             {
                 // Hysteresis keeps paging from flapping. It turns on above 1000 groups and
-                // CNS_MAX_TOTAL rows, and turns off below 800 groups or CNS_MIN_TOTAL rows.
-                // CNS_MIN_TOTAL (80000) is larger than CNS_MAX_TOTAL (10000), so with between
-                // 10001 and 79999 rows the state can flip on one tick and off the next.
+                // CNS_MAX_TOTAL (10000) rows, and turns off below 800 groups or CNS_MIN_TOTAL
+                // (8000) rows. A count between the two keeps whichever state it has, so paging
+                // does not flip on one tick and off the next.
                 if (this.localInternalParentDataDic[this.localDataMatchType].Count < CNS_MIN_CHANGE
                     || this.localInternalDataDic[this.localDataMatchType].Count < CNS_MIN_TOTAL)
                 {

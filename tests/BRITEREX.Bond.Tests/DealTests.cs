@@ -8,6 +8,7 @@ using BRITEREX.BizControl.Bond;
 using BRITEREX.BizControlWF;
 using BRITEREX.BizControlWF.GridControls;
 using BRITEREX.Cache.EquityCache;
+using BRITEREX.EquityCommon;
 using DevExpress.XtraTreeList.Nodes;
 using Xunit;
 
@@ -243,6 +244,57 @@ namespace BRITEREX.Bond.Tests
                 Assert.Equal(502, handed[1].InsId);
                 Assert.Equal(-1, handed[1].InsStatus);
                 Assert.NotNull(OMsgBoxUtility.LastText);
+            });
+        }
+
+        private static void Page(Control panel, string link)
+        {
+            var label = Ui.Field<LinkLabel>(Ui.Field<PageControl>(panel, "pageControl1"), link);
+            typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(label, new object[] { new LinkLabelLinkClickedEventArgs(label.Links[0]) });
+        }
+
+        [Fact]
+        public void PagersOfBothDealTreesShowThePageTheyMoveTo()
+        {
+            Ui.Run((main, data) =>
+            {
+                for (int i = 0; i < 10050; i++)
+                {
+                    var deal = NewDeal(20000 + i, 501, "019547", 1);
+                    deal.EntrustSerialNo = deal.BatchSerialNo = 20000 + i;
+                    data.Equity.SpotRealdeal.Insert(deal, true, false);
+                }
+                var allDeal = (AllDealTreePanel)BondHost.Panels.Create("AllDealTreePanel");
+                var dealTree = (DealTreePanel)BondHost.Panels.Create("DealTreePanel");
+                var table = new TableLayoutPanel { RowCount = 2, ColumnCount = 1 };
+                foreach (Control panel in new Control[] { allDeal, dealTree })
+                {
+                    table.RowStyles.Add(new RowStyle(SizeType.Percent, 50));
+                    panel.Dock = DockStyle.Fill;
+                    table.Controls.Add(panel);
+                }
+                Ui.Show(main, table);
+                foreach (Control panel in new Control[] { allDeal, dealTree })
+                {
+                    var tree = Ui.Field<OTreeList>(panel, "tlsEntrust");
+                    var column = Ui.Field<OTreeListColumn>(panel, "colDealNo");
+                    // The roots shown: how many, and the first one's deal number.
+                    Func<string> shown = () => tree.Nodes.Count + "@" + (tree.Nodes.Count == 0 ? "" : Convert.ToString(tree.Nodes[0].GetValue(column)));
+                    Assert.True(Ui.WaitFor(() => tree.Nodes.Count == 1000, 60000), shown());
+                    string first = shown();
+                    Page(panel, "localRight");
+                    Assert.True(Ui.WaitFor(() => tree.Nodes.Count == 1000 && shown() != first), panel.Name + " next " + shown());
+                    string second = shown();
+                    // The page stays: the refresh that follows the click does not turn paging off.
+                    Ui.Pump(1500);
+                    Assert.Equal(second, shown());
+                    Page(panel, "localTail");
+                    Assert.True(Ui.WaitFor(() => tree.Nodes.Count == 52), panel.Name + " last " + shown());
+                    Page(panel, "localLeft");
+                    Assert.True(Ui.WaitFor(() => tree.Nodes.Count == 1000 && shown() != first && shown() != second), panel.Name + " previous " + shown());
+                    Page(panel, "localHead");
+                    Assert.True(Ui.WaitFor(() => shown() == first), panel.Name + " first " + shown());
+                }
             });
         }
     }
