@@ -1166,11 +1166,12 @@ namespace BRITEREX.BizControl.Bond
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void dataMachining(MultiCacheChangedQueueEntityForEquity queueTemp, KeyValuePair<String, List<MultiCachePredicate>> matchFunc)
         {
-            // RESET clears every structure for this match key, and it is the only operation that
-            // gets through with a null cache.
+            // RESET removes the rows of the reset cache type under this match key, and it is the
+            // only operation that gets through with a null cache.
             if (queueTemp.OperateType == CacheOperateType.RESET)
             {
-                this.clearViewModel(matchFunc.Key);
+                foreach (MultiCacheData held in this.localInternalCacheDic[matchFunc.Key].Values.Where(p => p.DataType == queueTemp.DataType).ToList())
+                    this.removeViewModel(new MultiCacheChangedQueueEntityForEquity { DataType = held.DataType, CacheData = held.CacheData }, matchFunc.Key);
                 return;
             }
             List<MultiCachePredicate> itemMatchFunc = matchFunc.Value;

@@ -297,5 +297,23 @@ namespace BRITEREX.Bond.Tests
                 }
             });
         }
+
+        [Fact]
+        public void ReloadOfTheAllDealTreeKeepsItsDeals()
+        {
+            Ui.Run((main, data) =>
+            {
+                var panel = Ui.Show(main, (AllDealTreePanel)BondHost.Panels.Create("AllDealTreePanel"));
+                var tree = Ui.Field<OTreeList>(panel, "tlsEntrust");
+                Assert.True(Ui.WaitFor(() => tree.AllNodesCount == 2));
+                // A deal the tree has not been told of yet comes with the reload, and the empty fixed-income table's
+                // reset after the spot table's takes none of the spot deals away.
+                data.Equity.SpotRealdeal.Insert(NewDeal(6101, 501, "019547", 2), true, false);
+                panel.RefreshData();
+                Assert.True(Ui.WaitFor(() => tree.AllNodesCount == 3), tree.AllNodesCount.ToString());
+                Ui.Pump(1200);
+                Assert.Equal(3, tree.AllNodesCount);
+            });
+        }
     }
 }
