@@ -786,8 +786,8 @@ namespace BRITEREX.BizControl.Bond
 
         /// <summary>
         /// This applies only in the detail view, and summary rows are always shown. When a report
-        /// code is set, it is checked against StockCode and the direction is not checked here. The
-        /// direction is checked only when no code is set.
+        /// code is set, it is checked against StockCode. When a direction is set, it is checked
+        /// too, whether or not a code is set.
         /// </summary>
         private void gvDeal_CustomRowFilter(object sender, RowFilterEventArgs e)
         {
@@ -811,7 +811,7 @@ namespace BRITEREX.BizControl.Bond
                         return;
                     }
                 }
-                else if ((this._entrustDirect != "") && !(',' + this._entrustDirect + ',').Contains(',' + row.EntrustDirect.ToString() + ','))
+                if ((this._entrustDirect != "") && !(',' + this._entrustDirect + ',').Contains(',' + row.EntrustDirect.ToString() + ','))
                 {
                     e.Visible = false;
                     e.Handled = true;
