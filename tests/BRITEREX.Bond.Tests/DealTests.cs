@@ -337,5 +337,20 @@ namespace BRITEREX.Bond.Tests
                 Assert.True(Ui.WaitFor(() => deals() == "6101"), deals());
             });
         }
+
+        [Fact]
+        public void DealTreeGroupRowShowsItsDealCount()
+        {
+            Ui.Run((main, data) =>
+            {
+                var panel = Ui.Show(main, (DealTreePanel)BondHost.Panels.Create("DealTreePanel"));
+                var tree = Ui.Field<OTreeList>(panel, "tlsEntrust");
+                // A second deal of the entrust 7001 that deal 6001 filled.
+                data.Equity.SpotRealdeal.Add(NewDeal(6101, 501, "019547", 1));
+                Ui.Field<RadioButton>(panel, "rbtEntrustSerialNo").Checked = true;
+                Assert.True(Ui.WaitFor(() => Records(tree).OfType<DealGroupViewEntity>().Any()), tree.AllNodesCount.ToString());
+                Assert.Contains("2", Records(tree).OfType<DealGroupViewEntity>().Single().DealNo);
+            });
+        }
     }
 }

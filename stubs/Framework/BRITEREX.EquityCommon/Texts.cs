@@ -89,7 +89,7 @@ namespace BRITEREX.EquityCommon
     {
         public const string UNKNOWN = "--";
         public const string MULTI = "多个";
-        public const string HAVE_NUM = "有";
+        public const string HAVE_NUM = "有{0}笔";
     }
 
     /// <summary>委托树列名</summary>
