@@ -9,6 +9,8 @@ using BRITEREX.BizControlWF;
 using BRITEREX.BizControlWF.GridControls;
 using BRITEREX.Cache.EquityCache;
 using BRITEREX.EquityCommon;
+using BRITEREX.Menu.Ins.Bond;
+using DevExpress.XtraTab;
 using DevExpress.XtraTreeList.Nodes;
 using Xunit;
 
@@ -350,6 +352,25 @@ namespace BRITEREX.Bond.Tests
                 Ui.Field<RadioButton>(panel, "rbtEntrustSerialNo").Checked = true;
                 Assert.True(Ui.WaitFor(() => Records(tree).OfType<DealGroupViewEntity>().Any()), tree.AllNodesCount.ToString());
                 Assert.Contains("2", Records(tree).OfType<DealGroupViewEntity>().Single().DealNo);
+            });
+        }
+
+        [Fact]
+        public void DealDeclareQuoteListShowsTheQuoteTimes()
+        {
+            Ui.Run((main, data) =>
+            {
+                var menu = Ui.Show(main, new BondInsView());
+                foreach (string page in new[] { "tabInsAdmin", "tabSingle" })
+                {
+                    Ui.Field<ODevTabControl>(menu, "tabBondIns").SelectedTabPage = Ui.Field<XtraTabPage>(menu, page);
+                    Ui.Pump(200);
+                }
+                var single = Ui.Field<BondSingleInsView>(menu, "localSingleInsView");
+                Ui.Field<OTabControl>(single, "tcSingle").SelectedTab = Ui.Field<TabPage>(single, "tabHQ");
+                var grid = Ui.Field<OGridView>(Ui.Field<DealDeclareQuotePanel>(single, "dealDeclareQuotePanel"), "gvDealQuote");
+                Func<string> times = () => string.Join(",", Enumerable.Range(0, grid.RowCount).Select(i => ((DealQuoteViewEntiy)grid.GetRow(i)).EntrustTime).OrderBy(t => t));
+                Assert.True(Ui.WaitFor(() => times() == "2024-01-05 10:05:00,2024-01-05 10:08:00,2024-01-05 10:10:00"), times());
             });
         }
     }

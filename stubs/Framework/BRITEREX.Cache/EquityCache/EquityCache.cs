@@ -321,7 +321,7 @@ namespace BRITEREX.Cache.EquityCache
         int MarketNo { get; }
         string Remark { get; }
         string ReportCode { get; }
-        int ReportTime { get; }
+        DateTime ReportTime { get; }
         string RivalCompanycode { get; }
         string RivalConsumerName { get; }
         string RivalTradeParty { get; }
@@ -345,7 +345,7 @@ namespace BRITEREX.Cache.EquityCache
         public int MarketNo { get; set; }
         public string Remark { get; set; }
         public string ReportCode { get; set; }
-        public int ReportTime { get; set; }
+        public DateTime ReportTime { get; set; }
         public string RivalCompanycode { get; set; }
         public string RivalConsumerName { get; set; }
         public string RivalTradeParty { get; set; }
