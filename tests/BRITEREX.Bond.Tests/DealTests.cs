@@ -8,6 +8,9 @@ using BRITEREX.BizControl.Bond;
 using BRITEREX.BizControlWF;
 using BRITEREX.BizControlWF.GridControls;
 using BRITEREX.Cache.EquityCache;
+using BRITEREX.EquityCommon;
+using BRITEREX.Menu.Ins.Bond;
+using DevExpress.XtraTab;
 using DevExpress.XtraTreeList.Nodes;
 using Xunit;
 
@@ -243,6 +246,131 @@ namespace BRITEREX.Bond.Tests
                 Assert.Equal(502, handed[1].InsId);
                 Assert.Equal(-1, handed[1].InsStatus);
                 Assert.NotNull(OMsgBoxUtility.LastText);
+            });
+        }
+
+        private static void Page(Control panel, string link)
+        {
+            var label = Ui.Field<LinkLabel>(Ui.Field<PageControl>(panel, "pageControl1"), link);
+            typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(label, new object[] { new LinkLabelLinkClickedEventArgs(label.Links[0]) });
+        }
+
+        [Fact]
+        public void PagersOfBothDealTreesShowThePageTheyMoveTo()
+        {
+            Ui.Run((main, data) =>
+            {
+                for (int i = 0; i < 10050; i++)
+                {
+                    var deal = NewDeal(20000 + i, 501, "019547", 1);
+                    deal.EntrustSerialNo = deal.BatchSerialNo = 20000 + i;
+                    data.Equity.SpotRealdeal.Insert(deal, true, false);
+                }
+                var allDeal = (AllDealTreePanel)BondHost.Panels.Create("AllDealTreePanel");
+                var dealTree = (DealTreePanel)BondHost.Panels.Create("DealTreePanel");
+                var table = new TableLayoutPanel { RowCount = 2, ColumnCount = 1 };
+                foreach (Control panel in new Control[] { allDeal, dealTree })
+                {
+                    table.RowStyles.Add(new RowStyle(SizeType.Percent, 50));
+                    panel.Dock = DockStyle.Fill;
+                    table.Controls.Add(panel);
+                }
+                Ui.Show(main, table);
+                foreach (Control panel in new Control[] { allDeal, dealTree })
+                {
+                    var tree = Ui.Field<OTreeList>(panel, "tlsEntrust");
+                    var column = Ui.Field<OTreeListColumn>(panel, "colDealNo");
+                    // The roots shown: how many, and the first one's deal number.
+                    Func<string> shown = () => tree.Nodes.Count + "@" + (tree.Nodes.Count == 0 ? "" : Convert.ToString(tree.Nodes[0].GetValue(column)));
+                    Assert.True(Ui.WaitFor(() => tree.Nodes.Count == 1000, 60000), shown());
+                    string first = shown();
+                    Page(panel, "localRight");
+                    Assert.True(Ui.WaitFor(() => tree.Nodes.Count == 1000 && shown() != first), panel.Name + " next " + shown());
+                    string second = shown();
+                    // The page stays: the refresh that follows the click does not turn paging off.
+                    Ui.Pump(1500);
+                    Assert.Equal(second, shown());
+                    Page(panel, "localTail");
+                    Assert.True(Ui.WaitFor(() => tree.Nodes.Count == 52), panel.Name + " last " + shown());
+                    Page(panel, "localLeft");
+                    Assert.True(Ui.WaitFor(() => tree.Nodes.Count == 1000 && shown() != first && shown() != second), panel.Name + " previous " + shown());
+                    Page(panel, "localHead");
+                    Assert.True(Ui.WaitFor(() => shown() == first), panel.Name + " first " + shown());
+                }
+            });
+        }
+
+        [Fact]
+        public void ReloadOfTheAllDealTreeKeepsItsDeals()
+        {
+            Ui.Run((main, data) =>
+            {
+                var panel = Ui.Show(main, (AllDealTreePanel)BondHost.Panels.Create("AllDealTreePanel"));
+                var tree = Ui.Field<OTreeList>(panel, "tlsEntrust");
+                Assert.True(Ui.WaitFor(() => tree.AllNodesCount == 2));
+                // A deal the tree has not been told of yet comes with the reload, and the empty fixed-income table's
+                // reset after the spot table's takes none of the spot deals away.
+                data.Equity.SpotRealdeal.Insert(NewDeal(6101, 501, "019547", 2), true, false);
+                panel.RefreshData();
+                Assert.True(Ui.WaitFor(() => tree.AllNodesCount == 3), tree.AllNodesCount.ToString());
+                Ui.Pump(1200);
+                Assert.Equal(3, tree.AllNodesCount);
+            });
+        }
+
+        [Fact]
+        public void DealGridQueryByCodeAndDirectionShowsOnlyTheirDeals()
+        {
+            Ui.Run((main, data) =>
+            {
+                data.Equity.SpotRealdeal.Add(NewDeal(6101, 501, "019547", 2));
+                var panel = Ui.Show(main, (SpotDealPanel)BondHost.Panels.Create("SpotDealPanel"));
+                var grid = Ui.Field<OGridView>(panel, "gvDeal");
+                Func<string> deals = () => string.Join(",", Enumerable.Range(0, grid.RowCount).Select(i => grid.GetRow(i))
+                    .Select(r => r.GetType().GetProperty("DetailSequnce").GetValue(r)).OrderBy(n => n));
+                Assert.True(Ui.WaitFor(() => grid.RowCount == 3), deals());
+                Ui.WhenOpen<QueryDeal>(query =>
+                {
+                    Ui.Field<ComboStockHorizontal>(query, "cmbStock").SelectedStockCache = data.Cache.Stock.GetPK("019547", 1, false);
+                    Ui.Field<OMultiComboEntrustDirection>(query, "cmbDirection").Value = "2";
+                    Click(query, "btnOk");
+                });
+                Ui.Field<ToolStripMenuItem>(panel, "btnRightQuery").PerformClick();
+                Assert.True(Ui.WaitFor(() => deals() == "6101"), deals());
+            });
+        }
+
+        [Fact]
+        public void DealTreeGroupRowShowsItsDealCount()
+        {
+            Ui.Run((main, data) =>
+            {
+                var panel = Ui.Show(main, (DealTreePanel)BondHost.Panels.Create("DealTreePanel"));
+                var tree = Ui.Field<OTreeList>(panel, "tlsEntrust");
+                // A second deal of the entrust 7001 that deal 6001 filled.
+                data.Equity.SpotRealdeal.Add(NewDeal(6101, 501, "019547", 1));
+                Ui.Field<RadioButton>(panel, "rbtEntrustSerialNo").Checked = true;
+                Assert.True(Ui.WaitFor(() => Records(tree).OfType<DealGroupViewEntity>().Any()), tree.AllNodesCount.ToString());
+                Assert.Contains("2", Records(tree).OfType<DealGroupViewEntity>().Single().DealNo);
+            });
+        }
+
+        [Fact]
+        public void DealDeclareQuoteListShowsTheQuoteTimes()
+        {
+            Ui.Run((main, data) =>
+            {
+                var menu = Ui.Show(main, new BondInsView());
+                foreach (string page in new[] { "tabInsAdmin", "tabSingle" })
+                {
+                    Ui.Field<ODevTabControl>(menu, "tabBondIns").SelectedTabPage = Ui.Field<XtraTabPage>(menu, page);
+                    Ui.Pump(200);
+                }
+                var single = Ui.Field<BondSingleInsView>(menu, "localSingleInsView");
+                Ui.Field<OTabControl>(single, "tcSingle").SelectedTab = Ui.Field<TabPage>(single, "tabHQ");
+                var grid = Ui.Field<OGridView>(Ui.Field<DealDeclareQuotePanel>(single, "dealDeclareQuotePanel"), "gvDealQuote");
+                Func<string> times = () => string.Join(",", Enumerable.Range(0, grid.RowCount).Select(i => ((DealQuoteViewEntiy)grid.GetRow(i)).EntrustTime).OrderBy(t => t));
+                Assert.True(Ui.WaitFor(() => times() == "2024-01-05 10:05:00,2024-01-05 10:08:00,2024-01-05 10:10:00"), times());
             });
         }
     }
