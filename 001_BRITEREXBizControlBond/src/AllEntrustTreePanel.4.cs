@@ -470,10 +470,10 @@ namespace BRITEREX.BizControl.Bond
                     {
 
                         Predicate<EntrustChangeEntity> entrustchangeExist = null;
-                        var pendingentity = (SpotAllEntrustViewEntity)item;
-                        // Only orders with a blank SchemeNo are offered for amendment. Orders
-                        // belonging to a scheme are left out entirely.
-                        if (pendingentity.SchemeNo.Trim().Length <= 0)
+                        var pendingentity = item as SpotAllEntrustViewEntity;
+                        // Only spot orders with a blank SchemeNo are offered for amendment. Orders
+                        // belonging to a scheme, and fixed-income platform orders, are left out entirely.
+                        if (pendingentity != null && pendingentity.SchemeNo.Trim().Length <= 0)
                         {
                             // Only orders whose Status equals the SubDicName of dictionary 40102
                             // entries "3", "4" or "6" can be amended. Any other status skips the

@@ -63,8 +63,8 @@ namespace BRITEREX.BizControl.Bond
                 //遍历展开(未展开)的交易 
                 foreach (IAllEntrustViewEntity item in entitysList)
                 {
-                    SpotAllEntrustViewEntity pendingentity = (SpotAllEntrustViewEntity)item;
-                    if (pendingentity.SchemeNo.Trim().Length <= 0)
+                    SpotAllEntrustViewEntity pendingentity = item as SpotAllEntrustViewEntity;
+                    if (pendingentity != null && pendingentity.SchemeNo.Trim().Length <= 0)
                     {
                         // Only rows with no scheme number and whose status matches dictionary
                         // 40102 entries '3', '4' or '6' are offered for re-pricing; every other
@@ -222,8 +222,8 @@ namespace BRITEREX.BizControl.Bond
                 List<int> dermlistno = new List<int>();
                 List<int> dermrepolistno = new List<int>();
 
-                // Only the first selected row is cancelled, even when several rows are selected.
-                IAllEntrustViewEntity entity = this.tlsEntrust.GetDataRecordByNode(this.tlsEntrust.Selection[0]) as IAllEntrustViewEntity;
+                foreach (TreeListNode node in this.tlsEntrust.Selection) {
+                IAllEntrustViewEntity entity = this.tlsEntrust.GetDataRecordByNode(node) as IAllEntrustViewEntity;
                 if (entity is SpotAllEntrustViewEntity)
                 {
                     AddList(listno, (entity as SpotAllEntrustViewEntity).EntrustId);
@@ -282,6 +282,7 @@ namespace BRITEREX.BizControl.Bond
                             AddList(repolistno, fixedentity.EntrustSerialNo);
                         }
                     });
+                }
                 }
 
 

@@ -370,6 +370,8 @@ namespace BRITEREX.BizControl.Bond
             this.context.DropShadowEnabled = false;
             this.context.Font = new System.Drawing.Font("微软雅黑", 9F);
             this.context.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.改单ToolStripMenuItem,
+            this.盘口价改单ToolStripMenuItem,
             this.撤单ToolStripMenuItem,
             this.全部撤单ToolStripMenuItem,
             this.条件撤单ToolStripMenuItem,

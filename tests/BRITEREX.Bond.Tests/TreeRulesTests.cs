@@ -459,5 +459,40 @@ namespace BRITEREX.Bond.Tests
                 Assert.False(Ui.Field<ToolStripMenuItem>(panel, "btnRightQuery").Enabled);
             });
         }
+
+        private static readonly MethodInfo doubleClick = typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic);
+
+        /// <summary>
+        /// The tree's menu holds 改单 and 盘口价改单; a fixed-income platform order in the selection is left out of both
+        /// amends (as a scheme order is); a double-click cancels every selected row, not only the first.
+        /// </summary>
+        [Fact]
+        public void TreeAmendsLeaveOutFixedOrdersAndADoubleClickCancelsTheSelection()
+        {
+            Ui.Run((main, data) =>
+            {
+                data.Equity.SpotEntrust.Add(Spot(7003, 8003, 3, '4'));   // an open bond buy
+                AllEntrustTreePanel panel;
+                OTreeList tree = ShowEntrustTree(main, out panel);
+                var menu = Ui.Field<ContextMenuStrip>(panel, "context").Items.Cast<ToolStripItem>().ToList();
+                Assert.Contains(Ui.Field<ToolStripMenuItem>(panel, "改单ToolStripMenuItem"), menu);
+                Assert.Contains(Ui.Field<ToolStripMenuItem>(panel, "盘口价改单ToolStripMenuItem"), menu);
+                Assert.True(Ui.WaitFor(() => Records(tree).OfType<IAllEntrustViewEntity>().Any(r => r.EntrustId == 7003)));
+
+                SelectIds(tree, 7003, 7101);
+                List<EntrustChangeEntity> offered = null;
+                Ui.WhenOpen<EntrustChangeDialog>(dialog => { offered = Ui.Field<List<EntrustChangeEntity>>(dialog, "_viewList"); dialog.DialogResult = DialogResult.Cancel; });
+                Ui.Field<ToolStripMenuItem>(panel, "改单ToolStripMenuItem").PerformClick();
+                Assert.Equal(new[] { 7003 }, offered.Select(r => r.EntrustId));
+                Ui.Field<ToolStripMenuItem>(panel, "盘口价改单ToolStripMenuItem").PerformClick();   // at the best opposite price
+                Assert.True(Ui.WaitFor(() => data.Equity.SpotEntrust.GetPK(7003).EntrustPrice == 100.53));
+                Assert.Equal(100.10, data.Equity.FixedEntrust.GetPK(7101).EntrustPrice);
+
+                SelectIds(tree, 7001, 7003);
+                Ui.WhenOpen<MergeConfirmDialog<MergeCancelEntrustEntity>>(dialog => Click(dialog, "btnOk"));
+                doubleClick.Invoke(tree, new object[] { EventArgs.Empty });
+                Assert.True(Ui.WaitFor(() => data.Equity.SpotEntrust.GetPK(7001).EntrustStatus == '8' && data.Equity.SpotEntrust.GetPK(7003).EntrustStatus == '9'));
+            });
+        }
     }
 }
