@@ -1,6 +1,6 @@
 // BondHost: the caller's part for the entrust panels (AllEntrustTreePanel, SpotEntrustPanel, SpotSingleEntrustPanel).
-// The client's trading menu places them with the trade interfaces of its menu and starts their load; the panels open
-// their cancel/amend/query dialogs themselves and send through the trading server.
+// The client's trading menu places them with the trade interfaces of its menu, shows the actions the menu offers and starts
+// their load; the panels open their cancel/amend/query dialogs themselves and send through the trading server.
 using System.Windows.Forms;
 using BRITEREX.BizControl.Bond;
 
@@ -19,6 +19,7 @@ namespace BondHost
                 tree.MenuIdList = EntrustMenuIds;
                 tree.SpotMenuIdList = EntrustMenuIds;
                 tree.FixedMenuIdList = EntrustMenuIds;
+                tree.CommonShowBtnQuery = true;   // the trading menu offers the tree's query (查询/重置查询)
                 tree.AsynInitAllEntrust();
                 return;
             }

@@ -41,11 +41,11 @@ namespace BRITEREX.BizControl.Bond
             set
             {
                 isCommonShowBtnQuery = value;
-                btnQuery.Visible = false;
-                查询ToolStripMenuItem.Visible = false;
-                重置查询ToolStripMenuItem.Visible = false;
-                toolStripSeparator2.Visible = false;
-                opnlQuery.Visible = false;
+                btnQuery.Visible = isCommonShowBtnQuery;
+                查询ToolStripMenuItem.Visible = isCommonShowBtnQuery;
+                重置查询ToolStripMenuItem.Visible = isCommonShowBtnQuery;
+                toolStripSeparator2.Visible = isCommonShowBtnQuery;
+                opnlQuery.Visible = isCommonShowBtnQuery;
             }
         }
 
@@ -521,6 +521,18 @@ namespace BRITEREX.BizControl.Bond
                     return false;
                 }
             }
+
+            // 查询条件，同现货委托的过滤
+            if (_marketNo != 0 && _marketNo != cache.MarketNo)
+                return false;
+            if (_reportCode != "" && _reportCode != cache.ReportCode)
+                return false;
+            if (_entrustDirect != "" && !("," + _entrustDirect + ",").Contains("," + cache.EntrustDirection.ToString() + ","))
+                return false;
+            if (_pricetype != ' ' && _pricetype != cache.EntrustPriceType)
+                return false;
+            if (_status != "" && !("," + _status + ",").Contains("," + cache.EntrustStatus.ToString() + ","))
+                return false;
 
             //仅显示市场1、2的委托
             if (cache.MarketNo == 1 || cache.MarketNo == 2)

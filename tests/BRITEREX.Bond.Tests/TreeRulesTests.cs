@@ -494,5 +494,25 @@ namespace BRITEREX.Bond.Tests
                 Assert.True(Ui.WaitFor(() => data.Equity.SpotEntrust.GetPK(7001).EntrustStatus == '8' && data.Equity.SpotEntrust.GetPK(7003).EntrustStatus == '9'));
             });
         }
+
+        /// <summary>The tree's query (offered by its caller) for one bond keeps that bond's orders of both platforms only.</summary>
+        [Fact]
+        public void TreeQueryForOneBondNarrowsTheOrdersOfBothPlatforms()
+        {
+            Ui.Run((main, data) =>
+            {
+                AllEntrustTreePanel panel;
+                OTreeList tree = ShowEntrustTree(main, out panel);
+                Ui.WhenOpen<QueryPending>(query =>
+                {
+                    Ui.Field<ComboStockHorizontal>(query, "cmbStock").SelectedStockCache = data.Cache.Stock.GetPK("019547", 1, false);
+                    Click(query, "btnOk");
+                });
+                Assert.True(Ui.Field<Button>(panel, "btnQuery").Visible);
+                Click(panel, "btnQuery");
+                Func<string> ids = () => string.Join(",", Records(tree).OfType<IAllEntrustViewEntity>().Select(r => r.EntrustId));
+                Assert.True(Ui.WaitFor(() => ids() == "7001"), ids());   // not 7002 (155001), nor the platform's 7101 (112831)
+            });
+        }
     }
 }
