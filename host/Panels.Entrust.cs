@@ -34,6 +34,8 @@ namespace BondHost
             if (single != null)
             {
                 single.MenuIdList = EntrustMenuIds;
+                single.CommonShowBtnQuery = true;
+                single.CommonShowBtnChangeOne = true;
                 single.AsynInitAllEntrust();
             }
         }

@@ -616,12 +616,11 @@ namespace BRITEREX.BizControl.Bond
             set
             {
                 isCommonShowBtnQuery = value;
-                // The query controls are always hidden here. The value is only stored.
-                btnQuery.Visible = false;
-                查询ToolStripMenuItem.Visible = false;
-                重置查询ToolStripMenuItem.Visible = false;
-                toolStripSeparator2.Visible = false;
-                oPnlQuery.Visible = false;
+                btnQuery.Visible = isCommonShowBtnQuery;
+                查询ToolStripMenuItem.Visible = isCommonShowBtnQuery;
+                重置查询ToolStripMenuItem.Visible = isCommonShowBtnQuery;
+                toolStripSeparator2.Visible = isCommonShowBtnQuery;
+                oPnlQuery.Visible = isCommonShowBtnQuery;
             }
         }
 
@@ -1631,6 +1630,20 @@ namespace BRITEREX.BizControl.Bond
 
         private void btnRightQuery_Click(object sender, EventArgs e)
         {
+            QueryPending dialog = new QueryPending(isPendingFieldShow, false, _strategyFilter == StrategyFilter.StrategyOnly);
+            dialog.MenuIdList = _menuIdList;
+            if (dialog.ShowDialog(this.FindForm()) == DialogResult.OK)
+            {
+                // The conditions are kept in fields and read by gvEntrust_CustomRowFilter; a null
+                // report code is stored as empty, meaning no code filter.
+                _reportCode = dialog.ReportCode == null ? "" : dialog.ReportCode;
+                _marketNo = dialog.MarketNo;
+                _entrustDirect = dialog.EntrustDirection;
+                _status = dialog.EntrustStatus;
+                _pricetype = dialog.PriceType;
+                gvEntrust.RefreshData();
+            }
+            dialog.Dispose();
         }
 
         private void ResetSelectCondiction()
@@ -1782,6 +1795,7 @@ namespace BRITEREX.BizControl.Bond
                 count = gvEntru.DataRowCount;
             }
 
+            List<EntrustChangeEntity> list = new List<EntrustChangeEntity>();
             for (int i = 0; i < count; i++)
             {
                 ISpotMergeEntrustEntity model;
@@ -1822,14 +1836,70 @@ namespace BRITEREX.BizControl.Bond
                             {
                                 if (cache.SupportModifyEntrust)//以前开关数据开关，控制委托里的改单
                                 {
-
+                                    if (!list.Exists(p => p.EntrustId == model.EntrustNo))
+                                    {
+                                        list.Add(ChangeEntity(model));
+                                    }
                                 }
                             }
                         }
                     }
                 }
             }
+            if (list.Count <= 0)
+            {
+                OMsgBoxUtility.ShowTips(this.FindForm(), Resources.NotChoiceEntrust + Resources.SelectedThanTip + Resources.NotSupportChangeOrder);
+                return;
+            }
+            EntrustChangeDialog dialog = new EntrustChangeDialog(list, isAdvice, false, false);
+            dialog.isGdShowTip = this._successChangeOrderNeedTips;
+            dialog.ShowDialog(this.FindForm());
+            // The "no more tips" choice is copied back and reported only when someone listens.
+            if (dialog.isGdShowTip != this._successChangeOrderNeedTips && _noMoreTipChanged != null)
+            {
+                this._successChangeOrderNeedTips = dialog.isGdShowTip;
+                _noMoreTipChanged("清单改单", _successChangeOrderNeedTips);
+            }
+            dialog.Dispose();
         }
+
+        /// <summary>
+        /// 改单行：合并行（现货委托）的改单数据
+        /// </summary>
+        private EntrustChangeEntity ChangeEntity(ISpotMergeEntrustEntity model)
+        {
+            return new EntrustChangeEntity()
+            {
+                Selected = true,
+                BatchSerialNo = model.EntrustBatchNo,
+                EntrustId = model.EntrustNo,
+                InsId = model.InsId,
+                InsStockId = model.InsStockId,
+                FundId = model.FundId,
+                AssetId = model.AssetId,
+                ComboId = model.ComboId,
+                ReportCode = model.StockCode,
+                StockName = model.StockName,
+                EntrustDirect = model.EntrustDirect,
+                MarketNo = model.MarketNo,
+                PriceMode = model.PriceType == '0' ? Resources.AccordingBenchmarkPrice : Resources.AccordingToLimit,//当前价格类型
+                EntrustPrice = model.EntrustPrice,
+                OldEntrustAmount = model.EntrustNum,
+                OldEntrustPrice = model.EntrustPrice,
+                ProtectEntrustPrice = model.EntrustPrice,
+                OldProtectEntrustPrice = model.EntrustPrice,
+                DealAmount = model.DealNum,
+                EntrustStatus = model.EntrustStatusName,
+                StatusImage = model.EntrustStatus,
+                EntrustTime = model.EntrustTime.ToString(),
+                OldPriceTypeID = model.PriceType,
+                PriceTypeID = model.PriceType,
+                PriceType = model.PriceType.ToString(),//当前交易类型
+                OldPriceType = GContext.Get<Cache.IClientCacheReader>().Dictionary.GetPK(610088, model.PriceType.ToString()).SubDicName,
+                Note = string.Empty // 投资建议填写
+            };
+        }
+
         private void btnQuoteChange_Click(object sender, EventArgs e)
         {
             var gvEntru = gvEntrust;
@@ -1842,6 +1912,7 @@ namespace BRITEREX.BizControl.Bond
                 return;
             }
 
+            List<EntrustChangeEntity> list = new List<EntrustChangeEntity>();
             for (int i = 0; i < rows.Length; i++)
             {
                 ISpotMergeEntrustEntity model = gvEntru.GetRow(rows[i]) as ISpotMergeEntrustEntity;
@@ -1871,13 +1942,30 @@ namespace BRITEREX.BizControl.Bond
                             {
                                 if (cache.SupportModifyEntrust)//以前开关数据开关，控制委托里的改单
                                 {
-
+                                    if (!list.Exists(p => p.EntrustId == model.EntrustNo))
+                                    {
+                                        list.Add(ChangeEntity(model));
+                                    }
                                 }
                             }
                         }
                     }
                 }
             }
+            if (list.Count <= 0)
+            {
+                OMsgBoxUtility.ShowTips(this.FindForm(), Resources.NotChoiceEntrust + Resources.SelectedThanTip + Resources.NotSupportChangeOrder);
+                return;
+            }
+            // The quote dialog receives only the order numbers.
+            QuoteChange dialog = new QuoteChange(QuoteChangeType.QuoteChange2, isAdvice, isShowInsNo, true, this._successChangeOrderNeedTips, list.Select(x => x.EntrustId).ToList());
+            dialog.ShowDialog(this.FindForm());
+            if (dialog.NeedShowResult != this._successChangeOrderNeedTips && _noMoreTipChanged != null)
+            {
+                this._successChangeOrderNeedTips = dialog.NeedShowResult;
+                _noMoreTipChanged("清单改单", _successChangeOrderNeedTips);
+            }
+            dialog.Dispose();
         }
         #endregion
 
@@ -1885,6 +1973,25 @@ namespace BRITEREX.BizControl.Bond
 
         private void btnCondition_Click(object sender, EventArgs e)
         {
+            ConditionCancelOrder dialog = new ConditionCancelOrder(false, _strategyFilter == StrategyFilter.StrategyOnly);
+            dialog.MarketNoList = _marketNoList;
+            dialog.SockTypeList = _sockTypeList;
+            dialog.MenuIdList = _menuIdList;
+            if (DialogResult.OK == dialog.ShowDialog(this.FindForm()))
+            {
+                // Every MenuIdList item must parse as an integer. The merged rows are the spot and
+                // block orders of these interfaces, so both kinds are cancelled through them.
+                List<int> menuId = _menuIdList.Split(',').Select(m => Convert.ToInt32(m)).ToList();
+                if (_cancelEntrust == null)
+                {
+                    _cancelEntrust = new MergeCancelOrder(this.FindForm());
+                    _cancelEntrust.NoMoreTipChangedEvent += _cancelEntrust_NoMoreTipChangedEvent;
+                }
+                _cancelEntrust.isShowConfirm = BeforeCancelOrder;
+                _cancelEntrust.isShowTip = SuccessCanceOrderNeedTips;
+                _cancelEntrust.ConditionCancelEntrust(menuId, menuId, null, menuId, null, GContext.Get<IAppSession>().OperatorInfo.OperatorNo, dialog.StockCode, dialog.EntrustDirect, _shcemeCode, isAdvice);
+            }
+            dialog.Dispose();
         }
         #endregion
 
@@ -2014,6 +2121,23 @@ namespace BRITEREX.BizControl.Bond
 
         private void gvEntrust_CustomRowFilter(object sender, RowFilterEventArgs e)
         {
+            // Summed rows are not order rows, so the query checks are skipped for them.
+            if (rbtSum.Checked)
+            {
+                e.Visible = true;
+                e.Handled = true;
+                return;
+            }
+            var item = gvEntrust.GetRow(gvEntrust.GetRowHandle(e.ListSourceRow)) as ISpotMergeEntrustEntity;
+            // The status buttons are applied by the cache view, to spot and block rows each by their
+            // own statuses; here the query-dialog conditions (empty, or ' ' for the price type,
+            // means no condition).
+            e.Visible = item != null
+                && (_reportCode == "" || _reportCode == item.StockCode)
+                && (_entrustDirect == "" || ("," + _entrustDirect + ",").Contains("," + item.EntrustDirect.ToString() + ","))
+                && (_status == "" || ("," + _status + ",").Contains("," + item.EntrustStatus.ToString() + ","))
+                && (_pricetype == ' ' || _pricetype == item.PriceType);
+            e.Handled = true;
         }
 
         private void btnChangeOne_Click(object sender, EventArgs e)
@@ -2024,6 +2148,55 @@ namespace BRITEREX.BizControl.Bond
                 OMsgBoxUtility.ShowTips(this.FindForm(), Resources.NotChoiceEntrust);
                 return;
             }
+            // Subscribers are notified before the selection is validated, as in the sibling panel.
+            if (_oneChangeClick != null)
+            {
+                _oneChangeClick();
+            }
+            var list = new List<EntrustEntity>();
+            foreach (var t in rows)
+            {
+                // Only spot rows can be changed here; block rows are left out.
+                var model = gvEntrust.GetRow(t) as SpotMergeEntrustEntity;
+                if (model != null)
+                {
+                    // A single scheme order in the selection aborts the whole one-click change.
+                    if (model.SchemeNo.Trim().Length > 0)
+                    {
+                        return;
+                    }
+                    if (model.EntrustStatus == '3' || model.EntrustStatus == '4' || model.EntrustStatus == '6')
+                    {
+                        string strStockType = GContext.Get<Cache.IClientCacheReader>().Stock.GetPK(model.StockCode, model.MarketNo, false).StockType.ToString();
+                        string strBlockType = CommFunc.getBlockType(model.StockCode, model.MarketNo);
+                        SpotEntrustEntity entrustBase = CommFunc.GetEntrustInfo(model.MarketNo.ToString(), strStockType, model.EntrustDirect.ToString(), strBlockType);
+                        if (entrustBase != null)
+                        {
+                            if (strBlockType != Resources.Agreement)
+                            {
+                                strBlockType = "";
+                            }
+                            var cachecombus = GContext.Get<IClientCacheReader>().SpotCommBusiness.GetPK(entrustBase.MarketNo, entrustBase.TradePlatform, entrustBase.StockType, entrustBase.EntrustDirection, strBlockType);
+                            if (!cachecombus.IsNull() && cachecombus.SupportModifyEntrust)
+                            {
+                                list.Add(new EntrustEntity { CacheItem = model.BaseCacheItem });
+                            }
+                        }
+                    }
+                }
+            }
+            if (list.Count == 0)
+            {
+                OMsgBoxUtility.ShowTips(this.FindForm(), Resources.NotSupportChangeOrder);
+                return;
+            }
+            ChangedOrderDialog dialog = new ChangedOrderDialog(list, this.IsPercentChangePrice);
+            if (DialogResult.OK == dialog.ShowDialog(this.FindForm()))
+            {
+                // The grid is refreshed only after the dialog is confirmed with OK.
+                gvEntrust.RefreshData();
+            }
+            dialog.Dispose();
         }
 
         private void 一键改单ToolStripMenuItem_Click(object sender, EventArgs e)

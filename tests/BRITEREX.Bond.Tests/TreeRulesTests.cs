@@ -514,5 +514,59 @@ namespace BRITEREX.Bond.Tests
                 Assert.True(Ui.WaitFor(() => ids() == "7001"), ids());   // not 7002 (155001), nor the platform's 7101 (112831)
             });
         }
+
+        /// <summary>
+        /// The single-entrust grid (spot and block rows merged) queries by security, amends, offers the one-key change and
+        /// cancels by condition.
+        /// </summary>
+        [Fact]
+        public void SingleEntrustGridQueriesAmendsAndCancelsByCondition()
+        {
+            Ui.Run((main, data) =>
+            {
+                data.Equity.SpotEntrust.Add(Spot(7003, 8003, 3, '4'));
+                var panel = Ui.Show(main, (SpotSingleEntrustPanel)BondHost.Panels.Create("SpotSingleEntrustPanel"));
+                var view = Ui.Field<OGridView>(panel, "gvEntrust");
+                Func<string> ids = () => string.Join(",", Enumerable.Range(0, view.RowCount).Select(i => ((ISpotMergeEntrustEntity)view.GetRow(i)).EntrustNo).OrderBy(i => i));
+                Assert.True(Ui.WaitFor(() => ids() == "7001,7002,7003"), ids());
+                Ui.WhenOpen<QueryPending>(query =>
+                {
+                    Ui.Field<ComboStockHorizontal>(query, "cmbStock").SelectedStockCache = data.Cache.Stock.GetPK("019547", 1, false);
+                    Click(query, "btnOk");
+                });
+                Assert.True(Ui.Field<Button>(panel, "btnQuery").Visible);
+                Click(panel, "btnQuery");
+                Assert.True(Ui.WaitFor(() => ids() == "7001,7003"), ids());
+
+                int row = Enumerable.Range(0, view.RowCount).Single(i => ((ISpotMergeEntrustEntity)view.GetRow(i)).EntrustNo == 7003);
+                view.FocusedRowHandle = row;
+                Ui.WhenOpen<EntrustChangeDialog>(dialog =>
+                {
+                    var grid = Ui.Field<OGridView>(dialog, "gvEntrust");
+                    grid.SetRowCellValue(0, grid.Columns["EntrustPrice"], 100.40);   // below the instruction price 100.50
+                    Click(dialog, "btnOks");
+                });
+                Click(panel, "btnChange");
+                Assert.True(Ui.WaitFor(() => data.Equity.SpotEntrust.GetPK(7003).EntrustPrice == 100.40));
+                string oneKey = null;
+                Ui.WhenOpen<ChangedOrderDialog>(dialog =>
+                {
+                    oneKey = string.Join(",", Ui.Field<List<EntrustModifyEntity>>(dialog, "localData").Select(r => r.EntrustNo));
+                    Click(dialog, "btnCancels");
+                });
+                Click(panel, "btnChangeOne");
+                Assert.Equal("7003", oneKey);
+
+                Ui.WhenOpen<ConditionCancelOrder>(dialog =>
+                {
+                    Ui.Field<ComboStockHorizontal>(dialog, "cmbStock").SelectedStockCache = data.Cache.Stock.GetPK("019547", 1, false);
+                    Click(dialog, "btnOk");
+                });
+                Ui.WhenOpen<MergeConfirmDialog<MergeCancelEntrustEntity>>(dialog => Click(dialog, "btnOk"));
+                Click(panel, "btnCondition");
+                Assert.True(Ui.WaitFor(() => data.Equity.SpotEntrust.GetPK(7001).EntrustStatus == '8' && data.Equity.SpotEntrust.GetPK(7003).EntrustStatus == '9'));
+                Assert.Equal('7', data.Equity.SpotEntrust.GetPK(7002).EntrustStatus);
+            });
+        }
     }
 }
