@@ -27,6 +27,7 @@ namespace BondHost
             if (spot != null)
             {
                 spot.MenuIdList = EntrustMenuIds;
+                spot.CommonShowBtnChangeOne = true;   // the trading menu offers one-key change (一键改单)
                 spot.AsynInitAllEntrust();
                 return;
             }

@@ -8,6 +8,7 @@ using BRITEREX.BizControlWF.GridControls;
 using BRITEREX.Cache;
 using BRITEREX.EquityCommon;
 using BRITEREX.GlobalContext;
+using BRITEREX.QuotationService;
 
 namespace BRITEREX.BizControl.Bond
 {
@@ -18,6 +19,7 @@ namespace BRITEREX.BizControl.Bond
     {
         private List<EntrustModifyEntity> localData;//此界面中所使用的数据，为EntrustModifyEntity的集合
         private DataBaseService _dbService;
+        private bool _isPercentChangePrice;//偏移按点数(true)还是按最小变价档位(false)
         /// <summary>
         /// 构造函数，需传入勾选的委托数据及需展示调整价格偏移的箭头类型
         /// </summary>
@@ -26,6 +28,7 @@ namespace BRITEREX.BizControl.Bond
         {
             localData = new List<EntrustModifyEntity>();
             _dbService = DataBaseService.GetInstance;
+            _isPercentChangePrice = isPercentChangePrice;
             InitializeComponent();
             #region 智能改单功能中，需要对异常委托做重新赋值
             // Each row starts checked and takes the lot-rounded quantity rather than the raw
@@ -118,7 +121,40 @@ namespace BRITEREX.BizControl.Bond
         }
         private void btn_ok_Click(object sender, EventArgs e)
         {
-            
+            List<BatchChangeOrderEntity> orders = new List<BatchChangeOrderEntity>();
+            foreach (EntrustModifyEntity item in localData.FindAll(x => x.Option))
+            {
+                string stockType = Convert.ToString(GContext.Get<IClientCacheReader>().Stock.GetPK(item.ReportCode, item.MarketNo, false).StockType);
+                SpotEntrustEntity entrustInfo = CommFunc.GetEntrustInfo(item.MarketNo.ToString(), stockType, item.EntrustDirectionId.ToString(), CommFunc.getBlockType(item.ReportCode, item.MarketNo));
+                BatchChangeOrderEntity order = new BatchChangeOrderEntity { EntrustBatchlNo = item.EntrustBatchNo, EntrustSerialNo = item.EntrustNo, EntrustAmount = item.EntrustNum,
+                    ReportCode = item.ReportCode, StockName = item.StockName, FundId = item.FundId, CombiId = item.CombiId, AssetId = item.AssetId,
+                    EntrustDirection = item.EntrustDirectionId, MarketNo = item.MarketNo, EntrustPriceMode = cmbBuyPrice.Text, EntrustPriceType = '0' };
+                if (cmbBuyPrice.SelectedIndex == 3)
+                {
+                    // 市价：按交易所取所选的市价类型（上海/深圳），不带价格
+                    order.EntrustPriceType = Convert.ToChar((item.MarketNo == 1 ? cmbShMarketPrice : cmbSzMarketPrice).Value);
+                }
+                else
+                {
+                    // 前三项为对手价、本方价、最新价（行情无价时为原委托价）；偏移按价格优势的方向加（买）减（卖），
+                    // 按点数时为价格的百分点，按档位时为最小变价的个数；新价格取到最小变价
+                    double basePrice = CommFunc.GetBestPrice(GContext.Get<IQuotationService>().GetSnapShot(item.ReportCode, item.MarketNo), cmbBuyPrice.SelectedIndex + 1, 1, item.EntrustDirectionId, item.EntrustPrice);
+                    double offset = _isPercentChangePrice ? basePrice * neStopLossPriceRatio.ToDouble() / 100 : neStopLossPriceRatio.ToDouble() * entrustInfo.PriceInterval;
+                    double price = SpotEntrustDirectComm.getIsBid(item.EntrustDirectionId) == 1 ? basePrice - offset : basePrice + offset;
+                    order.EntrustPrice = Math.Round(Math.Round(price / entrustInfo.PriceInterval) * entrustInfo.PriceInterval, 3);
+                }
+                orders.Add(order);
+            }
+            // Nothing is sent when no row is ticked, and the dialog stays open.
+            if (orders.Count <= 0)
+            {
+                OMsgBoxUtility.ShowTips(this, "没有需要改单的委托", true);
+                return;
+            }
+            List<BatchEntrustDialog> results = new List<BatchEntrustDialog>();
+            _dbService.BasketChangeOrder(false, orders, ref results);
+            ResultForm.ShowCustomInfo<BatchEntrustDialog>(this, results, "改单结果", false, "提示", "改单结果", "结果", true);
+            DialogResult = DialogResult.OK;
         }
         private void btn_cancel_Click(object sender, EventArgs e)
         {

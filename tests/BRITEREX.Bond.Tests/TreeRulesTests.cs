@@ -568,5 +568,35 @@ namespace BRITEREX.Bond.Tests
                 Assert.Equal('7', data.Equity.SpotEntrust.GetPK(7002).EntrustStatus);
             });
         }
+
+        /// <summary>
+        /// The one-key change of the spot entrust grid amends the ticked orders at the chosen base price (the best opposite
+        /// price first) moved by the offset in points in the price's favour, and closes with OK.
+        /// </summary>
+        [Fact]
+        public void OneKeyChangeAmendsAtTheOppositePriceMovedByTheOffset()
+        {
+            Ui.Run((main, data) =>
+            {
+                data.Equity.SpotEntrust.Add(Spot(7003, 8003, 3, '4'));   // a bond buy of 019547 (best offer 100.53)
+                var panel = Ui.Show(main, (SpotEntrustPanel)BondHost.Panels.Create("SpotEntrustPanel"));
+                var view = Ui.Field<OGridView>(panel, "gvEntrust");
+                Assert.True(Ui.WaitFor(() => view.RowCount == 3));
+                view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).Single(i => ((EntrustEntity)view.GetRow(i)).EntrustNo == 7003);
+                DialogResult closed = DialogResult.None;
+                Ui.WhenOpen<ChangedOrderDialog>(dialog =>
+                {
+                    Ui.Field<OLabelNumericUpDown>(dialog, "neStopLossPriceRatio").Value = 1;   // 1 point = 1%
+                    Click(dialog, "btnOks");
+                    closed = dialog.DialogResult;
+                    dialog.Close();
+                });
+                Click(panel, "btnChangeOne");
+
+                Assert.Equal(DialogResult.OK, closed);
+                Assert.Equal(101.535, data.Equity.SpotEntrust.GetPK(7003).EntrustPrice, 6);
+                Assert.Equal(1000, data.Equity.SpotEntrust.GetPK(7003).EntrustAmount);
+            });
+        }
     }
 }
