@@ -460,6 +460,15 @@ namespace BRITEREX.Bond.Tests
             });
         }
 
+        private static TreeListNode Node(OTreeList tree, object record)
+        {
+            TreeListNode found = null;
+            Action<TreeListNodes> walk = null;
+            walk = nodes => { foreach (TreeListNode n in nodes) { if (tree.GetDataRecordByNode(n) == record) found = n; walk(n.Nodes); } };
+            walk(tree.Nodes);
+            return found;
+        }
+
         private static readonly MethodInfo doubleClick = typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic);
 
         /// <summary>
@@ -596,6 +605,26 @@ namespace BRITEREX.Bond.Tests
                 Assert.Equal(DialogResult.OK, closed);
                 Assert.Equal(101.535, data.Equity.SpotEntrust.GetPK(7003).EntrustPrice, 6);
                 Assert.Equal(1000, data.Equity.SpotEntrust.GetPK(7003).EntrustAmount);
+            });
+        }
+
+        /// <summary>The queue marks an instruction new to the operator (503) until it is viewed: its deal entry clears the mark for good.</summary>
+        [Fact]
+        public void NewInstructionsMarkClearsOnceViewed()
+        {
+            Ui.Run((main, data) =>
+            {
+                OTreeList tree;
+                var panel = ShowQueue(main, out tree);
+                var ins = Records(tree).OfType<ComboInsViewEntity>().Single(i => i.InsId == 503);
+                Assert.True(ins.IsNewIns);
+                tree.FocusedNode = Node(tree, ins);
+                Ui.WhenOpen<EditDealData>(entry => Click(entry, "btnCancel"));
+                Click(panel, "btnDeal");
+                Ui.Pump(1000);
+
+                Assert.Equal('0', data.Equity.EquityIns.GetAll().Single(i => i.InsId == 503).NewinsFlag);
+                Assert.False(Records(tree).OfType<ComboInsViewEntity>().Single(i => i.InsId == 503).IsNewIns);
             });
         }
     }

@@ -392,7 +392,7 @@ namespace BRITEREX.Service
             return output;
         }
 
-        /// <summary>指令查看状态（新指令标志）更新</summary>
+        /// <summary>指令查看状态（新指令标志）更新：送来 '1' 为已查看（缓存中新指令标志置 '0'），'0' 为重新标为新指令（置 '1'）</summary>
         internal LSOUTPUT_权益公共_指令查看状态更新 权益公共_指令查看状态更新(LSINPUT_权益公共_指令查看状态更新 input, int companyId)
         {
             LSOUTPUT_权益公共_指令查看状态更新 output = new LSOUTPUT_权益公共_指令查看状态更新();
@@ -401,7 +401,7 @@ namespace BRITEREX.Service
                 EquityInsCache ins = eq.EquityIns.Find(i => i.InsId == row.InsId) as EquityInsCache;
                 if (!ins.IsNull())
                 {
-                    ins.NewinsFlag = row.NewinsFlag;
+                    ins.NewinsFlag = row.NewinsFlag == '1' ? '0' : '1';
                     eq.EquityIns.Update(ins);
                 }
                 output.QypubInsnewflagmodifyOut.Add(Make<qypub_insnewflagmodify_out>(ins.IsNull() ? Result(ErrNoRow, "指令不存在：" + row.InsId) : Result()));
