@@ -83,6 +83,21 @@ namespace BondHost
                     }
                     order.AutoSetOrderPanelForInsTrade(e, PriceValue.NewPrice);
                 };
+                // A fair order (an instruction, or a batch of one security and direction) is taken to the same board; one
+                // whose business does not support fair trading comes with no security (the queue says why): nothing to trade.
+                insTree.FairEntrust += (s, e) =>
+                {
+                    if (string.IsNullOrEmpty(e.StockCode))
+                    {
+                        return;
+                    }
+                    if (order == null || order.IsDisposed)
+                    {
+                        order = ShowOrderBoard(insTree.FindForm());
+                    }
+                    order.AutoSetOrderPanelForInsTrade(new InsDoubleClickEventArgs { InsId = e.InsId, InsStockID = e.InsStockID, FundId = e.FundId, StockCode = e.StockCode,
+                        ReportCode = e.StockCode, MarketNo = e.MarketNo, EntrustDirectID = e.EntrustDirectID }, PriceValue.NewPrice);
+                };
             }
         }
 

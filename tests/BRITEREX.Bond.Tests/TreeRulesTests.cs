@@ -627,5 +627,27 @@ namespace BRITEREX.Bond.Tests
                 Assert.False(Records(tree).OfType<ComboInsViewEntity>().Single(i => i.InsId == 503).IsNewIns);
             });
         }
+
+        /// <summary>
+        /// The queue's caller takes fair orders too: a double-click hands the instruction on for fair entrust as well, and one
+        /// whose business does not support fair trading (none of the data's bonds does) is told so.
+        /// </summary>
+        [Fact]
+        public void QueueHandsADoubleClickedInstructionOnForFairEntrust()
+        {
+            Ui.Run((main, data) =>
+            {
+                OTreeList tree;
+                var panel = ShowQueue(main, out tree);
+                Ui.Field<RadioButton>(panel, "rbtAll").PerformClick();
+                Assert.True(Ui.WaitFor(() => InsIds(tree) == "501,502,503"), InsIds(tree));
+                var ins = Records(tree).OfType<ComboInsViewEntity>().Single(i => i.InsId == 502);   // completed: not traded
+                tree.FocusedNode = Node(tree, ins);
+                OMsgBoxUtility.LastText = null;
+                doubleClick.Invoke(tree, new object[] { EventArgs.Empty });
+
+                Assert.Contains(OMsgBoxUtility.LastText, new[] { Tip("ErrorNotSupportFairEntrust"), string.Format(Tip("ErrorBizNotSupportFairEntrust"), ins.EntrustDirection) });
+            });
+        }
     }
 }
