@@ -459,5 +459,195 @@ namespace BRITEREX.Bond.Tests
                 Assert.False(Ui.Field<ToolStripMenuItem>(panel, "btnRightQuery").Enabled);
             });
         }
+
+        private static TreeListNode Node(OTreeList tree, object record)
+        {
+            TreeListNode found = null;
+            Action<TreeListNodes> walk = null;
+            walk = nodes => { foreach (TreeListNode n in nodes) { if (tree.GetDataRecordByNode(n) == record) found = n; walk(n.Nodes); } };
+            walk(tree.Nodes);
+            return found;
+        }
+
+        private static readonly MethodInfo doubleClick = typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic);
+
+        /// <summary>
+        /// The tree's menu holds 改单 and 盘口价改单; a fixed-income platform order in the selection is left out of both
+        /// amends (as a scheme order is); a double-click cancels every selected row, not only the first.
+        /// </summary>
+        [Fact]
+        public void TreeAmendsLeaveOutFixedOrdersAndADoubleClickCancelsTheSelection()
+        {
+            Ui.Run((main, data) =>
+            {
+                data.Equity.SpotEntrust.Add(Spot(7003, 8003, 3, '4'));   // an open bond buy
+                AllEntrustTreePanel panel;
+                OTreeList tree = ShowEntrustTree(main, out panel);
+                var menu = Ui.Field<ContextMenuStrip>(panel, "context").Items.Cast<ToolStripItem>().ToList();
+                Assert.Contains(Ui.Field<ToolStripMenuItem>(panel, "改单ToolStripMenuItem"), menu);
+                Assert.Contains(Ui.Field<ToolStripMenuItem>(panel, "盘口价改单ToolStripMenuItem"), menu);
+                Assert.True(Ui.WaitFor(() => Records(tree).OfType<IAllEntrustViewEntity>().Any(r => r.EntrustId == 7003)));
+
+                SelectIds(tree, 7003, 7101);
+                List<EntrustChangeEntity> offered = null;
+                Ui.WhenOpen<EntrustChangeDialog>(dialog => { offered = Ui.Field<List<EntrustChangeEntity>>(dialog, "_viewList"); dialog.DialogResult = DialogResult.Cancel; });
+                Ui.Field<ToolStripMenuItem>(panel, "改单ToolStripMenuItem").PerformClick();
+                Assert.Equal(new[] { 7003 }, offered.Select(r => r.EntrustId));
+                Ui.Field<ToolStripMenuItem>(panel, "盘口价改单ToolStripMenuItem").PerformClick();   // at the best opposite price
+                Assert.True(Ui.WaitFor(() => data.Equity.SpotEntrust.GetPK(7003).EntrustPrice == 100.53));
+                Assert.Equal(100.10, data.Equity.FixedEntrust.GetPK(7101).EntrustPrice);
+
+                SelectIds(tree, 7001, 7003);
+                Ui.WhenOpen<MergeConfirmDialog<MergeCancelEntrustEntity>>(dialog => Click(dialog, "btnOk"));
+                doubleClick.Invoke(tree, new object[] { EventArgs.Empty });
+                Assert.True(Ui.WaitFor(() => data.Equity.SpotEntrust.GetPK(7001).EntrustStatus == '8' && data.Equity.SpotEntrust.GetPK(7003).EntrustStatus == '9'));
+            });
+        }
+
+        /// <summary>The tree's query (offered by its caller) for one bond keeps that bond's orders of both platforms only.</summary>
+        [Fact]
+        public void TreeQueryForOneBondNarrowsTheOrdersOfBothPlatforms()
+        {
+            Ui.Run((main, data) =>
+            {
+                AllEntrustTreePanel panel;
+                OTreeList tree = ShowEntrustTree(main, out panel);
+                Ui.WhenOpen<QueryPending>(query =>
+                {
+                    Ui.Field<ComboStockHorizontal>(query, "cmbStock").SelectedStockCache = data.Cache.Stock.GetPK("019547", 1, false);
+                    Click(query, "btnOk");
+                });
+                Assert.True(Ui.Field<Button>(panel, "btnQuery").Visible);
+                Click(panel, "btnQuery");
+                Func<string> ids = () => string.Join(",", Records(tree).OfType<IAllEntrustViewEntity>().Select(r => r.EntrustId));
+                Assert.True(Ui.WaitFor(() => ids() == "7001"), ids());   // not 7002 (155001), nor the platform's 7101 (112831)
+            });
+        }
+
+        /// <summary>
+        /// The single-entrust grid (spot and block rows merged) queries by security, amends, offers the one-key change and
+        /// cancels by condition.
+        /// </summary>
+        [Fact]
+        public void SingleEntrustGridQueriesAmendsAndCancelsByCondition()
+        {
+            Ui.Run((main, data) =>
+            {
+                data.Equity.SpotEntrust.Add(Spot(7003, 8003, 3, '4'));
+                var panel = Ui.Show(main, (SpotSingleEntrustPanel)BondHost.Panels.Create("SpotSingleEntrustPanel"));
+                var view = Ui.Field<OGridView>(panel, "gvEntrust");
+                Func<string> ids = () => string.Join(",", Enumerable.Range(0, view.RowCount).Select(i => ((ISpotMergeEntrustEntity)view.GetRow(i)).EntrustNo).OrderBy(i => i));
+                Assert.True(Ui.WaitFor(() => ids() == "7001,7002,7003"), ids());
+                Ui.WhenOpen<QueryPending>(query =>
+                {
+                    Ui.Field<ComboStockHorizontal>(query, "cmbStock").SelectedStockCache = data.Cache.Stock.GetPK("019547", 1, false);
+                    Click(query, "btnOk");
+                });
+                Assert.True(Ui.Field<Button>(panel, "btnQuery").Visible);
+                Click(panel, "btnQuery");
+                Assert.True(Ui.WaitFor(() => ids() == "7001,7003"), ids());
+
+                int row = Enumerable.Range(0, view.RowCount).Single(i => ((ISpotMergeEntrustEntity)view.GetRow(i)).EntrustNo == 7003);
+                view.FocusedRowHandle = row;
+                Ui.WhenOpen<EntrustChangeDialog>(dialog =>
+                {
+                    var grid = Ui.Field<OGridView>(dialog, "gvEntrust");
+                    grid.SetRowCellValue(0, grid.Columns["EntrustPrice"], 100.40);   // below the instruction price 100.50
+                    Click(dialog, "btnOks");
+                });
+                Click(panel, "btnChange");
+                Assert.True(Ui.WaitFor(() => data.Equity.SpotEntrust.GetPK(7003).EntrustPrice == 100.40));
+                string oneKey = null;
+                Ui.WhenOpen<ChangedOrderDialog>(dialog =>
+                {
+                    oneKey = string.Join(",", Ui.Field<List<EntrustModifyEntity>>(dialog, "localData").Select(r => r.EntrustNo));
+                    Click(dialog, "btnCancels");
+                });
+                Click(panel, "btnChangeOne");
+                Assert.Equal("7003", oneKey);
+
+                Ui.WhenOpen<ConditionCancelOrder>(dialog =>
+                {
+                    Ui.Field<ComboStockHorizontal>(dialog, "cmbStock").SelectedStockCache = data.Cache.Stock.GetPK("019547", 1, false);
+                    Click(dialog, "btnOk");
+                });
+                Ui.WhenOpen<MergeConfirmDialog<MergeCancelEntrustEntity>>(dialog => Click(dialog, "btnOk"));
+                Click(panel, "btnCondition");
+                Assert.True(Ui.WaitFor(() => data.Equity.SpotEntrust.GetPK(7001).EntrustStatus == '8' && data.Equity.SpotEntrust.GetPK(7003).EntrustStatus == '9'));
+                Assert.Equal('7', data.Equity.SpotEntrust.GetPK(7002).EntrustStatus);
+            });
+        }
+
+        /// <summary>
+        /// The one-key change of the spot entrust grid amends the ticked orders at the chosen base price (the best opposite
+        /// price first) moved by the offset in points in the price's favour, and closes with OK.
+        /// </summary>
+        [Fact]
+        public void OneKeyChangeAmendsAtTheOppositePriceMovedByTheOffset()
+        {
+            Ui.Run((main, data) =>
+            {
+                data.Equity.SpotEntrust.Add(Spot(7003, 8003, 3, '4'));   // a bond buy of 019547 (best offer 100.53)
+                var panel = Ui.Show(main, (SpotEntrustPanel)BondHost.Panels.Create("SpotEntrustPanel"));
+                var view = Ui.Field<OGridView>(panel, "gvEntrust");
+                Assert.True(Ui.WaitFor(() => view.RowCount == 3));
+                view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).Single(i => ((EntrustEntity)view.GetRow(i)).EntrustNo == 7003);
+                DialogResult closed = DialogResult.None;
+                Ui.WhenOpen<ChangedOrderDialog>(dialog =>
+                {
+                    Ui.Field<OLabelNumericUpDown>(dialog, "neStopLossPriceRatio").Value = 1;   // 1 point = 1%
+                    Click(dialog, "btnOks");
+                    closed = dialog.DialogResult;
+                    dialog.Close();
+                });
+                Click(panel, "btnChangeOne");
+
+                Assert.Equal(DialogResult.OK, closed);
+                Assert.Equal(101.535, data.Equity.SpotEntrust.GetPK(7003).EntrustPrice, 6);
+                Assert.Equal(1000, data.Equity.SpotEntrust.GetPK(7003).EntrustAmount);
+            });
+        }
+
+        /// <summary>The queue marks an instruction new to the operator (503) until it is viewed: its deal entry clears the mark for good.</summary>
+        [Fact]
+        public void NewInstructionsMarkClearsOnceViewed()
+        {
+            Ui.Run((main, data) =>
+            {
+                OTreeList tree;
+                var panel = ShowQueue(main, out tree);
+                var ins = Records(tree).OfType<ComboInsViewEntity>().Single(i => i.InsId == 503);
+                Assert.True(ins.IsNewIns);
+                tree.FocusedNode = Node(tree, ins);
+                Ui.WhenOpen<EditDealData>(entry => Click(entry, "btnCancel"));
+                Click(panel, "btnDeal");
+                Ui.Pump(1000);
+
+                Assert.Equal('0', data.Equity.EquityIns.GetAll().Single(i => i.InsId == 503).NewinsFlag);
+                Assert.False(Records(tree).OfType<ComboInsViewEntity>().Single(i => i.InsId == 503).IsNewIns);
+            });
+        }
+
+        /// <summary>
+        /// The queue's caller takes fair orders too: a double-click hands the instruction on for fair entrust as well, and one
+        /// whose business does not support fair trading (none of the data's bonds does) is told so.
+        /// </summary>
+        [Fact]
+        public void QueueHandsADoubleClickedInstructionOnForFairEntrust()
+        {
+            Ui.Run((main, data) =>
+            {
+                OTreeList tree;
+                var panel = ShowQueue(main, out tree);
+                Ui.Field<RadioButton>(panel, "rbtAll").PerformClick();
+                Assert.True(Ui.WaitFor(() => InsIds(tree) == "501,502,503"), InsIds(tree));
+                var ins = Records(tree).OfType<ComboInsViewEntity>().Single(i => i.InsId == 502);   // completed: not traded
+                tree.FocusedNode = Node(tree, ins);
+                OMsgBoxUtility.LastText = null;
+                doubleClick.Invoke(tree, new object[] { EventArgs.Empty });
+
+                Assert.Contains(OMsgBoxUtility.LastText, new[] { Tip("ErrorNotSupportFairEntrust"), string.Format(Tip("ErrorBizNotSupportFairEntrust"), ins.EntrustDirection) });
+            });
+        }
     }
 }
