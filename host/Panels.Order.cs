@@ -1,5 +1,5 @@
 // BondHost: the caller's part for the bond order panel OrderTradePanel (in the client, the trading menu that holds the
-// instruction list, the order panel and a quote panel CommonQuotationPanel2 beside it). It starts the panel's default
+// instruction list, the order panel, a quote panel CommonQuotationPanel2 beside it and the entrust list under that). It starts the panel's default
 // values, lists the operator's executable instructions above it and hands the chosen one to the panel, as the
 // instruction list does on a double-click; it shows the chosen bond's quotes and the available amounts in the quote
 // panel and takes a clicked quote price or amount into the order; it sends the order the panel hands on through the
@@ -60,13 +60,20 @@ namespace BondHost
         {
             order.OrderPlateMode = OrderMode.OraderTrade;
             order.OrderCanUse = new BRITEREX.Menu.Trade.Bond.CanUseInfo();
-            var quote = new CommonQuotationPanel2 { Dock = DockStyle.Right, Width = 440 };
+            var quote = new CommonQuotationPanel2 { Dock = DockStyle.Fill };
             var list = new ListBox { Dock = DockStyle.Top, Height = 80, DisplayMember = "Key", ValueMember = "Value" };
+            // Beside the order panel: the quote panel and, under it, the menu's entrust list.
+            var side = new Panel { Dock = DockStyle.Right, Width = 440 };
+            Control entrusts = Create("AllEntrustTreePanel");
+            entrusts.Dock = DockStyle.Bottom;
+            entrusts.Height = 260;
+            side.Controls.Add(quote);
+            side.Controls.Add(entrusts);
             order.ParentChanged += (s, e) =>
             {
-                if (order.Parent != null && quote.Parent == null)
+                if (order.Parent != null && side.Parent == null)
                 {
-                    order.Parent.Controls.Add(quote);
+                    order.Parent.Controls.Add(side);
                     order.Parent.Controls.Add(list);
                 }
             };

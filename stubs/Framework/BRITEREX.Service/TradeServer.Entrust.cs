@@ -81,6 +81,7 @@ namespace BRITEREX.Service
                 {
                     { "EntrustSerialNo", no }, { "BatchSerialNo", batch }, { "EntrustStatus", '4' }, { "EntrustTime", NowTime },
                     { "EntrustPrice", price }, { "EntrustBalance", amount * UnitMoney(direction, price) }, { "EntrustDirect", direction },
+                    { "OperatorNo", SessionOperator }, { "TradeInterfaceType", 1 },
                 });
                 if (extra != null)
                 {
