@@ -1,8 +1,8 @@
 // BondHost: the caller's part for the bond order panel OrderTradePanel (in the client, the trading menu that holds the
 // instruction list, the order panel, a quote panel CommonQuotationPanel2 beside it and the entrust list under that). It starts the panel's default
 // values, lists the operator's executable instructions above it and hands the chosen one to the panel, as the
-// instruction list does on a double-click; it shows the chosen bond's quotes and the available amounts in the quote
-// panel and takes a clicked quote price or amount into the order; it sends the order the panel hands on through the
+// instruction list does on a double-click, with the unit's cash available for trading; it shows the chosen bond's quotes
+// and the available amounts in the quote panel and takes a clicked quote price or amount into the order; it sends the order the panel hands on through the
 // code's own DataBaseAdapter, asking before it overrides a risk warning; and it opens the parameter dialog
 // OrderTradeParamSet on the panel's settings file. A CommonQuotationPanel2 opened alone shows the first bond of the
 // data; a parameter dialog opened by name shows the settings of that file.
@@ -83,6 +83,7 @@ namespace BondHost
                 if (args != null && list.Tag == null)
                 {
                     order.AutoSetOrderPanelForInsTrade(args, PriceValue.NewPrice);
+                    order.AvailableBalance = new QuotationTradeAssetInfo { FundNo = args.FundId, AssetNo = args.AssetId }.AvailableMoney;
                 }
             };
             order.StockChange += (s, text) =>

@@ -87,7 +87,7 @@ namespace BRITEREX.BizControl.Bond
                     result.ErrorPathinfo = resultout.ErrorPathinfo;
                     TradeConvert.ResultDetailConvert(result, resultout);
                 }
-                else if (!is57 && SpotEntrustDirectComm.EntrustDirectIsBondBuySell(orderInput.EntrusDirect))//新债交易
+                else if (!is57 && (SpotEntrustDirectComm.EntrustDirectIsBondBuySell(orderInput.EntrusDirect) || SpotEntrustDirectComm.EntrustDirectIsEquityBuySell(orderInput.EntrusDirect)))//新债交易
                 {
                     LSINPUT_新债交易_委托下达 input = new LSINPUT_新债交易_委托下达();
                     input.RiskWarningInteractive = riskwarning;

@@ -4,8 +4,11 @@ using System.Linq;
 using System.Windows.Forms;
 using BRITEREX.BaseControlWF;
 using BRITEREX.BizControl.Bond;
+using BRITEREX.BizControlWF;
+using BRITEREX.BizControlWF.GridControls;
 using BRITEREX.Cache;
 using BRITEREX.Cache.EquityCache;
+using BRITEREX.EquityCommon;
 using BRITEREX.GlobalContext;
 using Xunit;
 
@@ -19,11 +22,17 @@ namespace BRITEREX.Bond.Tests
         private static OrderTradePanel OpenWithInstruction504(Form main)
         {
             var panel = Ui.Show(main, (OrderTradePanel)BondHost.Panels.Create("OrderTradePanel"));
-            var list = main.Controls.OfType<ListBox>().Single();
-            Assert.True(Ui.WaitFor(() => list.Items.Cast<object>().Any(i => i.ToString().Contains("指令 504"))), "instructions listed: " + list.Items.Count);
-            list.SelectedIndex = list.Items.Cast<object>().ToList().FindIndex(i => i.ToString().Contains("指令 504"));
-            Assert.True(Ui.WaitFor(() => panel.OrderInput.EntrusDirect == "3" && panel.OrderInput.EntrustPrice == 100.1m), "direction " + panel.OrderInput.EntrusDirect + " price " + panel.OrderInput.EntrustPrice);
+            Choose(main, panel, 504, "3", 100.1m);
             return panel;
+        }
+
+        /// <summary>Chooses an instruction in the host's list and waits until the panel holds its direction and price.</summary>
+        private static void Choose(Form main, OrderTradePanel panel, int insId, string direction, decimal price)
+        {
+            var list = main.Controls.OfType<ListBox>().Single();
+            Assert.True(Ui.WaitFor(() => list.Items.Cast<object>().Any(i => i.ToString().Contains("指令 " + insId))), "instructions listed: " + list.Items.Count);
+            list.SelectedIndex = list.Items.Cast<object>().ToList().FindIndex(i => i.ToString().Contains("指令 " + insId));
+            Assert.True(Ui.WaitFor(() => panel.OrderInput.EntrusDirect == direction && panel.OrderInput.EntrustPrice == price), "direction " + panel.OrderInput.EntrusDirect + " price " + panel.OrderInput.EntrustPrice);
         }
 
         private static void PressOrder(OrderTradePanel panel)
@@ -133,6 +142,36 @@ namespace BRITEREX.Bond.Tests
                 row.UpdateTime = row.UpdateTime.AddSeconds(3);
                 data.Cache.Quotation.Update(row);
                 Assert.True(Ui.WaitFor(() => last.Text == "100.610"), "last price after the change: " + last.Text);
+            });
+        }
+
+        [Fact]
+        public void ARepoInstructionAndABuyOfAnExchangeBondGoOutFromThePanelAndShowInTheEntrustList()
+        {
+            Ui.Run((main, data) =>
+            {
+                // 503: reverse repo (18) of 204001, 1000 张 at 2.15; the panel shows the unit's cash available for trading.
+                var panel = Ui.Show(main, (OrderTradePanel)BondHost.Panels.Create("OrderTradePanel"));
+                Choose(main, panel, 503, "18", 2.15m);
+                Assert.Equal(29899900, panel.OrderCanUse.CanUseAmount);
+                Assert.Equal(new[] { 1000m, 100000m }, new[] { Ui.Field<OLabelNumericUpDown>(panel, "nudNum").Value, Ui.Field<OLabelNumericUpDown>(panel, "neAmount").Value });
+                PressOrder(panel);
+                ISpotEntrustCache repo = data.Equity.SpotEntrust.GetAll().SingleOrDefault(e => e.InsId == 503);
+                Assert.True(repo != null, OMsgBoxUtility.LastText);
+                Assert.Equal(new object[] { "204001", 18, 1000.0, 2.15 }, new object[] { repo.ReportCode, repo.EntrustDirection, repo.EntrustAmount, repo.EntrustPrice });
+
+                // 501: buy (1) of the exchange bond 019547 goes out on the panel's bond route, booked on the instruction.
+                Choose(main, panel, 501, "1", 100.5m);
+                PressOrder(panel);
+                IFixedEntrustCache buy = data.Equity.FixedEntrust.GetAll().SingleOrDefault(e => e.InsId == 501);
+                Assert.True(buy != null, OMsgBoxUtility.LastText);
+                Assert.Equal(new object[] { "019547", 1, 5000.0, 100.5 }, new object[] { buy.ReportCode, buy.EntrustDirection, buy.EntrustAmount, buy.EntrustPrice });
+
+                // The menu's entrust list beside the panel lists the operator's new orders.
+                var entrusts = Ui.Field<OTreeList>(main.Controls.Cast<Control>().SelectMany(c => c.Controls.OfType<AllEntrustTreePanel>()).Single(), "tlsEntrust");
+                Func<int, bool> listed = no => Enumerable.Range(0, entrusts.VisibleNodesCount)
+                    .Any(i => ((IAllEntrustViewEntity)entrusts.GetDataRecordByNode(entrusts.GetNodeByVisibleIndex(i))).EntrustId == no);
+                Assert.True(Ui.WaitFor(() => listed(repo.EntrustSerialNo) && listed(buy.EntrustSerialNo)), "rows: " + entrusts.VisibleNodesCount);
             });
         }
     }

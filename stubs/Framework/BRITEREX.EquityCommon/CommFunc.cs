@@ -235,12 +235,10 @@ namespace BRITEREX.EquityCommon
         /// <summary>普通买卖方向</summary>
         public static bool IsBuySellDirection(int direction) { return BuySide.Contains(direction) || SellSide.Contains(direction); }
 
-        /// <summary>按金额委托的方向（回购、申购、基金申购）</summary>
+        /// <summary>按金额委托的方向（申购、基金申购）；回购按数量委托（回购委托只送数量，见 SingleEntrustInput.GetRepoInput）</summary>
         public static bool NeedEntrustByBalance(int direction)
         {
-            return direction == EntrustDirection.FinancingRepo || direction == EntrustDirection.ReverseRepo
-                || direction == EntrustDirection.FundPurchase || direction == EntrustDirection.CashPurchase
-                || direction == EntrustDirection.StandardBondRepo || direction == EntrustDirection.StandardReverseRepo;
+            return direction == EntrustDirection.FundPurchase || direction == EntrustDirection.CashPurchase;
         }
 
         /// <summary>按组合（篮子）委托：ETF 申赎</summary>
@@ -343,6 +341,7 @@ namespace BRITEREX.EquityCommon
                 entity.NumUnit = "张";
                 entity.PriceInputCaption = "利率";
                 entity.EnabledInfoMode = "2";
+                entity.EntrustAmount = "HandNumber"; // 委托金额按每张面值 100 元（与交易服务的回购口径同）
             }
             else if (BondTypes.Contains(type))
             {
@@ -425,11 +424,11 @@ namespace BRITEREX.EquityCommon
             return price + Convert.ToDouble(bond.BondInterest);
         }
 
-        /// <summary>按金额算数量：金额除以价格（债券每张），按最小单位向下取整</summary>
+        /// <summary>按金额算数量：金额除以价格（债券每张；按手数计金额的回购除以每张面值 100 元），按最小单位向下取整</summary>
         public static double GetCalculateAmount(SpotEntrustEntity entity, char priceType, double balance, double price)
         {
             if (NumberHelper.DoubleEqualZero(price)) return 0;
-            double amount = Math.Floor(balance / price);
+            double amount = Math.Floor(balance / (entity != null && entity.EntrustAmount == "HandNumber" ? 100 : price));
             int unit = entity == null || entity.MinVolume <= 0 ? 1 : entity.MinVolume;
             return Math.Floor(amount / unit) * unit;
         }

@@ -5,6 +5,8 @@
 // EntrustDirection. Codes the first-commit code compares as literals: 1/2 buy/sell, 3/4 bond buy/sell, 5/6 pledge
 // in/out, 9 subscription, 10 conversion, 11 put-back, 13 reference subscription, 25 vote, 26/27 ETF subscribe/redeem
 // (two versions of GetTargetReportCodeErrorString, one with literals and one with names, fix 5/6/9/10/11/25).
+// Repo is 17/18 (the data's instructions and the repo stock types' directions): the repo test of the code
+// (SpotEntrustDirectComm.EntrustDirectIsRepo) names them ReTui/ReShou.
 using System.ComponentModel;
 
 namespace BRITEREX.EquityCommon
@@ -30,7 +32,7 @@ namespace BRITEREX.EquityCommon
         public const int FinancingRepo = 17;        // 融资回购（正回购，买入方向）
         public const int ReverseRepo = 18;          // 融券回购（逆回购，卖出方向）
         public const int Righte_SG = 19;            // 配股/配债
-        public const int ReShou = 20;               // 融资回购到期（再收）
+        public const int ReShou = ReverseRepo;      // 回购的卖出方（SpotEntrustDirectComm 以 ReTui/ReShou 认回购，getIsBid 记其为卖方）：融券回购
         public const int ETFBuyReverse = 21;        // ETF 现金替代申赎
         public const int CashPurchase = 22;         // 现金申购
         public const int Offers = 23;               // 要约收购（预受）
@@ -39,7 +41,7 @@ namespace BRITEREX.EquityCommon
         public const int EtfApplyToRansoms = 27;    // ETF 赎回
         public const int ETFPurchase = EtfApplyShares;
         public const int ETFReverseBuy = EtfApplyToRansoms;
-        public const int ReTui = 28;                // 融券回购到期（再退）
+        public const int ReTui = FinancingRepo;     // 回购的买入方（getIsBid 记为买方）：融资回购
         public const int WindowSell = 31;           // 窗口卖出
         public const int AgreeSell = 33;            // 协议卖出
         public const int MarketSell = 34;           // 市价卖出
