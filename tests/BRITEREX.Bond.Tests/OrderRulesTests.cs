@@ -119,8 +119,9 @@ namespace BRITEREX.Bond.Tests
                 Press(panel, DialogResult.Yes);
                 Assert.True(Ui.WaitFor(() => data.Equity.FixedEntrust.GetAll().Count == before + 1), OMsgBoxUtility.LastText);
                 Assert.Equal(new object[] { 3, 60000.0, 100.0, 507 }, new object[] { LastFixedEntrust(data).EntrustDirection, LastFixedEntrust(data).EntrustAmount, LastFixedEntrust(data).EntrustPrice, LastFixedEntrust(data).InsId });
-                // The 6 000 000 of the new order are held as well.
-                Assert.True(Ui.WaitFor(() => avails.LastOrDefault() == "可用数量=238,999"), avails.LastOrDefault());
+                // The 6 000 000 of the new order are held as well; the price box is cleared after the order, so the
+                // quantity is counted at the last price 100.10.
+                Assert.True(Ui.WaitFor(() => avails.LastOrDefault() == "可用数量=238,760"), avails.LastOrDefault());
             });
         }
 

@@ -174,5 +174,28 @@ namespace BRITEREX.Bond.Tests
                 Assert.True(Ui.WaitFor(() => listed(repo.EntrustSerialNo) && listed(buy.EntrustSerialNo)), "rows: " + entrusts.VisibleNodesCount);
             });
         }
+
+        [Fact]
+        public void ATypedPriceGoesOutAsTypedAnOutOfBandOneIsAskedAndABuyAsksNoEmptyQuestion()
+        {
+            Ui.Run((main, data) =>
+            {
+                var panel = Ui.Show(main, (OrderTradePanel)BondHost.Panels.Create("OrderTradePanel"));
+                Choose(main, panel, 501, "1", 100.5m);
+                var price = Ui.Field<OLabelNumericUpDown>(panel, "nudDirectPrice");
+                Assert.True(price.Enabled);
+                // Every question is answered No: the band question keeps the order back, and a buy with no risk warning asks nothing.
+                OMsgBoxUtility.AutoAnswer = DialogResult.No;
+                foreach (decimal typed in new[] { 130m, 100.8m })
+                {
+                    price.Focus();
+                    price.Value = typed;
+                    Ui.Field<OLabelNumericUpDown>(panel, "nudNum").Focus();
+                    PressOrder(panel);
+                    Assert.Contains(typed == 130m ? "130" : "委托已下达", OMsgBoxUtility.LastText);
+                }
+                Assert.Equal(100.8, data.Equity.FixedEntrust.GetAll().Single(e => e.InsId == 501).EntrustPrice);
+            });
+        }
     }
 }

@@ -518,10 +518,10 @@ namespace BRITEREX.EquityCommon
             return price;
         }
 
-        /// <summary>最优价：priceType 1 对手一档、2 本方一档、3 最新价，其他为当前价</summary>
+        /// <summary>最优价：界面上已有（输入）的当前价；没有当前价时取带入的价格</summary>
         public static double GetBestPrice(int priceType, double autoPrice, double currentPrice)
         {
-            return NumberHelper.DoubleEqualZero(autoPrice) ? currentPrice : autoPrice;
+            return NumberHelper.DoubleEqualZero(currentPrice) ? autoPrice : currentPrice;
         }
 
         /// <summary>按行情取价：mode 1 对手方、2 本方、3 最新、4 涨停、5 跌停；source 为档位；无价时用 defaultPrice</summary>

@@ -263,8 +263,8 @@ namespace BRITEREX.EquityCommon
     /// <summary>证券风险警示</summary>
     public class RiskWarnMsg
     {
-        /// <summary>可以继续（无须确认）</summary>
-        public bool Success { get; set; } = true;
+        /// <summary>有风险警示（须用户确认，提示文字为 Message）</summary>
+        public bool Success { get; set; }
         public string Message { get; set; } = string.Empty;
         /// <summary>证券状态（'6' '7' 风险警示，'8' '9' 退市整理/停牌）</summary>
         public char RiskWarnStatus { get; set; }
@@ -279,7 +279,7 @@ namespace BRITEREX.EquityCommon
             bool warn = stockStatus == '6' || stockStatus == '7' || stockStatus == '8' || stockStatus == '9';
             if (warn && (!buyOnly || CommFunc.IsBuyDirection(direction)))
             {
-                msg.Success = false;
+                msg.Success = true;
                 msg.Message = stockStatus == '8' || stockStatus == '9' ? "该证券处于退市整理或停牌状态，是否继续？" : "该证券为风险警示证券，是否继续？";
             }
             return msg;

@@ -15,10 +15,10 @@ namespace BRITEREX.EquityCommon
         public const int PriceManagement = 9;
     }
 
-    /// <summary>自动显示价格方式</summary>
+    /// <summary>自动显示价格方式（0 不自动出价、用原价：各调用方都以 0 为无自动价格，AutoPriceType.None 同值）</summary>
     public static class AutoShowPriceMode
     {
-        public const int OriginalPrice = 0, FirstNone = 1, ZXjj = 2, CenterPriceCDB = 3, SBCWLsjj = 4, NZYSD = 6;
+        public const int OriginalPrice = 0, FirstNone = OriginalPrice, ZXjj = 2, CenterPriceCDB = 3, SBCWLsjj = 4, NZYSD = 6;
     }
 
     /// <summary>金额计算方式</summary>
