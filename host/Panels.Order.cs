@@ -92,7 +92,8 @@ namespace BondHost
                 string[] parts = text.Split(new[] { "||" }, StringSplitOptions.None);
                 quote.BeginSubscribe(parts[0], int.Parse(parts[1]), int.Parse(parts[2]), parts[3]);
             };
-            order.AvailableInfo += (s, avails) => quote.ShowCanUse(avails);
+            // A copy: the panel refills its list on its timer thread while the quote panel reads it.
+            order.AvailableInfo += (s, avails) => quote.ShowCanUse(avails.ToList());
             quote.QuotationPriceClick += (s, e) => order.ClickQuotationSetOrderPanel(e.PriceType, e.Price);
             quote.QuotationNumClick += (s, e) => order.ClickQuotationSetNum(e.Number);
             order.OrderIssue += (s, input) =>
