@@ -82,8 +82,8 @@ namespace BondHost
                 var args = list.SelectedValue as InsDoubleClickEventArgs;
                 if (args != null && list.Tag == null)
                 {
-                    order.AutoSetOrderPanelForInsTrade(args, PriceValue.NewPrice);
                     order.AvailableBalance = new QuotationTradeAssetInfo { FundNo = args.FundId, AssetNo = args.AssetId }.AvailableMoney;
+                    order.AutoSetOrderPanelForInsTrade(args, PriceValue.NewPrice);
                 }
             };
             order.StockChange += (s, text) =>
