@@ -100,12 +100,12 @@ namespace BRITEREX.BizControl.Bond
             _param.NumConfig = availableRatioOption1.GetResult();
 
             // The list is cleared first so that repeated saves do not pile up entries; afterwards
-            // it always holds exactly four items, one per strategy ratio box, each ending in "^".
+            // it always holds exactly four items, one per strategy ratio box, each ending in "%".
             _param.StrategyRatioConfig.Clear();
-            _param.StrategyRatioConfig.Add(nudStrategyRatio1.IsText + "^");
-            _param.StrategyRatioConfig.Add(nudStrategyRatio2.IsText + "^");
-            _param.StrategyRatioConfig.Add(nudStrategyRatio3.IsText + "^");
-            _param.StrategyRatioConfig.Add(nudStrategyRatio4.IsText + "^");
+            _param.StrategyRatioConfig.Add(nudStrategyRatio1.IsText + "%");
+            _param.StrategyRatioConfig.Add(nudStrategyRatio2.IsText + "%");
+            _param.StrategyRatioConfig.Add(nudStrategyRatio3.IsText + "%");
+            _param.StrategyRatioConfig.Add(nudStrategyRatio4.IsText + "%");
 
             _param.FairEntrustControl = chkFairEntrust.Checked;
             _param.FairEntrustRatio = txtFairEntrustRatio.ToDouble();

@@ -197,5 +197,24 @@ namespace BRITEREX.Bond.Tests
                 Assert.Equal(100.8, data.Equity.FixedEntrust.GetAll().Single(e => e.InsId == 501).EntrustPrice);
             });
         }
+
+        [Fact]
+        public void TheCommonParameterDialogReopensAfterItsOwnSaveAndSavesAgain()
+        {
+            Ui.Run((main, data) =>
+            {
+                string config = Path.Combine(Path.GetTempPath(), "OrderTradeTests-" + Guid.NewGuid().ToString("N"));
+                GContext.Register<IAppPath>(new AppPath { ConfigPath = config });
+                // Opened by name as its caller opens it (on the order panel's settings file), saved, three times over.
+                for (int i = 0; i < 3; i++)
+                {
+                    var dialog = (CommonParamSet)BondHost.Panels.Create("CommonParamSet");
+                    Assert.Equal(100m, Ui.Field<OLabelNumericUpDown>(dialog, "nudStrategyRatio1").Value);
+                    Ui.WhenOpen<CommonParamSet>(d => Ui.Field<OFlatButtonH30>(d, "btnOk").PerformClick());
+                    dialog.ShowDialog(main);
+                }
+                Directory.Delete(config, true);
+            });
+        }
     }
 }
