@@ -136,7 +136,7 @@ namespace BRITEREX.BizControl.Bond
                         // PriceChangeRatio at Double.MinValue marks a ratio that is not available.
                         // In that case only the change value is shown.
                         if (_quoteSpot.PriceChangeRatio > Double.MinValue)
-                            tRatio = " 包" + _quoteSpot.PriceChangeRatio.ToString("P") + "%";
+                            tRatio = " 包" + _quoteSpot.PriceChangeRatio.ToString("0.00") + "%";
 
                         lblChgPct.Text = tMyFormat + tRatio;
                         lblChgPct.ForeColorStyle = GetColorZero(_quoteSpot.PriceChange, false);

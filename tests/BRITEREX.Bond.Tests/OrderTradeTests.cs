@@ -216,5 +216,21 @@ namespace BRITEREX.Bond.Tests
                 Directory.Delete(config, true);
             });
         }
+
+        [Fact]
+        public void TheQuotePanelTakesAnUnknownCodeAndShowsTheChangeRatioWithOnePercentSign()
+        {
+            Ui.Run((main, data) =>
+            {
+                var quote = Ui.Show(main, (CommonQuotationPanel2)BondHost.Panels.Create("CommonQuotationPanel2"));
+                var ratio = Ui.Field<OLabel>(quote, "lblChgPct");
+                Assert.True(Ui.WaitFor(() => ratio.Text.EndsWith("%")), "change: " + ratio.Text);
+                Assert.DoesNotContain("%%", ratio.Text);
+                Assert.DoesNotContain(" %", ratio.Text);
+
+                quote.BeginSubscribe("999999", 1, 1);
+                quote.RefreshView();
+            });
+        }
     }
 }

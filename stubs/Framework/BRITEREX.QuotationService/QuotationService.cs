@@ -15,7 +15,7 @@ namespace BRITEREX.QuotationService
     /// <summary>行情服务</summary>
     public interface IQuotationService
     {
-        /// <summary>证券的行情快照（无行情时为 null）</summary>
+        /// <summary>证券的行情快照（无行情时为无效的快照：Valid 为假；代码为空时为 null）</summary>
         IQuotationCache GetSnapShot(string stockCode, int marketNo, bool refresh = false, ProxyQuotationType type = ProxyQuotationType.Normal, bool wait = false);
     }
 
@@ -29,7 +29,7 @@ namespace BRITEREX.QuotationService
                 return null;
             }
             IQuotationCache quote = GContext.Get<IClientCacheReader>().Quotation.GetPK(stockCode, marketNo, refresh);
-            return quote.IsNull() ? null : quote;
+            return quote;
         }
     }
 
