@@ -249,7 +249,7 @@ namespace BRITEREX.BizControl.Bond
             // Empty means neither exchange qualifies; Load rebuilds this from the exchange checks.
             FIXED_MARKET_LIMITE = "";
             allDirects = new List<string>() { "买入", "卖出", "认购", "申购", "认沽", "赎回" };
-            allOtherDirects = new List<string>() { ((int)EntrustDirection.BondBuy).ToString(), ((int)EntrustDirection.BondSell).ToString() };
+            allOtherDirects = new List<string>() { ((int)EntrustDirection.BondBuy).ToString(), ((int)EntrustDirection.BondSell).ToString(), ((int)EntrustDirection.FinancingRepo).ToString(), ((int)EntrustDirection.ReverseRepo).ToString() };
 
             _isFirstLoadFund = true;
             bondEntity = new BondTradeParamEntity();

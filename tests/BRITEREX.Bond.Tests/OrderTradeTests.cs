@@ -232,5 +232,42 @@ namespace BRITEREX.Bond.Tests
                 quote.RefreshView();
             });
         }
+
+        [Fact]
+        public void TheInstructionBoardSendsARepoInstructionOfItsRepoDirections()
+        {
+            Ui.Run((main, data) =>
+            {
+                var view = Ui.Show(main, new BRITEREX.Menu.Ins.Bond.BondSingleInsView());
+                var board = Ui.Field<CommonOrderPanel>(view, "bondInsOrderPanel");
+                var direct = Ui.Field<ComboEntrustDirection>(board, "cmbDirect");
+                var stock = Ui.Field<ComboStockHorizontal>(board, "cmbStock");
+                var price = Ui.Field<OLabelNumericUpDown>(board, "nudDirectPrice");
+                Assert.True(Ui.WaitFor(() => Ui.Field<ComboFund>(board, "cmbFund").DataSource != null));
+                Ui.Field<ComboFund>(board, "cmbFund").Value = "1002";
+                stock.Controls.OfType<ComboBox>().First().Focus();
+                stock.Controls.OfType<ComboBox>().First().Text = "131810";
+                price.Focus();
+                // The auction trade type lists the repo's directions, and the bond panel shows the repo's duration (3 days to Monday).
+                Assert.True(Ui.WaitFor(() => stock.StockCode == "131810" && direct.Includes == "17,18"), "directions: " + direct.Includes);
+                Assert.True(Ui.WaitFor(() => Ui.Field<Control>(Ui.Field<FixedInfo>(view, "fixedInfo1"), "ltxtMaxwellDuration").Text.Contains("0.0082")));
+
+                direct.Value = "18";
+                Ui.Field<ComboDictionary>(board, "insGoal").Value = "1";
+                price.Value = 2.2m;
+                var num = Ui.Field<OLabelNumericUpDown>(board, "nudNum");
+                num.Focus();
+                num.Value = 1000;
+                Ui.Field<Button>(board, "btnOrder").Focus();
+                int before = data.Equity.EquityIns.GetAll().Max(i => i.InsId);
+                Ui.Field<Button>(board, "btnOrder").PerformClick();
+
+                // It goes out as a repo instruction and belongs to the instruction menu that 指令管理 lists.
+                Assert.True(Ui.WaitFor(() => data.Equity.EquityIns.GetAll().Any(i => i.InsId > before)), OMsgBoxUtility.LastText);
+                var ins = data.Equity.EquityIns.GetAll().Single(i => i.InsId > before);
+                var repo = data.Equity.EquityInsStock.GetAll().Single(i => i.InsId == ins.InsId);
+                Assert.Equal(new object[] { "131810", 18, 2.2, 58 }, new object[] { repo.ReportCode, repo.EntrustDirection, repo.InsPrice, (int)ins.InsDisplayType });
+            });
+        }
     }
 }

@@ -292,9 +292,16 @@ namespace BRITEREX.Service
             return new LSOUTPUT_基础信息_债券应计利息获取 { Intr = AccruedInterest(b, SettleDate(input.LiquidateDate)) };
         }
 
-        /// <summary>麦氏久期（年）：按业务日期的行情价（净价报价的加应计利息）求出收益率，久期 = Σ t·PV / Σ PV</summary>
+        /// <summary>麦氏久期（年）：按业务日期的行情价（净价报价的加应计利息）求出收益率，久期 = Σ t·PV / Σ PV；回购品种为到实际购回日的年数</summary>
         internal LSOUTPUT_基础信息_麦氏久期获取 基础信息_麦氏久期获取(LSINPUT_基础信息_麦氏久期获取 input, int companyId)
         {
+            // 回购品种（节 [RepoTerm]）只有实际购回日的一笔现金流：久期为到该日的年数
+            Dictionary<string, string> term = Section("RepoTerm").FirstOrDefault(t => (int)Num(t, "MarketNo") == input.MarketNo && Cell(t, "ReportCode") == input.ReportCode);
+            if (term != null)
+            {
+                int actual = NextTradeDate(ToInt(ToDate(Today).AddDays(Num(term, "Days"))), 0, input.MarketNo);
+                return new LSOUTPUT_基础信息_麦氏久期获取 { MsMaturity = (ToDate(actual) - ToDate(Today)).Days / 365.0 };
+            }
             Bond b = BondOf(input.ReportCode, input.MarketNo);
             DateTime settle = ToDate(Today);
             double price = LastPrice(input.ReportCode, input.MarketNo);

@@ -117,7 +117,7 @@ namespace BRITEREX.Service
                 ins.InsStatus = '3';
                 ins.InsType = '1';
                 ins.InsPriority = priority;
-                ins.InsDisplayType = (char)(param == null ? 0 : param.MenuIdOp);
+                ins.InsDisplayType = (char)(param == null ? 58 : param.MenuIdOp); // 入参行不带操作菜单（回购等）时记在本客户端下指令的债券指令菜单 58 下
                 ins.MarketNoList = market.ToString();
                 ins.NewinsFlag = '0';
                 ins.DirectOperator = SessionOperator;
