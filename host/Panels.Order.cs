@@ -1,8 +1,8 @@
 // BondHost: the caller's part for the bond order panel OrderTradePanel (in the client, the trading menu that holds the
-// instruction list, the order panel and a quote panel CommonQuotationPanel2 beside it). It starts the panel's default
+// instruction list, the order panel, a quote panel CommonQuotationPanel2 beside it and the entrust list under that). It starts the panel's default
 // values, lists the operator's executable instructions above it and hands the chosen one to the panel, as the
-// instruction list does on a double-click; it shows the chosen bond's quotes and the available amounts in the quote
-// panel and takes a clicked quote price or amount into the order; it sends the order the panel hands on through the
+// instruction list does on a double-click, with the unit's cash available for trading; it shows the chosen bond's quotes
+// and the available amounts in the quote panel and takes a clicked quote price or amount into the order; it sends the order the panel hands on through the
 // code's own DataBaseAdapter, asking before it overrides a risk warning; and it opens the parameter dialog
 // OrderTradeParamSet on the panel's settings file. A CommonQuotationPanel2 opened alone shows the first bond of the
 // data; a parameter dialog opened by name shows the settings of that file.
@@ -60,13 +60,20 @@ namespace BondHost
         {
             order.OrderPlateMode = OrderMode.OraderTrade;
             order.OrderCanUse = new BRITEREX.Menu.Trade.Bond.CanUseInfo();
-            var quote = new CommonQuotationPanel2 { Dock = DockStyle.Right, Width = 440 };
+            var quote = new CommonQuotationPanel2 { Dock = DockStyle.Fill };
             var list = new ListBox { Dock = DockStyle.Top, Height = 80, DisplayMember = "Key", ValueMember = "Value" };
+            // Beside the order panel: the quote panel and, under it, the menu's entrust list.
+            var side = new Panel { Dock = DockStyle.Right, Width = 440 };
+            Control entrusts = Create("AllEntrustTreePanel");
+            entrusts.Dock = DockStyle.Bottom;
+            entrusts.Height = 260;
+            side.Controls.Add(quote);
+            side.Controls.Add(entrusts);
             order.ParentChanged += (s, e) =>
             {
-                if (order.Parent != null && quote.Parent == null)
+                if (order.Parent != null && side.Parent == null)
                 {
-                    order.Parent.Controls.Add(quote);
+                    order.Parent.Controls.Add(side);
                     order.Parent.Controls.Add(list);
                 }
             };
@@ -75,6 +82,7 @@ namespace BondHost
                 var args = list.SelectedValue as InsDoubleClickEventArgs;
                 if (args != null && list.Tag == null)
                 {
+                    order.AvailableBalance = new QuotationTradeAssetInfo { FundNo = args.FundId, AssetNo = args.AssetId }.AvailableMoney;
                     order.AutoSetOrderPanelForInsTrade(args, PriceValue.NewPrice);
                 }
             };
@@ -84,7 +92,8 @@ namespace BondHost
                 string[] parts = text.Split(new[] { "||" }, StringSplitOptions.None);
                 quote.BeginSubscribe(parts[0], int.Parse(parts[1]), int.Parse(parts[2]), parts[3]);
             };
-            order.AvailableInfo += (s, avails) => quote.ShowCanUse(avails);
+            // A copy: the panel refills its list on its timer thread while the quote panel reads it.
+            order.AvailableInfo += (s, avails) => quote.ShowCanUse(avails.ToList());
             quote.QuotationPriceClick += (s, e) => order.ClickQuotationSetOrderPanel(e.PriceType, e.Price);
             quote.QuotationNumClick += (s, e) => order.ClickQuotationSetNum(e.Number);
             order.OrderIssue += (s, input) =>

@@ -4,8 +4,11 @@ using System.Linq;
 using System.Windows.Forms;
 using BRITEREX.BaseControlWF;
 using BRITEREX.BizControl.Bond;
+using BRITEREX.BizControlWF;
+using BRITEREX.BizControlWF.GridControls;
 using BRITEREX.Cache;
 using BRITEREX.Cache.EquityCache;
+using BRITEREX.EquityCommon;
 using BRITEREX.GlobalContext;
 using Xunit;
 
@@ -19,11 +22,17 @@ namespace BRITEREX.Bond.Tests
         private static OrderTradePanel OpenWithInstruction504(Form main)
         {
             var panel = Ui.Show(main, (OrderTradePanel)BondHost.Panels.Create("OrderTradePanel"));
-            var list = main.Controls.OfType<ListBox>().Single();
-            Assert.True(Ui.WaitFor(() => list.Items.Cast<object>().Any(i => i.ToString().Contains("指令 504"))), "instructions listed: " + list.Items.Count);
-            list.SelectedIndex = list.Items.Cast<object>().ToList().FindIndex(i => i.ToString().Contains("指令 504"));
-            Assert.True(Ui.WaitFor(() => panel.OrderInput.EntrusDirect == "3" && panel.OrderInput.EntrustPrice == 100.1m), "direction " + panel.OrderInput.EntrusDirect + " price " + panel.OrderInput.EntrustPrice);
+            Choose(main, panel, 504, "3", 100.1m);
             return panel;
+        }
+
+        /// <summary>Chooses an instruction in the host's list and waits until the panel holds its direction and price.</summary>
+        private static void Choose(Form main, OrderTradePanel panel, int insId, string direction, decimal price)
+        {
+            var list = main.Controls.OfType<ListBox>().Single();
+            Assert.True(Ui.WaitFor(() => list.Items.Cast<object>().Any(i => i.ToString().Contains("指令 " + insId))), "instructions listed: " + list.Items.Count);
+            list.SelectedIndex = list.Items.Cast<object>().ToList().FindIndex(i => i.ToString().Contains("指令 " + insId));
+            Assert.True(Ui.WaitFor(() => panel.OrderInput.EntrusDirect == direction && panel.OrderInput.EntrustPrice == price), "direction " + panel.OrderInput.EntrusDirect + " price " + panel.OrderInput.EntrustPrice);
         }
 
         private static void PressOrder(OrderTradePanel panel)
@@ -133,6 +142,131 @@ namespace BRITEREX.Bond.Tests
                 row.UpdateTime = row.UpdateTime.AddSeconds(3);
                 data.Cache.Quotation.Update(row);
                 Assert.True(Ui.WaitFor(() => last.Text == "100.610"), "last price after the change: " + last.Text);
+            });
+        }
+
+        [Fact]
+        public void ARepoInstructionAndABuyOfAnExchangeBondGoOutFromThePanelAndShowInTheEntrustList()
+        {
+            Ui.Run((main, data) =>
+            {
+                // 503: reverse repo (18) of 204001, 1000 张 at 2.15; the panel shows the unit's cash available for trading.
+                var panel = Ui.Show(main, (OrderTradePanel)BondHost.Panels.Create("OrderTradePanel"));
+                Choose(main, panel, 503, "18", 2.15m);
+                Assert.Equal(29899900, panel.OrderCanUse.CanUseAmount);
+                Assert.Equal(new[] { 1000m, 100000m }, new[] { Ui.Field<OLabelNumericUpDown>(panel, "nudNum").Value, Ui.Field<OLabelNumericUpDown>(panel, "neAmount").Value });
+                PressOrder(panel);
+                ISpotEntrustCache repo = data.Equity.SpotEntrust.GetAll().SingleOrDefault(e => e.InsId == 503);
+                Assert.True(repo != null, OMsgBoxUtility.LastText);
+                Assert.Equal(new object[] { "204001", 18, 1000.0, 2.15 }, new object[] { repo.ReportCode, repo.EntrustDirection, repo.EntrustAmount, repo.EntrustPrice });
+
+                // 501: buy (1) of the exchange bond 019547 goes out on the panel's bond route, booked on the instruction.
+                Choose(main, panel, 501, "1", 100.5m);
+                PressOrder(panel);
+                IFixedEntrustCache buy = data.Equity.FixedEntrust.GetAll().SingleOrDefault(e => e.InsId == 501);
+                Assert.True(buy != null, OMsgBoxUtility.LastText);
+                Assert.Equal(new object[] { "019547", 1, 5000.0, 100.5 }, new object[] { buy.ReportCode, buy.EntrustDirection, buy.EntrustAmount, buy.EntrustPrice });
+
+                // The menu's entrust list beside the panel lists the operator's new orders.
+                var entrusts = Ui.Field<OTreeList>(main.Controls.Cast<Control>().SelectMany(c => c.Controls.OfType<AllEntrustTreePanel>()).Single(), "tlsEntrust");
+                Func<int, bool> listed = no => Enumerable.Range(0, entrusts.VisibleNodesCount)
+                    .Any(i => ((IAllEntrustViewEntity)entrusts.GetDataRecordByNode(entrusts.GetNodeByVisibleIndex(i))).EntrustId == no);
+                Assert.True(Ui.WaitFor(() => listed(repo.EntrustSerialNo) && listed(buy.EntrustSerialNo)), "rows: " + entrusts.VisibleNodesCount);
+            });
+        }
+
+        [Fact]
+        public void ATypedPriceGoesOutAsTypedAnOutOfBandOneIsAskedAndABuyAsksNoEmptyQuestion()
+        {
+            Ui.Run((main, data) =>
+            {
+                var panel = Ui.Show(main, (OrderTradePanel)BondHost.Panels.Create("OrderTradePanel"));
+                Choose(main, panel, 501, "1", 100.5m);
+                var price = Ui.Field<OLabelNumericUpDown>(panel, "nudDirectPrice");
+                Assert.True(price.Enabled);
+                // Every question is answered No: the band question keeps the order back, and a buy with no risk warning asks nothing.
+                OMsgBoxUtility.AutoAnswer = DialogResult.No;
+                foreach (decimal typed in new[] { 130m, 100.8m })
+                {
+                    price.Focus();
+                    price.Value = typed;
+                    Ui.Field<OLabelNumericUpDown>(panel, "nudNum").Focus();
+                    PressOrder(panel);
+                    Assert.Contains(typed == 130m ? "130" : "委托已下达", OMsgBoxUtility.LastText);
+                }
+                Assert.Equal(100.8, data.Equity.FixedEntrust.GetAll().Single(e => e.InsId == 501).EntrustPrice);
+            });
+        }
+
+        [Fact]
+        public void TheCommonParameterDialogReopensAfterItsOwnSaveAndSavesAgain()
+        {
+            Ui.Run((main, data) =>
+            {
+                string config = Path.Combine(Path.GetTempPath(), "OrderTradeTests-" + Guid.NewGuid().ToString("N"));
+                GContext.Register<IAppPath>(new AppPath { ConfigPath = config });
+                // Opened by name as its caller opens it (on the order panel's settings file), saved, three times over.
+                for (int i = 0; i < 3; i++)
+                {
+                    var dialog = (CommonParamSet)BondHost.Panels.Create("CommonParamSet");
+                    Assert.Equal(100m, Ui.Field<OLabelNumericUpDown>(dialog, "nudStrategyRatio1").Value);
+                    Ui.WhenOpen<CommonParamSet>(d => Ui.Field<OFlatButtonH30>(d, "btnOk").PerformClick());
+                    dialog.ShowDialog(main);
+                }
+                Directory.Delete(config, true);
+            });
+        }
+
+        [Fact]
+        public void TheQuotePanelTakesAnUnknownCodeAndShowsTheChangeRatioWithOnePercentSign()
+        {
+            Ui.Run((main, data) =>
+            {
+                var quote = Ui.Show(main, (CommonQuotationPanel2)BondHost.Panels.Create("CommonQuotationPanel2"));
+                var ratio = Ui.Field<OLabel>(quote, "lblChgPct");
+                Assert.True(Ui.WaitFor(() => ratio.Text.EndsWith("%")), "change: " + ratio.Text);
+                Assert.DoesNotContain("%%", ratio.Text);
+                Assert.DoesNotContain(" %", ratio.Text);
+
+                quote.BeginSubscribe("999999", 1, 1);
+                quote.RefreshView();
+            });
+        }
+
+        [Fact]
+        public void TheInstructionBoardSendsARepoInstructionOfItsRepoDirections()
+        {
+            Ui.Run((main, data) =>
+            {
+                var view = Ui.Show(main, new BRITEREX.Menu.Ins.Bond.BondSingleInsView());
+                var board = Ui.Field<CommonOrderPanel>(view, "bondInsOrderPanel");
+                var direct = Ui.Field<ComboEntrustDirection>(board, "cmbDirect");
+                var stock = Ui.Field<ComboStockHorizontal>(board, "cmbStock");
+                var price = Ui.Field<OLabelNumericUpDown>(board, "nudDirectPrice");
+                Assert.True(Ui.WaitFor(() => Ui.Field<ComboFund>(board, "cmbFund").DataSource != null));
+                Ui.Field<ComboFund>(board, "cmbFund").Value = "1002";
+                stock.Controls.OfType<ComboBox>().First().Focus();
+                stock.Controls.OfType<ComboBox>().First().Text = "131810";
+                price.Focus();
+                // The auction trade type lists the repo's directions, and the bond panel shows the repo's duration (3 days to Monday).
+                Assert.True(Ui.WaitFor(() => stock.StockCode == "131810" && direct.Includes == "17,18"), "directions: " + direct.Includes);
+                Assert.True(Ui.WaitFor(() => Ui.Field<Control>(Ui.Field<FixedInfo>(view, "fixedInfo1"), "ltxtMaxwellDuration").Text.Contains("0.0082")));
+
+                direct.Value = "18";
+                Ui.Field<ComboDictionary>(board, "insGoal").Value = "1";
+                price.Value = 2.2m;
+                var num = Ui.Field<OLabelNumericUpDown>(board, "nudNum");
+                num.Focus();
+                num.Value = 1000;
+                Ui.Field<Button>(board, "btnOrder").Focus();
+                int before = data.Equity.EquityIns.GetAll().Max(i => i.InsId);
+                Ui.Field<Button>(board, "btnOrder").PerformClick();
+
+                // It goes out as a repo instruction and belongs to the instruction menu that 指令管理 lists.
+                Assert.True(Ui.WaitFor(() => data.Equity.EquityIns.GetAll().Any(i => i.InsId > before)), OMsgBoxUtility.LastText);
+                var ins = data.Equity.EquityIns.GetAll().Single(i => i.InsId > before);
+                var repo = data.Equity.EquityInsStock.GetAll().Single(i => i.InsId == ins.InsId);
+                Assert.Equal(new object[] { "131810", 18, 2.2, 58 }, new object[] { repo.ReportCode, repo.EntrustDirection, repo.InsPrice, (int)ins.InsDisplayType });
             });
         }
     }
