@@ -495,7 +495,7 @@ namespace BRITEREX.Bond.Tests
         }
 
         /// <summary>Picks the fund and types the bond code on the order board, leaving the box as a user does.</summary>
-        private static void Choose(CommonOrderPanel order, string fundId, string code)
+        internal static void Choose(CommonOrderPanel order, string fundId, string code)
         {
             Ui.Field<ComboFund>(order, "cmbFund").Value = fundId;
             var stock = Ui.Field<ComboStockHorizontal>(order, "cmbStock");
@@ -507,7 +507,7 @@ namespace BRITEREX.Bond.Tests
         }
 
         /// <summary>Types the quantity on the order board and leaves the box.</summary>
-        private static void Amount(CommonOrderPanel order, decimal value)
+        internal static void Amount(CommonOrderPanel order, decimal value)
         {
             var num = Ui.Field<OLabelNumericUpDown>(order, "nudNum");
             num.Focus();

@@ -338,13 +338,9 @@ namespace BRITEREX.Bond.Tests
         /// <summary>Types the bond 019547 into the board and gives it the price 100.53, as the user does.</summary>
         private static void ChooseBond(CommonOrderPanel order)
         {
-            var box = Ui.Field<ComboStockHorizontal>(order, "cmbStock").Controls.OfType<ComboBox>().First();
-            box.Focus();
-            box.Text = "019547";
-            var price = Ui.Field<OLabelNumericUpDown>(order, "nudDirectPrice");
-            price.Focus();
-            Assert.True(Ui.WaitFor(() => order.InsOrderEntity.StockCode == "019547" && order.InsOrderEntity.BidingHighPrice > 0));
-            price.Value = 100.53m;
+            MenuRulesTests.Choose(order, "1001", "019547");
+            Assert.True(Ui.WaitFor(() => order.InsOrderEntity.BidingHighPrice > 0));
+            Ui.Field<OLabelNumericUpDown>(order, "nudDirectPrice").Value = 100.53m;
         }
 
         /// <summary>Sends the board's instruction and gives the new instruction and its security row.</summary>

@@ -292,26 +292,10 @@ namespace BRITEREX.Bond.Tests
             public Button QuoteButton(string name) => Ui.Field<Button>(Ui.Field<CommonQuotationPanel>(view, "pnlQuotation"), name);
 
             /// <summary>Picks the fund (its first combi follows) and types the bond code, leaving the box as a user does.</summary>
-            public void Choose(string fundId, string code)
-            {
-                Ui.Field<ComboFund>(order, "cmbFund").Value = fundId;
-                var stock = Ui.Field<ComboStockHorizontal>(order, "cmbStock");
-                var box = stock.Controls.OfType<ComboBox>().First();
-                box.Focus();
-                box.Text = code;
-                Price.Focus();
-                Assert.True(Ui.WaitFor(() => stock.StockCode == code && Direct.Value != ""), "stock: " + stock.StockCode);
-            }
+            public void Choose(string fundId, string code) => MenuRulesTests.Choose(order, fundId, code);
 
             /// <summary>Types the quantity and leaves the box.</summary>
-            public void Amount(decimal value)
-            {
-                var num = Ui.Field<OLabelNumericUpDown>(order, "nudNum");
-                num.Focus();
-                num.Value = value;
-                Send.Focus();
-                Ui.Pump(100);
-            }
+            public void Amount(decimal value) => MenuRulesTests.Amount(order, value);
         }
     }
 }
