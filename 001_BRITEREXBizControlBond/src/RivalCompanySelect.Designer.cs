@@ -38,7 +38,7 @@ namespace BRITEREX.BizControl.Bond
             this.oTradeRivalCompany.IsSkipByDown = false;
             this.oTradeRivalCompany.IsSkipByUp = false;
             this.oTradeRivalCompany.ItemHeight = 10;
-            this.oTradeRivalCompany.KeyName = "WindCode";
+            this.oTradeRivalCompany.KeyName = "FixedCompanyCode";
             this.oTradeRivalCompany.KeyPressInterval = 100;
             this.oTradeRivalCompany.LabelText = "对手方：";
             this.oTradeRivalCompany.LabelWidth = 90;

@@ -82,7 +82,7 @@ namespace BRITEREX.BizControl.Bond
             InitializeComponent();
             // KeyName and VisibleColumnNames are set here as well as in the designer, so they hold
             // even if the designer values change.
-            oTradeRivalCompany.KeyName = "WindCode";
+            oTradeRivalCompany.KeyName = "FixedCompanyCode";
             oTradeRivalCompany.VisibleColumnNames = "FixedCompanyCode,FixedCompanyName";
         }
 

@@ -211,12 +211,15 @@ namespace BRITEREX.Bond.Tests
                 typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
                     .Invoke(declare.GridControl.Controls.OfType<DataGridView>().First(), new object[] { System.EventArgs.Empty });
 
-                // The sell quote of 112831 from 华泰资管 (trader T002 李华) becomes a buy at its price and quantity.
+                // The sell quote of 112831 from 华泰资管 (company 000002, trader T002 李华) becomes a buy at its price and quantity.
                 Assert.True(Ui.WaitFor(() => Ui.Field<ComboStockHorizontal>(order, "cmbStock").StockCode == "112831"));
                 Assert.Equal(new object[] { "3", 100.12m }, new object[] { board.Direct.Value, board.Price.Value });
                 Assert.NotEqual(0m, Ui.Field<OLabelNumericUpDown>(order, "nudNum").Value);
                 Assert.Contains("华泰资管", Ui.Field<OLabelComboBox>(order, "cmbTradeSubject").Text);
                 Assert.Contains("李华", Ui.Field<OLabelComboBox>(order, "cmbOpponentTrader").Text);
+                // The company box selects the quote's company (its rows keyed by company code).
+                var rival = Ui.Field<OTradeRivalCompany>(Ui.Field<RivalCompanySelect>(order, "cmbOpponent"), "oTradeRivalCompany");
+                Assert.Equal("000002", rival.Text);
             });
         }
 

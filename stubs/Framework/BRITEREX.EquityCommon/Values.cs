@@ -130,7 +130,7 @@ namespace BRITEREX.EquityCommon
 
     public static class Const
     {
-        public const string Splitter = "-";
+        public const string Splitter = " ";   // 代码与名称之间（对手方框 RivalCompanySelect、OTradeRivalCompany 按空格拆分）
     }
 
     public static class Constants

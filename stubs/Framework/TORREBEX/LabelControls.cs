@@ -468,7 +468,7 @@ namespace TORREBEX.Controls
         {
             get
             {
-                var rows = Properties.DataSource as IList;
+                var rows = Properties.DataSource as IList ?? (Properties.DataSource as DataTable)?.DefaultView;
                 if (rows == null) return -1;
                 for (int i = 0; i < rows.Count; i++)
                 {
@@ -478,7 +478,7 @@ namespace TORREBEX.Controls
             }
             set
             {
-                var rows = Properties.DataSource as IList;
+                var rows = Properties.DataSource as IList ?? (Properties.DataSource as DataTable)?.DefaultView;
                 EditValue = rows != null && value >= 0 && value < rows.Count ? Field(rows[value], Properties.ValueMember) : null;
             }
         }
