@@ -40,6 +40,13 @@ namespace BondHost
                 allDeal.TreeListName = "BondTrade_AllDealTree";
                 allDeal.MenuIdList = DealMenuIdList;
                 allDeal.AsynInitAllDeal();
+                // The trading menu reloads its deal list on F5.
+                allDeal.HandleCreated += (s, e) =>
+                {
+                    Form form = allDeal.FindForm();
+                    form.KeyPreview = true;
+                    form.KeyDown += (o, k) => { if (k.KeyCode == Keys.F5) allDeal.RefreshData(); };
+                };
                 return;
             }
             var spotDeal = control as SpotDealPanel;
