@@ -366,10 +366,7 @@ namespace BRITEREX.Bond.Tests
             {
                 var order = Board(main);
                 var num = Ui.Field<OLabelNumericUpDown>(order, "nudNum");
-                num.Focus();
-                num.Value = 50;
-                Ui.Field<Button>(order, "btnOrder").Focus();
-                Ui.Pump(100);
+                MenuRulesTests.Amount(order, 50);
                 Assert.Equal(50m, num.Value);
                 ChooseBond(order);
                 Assert.Equal(0m, num.Value);
