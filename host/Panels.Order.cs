@@ -1,7 +1,8 @@
 // BondHost: the caller's part for the bond order panel OrderTradePanel (in the client, the trading menu that holds the
 // instruction list, the order panel, a quote panel CommonQuotationPanel2 beside it and the entrust list under that). It starts the panel's default
 // values, lists the operator's executable instructions above it and hands the chosen one to the panel, as the
-// instruction list does on a double-click, with the unit's cash available for trading; it shows the chosen bond's quotes
+// instruction list does on a double-click, with the unit's cash available for trading (handed again as orders and
+// cancels change it); it shows the chosen bond's quotes
 // and the available amounts in the quote panel and takes a clicked quote price or amount into the order; it sends the order the panel hands on through the
 // code's own DataBaseAdapter, asking before it overrides a risk warning; and it opens the parameter dialog
 // OrderTradeParamSet on the panel's settings file. A CommonQuotationPanel2 opened alone shows the first bond of the
@@ -82,10 +83,23 @@ namespace BondHost
                 var args = list.SelectedValue as InsDoubleClickEventArgs;
                 if (args != null && list.Tag == null)
                 {
-                    order.AvailableBalance = new QuotationTradeAssetInfo { FundNo = args.FundId, AssetNo = args.AssetId }.AvailableMoney;
+                    order.TradeMoneyInfo = new QuotationTradeAssetInfo { FundNo = args.FundId, AssetNo = args.AssetId };
+                    order.AvailableBalance = order.TradeMoneyInfo.AvailableMoney;
                     order.AutoSetOrderPanelForInsTrade(args, PriceValue.NewPrice);
                 }
             };
+            // The server changes the unit's cash available for trading with each order, amendment and cancel (the entrust
+            // list's too): the panel is handed the new figure of the chosen unit.
+            var tradeAvail = GContext.Get<IEquityCacheReader>().ShszTradeAvail;
+            CacheChangeHandler<BRITEREX.Cache.EquityCache.IShszTradeAvailCache> cashChanged = (row, op) => order.BeginInvoke(new Action(() =>
+            {
+                if (order.TradeMoneyInfo != null)
+                {
+                    order.AvailableBalance = order.TradeMoneyInfo.AvailableMoney;
+                }
+            }));
+            tradeAvail.Changed += cashChanged;
+            order.Disposed += (s, e) => tradeAvail.Changed -= cashChanged;
             order.StockChange += (s, text) =>
             {
                 // "code||market||trade method||price format"

@@ -45,7 +45,7 @@ namespace BRITEREX.Bond.Tests
             return tree;
         }
 
-        private static void Select(OTreeList tree, params int[] entrustIds)
+        internal static void Select(OTreeList tree, params int[] entrustIds)
         {
             var nodes = new List<TreeListNode>();
             for (int i = 0; i < tree.VisibleNodesCount; i++)

@@ -67,6 +67,32 @@ namespace BRITEREX.Bond.Tests
         }
 
         [Fact]
+        public void TheCashAvailableDropsByABuyAndARepoAndComesBackAfterTheirCancel()
+        {
+            Ui.Run((main, data) =>
+            {
+                // Unit 2002: 29 899 900 available; the buy of 504 takes 2000 x 100.10, the reverse repo 503 (18, lends money) 1000 x 100.
+                var panel = OpenWithInstruction504(main);
+                Assert.Equal(29899900, panel.OrderCanUse.CanUseAmount);
+                PressOrder(panel);
+                Assert.True(Ui.WaitFor(() => panel.OrderCanUse.CanUseAmount == 29699700), "after the buy: " + panel.OrderCanUse.CanUseAmount);
+                Choose(main, panel, 503, "18", 2.15m);
+                PressOrder(panel);
+                Assert.True(Ui.WaitFor(() => panel.OrderCanUse.CanUseAmount == 29599700), "after the repo: " + panel.OrderCanUse.CanUseAmount);
+
+                // Both cancelled from the entrust list under the quote panel: the cash comes back.
+                var tree = main.Controls.Cast<Control>().SelectMany(c => c.Controls.OfType<AllEntrustTreePanel>()).Single();
+                var entrusts = Ui.Field<OTreeList>(tree, "tlsEntrust");
+                Assert.True(Ui.WaitFor(() => entrusts.VisibleNodesCount == 5), "rows: " + entrusts.VisibleNodesCount);
+                EntrustTests.Select(entrusts, data.Equity.FixedEntrust.GetAll().Single(e => e.InsId == 504 && e.EntrustSerialNo != 7101).EntrustSerialNo,
+                    data.Equity.SpotEntrust.GetAll().Single(e => e.InsId == 503).EntrustSerialNo);
+                Ui.WhenOpen<MergeConfirmDialog<MergeCancelEntrustEntity>>(dialog => dialog.DialogResult = DialogResult.OK);
+                Ui.Field<Button>(tree, "btnCancel").PerformClick();
+                Assert.True(Ui.WaitFor(() => panel.OrderCanUse.CanUseAmount == 29899900), "after the cancel: " + panel.OrderCanUse.CanUseAmount);
+            });
+        }
+
+        [Fact]
         public void AnOrderWithoutAmountOrAboveWhatTheInstructionLeavesOrTheCashAllowsIsRefused()
         {
             Ui.Run((main, data) =>

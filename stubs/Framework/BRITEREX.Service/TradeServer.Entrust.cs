@@ -1,7 +1,8 @@
 // Stand-in for the trading server's order functions (the real server is not available): an order placed adds an
 // entrust row to the cache stand-in's entrust tables under a new entrust number (and books it on its instruction),
 // a cancel marks the rows it names cancelled and reports those it could not cancel, an amendment changes price and
-// amount of an open order; the strategy schemes live in the SpotStrategy/SpotPre tables and a list kept here.
+// amount of an open order, and each of the three keeps the unit's cash available as the data file defines it; the
+// strategy schemes live in the SpotStrategy/SpotPre tables and a list kept here.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -90,8 +91,33 @@ namespace BRITEREX.Service
                 table.Add(entrust);
                 r["EntrustSerialNo"] = no;
                 BookOnIns(Get<int>(row, "InsId"), Get<int>(row, "InsStockId"), amount, price);
+                KeepCash(Get<int>(row, "FundId"), Get<int>(row, "AssetId"));
             }
             return results;
+        }
+
+        /// <summary>
+        /// 单元的 T1 可用资金（数据文件的定义）：当前资金减去出资金方向（买入、融券回购等）未完成委托未成交部分的金额；
+        /// 下单、改单、撤单后重算，交易可用与指令可用同值
+        /// </summary>
+        private void KeepCash(int fundId, int assetId)
+        {
+            IShszCashCache cash = eq.ShszCash.GetPK(assetId, fundId);
+            double value = (cash.IsNull() ? 0 : cash.CurrentCash) - ShszEntrusts().Where(e => e.IsOpen && Get<int>(e.Row, "AssetId") == assetId
+                    && cache.EntrustDirectionDefine.GetPK(Get<int>(e.Row, "EntrustDirection")).CashChangeDirection == 2)
+                .Sum(e => (e.Amount - e.Dealt) * UnitMoney(Get<int>(e.Row, "EntrustDirection"), Get<double>(e.Row, "EntrustPrice")));
+            ShszTradeAvailCache trade = (ShszTradeAvailCache)eq.ShszTradeAvail.GetPK(fundId, assetId, false);
+            ShszInsAvailCache ins = (ShszInsAvailCache)eq.ShszInsAvail.GetPK(fundId, assetId);
+            if (!trade.IsNull())
+            {
+                trade.T1CashAvailableValue = value;
+                eq.ShszTradeAvail.Update(trade);
+            }
+            if (!ins.IsNull())
+            {
+                ins.T1CashAvailableValue = value;
+                eq.ShszInsAvail.Update(ins);
+            }
         }
 
         /// <summary>委托数量记到（撤单时从）指令证券上；委托行不带指令证券序号时记到该指令的第一只证券</summary>
@@ -125,6 +151,7 @@ namespace BRITEREX.Service
             Fill(e.Row, new Dictionary<string, object> { { "EntrustStatus", e.Dealt > 0 ? '8' : '9' }, { "CancelAmount", left }, { "RevokeCause", "撤单" } });
             e.Save();
             BookOnIns(Get<int>(e.Row, "InsId"), Get<int>(e.Row, "InsStockId"), -left, Get<double>(e.Row, "EntrustPrice"));
+            KeepCash(Get<int>(e.Row, "FundId"), Get<int>(e.Row, "AssetId"));
             return r;
         }
 
@@ -151,6 +178,7 @@ namespace BRITEREX.Service
                 { "EntrustBalance", amount * UnitMoney(Get<int>(e.Row, "EntrustDirection"), price) }, { "IndexDailyModify", Get<int>(e.Row, "IndexDailyModify") + 1 },
             });
             e.Save();
+            KeepCash(Get<int>(e.Row, "FundId"), Get<int>(e.Row, "AssetId"));
             return r;
         }
 
