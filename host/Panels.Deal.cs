@@ -76,6 +76,7 @@ namespace BondHost
             if (insTree != null)
             {
                 insTree.TreeListName = "BondTrade_InsComboTree";
+                insTree.CommonShowBtnCancel = true;   // the trading menu offers the queue's cancel (撤单) of the ticked instructions' orders
                 OrderTradePanel order = null;
                 insTree.NormalEntrust += (s, e) =>
                 {

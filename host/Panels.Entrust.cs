@@ -27,6 +27,7 @@ namespace BondHost
             if (spot != null)
             {
                 spot.MenuIdList = EntrustMenuIds;
+                spot.CommonShowBtnQuery = true;   // the trading menu offers the grid's query (查询/重置查询)
                 spot.CommonShowBtnChangeOne = true;   // the trading menu offers one-key change (一键改单)
                 spot.AsynInitAllEntrust();
                 return;

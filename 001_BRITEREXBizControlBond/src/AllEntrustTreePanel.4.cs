@@ -102,7 +102,7 @@ namespace BRITEREX.BizControl.Bond
 
         /// <summary>
         /// Clears every query condition back to its default: empty strings, market 0 and price type
-        /// '0'. It then reloads, so the tree shows all orders again.
+        /// ' ' (any). It then reloads, so the tree shows all orders again.
         /// </summary>
         private void ResetSelectCondiction()
         {
@@ -110,7 +110,7 @@ namespace BRITEREX.BizControl.Bond
             _entrustDirect = String.Empty;
             _status = String.Empty;
             _marketNo = 0;
-            _pricetype = '0';
+            _pricetype = ' ';
             _entrustCacheView.RefreshFromCache();
             RunHandlerNow(RefreshView);
         }

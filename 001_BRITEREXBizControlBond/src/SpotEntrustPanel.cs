@@ -295,11 +295,11 @@ namespace BRITEREX.BizControl.Bond
             set
             {
                 isCommonShowBtnQuery = value;
-                btnQuery.Visible = false;
-                查询ToolStripMenuItem.Visible = false;
-                重置查询ToolStripMenuItem.Visible = false;
-                toolStripSeparator2.Visible = false;
-                oPnlQuery.Visible = false;
+                btnQuery.Visible = isCommonShowBtnQuery;
+                查询ToolStripMenuItem.Visible = isCommonShowBtnQuery;
+                重置查询ToolStripMenuItem.Visible = isCommonShowBtnQuery;
+                toolStripSeparator2.Visible = isCommonShowBtnQuery;
+                oPnlQuery.Visible = isCommonShowBtnQuery;
             }
         }
         private bool isCommonShowBtnChange = true;

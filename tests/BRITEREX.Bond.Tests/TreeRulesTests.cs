@@ -649,5 +649,65 @@ namespace BRITEREX.Bond.Tests
                 Assert.Contains(OMsgBoxUtility.LastText, new[] { Tip("ErrorNotSupportFairEntrust"), string.Format(Tip("ErrorBizNotSupportFairEntrust"), ins.EntrustDirection) });
             });
         }
+
+        /// <summary>The spot entrust grid's query (offered by its caller) for one bond keeps that bond's orders; 重置查询 brings all back.</summary>
+        [Fact]
+        public void SpotGridQueryForOneBondNarrowsAndResetBringsAllBack()
+        {
+            Ui.Run((main, data) =>
+            {
+                var panel = Ui.Show(main, (SpotEntrustPanel)BondHost.Panels.Create("SpotEntrustPanel"));
+                var view = Ui.Field<OGridView>(panel, "gvEntrust");
+                Func<string> ids = () => string.Join(",", Enumerable.Range(0, view.RowCount).Select(i => ((EntrustEntity)view.GetRow(i)).EntrustNo).OrderBy(i => i));
+                Assert.True(Ui.WaitFor(() => ids() == "7001,7002"), ids());
+                Ui.WhenOpen<QueryPending>(query =>
+                {
+                    Ui.Field<ComboStockHorizontal>(query, "cmbStock").SelectedStockCache = data.Cache.Stock.GetPK("019547", 1, false);
+                    Click(query, "btnOk");
+                });
+                Assert.True(Ui.Field<Button>(panel, "btnQuery").Visible);
+                Click(panel, "btnQuery");
+                Assert.True(Ui.WaitFor(() => ids() == "7001"), ids());
+                Ui.Field<ToolStripMenuItem>(panel, "重置查询ToolStripMenuItem").PerformClick();
+                Assert.True(Ui.WaitFor(() => ids() == "7001,7002"), ids());
+            });
+        }
+
+        /// <summary>After the tree's 重置查询 an order of any price type shows (a space is any price type).</summary>
+        [Fact]
+        public void TreeResetShowsOrdersOfEveryPriceType()
+        {
+            Ui.Run((main, data) =>
+            {
+                var other = Spot(7003, 8003, 1, '4');
+                other.EntrustPriceType = '1';
+                data.Equity.SpotEntrust.Add(other);
+                AllEntrustTreePanel panel;
+                OTreeList tree = ShowEntrustTree(main, out panel);
+                Func<string> ids = () => string.Join(",", Records(tree).OfType<IAllEntrustViewEntity>().Select(r => r.EntrustId).OrderBy(i => i));
+                Assert.True(Ui.WaitFor(() => ids() == "7001,7002,7003,7101"), ids());
+                Ui.Field<ToolStripMenuItem>(panel, "重置查询ToolStripMenuItem").PerformClick();
+                Ui.Pump(1500);
+                Assert.Equal("7001,7002,7003,7101", ids());
+            });
+        }
+
+        /// <summary>The queue as its caller opens it offers 撤单: it cancels the open orders of a ticked instruction.</summary>
+        [Fact]
+        public void QueueFromTheHostCancelsATickedInstructionsOrders()
+        {
+            Ui.Run((main, data) =>
+            {
+                OTreeList tree;
+                var panel = ShowQueue(main, out tree);
+                Assert.True(Ui.Field<Button>(panel, "btnCancel").Visible);
+                foreach (var ins in Records(tree).OfType<ComboInsViewEntity>().Where(i => i.InsId == 501))
+                {
+                    Node(tree, ins).Checked = true;
+                }
+                Click(panel, "btnCancel");
+                Assert.True(Ui.WaitFor(() => data.Equity.SpotEntrust.GetPK(7001).EntrustStatus == '8'), OMsgBoxUtility.LastText);
+            });
+        }
     }
 }
