@@ -337,7 +337,7 @@ namespace BRITEREX.Bond.Tests
         }
 
         /// <summary>
-        /// The queue's cancel takes the open orders of the ticked executable instructions; with nothing ticked, or only a
+        /// The queue, as its caller opens it, offers 撤单: it takes the open orders of the ticked executable instructions; with nothing ticked, or only a
         /// completed instruction ticked, it tips and sends nothing.
         /// </summary>
         [Fact]
@@ -347,7 +347,7 @@ namespace BRITEREX.Bond.Tests
             {
                 OTreeList tree;
                 var panel = ShowQueue(main, out tree);
-                panel.CommonShowBtnCancel = true;   // a caller that lets the queue cancel shows its cancel button
+                Assert.True(Ui.Field<Button>(panel, "btnCancel").Visible);   // its caller offers the cancel
                 Ui.Field<RadioButton>(panel, "rbtAll").PerformClick();
                 Assert.True(Ui.WaitFor(() => InsIds(tree) == "501,502,503"), InsIds(tree));
                 Action<int[]> tick = ids =>
@@ -689,24 +689,6 @@ namespace BRITEREX.Bond.Tests
                 Ui.Field<ToolStripMenuItem>(panel, "重置查询ToolStripMenuItem").PerformClick();
                 Ui.Pump(1500);
                 Assert.Equal("7001,7002,7003,7101", ids());
-            });
-        }
-
-        /// <summary>The queue as its caller opens it offers 撤单: it cancels the open orders of a ticked instruction.</summary>
-        [Fact]
-        public void QueueFromTheHostCancelsATickedInstructionsOrders()
-        {
-            Ui.Run((main, data) =>
-            {
-                OTreeList tree;
-                var panel = ShowQueue(main, out tree);
-                Assert.True(Ui.Field<Button>(panel, "btnCancel").Visible);
-                foreach (var ins in Records(tree).OfType<ComboInsViewEntity>().Where(i => i.InsId == 501))
-                {
-                    Node(tree, ins).Checked = true;
-                }
-                Click(panel, "btnCancel");
-                Assert.True(Ui.WaitFor(() => data.Equity.SpotEntrust.GetPK(7001).EntrustStatus == '8'), OMsgBoxUtility.LastText);
             });
         }
     }
