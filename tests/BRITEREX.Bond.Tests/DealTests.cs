@@ -255,17 +255,23 @@ namespace BRITEREX.Bond.Tests
             typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(label, new object[] { new LinkLabelLinkClickedEventArgs(label.Links[0]) });
         }
 
+        /// <summary>10,050 deals, each of its own entrust: enough to turn paging on (over CNS_MIN_TOTAL), each deal a root of its own.</summary>
+        private static void AddPagedDeals(BRITEREX.Cache.StubCacheData data)
+        {
+            for (int i = 0; i < 10050; i++)
+            {
+                var deal = NewDeal(20000 + i, 501, "019547", 1);
+                deal.EntrustSerialNo = deal.BatchSerialNo = 20000 + i;
+                data.Equity.SpotRealdeal.Insert(deal, true, false);
+            }
+        }
+
         [Fact]
         public void PagersOfBothDealTreesShowThePageTheyMoveTo()
         {
             Ui.Run((main, data) =>
             {
-                for (int i = 0; i < 10050; i++)
-                {
-                    var deal = NewDeal(20000 + i, 501, "019547", 1);
-                    deal.EntrustSerialNo = deal.BatchSerialNo = 20000 + i;
-                    data.Equity.SpotRealdeal.Insert(deal, true, false);
-                }
+                AddPagedDeals(data);
                 var allDeal = (AllDealTreePanel)BondHost.Panels.Create("AllDealTreePanel");
                 var dealTree = (DealTreePanel)BondHost.Panels.Create("DealTreePanel");
                 var table = new TableLayoutPanel { RowCount = 2, ColumnCount = 1 };
@@ -371,6 +377,60 @@ namespace BRITEREX.Bond.Tests
                 var grid = Ui.Field<OGridView>(Ui.Field<DealDeclareQuotePanel>(single, "dealDeclareQuotePanel"), "gvDealQuote");
                 Func<string> times = () => string.Join(",", Enumerable.Range(0, grid.RowCount).Select(i => ((DealQuoteViewEntiy)grid.GetRow(i)).EntrustTime).OrderBy(t => t));
                 Assert.True(Ui.WaitFor(() => times() == "2024-01-05 10:05:00,2024-01-05 10:08:00,2024-01-05 10:10:00"), times());
+            });
+        }
+
+        [Fact]
+        public void PagedDealTreeShowsEachDealOnce()
+        {
+            Ui.Run((main, data) =>
+            {
+                AddPagedDeals(data);
+                var panel = Ui.Show(main, (AllDealTreePanel)BondHost.Panels.Create("AllDealTreePanel"));
+                var tree = Ui.Field<OTreeList>(panel, "tlsEntrust");
+                Assert.True(Ui.WaitFor(() => tree.Nodes.Count == 1000, 60000), tree.Nodes.Count.ToString());
+                // A lone deal stands at the top in place of its group: the page hangs no copy of it under itself.
+                Ui.Pump(1000);
+                Assert.Equal(1000, tree.AllNodesCount);
+            });
+        }
+
+        [Fact]
+        public void InstructionCancelResultWindowShowsStatusCaptionsAndFormattedFigures()
+        {
+            Ui.Run((main, data) =>
+            {
+                var admin = Ui.Show(main, new InsAdmin());
+                var tree = Ui.Field<OTreeList>(admin, "tlstIns");
+                string tips = InsParam.Intance.UndoNeedTips;
+                try
+                {
+                    // The cancel's tips on: the result window is shown, as the user sees it.
+                    InsParam.Intance.UndoNeedTips = "1";
+                    OMsgBoxUtility.AutoAnswer = null;
+                    var cells = new Dictionary<string, string>();
+                    Ui.WhenOpen<BRITEREX.Menu.Ins.Common.ConfirmDialog<InsCancelConfirmViewModel>>(f => f.DialogResult = DialogResult.OK);
+                    Ui.WhenOpen<ResultForm>(f =>
+                    {
+                        var grid = InsAdminTests.Controls(f).OfType<DataGridView>().Single();
+                        foreach (DataGridViewColumn column in grid.Columns)
+                            cells[column.HeaderText] = Convert.ToString(grid.Rows[0].Cells[column.Index].FormattedValue);
+                        // "不再提示": the saved setting goes back to no tips.
+                        InsAdminTests.Controls(f).OfType<CheckBox>().Single().Checked = true;
+                        f.Close();
+                    });
+                    InsAdminTests.Select(tree, 501);
+                    Ui.Field<OFlatButtonH28>(admin, "btnCancel").PerformClick();
+
+                    Assert.True(Ui.WaitFor(() => cells.Count > 0), "no result window");
+                    Assert.Equal("已撤单", cells["指令状态"]);
+                    Assert.Equal("10,000", cells["指令数量"]);
+                    Assert.Equal("1,005,000.00", cells["指令金额"]);
+                }
+                finally
+                {
+                    InsParam.Intance.UndoNeedTips = tips;
+                }
             });
         }
     }

@@ -214,7 +214,7 @@ namespace BRITEREX.Bond.Tests
             return node == null ? null : tree.GetDataRecordByNode(node) as IInsViewModel;
         }
 
-        private static void Select(OTreeList tree, params int[] insIds)
+        internal static void Select(OTreeList tree, params int[] insIds)
         {
             var nodes = insIds.Select(id => Node(tree, id)).ToList();
             Assert.DoesNotContain(null, nodes);

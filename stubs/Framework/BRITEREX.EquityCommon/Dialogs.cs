@@ -1,5 +1,6 @@
 // Stand-in for the result and selection dialogs of the client's equity library BRITEREX.EquityCommon (the real
-// client library is not available): plain WinForms dialogs listing the callers' rows. Like the message boxes of
+// client library is not available): plain WinForms dialogs listing the callers' rows in the grid stand-in (OGridControl,
+// which shows them by their column attributes as the panels' grids do). Like the message boxes of
 // the base-control stand-in, they answer at once with OMsgBoxUtility.AutoAnswer when a test has set it.
 using System;
 using System.Collections.Generic;
@@ -7,20 +8,16 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using BRITEREX.BaseControlWF;
+using BRITEREX.BizControlWF.GridControls;
 using BRITEREX.GlobalContext;
 using BRITEREX.Service.EQ;
 
 namespace BRITEREX.EquityCommon
 {
-    /// <summary>对话框的公共部分：行列表、底部按钮、"不再提示"</summary>
+    /// <summary>对话框的公共部分：行列表（表格桩按行的列特性显示标题、字典翻译与数字格式）、底部按钮、"不再提示"</summary>
     public class RowListForm : Form
     {
-        protected readonly DataGridView Grid = new DataGridView
-        {
-            Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false,
-            SelectionMode = DataGridViewSelectionMode.FullRowSelect, MultiSelect = false, RowHeadersVisible = false,
-            AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells,
-        };
+        protected readonly OGridControl Grid = new OGridControl { Dock = DockStyle.Fill, MainView = new OGridView() };
         protected readonly FlowLayoutPanel Buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 36, FlowDirection = FlowDirection.RightToLeft };
         protected readonly Label Heading = new Label { Dock = DockStyle.Top, Height = 26, TextAlign = ContentAlignment.MiddleLeft };
         protected readonly CheckBox NoTipsAgain = new CheckBox { Text = "不再提示", AutoSize = true, Visible = false };
@@ -120,13 +117,13 @@ namespace BRITEREX.EquityCommon
         {
             AddButton("取消", DialogResult.Cancel);
             AddButton("确定", DialogResult.OK);
-            Grid.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) { DialogResult = DialogResult.OK; Close(); } };
+            Grid.OMainView.DoubleClick += (s, e) => { if (FocusedData != null) { DialogResult = DialogResult.OK; Close(); } };
         }
 
         /// <summary>选中的行</summary>
         public T FocusedData
         {
-            get { return Grid.CurrentRow == null ? null : Grid.CurrentRow.DataBoundItem as T; }
+            get { return Grid.OMainView.GetFocusedRow() as T; }
         }
 
         public new DialogResult ShowDialog(IWin32Window owner)

@@ -112,13 +112,13 @@ namespace BRITEREX.BizControlWF.GridControls
         }
     }
 
-    /// <summary>树分页: 按父节点分页, 带上本页父节点的子节点</summary>
+    /// <summary>树分页: 按父节点分页, 带上本页分组行的子节点(单独一行的组以该行本身作父节点, 它也在子节点中, 其下不再挂它自己)</summary>
     public class PageControllerForTree<T> : PageControllerForGrid<T> where T : ITreeModelForEquity
     {
         public virtual PageSliceResults<T> PageSliceBySeperator(List<T> parents, List<T> sons, Dictionary<string, bool> expandedParents, int pageIndex)
         {
             var result = PageSliceBySeperator(parents, pageIndex);
-            var keys = new HashSet<string>(result.PageDatas.Select(p => p.PrimaryKey));
+            var keys = new HashSet<string>(result.PageDatas.Except(sons).Select(p => p.PrimaryKey));
             foreach (var parent in result.PageDatas)
                 parent.hasLoadChildren = true;
             result.PageDatas.AddRange(sons.Where(p => keys.Contains(p.ParentKey)));
