@@ -106,12 +106,12 @@ namespace BRITEREX.BizControl.Bond
             bool isL2 = control.Name.Contains(ControlNames.L2);
             string res = string.Empty;
             // Only controls whose name carries the price prefix give a value. Any other sender
-            // leaves res empty, and the conversions below would then fail on it.
+            // leaves res empty, and such a click raises nothing.
             if (control.Name.Contains(ControlNames.ControlPricePrefix))
                 res = control.Text;
             // "--" is the placeholder set by L2Init and shown while a level has no quote, so
             // clicking an empty level raises nothing.
-            if (res == "--")
+            if (res == "--" || res == "")
                 return;
 
             //单击报价进行交易
@@ -240,7 +240,7 @@ namespace BRITEREX.BizControl.Bond
             {
                 // The placeholder check happens only when a subscriber exists, so nothing is
                 // parsed unless someone listens.
-                if (res == "--")
+                if (res == "--" || res == "")
                     return;
                 //触发
                 NumClickEventArgs args = new NumClickEventArgs();
@@ -257,9 +257,8 @@ namespace BRITEREX.BizControl.Bond
             Control control = sender as Control;
             Control priceSender = null;
             Control numSender = null;
-            // Each row name maps to the label pair of the same level number. The sender must be
-            // one of these ten rows, because the forwarding below uses the chosen labels without
-            // checking them.
+            // Each row name maps to the label pair of the same level number. A sender that is
+            // none of these ten rows forwards nothing.
             if (control.Name == ControlNames.SellL5)
             {
                 priceSender = lblSellPrice5;
@@ -311,6 +310,7 @@ namespace BRITEREX.BizControl.Bond
                 numSender = lblBuyNum5;
             }
 
+            if (priceSender == null) return;
             lbl_price_click(priceSender, e);
             lbl_num_click(numSender, e);
         }
@@ -408,11 +408,12 @@ namespace BRITEREX.BizControl.Bond
                     priceSender = lblL2SellPrice1;
                     numSender = lblL2SellNum1;
                     break;
-                // An unknown row name leaves both senders null before they are forwarded.
+                // An unknown row name leaves both senders null, and nothing is forwarded.
                 default:
                     break;
             }
 
+            if (priceSender == null) return;
             lbl_price_click(priceSender, e);
             lbl_num_click(numSender, e);
         }

@@ -269,5 +269,45 @@ namespace BRITEREX.Bond.Tests
                 Assert.Equal(new object[] { "131810", 18, 2.2, 58 }, new object[] { repo.ReportCode, repo.EntrustDirection, repo.InsPrice, (int)ins.InsDisplayType });
             });
         }
+
+        [Fact]
+        public void AQuoteClickThatGivesNoPriceOrAmountLeavesTheOrderAsItIsAndALimitPriceStillGoesIntoIt()
+        {
+            Ui.Run((main, data) =>
+            {
+                var panel = OpenWithInstruction504(main);
+                var quote = main.Controls.Cast<Control>().SelectMany(c => c.Controls.OfType<CommonQuotationPanel2>()).Single();
+                var price = Ui.Field<OLabelNumericUpDown>(panel, "nudDirectPrice");
+                Action<string> click = name => typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(Ui.Field<Control>(quote, name), new object[] { EventArgs.Empty });
+                Assert.True(Ui.WaitFor(() => Ui.Field<OButton>(quote, "lblSellPrice1").Text == "100.120"));
+                // The level labels' names are hidden, so a level's price, its amount, an empty level, the last price and a
+                // level's row give nothing to take: the click does nothing.
+                foreach (string name in new[] { "lblSellPrice1", "lblSellNum1", "lblSellPrice5", "lblBuyNum5", "lblStockPrice", "lblSell1" })
+                {
+                    click(name);
+                }
+                Assert.Equal(new[] { 100.1m, 2000m }, new[] { price.Value, Ui.Field<OLabelNumericUpDown>(panel, "nudNum").Value });
+                click("lblTopPrice");
+                Assert.Equal(120.06m, price.Value);
+            });
+        }
+
+        [Fact]
+        public void TheOrderPanelsNumericBoxesShowTheirWholeValueBesideTheirSpinButtons()
+        {
+            Ui.Run((main, data) =>
+            {
+                var panel = OpenWithInstruction504(main);
+                foreach (string name in new[] { "nudDirectPrice", "nudNum", "neAmount" })
+                {
+                    var box = Ui.Field<OLabelNumericUpDown>(panel, name).Controls.OfType<NumericUpDown>().Single();
+                    var text = box.Controls.OfType<TextBox>().Single();
+                    var buttons = box.Controls.Cast<Control>().Single(c => c != text);
+                    Assert.True(text.Right <= buttons.Left && TextRenderer.MeasureText(text.Text, text.Font).Width <= text.Width,
+                        name + " \"" + text.Text + "\": text " + text.Bounds + ", buttons " + buttons.Bounds);
+                }
+            });
+        }
     }
 }

@@ -81,6 +81,9 @@ namespace BRITEREX.BaseControlWF
             box.BackColor = OSkinManager.BackColor;
             box.ForeColor = OSkinManager.TextColor;
             SetEditor(box);
+            // Mono docks the box's text before its spin buttons, which then cover the text's right end: the text is
+            // docked last, beside the buttons.
+            foreach (Control part in box.Controls) if (part is TextBox) part.BringToFront();
             box.ValueChanged += (s, e) => ValueChanged?.Invoke(this, EventArgs.Empty);
         }
 
