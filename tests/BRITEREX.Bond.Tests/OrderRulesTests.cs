@@ -77,7 +77,7 @@ namespace BRITEREX.Bond.Tests
                 AddInstruction(data, 506, 4, 3000, 125, 1);
                 var avails = new List<string>();
                 var panel = Open(main, 506, avails);
-                Assert.Equal("可用数量=8,000", avails.Last());
+                Assert.Equal("可卖数量=8,000", avails.Last());
                 int before = data.Equity.FixedEntrust.GetAll().Count;
 
                 Press(panel, DialogResult.No);
@@ -90,7 +90,7 @@ namespace BRITEREX.Bond.Tests
                 IFixedEntrustCache row = LastFixedEntrust(data);
                 Assert.Equal(new object[] { "112831", 2, 4, 3000.0, 125.0, 506 },
                     new object[] { row.ReportCode, row.MarketNo, row.EntrustDirection, row.EntrustAmount, row.EntrustPrice, row.InsId });
-                Assert.True(Ui.WaitFor(() => avails.LastOrDefault() == "可用数量=5,000"), avails.LastOrDefault());
+                Assert.True(Ui.WaitFor(() => avails.LastOrDefault() == "可卖数量=5,000"), avails.LastOrDefault());
             });
         }
 
@@ -108,7 +108,7 @@ namespace BRITEREX.Bond.Tests
                 var avails = new List<string>();
                 var panel = Open(main, 507, avails);
                 // (30 000 000 cash - 100 100 held by open buy 7101) / 100.00
-                Assert.Equal("可用数量=298,999", avails.Last());
+                Assert.Equal("可买数量=298,999", avails.Last());
                 int before = data.Equity.FixedEntrust.GetAll().Count;
 
                 Press(panel, DialogResult.No);
@@ -121,7 +121,7 @@ namespace BRITEREX.Bond.Tests
                 Assert.Equal(new object[] { 3, 60000.0, 100.0, 507 }, new object[] { LastFixedEntrust(data).EntrustDirection, LastFixedEntrust(data).EntrustAmount, LastFixedEntrust(data).EntrustPrice, LastFixedEntrust(data).InsId });
                 // The 6 000 000 of the new order are held as well; the price box is cleared after the order, so the
                 // quantity is counted at the last price 100.10.
-                Assert.True(Ui.WaitFor(() => avails.LastOrDefault() == "可用数量=238,760"), avails.LastOrDefault());
+                Assert.True(Ui.WaitFor(() => avails.LastOrDefault() == "可买数量=238,760"), avails.LastOrDefault());
             });
         }
 

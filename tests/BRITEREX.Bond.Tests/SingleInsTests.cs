@@ -269,6 +269,78 @@ namespace BRITEREX.Bond.Tests
             });
         }
 
+        /// <summary>
+        /// The board's availability line takes the caption of its direction, a sell may use the position's available
+        /// quantity (可用数量, not what was bought today) and a zero quantity names the buy unit (10 张) in the board's 万元.
+        /// </summary>
+        [Fact]
+        public void TheBoardShowsTheAvailabilityOfItsDirectionAndTheBuyUnitInItsUnit()
+        {
+            Ui.Run((main, data) =>
+            {
+                var view = Ui.Show(main, new BondSingleInsView());
+                var board = new Board(view);
+                var quote = Ui.Field<CommonQuotationPanel>(view, "pnlQuotation");
+                System.Func<string> avail = () => Ui.Field<Control>(quote, "lblavailablebamount").Text + Ui.Field<Control>(quote, "lblavailableBNum").Text;
+
+                board.Choose("1001", "019547");
+                Assert.True(Ui.WaitFor(() => avail().StartsWith("可买数量:")), avail());
+                board.Price.Value = 100.5m;
+                board.Amount(0);
+                OMsgBoxUtility.LastText = null;
+                board.Send.PerformClick();
+                Assert.EndsWith("：0.1。", OMsgBoxUtility.LastText);
+
+                board.Direct.Value = "4";
+                Assert.True(Ui.WaitFor(() => avail() == "可卖数量:17000"), avail());
+                board.Choose("1001", "155001");
+                board.Direct.Value = "4";
+                Assert.True(Ui.WaitFor(() => avail() == "可卖数量:5000"), avail());
+
+                board.Choose("1002", "131810");
+                board.Direct.Value = "17";
+                Assert.True(Ui.WaitFor(() => avail().StartsWith("可回购金额:")), avail());
+                board.Direct.Value = "18";
+                Assert.True(Ui.WaitFor(() => avail().StartsWith("可融出金额:")), avail());
+            });
+        }
+
+        /// <summary>
+        /// The money bar shows the unit's bonds once (no stocks) with their profit and the unit value; the bond pane shows
+        /// the bond's valuation, and in the board's click-to-trade mode a typed price gives its yield.
+        /// </summary>
+        [Fact]
+        public void MoneyBarAndBondPaneShowTheFiguresOfTheUnitAndTheBond()
+        {
+            Ui.Run((main, data) =>
+            {
+                var view = Ui.Show(main, new BondSingleInsView());
+                var board = new Board(view);
+                var bar = Ui.Field<MoneyBarAdaptive>(view, "moneyBar");
+                System.Func<string, string> item = name => bar.Controls[0].Controls.OfType<Label>().Select(l => l.Text).FirstOrDefault(t => t.StartsWith(name + ": "));
+                board.Choose("1001", "019547");
+                Assert.True(Ui.WaitFor(() => item("持仓占比(%)") == "持仓占比(%): 4.80"), item("持仓占比(%)"));
+                Assert.Equal(new[] { "股票资产: 0.00", "债券浮动盈亏: 3,100.00", "累计盈亏: 3,474.80", "单位净值: 1.00" },
+                    new[] { item("股票资产"), item("债券浮动盈亏"), item("累计盈亏"), item("单位净值") });
+                board.Choose("1002", "112831");
+                Assert.True(Ui.WaitFor(() => item("持仓占比(%)") == "持仓占比(%): 5.66"), item("持仓占比(%)"));
+
+                // 112831 at its valuation 100.0620 yields 4.6242 %.
+                var info = Ui.Field<FixedInfo>(view, "fixedInfo1");
+                Assert.Equal(new[] { "修正久期：3.2574", "凸性：14.2201", "基点价值：0.0331", "待偿期：1339.0000天" },
+                    new[] { "ltxtModifyDuration", "ltxtConvexity", "ltxtBasisValue", "ltxtRemainDays" }.Select(n => Ui.Field<Control>(info, n).Text));
+
+                // Click-to-trade (BondOrderType.Option; its caption is hidden, so the mode is set on the board's entity).
+                var order = Ui.Field<CommonOrderPanel>(view, "bondInsOrderPanel");
+                order.InsOrderEntity.TradeType = (int)SingleInsOrderEntity.BondOrderType.Option;
+                board.Price.Focus();
+                board.Price.Value = 100.12m;
+                board.Send.Focus();
+                Assert.True(Ui.WaitFor(() => Ui.Field<OLabelNumericUpDown>(order, "LabYield").Value != 0), "yield box");
+                Assert.NotEqual("估值收益率：0.0000%", Ui.Field<Control>(info, "ltxtYieldValuation").Text);
+            });
+        }
+
         private static void Select(BondInsView menu, string page)
         {
             Ui.Field<ODevTabControl>(menu, "tabBondIns").SelectedTabPage = Ui.Field<XtraTabPage>(menu, page);

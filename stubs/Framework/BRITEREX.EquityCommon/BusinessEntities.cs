@@ -56,7 +56,7 @@ namespace BRITEREX.EquityCommon
         public string NumUnit { get; set; } = "股";
         public string PriceInputCaption { get; set; } = "价格";
         public bool ShowPriceInput { get; set; } = true;
-        /// <summary>可用信息方式（0 实时可买可卖，1 可用数量，2 可用金额）</summary>
+        /// <summary>可用信息方式（0 实时可买可卖，1 可买数量，2 可卖数量，3 可回购金额，4 可融出金额）</summary>
         public int EnabledInfoMode { get; set; } = 1;
         public string EnabledInfoModeName { get; set; } = "可用数量";
         /// <summary>金额计算方式（BalanceCalcModeEnum）</summary>

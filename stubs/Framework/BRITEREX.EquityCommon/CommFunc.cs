@@ -333,14 +333,15 @@ namespace BRITEREX.EquityCommon
         public static SpotEntrustEntity GetEntrustInfo(string marketNo, string stockType, string direction, string blockType)
         {
             int market = ConvertType.ToInt(marketNo), type = ConvertType.ToInt(stockType), direct = ConvertType.ToInt(direction);
-            var entity = new SpotEntrustEntity { MarketNo = market, StockType = type, EntrustDirection = direct, TradePlatform = 1 };
+            // 可用信息：1 可买数量，2 可卖数量，3 可回购金额（融资回购），4 可融出金额（融券回购）
+            var entity = new SpotEntrustEntity { MarketNo = market, StockType = type, EntrustDirection = direct, TradePlatform = 1, EnabledInfoMode = SellSide.Contains(direct) ? "2" : "1" };
             if (RepoTypes.Contains(type))
             {
                 entity.MinVolume = market == MarketNo.SH ? 1000 : 10;
                 entity.PriceInterval = 0.005;
                 entity.NumUnit = "张";
                 entity.PriceInputCaption = "利率";
-                entity.EnabledInfoMode = "2";
+                entity.EnabledInfoMode = direct == EntrustDirection.FinancingRepo || direct == EntrustDirection.StandardBondRepo ? "3" : "4";
                 entity.EntrustAmount = "HandNumber"; // 委托金额按每张面值 100 元（与交易服务的回购口径同）
             }
             else if (BondTypes.Contains(type))

@@ -96,18 +96,16 @@ namespace BRITEREX.EquityCommon
                 : GetCanUse(fund, asset, combi, stockCode, marketNo, direct, out target, bulkFlag, restrictedFlag);
         }
 
-        /// <summary>按业务的显示方式（1 可用数量、2 可用金额、3 持仓数量）给出显示项</summary>
+        /// <summary>按业务的显示方式（与指令下单板同：1 可买数量、2 可卖数量、3 可回购金额、4 可融出金额）给出显示项，值为可用数量</summary>
         public List<AvailableShow> GetShowAvails(string enabledInfoMode, TradeTypes positionType)
         {
             var result = new List<AvailableShow>();
+            string[] captions = { "可买数量", "可卖数量", "可回购金额", "可融出金额" };
             foreach (string mode in (enabledInfoMode ?? "1").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
             {
-                switch (mode.Trim())
-                {
-                    case "1": result.Add(new AvailableShow { CrileText = "可用数量", Value = CanUseNum.ToString("#,##0") }); break;
-                    case "2": result.Add(new AvailableShow { CrileText = "可用金额", Value = CanUseAmount.ToString("#,##0.00") }); break;
-                    case "3": result.Add(new AvailableShow { CrileText = positionType == TradeTypes.AShares ? "持股数量" : "持仓数量", Value = PositionNum.ToString("#,##0") }); break;
-                }
+                int index = ConvertType.ToInt(mode.Trim());
+                if (index >= 1 && index <= captions.Length)
+                    result.Add(new AvailableShow { CrileText = captions[index - 1], Value = CanUseNum.ToString("#,##0") });
             }
             return result;
         }

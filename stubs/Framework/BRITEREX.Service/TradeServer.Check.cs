@@ -80,7 +80,7 @@ namespace BRITEREX.Service
 
         /// <summary>
         /// 可用数量。同一额度上未完成的委托（指令口径：未完成指令未成交的部分）先占用：
-        /// 卖出为持仓减去同证券的占用；融资回购为该市场持仓债券按回购参数（[RepoParam] 类型 4）的折算率折成的标准券减去占用；
+        /// 卖出为持仓的可用数量（EnableAmount）减去同证券的占用；融资回购为该市场持仓债券按回购参数（[RepoParam] 类型 4）的折算率折成的标准券减去占用；
         /// 买入与融券回购为资金减去占用的金额，再按价格（价格为 0 时取最新价；回购每张 100 元）折成数量。
         /// </summary>
         private double Available(int fundId, int assetId, int combiId, int marketNo, string reportCode, int entrustDirection, double price, bool forIns)
@@ -107,7 +107,7 @@ namespace BRITEREX.Service
             }
             if (pool == 1)
             {
-                double position = eq.SpotPosition.Get2(assetId, reportCode, marketNo).Where(p => p.CombiId == combiId).Sum(p => p.CurrentAmount);
+                double position = eq.SpotPosition.Get2(assetId, reportCode, marketNo).Where(p => p.CombiId == combiId).Sum(p => p.EnableAmount);
                 return Math.Max(0, position - used);
             }
             if (pool == 2)

@@ -188,7 +188,7 @@ namespace BRITEREX.Cache.EquityCache
     /// <summary>债券交易参数</summary>
     public interface IBondTradeParamQueryCache : ICachePersistent
     {
-        int BuyUnit { get; }
+        double BuyUnit { get; }
         double DownlimitedAmount { get; }
         double DownlimitedPrice { get; }
         double LpOrderMaxSale { get; }
@@ -196,7 +196,7 @@ namespace BRITEREX.Cache.EquityCache
         int MarketNo { get; }
         double PriceInterval { get; }
         string ReportCode { get; }
-        int SaleUnit { get; }
+        double SaleUnit { get; }
         int SzBondTradeMethod { get; }
         double UplimitedAmount { get; }
         double UplimitedPrice { get; }
@@ -204,7 +204,7 @@ namespace BRITEREX.Cache.EquityCache
 
     public class BondTradeParamQueryCache : CacheRow, IBondTradeParamQueryCache
     {
-        public int BuyUnit { get; set; }
+        public double BuyUnit { get; set; }
         public double DownlimitedAmount { get; set; }
         public double DownlimitedPrice { get; set; }
         public double LpOrderMaxSale { get; set; }
@@ -212,7 +212,7 @@ namespace BRITEREX.Cache.EquityCache
         public int MarketNo { get; set; }
         public double PriceInterval { get; set; }
         public string ReportCode { get; set; }
-        public int SaleUnit { get; set; }
+        public double SaleUnit { get; set; }
         public int SzBondTradeMethod { get; set; }
         public double UplimitedAmount { get; set; }
         public double UplimitedPrice { get; set; }
