@@ -264,7 +264,7 @@ namespace BRITEREX.BizControlWF
         }
     }
 
-    /// <summary>资金条: 横排显示数据源中 [BarBrowsable(true)] 的属性(名称: 值)</summary>
+    /// <summary>资金条: 横排显示数据源中 [BarBrowsable(true)] 的属性(名称: 值), 按 [BarColor]/[BarCompareColor] 着色</summary>
     public class MoneyBarAdaptive : UserControl
     {
         private readonly FlowLayoutPanel localPanel = new FlowLayoutPanel { Dock = DockStyle.Fill, WrapContents = false, AutoScroll = true };
@@ -273,6 +273,13 @@ namespace BRITEREX.BizControlWF
         public MoneyBarAdaptive()
         {
             Controls.Add(localPanel);
+        }
+
+        /// <summary>宽度随父控件(各项在条内横向滚动)</summary>
+        protected override void OnParentChanged(EventArgs e)
+        {
+            base.OnParentChanged(e);
+            if (Parent != null) Parent.SizeChanged += (s, a) => Width = ((Control)s).ClientSize.Width - Left;
         }
 
         /// <summary>取值的对象</summary>
@@ -285,6 +292,8 @@ namespace BRITEREX.BizControlWF
         /// <summary>按数据源的属性重建各项</summary>
         public void UpdateDataSource()
         {
+            // 同类数据源的各项不变, 只重读其值(重建会把条滚回开头)
+            if (localItems.Count > 0 && localItems[0].Key.ComponentType.IsInstanceOfType(DataSource)) { refreshValues(); return; }
             localPanel.Controls.Clear();
             localItems.Clear();
             if (DataSource == null) return;
@@ -318,6 +327,8 @@ namespace BRITEREX.BizControlWF
                 var format = item.Key.Attributes[typeof(CellNumberDisplayFormatAttribute)] as CellNumberDisplayFormatAttribute;
                 string text = format != null ? format.FormatValue(value) : Convert.ToString(value);
                 item.Value.Text = item.Key.DisplayName + ": " + text;
+                var compare = item.Key.Attributes[typeof(BarCompareColorAttribute)] as BarCompareColorAttribute;
+                if (compare != null) item.Value.ForeColor = ColumnSetting.SkinColor(compare.Compare.ColorOf(DataSource, value));
             }
         }
     }

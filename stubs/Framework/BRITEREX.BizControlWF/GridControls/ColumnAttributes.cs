@@ -325,6 +325,10 @@ namespace BRITEREX.BizControlWF.GridControls
     /// <summary>条形图中按与基准比较的涨/跌/平着色</summary>
     public class BarCompareColorAttribute : Attribute
     {
-        public BarCompareColorAttribute(double compareValue, ColorSetEnum upColor, ColorSetEnum downColor, ColorSetEnum flatColor, bool up, bool down, bool flat) { }
+        internal readonly CellDisplayColorAttribute Compare;
+        public BarCompareColorAttribute(double compareValue, ColorSetEnum upColor, ColorSetEnum downColor, ColorSetEnum flatColor, bool up, bool down, bool flat)
+        {
+            Compare = new CellDisplayColorAttribute((int)compareValue, upColor, downColor, flatColor);
+        }
     }
 }
