@@ -87,8 +87,9 @@ namespace BRITEREX.Bond.Tests
                 Assert.Equal(300600, Stock(data, 504).InsBalance, 6);
                 Assert.True(Ui.WaitFor(() => Record(tree, 504) != null && Record(tree, 504).IndexDailyModify == 1));
 
-                // 504 and 505 (same bond, other batches) go through the batch dialog.
-                Select(tree, 504, 505);
+                // 504 and 505 (same bond, other batches) go through the batch dialog. The tree may still be taking in the
+                // first modify, which leaves only the focused row selected: the two are selected until both stay so.
+                Assert.True(Ui.WaitFor(() => { Select(tree, 504, 505); return tree.Selection.Count == 2; }));
                 OnDialog<InsModifyDialogExBatch>(null, d => SetPriceAndOk(d, 100.3m));
                 btnModify.PerformClick();
                 Assert.True(Ui.WaitFor(() => Stock(data, 504).InsPrice == 100.3 && Stock(data, 505).InsPrice == 100.3));
