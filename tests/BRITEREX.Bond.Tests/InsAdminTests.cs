@@ -87,9 +87,8 @@ namespace BRITEREX.Bond.Tests
                 Assert.Equal(300600, Stock(data, 504).InsBalance, 6);
                 Assert.True(Ui.WaitFor(() => Record(tree, 504) != null && Record(tree, 504).IndexDailyModify == 1));
 
-                // 504 and 505 (same bond, other batches) go through the batch dialog. The tree may still be taking in the
-                // first modify, which leaves only the focused row selected: the two are selected until both stay so.
-                Assert.True(Ui.WaitFor(() => { Select(tree, 504, 505); return tree.Selection.Count == 2; }));
+                // 504 and 505 (same bond, other batches) go through the batch dialog.
+                Select(tree, 504, 505);
                 OnDialog<InsModifyDialogExBatch>(null, d => SetPriceAndOk(d, 100.3m));
                 btnModify.PerformClick();
                 Assert.True(Ui.WaitFor(() => Stock(data, 504).InsPrice == 100.3 && Stock(data, 505).InsPrice == 100.3));
@@ -217,11 +216,17 @@ namespace BRITEREX.Bond.Tests
 
         internal static void Select(OTreeList tree, params int[] insIds)
         {
-            var nodes = insIds.Select(id => Node(tree, id)).ToList();
-            Assert.DoesNotContain(null, nodes);
-            tree.FocusedNode = nodes[0];
-            tree.Selection.Set(nodes);
-            Ui.Pump(50);
+            // A refresh still under way (after a modify) keeps the selection by row, not by instruction: the rows are
+            // selected again until they hold these instructions.
+            Assert.True(Ui.WaitFor(() =>
+            {
+                var nodes = insIds.Select(id => Node(tree, id)).ToList();
+                Assert.DoesNotContain(null, nodes);
+                tree.FocusedNode = nodes[0];
+                tree.Selection.Set(nodes);
+                Ui.Pump(300);
+                return tree.Selection.Select(n => (tree.GetDataRecordByNode(n) as IInsViewModel)?.InsId ?? 0).OrderBy(i => i).SequenceEqual(insIds.OrderBy(i => i));
+            }));
         }
 
         /// <summary>The text the tree shows in a cell (its grid's formatted value, after the tree's own drawing events).</summary>

@@ -543,15 +543,6 @@ namespace BRITEREX.Bond.Tests
             return tree.Nodes.Cast<TreeListNode>().FirstOrDefault(n => tree.GetDataRecordByNode(n) is InsGroupViewModel && ((InsGroupViewModel)tree.GetDataRecordByNode(n)).InsBatchSerialNo == batch);
         }
 
-        private static void Select(OTreeList tree, params int[] insIds)
-        {
-            var nodes = insIds.Select(id => Node(tree, id)).ToList();
-            Assert.DoesNotContain(null, nodes);
-            tree.FocusedNode = nodes[0];
-            tree.Selection.Set(nodes);
-            Ui.Pump(50);
-        }
-
         /// <summary>Ticks "不再提示" of a result window and closes it, leaving the tip setting as the program starts with it.</summary>
         private static void NoTipsAgainAndOk(Form form)
         {
