@@ -425,11 +425,11 @@ namespace BRITEREX.EquityCommon
             return price + Convert.ToDouble(bond.BondInterest);
         }
 
-        /// <summary>按金额算数量：金额除以价格（债券每张；按手数计金额的回购除以每张面值 100 元），按最小单位向下取整</summary>
+        /// <summary>按金额算数量：金额除以价格（债券每张；按手数计金额的回购除以每张面值 100 元），按最小单位向下取整（十进制相除：金额恰为价格整数倍时得整数量）</summary>
         public static double GetCalculateAmount(SpotEntrustEntity entity, char priceType, double balance, double price)
         {
             if (NumberHelper.DoubleEqualZero(price)) return 0;
-            double amount = Math.Floor(balance / (entity != null && entity.EntrustAmount == "HandNumber" ? 100 : price));
+            double amount = (double)Math.Floor((decimal)balance / (decimal)(entity != null && entity.EntrustAmount == "HandNumber" ? 100 : price));
             int unit = entity == null || entity.MinVolume <= 0 ? 1 : entity.MinVolume;
             return Math.Floor(amount / unit) * unit;
         }
