@@ -100,6 +100,11 @@ namespace BondHost
             }));
             tradeAvail.Changed += cashChanged;
             order.Disposed += (s, e) => tradeAvail.Changed -= cashChanged;
+            // It changes the instructions' entrusted amounts with them too: the list shows what is left.
+            var insStocks = GContext.Get<IEquityCacheReader>().EquityInsStock;
+            CacheChangeHandler<BRITEREX.Cache.EquityCache.IEquityInsStockCache> insChanged = (row, op) => order.BeginInvoke(new Action(() => ListInstructions(list)));
+            insStocks.Changed += insChanged;
+            order.Disposed += (s, e) => insStocks.Changed -= insChanged;
             order.StockChange += (s, text) =>
             {
                 // "code||market||trade method||price format"
