@@ -335,5 +335,43 @@ namespace BRITEREX.Bond.Tests
                 }
             });
         }
+
+        [Fact]
+        public void AnAmountThatIsAWholeMultipleOfThePriceKeepsItsQuantityAndGoesOutInFull()
+        {
+            Ui.Run((main, data) =>
+            {
+                // 504's 2000 张 at the lower limit 80.04 make 160 080, and the quantity taken back from that amount is 2000 again.
+                var panel = OpenWithInstruction504(main);
+                var price = Ui.Field<OLabelNumericUpDown>(panel, "nudDirectPrice");
+                price.Focus();
+                price.Value = 80.04m;
+                Ui.Field<OLabelNumericUpDown>(panel, "nudNum").Focus();
+                Assert.Equal(new[] { 2000m, 160080m }, new[] { Ui.Field<OLabelNumericUpDown>(panel, "nudNum").Value, Ui.Field<OLabelNumericUpDown>(panel, "neAmount").Value });
+                PressOrder(panel); // the out-of-band question is answered yes
+                Assert.Equal(2000.0, data.Equity.FixedEntrust.GetAll().Single(e => e.InsId == 504 && e.EntrustSerialNo != 7101).EntrustAmount);
+            });
+        }
+
+        [Fact]
+        public void TheInstructionListAboveThePanelShowsWhatACancelFromTheEntrustListGivesBack()
+        {
+            Ui.Run((main, data) =>
+            {
+                var panel = OpenWithInstruction504(main);
+                PressOrder(panel);
+                var list = main.Controls.OfType<ListBox>().Single();
+                Func<bool> listed = () => list.Items.Cast<object>().Any(i => i.ToString().Contains("指令 504") && i.ToString().Contains("剩余 2000"));
+                Assert.True(Ui.WaitFor(() => !listed()));
+
+                var tree = main.Controls.Cast<Control>().SelectMany(c => c.Controls.OfType<AllEntrustTreePanel>()).Single();
+                var entrusts = Ui.Field<OTreeList>(tree, "tlsEntrust");
+                Assert.True(Ui.WaitFor(() => entrusts.VisibleNodesCount == 4), "rows: " + entrusts.VisibleNodesCount);
+                EntrustTests.Select(entrusts, data.Equity.FixedEntrust.GetAll().Single(e => e.InsId == 504 && e.EntrustSerialNo != 7101).EntrustSerialNo);
+                Ui.WhenOpen<MergeConfirmDialog<MergeCancelEntrustEntity>>(dialog => dialog.DialogResult = DialogResult.OK);
+                Ui.Field<Button>(tree, "btnCancel").PerformClick();
+                Assert.True(Ui.WaitFor(listed), string.Join(" | ", list.Items.Cast<object>()));
+            });
+        }
     }
 }
