@@ -684,19 +684,19 @@ namespace BRITEREX.BizControl.Bond
             {
                 if (insOrderEntity.StockTypeId == (int)StockTypeEnum.实物国债)
                 {
-                    // For 实物国债 the clicked quote volume is multiplied by 100, whatever unit the
-                    // control shows.
-                    this.nudNum.Value = args.Number * 100;
+                    // For 实物国债 the clicked quote volume is multiplied by 100 in 张/手 and taken as is
+                    // in 万元 (100 张 = 1 万元), e.g. 2000 becomes 200000 张/手 or 2000 万元.
+                    this.nudNum.Value = this.nudNum.NumericUpDownUnit == "张/手" ? args.Number * 100 : args.Number;
                 }
 
                 else
                 {
                     // For other types the clicked volume is scaled to the control's unit: ×10 for
-                    // 张 and ÷10 for 万元, e.g. 30 becomes 300 张 or 3 万元. Any other unit leaves the
+                    // 张/手 and ÷10 for 万元, e.g. 30 becomes 300 张/手 or 3 万元. Any other unit leaves the
                     // value unchanged.
                     switch (this.nudNum.NumericUpDownUnit)
                     {
-                        case "张":
+                        case "张/手":
                             this.nudNum.Value = args.Number * 10;
                             break;
 

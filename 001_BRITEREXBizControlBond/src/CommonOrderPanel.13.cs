@@ -202,7 +202,7 @@ namespace BRITEREX.BizControl.Bond
                     insOrderEntity.EntrustDirection != (int)DictEquBondTran.Recordsell
                     && insOrderEntity.EntrustDirection != (int)DictEquBondTran.Sell)
                 {
-                    // In share units the minimum buy unit is shown as is. In other units it is
+                    // In 张/手 the minimum buy unit is shown as is. In 万元 it is
                     // divided by 100, e.g. a buy unit of 1000 is shown as 10.
                     double minBuyUnitTemp = insOrderEntity.AmountUnit == Dict.EntrustAmountUnit.ShareNum
                         ? this.bondTradeParamQueryCache.BuyUnit
@@ -214,7 +214,7 @@ namespace BRITEREX.BizControl.Bond
                 else
                 {
                     // The minimum volume is shown per unit in the same way: a MinVolume of 100
-                    // reads 1 when the unit is not shares.
+                    // reads 1 when the unit is not 张/手.
                     double _temp = insOrderEntity.AmountUnit == Dict.EntrustAmountUnit.ShareNum
                         ? this.spotEntrustEntity.MinVolume
                         : System.Convert.ToDouble(this.spotEntrustEntity.MinVolume) / 100;
@@ -231,7 +231,7 @@ namespace BRITEREX.BizControl.Bond
                 //小额报单限制的限制数量
                 if (insOrderEntity.AmountUnit == Dict.EntrustAmountUnit.CashBalance)
                 {
-                    // For cash-balance units the lower limit is divided by 100 before comparing. A
+                    // For 万元 the lower limit is divided by 100 before comparing. A
                     // limit of zero or below switches the check off.
                     if (this.bondTradeParamQueryCache.DownlimitedAmount > 0 &&
                         Convert.ToDouble(nudNum.Value) < this.bondTradeParamQueryCache.DownlimitedAmount / 100)

@@ -409,5 +409,73 @@ namespace BRITEREX.Bond.Tests
                 Assert.Equal(new object[] { '2', 502650.0, 5000.0 }, new object[] { sent.Item1.InsTargetType, sent.Item1.InstrTargetValue, sent.Item2.InsAmount });
             });
         }
+
+        /// <summary>Runs <paramref name="body"/> on a new board in 张/手 and then in 万元, each chosen in the board's parameter
+        /// dialog as the user chooses it (the settings file in a folder of its own, the process-wide unit put back at the end).</summary>
+        private static void InEachUnit(Form main, Action<BondSingleInsView, CommonOrderPanel, bool> body)
+        {
+            string config = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "OrderRulesTests-" + Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(config);
+            BRITEREX.GlobalContext.GContext.Register<BRITEREX.GlobalContext.IAppPath>(new BRITEREX.GlobalContext.AppPath { ConfigPath = config });
+            string unit = InsParam.Intance.AmountUnit;
+            try
+            {
+                var order = Board(main);
+                foreach (bool zhang in new[] { true, false })
+                {
+                    Ui.WhenOpen<InsParamForm>(dialog =>
+                    {
+                        Ui.Field<RadioButton>(dialog, zhang ? "rbtZhang" : "rbtWanyuan").Checked = true;
+                        Ui.Field<Button>(dialog, "btnOK").PerformClick();
+                    });
+                    Ui.Field<OButton>(order, "btnSet").PerformClick();
+                    Assert.True(Ui.WaitFor(() => Ui.Field<OLabelNumericUpDown>(order, "nudNum").NumericUpDownUnit == (zhang ? "张/手" : "万元")));
+                    body(main.Controls.OfType<BondSingleInsView>().Single(), order, zhang);
+                }
+            }
+            finally
+            {
+                InsParam.Intance.AmountUnit = unit;
+                System.IO.Directory.Delete(config, true);
+            }
+        }
+
+        /// <summary>
+        /// A zero quantity of a buy names the bond's minimum buy unit in the board's unit: 019547's 10 张 read 10 in 张/手 and
+        /// 0.1 in 万元 (100 张 = 1 万元).
+        /// </summary>
+        [Fact]
+        public void AZeroQuantityNamesTheMinimumBuyUnitInTheBoardsUnit()
+        {
+            Ui.Run((main, data) => InEachUnit(main, (view, order, zhang) =>
+            {
+                ChooseBond(order);
+                MenuRulesTests.Amount(order, 0);
+                OMsgBoxUtility.LastText = null;
+                Ui.Field<Button>(order, "btnOrder").PerformClick();
+                Assert.EndsWith(zhang ? "：10。" : "：0.1。", OMsgBoxUtility.LastText);
+            }));
+        }
+
+        /// <summary>
+        /// A click on a quote volume fills the quantity in the board's unit (100 张 = 1 万元): 112831's sell-1 volume 900 gives
+        /// 9000 张/手 or 90 万元, and the treasury bond 019547's 2000 gives 200000 张/手 or 2000 万元.
+        /// </summary>
+        [Fact]
+        public void AClickedQuoteVolumeFillsTheQuantityInTheBoardsUnit()
+        {
+            Ui.Run((main, data) => InEachUnit(main, (view, order, zhang) =>
+            {
+                var volume = Ui.Field<Button>(Ui.Field<CommonQuotationPanel>(view, "pnlQuotation"), "lblSellNum1");
+                foreach (var bond in new[] { Tuple.Create("112831", 900m), Tuple.Create("019547", 2000m) })
+                {
+                    MenuRulesTests.Choose(order, "1001", bond.Item1);
+                    Assert.True(Ui.WaitFor(() => volume.Text.Replace(",", "") == bond.Item2.ToString()), bond.Item1 + ": " + volume.Text);
+                    volume.PerformClick();
+                    decimal expected = bond.Item1 == "112831" ? (zhang ? 9000m : 90m) : (zhang ? 200000m : 2000m);
+                    Assert.Equal(expected, Ui.Field<OLabelNumericUpDown>(order, "nudNum").Value);
+                }
+            }));
+        }
     }
 }

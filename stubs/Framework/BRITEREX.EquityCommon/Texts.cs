@@ -76,11 +76,11 @@ namespace BRITEREX.EquityCommon
     /// <summary>字典项</summary>
     public static class Dict
     {
-        /// <summary>委托数量单位</summary>
+        /// <summary>委托数量单位（指令面板数量框的单位文字）</summary>
         public static class EntrustAmountUnit
         {
-            public const string ShareNum = "股";
-            public const string CashBalance = "元";
+            public const string ShareNum = "张/手";
+            public const string CashBalance = "万元";
         }
     }
 
