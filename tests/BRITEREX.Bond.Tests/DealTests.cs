@@ -395,6 +395,36 @@ namespace BRITEREX.Bond.Tests
             });
         }
 
+        /// <summary>The keys of the rows under a node, sorted.</summary>
+        private static string Sons(OTreeList tree, TreeListNode node)
+        {
+            return string.Join(",", node.Nodes.Cast<TreeListNode>().Select(n => ((ITreeModelForEquity)tree.GetDataRecordByNode(n)).PrimaryKey).OrderBy(k => k));
+        }
+
+        [Fact]
+        public void PagedDealTreeGroupOpensToItsDeals()
+        {
+            Ui.Run((main, data) =>
+            {
+                AddPagedDeals(data);
+                // A second deal of the last entrust: with the deals summed by entrust, its group row has two deals.
+                var second = NewDeal(30050, 501, "019547", 1);
+                second.EntrustSerialNo = second.BatchSerialNo = 30049;
+                data.Equity.SpotRealdeal.Insert(second, true, false);
+                var panel = Ui.Show(main, (AllDealTreePanel)BondHost.Panels.Create("AllDealTreePanel"));
+                var tree = Ui.Field<OTreeList>(panel, "tlsEntrust");
+                Assert.True(Ui.WaitFor(() => tree.Nodes.Count == 1000, 60000), tree.Nodes.Count.ToString());
+                Ui.Field<RadioButton>(panel, "rbtEntrustSerialNo").Checked = true;
+                Func<TreeListNode> group = () => tree.Nodes.Cast<TreeListNode>().FirstOrDefault(n => tree.GetDataRecordByNode(n) is SpotAllDealGroupViewEntity);
+                Assert.True(Ui.WaitFor(() => tree.Nodes.Count == 1000 && group() != null, 60000), tree.Nodes.Count.ToString());
+                // Its "+": the group opens to its deals and the tree stays.
+                group().Expanded = true;
+                Ui.Pump(1000);
+                Assert.Equal("30049,30050", Sons(tree, group()));
+                Assert.True(group().Expanded);
+            });
+        }
+
         [Fact]
         public void InstructionCancelResultWindowShowsStatusCaptionsAndFormattedFigures()
         {

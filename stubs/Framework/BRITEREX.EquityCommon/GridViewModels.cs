@@ -80,6 +80,9 @@ namespace BRITEREX.EquityCommon
         public virtual string ParentKey { get { return "0"; } }
         [Browsable(false)]
         public bool hasLoadChildren { get; set; }
+        /// <summary>展开后已装入全部子节点(树控制器按名读写)</summary>
+        [Browsable(false)]
+        public bool HasAddPageSon { get; set; }
         public virtual void AddCacheItem(object item) { detail.Add(item); }
         /// <summary>组成员变化后重算默认(首个)成员</summary>
         public virtual void setDefaultValue() { }
