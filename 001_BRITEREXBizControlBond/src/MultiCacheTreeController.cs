@@ -896,14 +896,14 @@ namespace BRITEREX.BizControl.Bond
                     Int32 tempCount = 0;
                     foreach (var item in this.localInternalParentDataDic[this.localDataMatchType])
                     {
-                        // Only groups whose ParentKey is "0" count as roots here. The total number
-                        // of their children decides whether children are loaded eagerly.
-                        if (item.ParentKey == "0")
+                        // Only group rows count here (a lone row stands here as itself, a son too,
+                        // and gets none). The total of their children decides eager loading.
+                        if (item is CacheTreeGroupModelForEquity)
                             tempCount += this.localInternalSonDataDic[this.localDataMatchType].Count(p => p.ParentKey == item.PrimaryKey);
                     }
                     foreach (var item in this.localInternalParentDataDic[this.localDataMatchType])
                     {
-                        if (item.ParentKey == "0")
+                        if (item is CacheTreeGroupModelForEquity)
                         {
                             // At CNS_LOAD_SON (10000) or more children in total, a collapsed group
                             // gets just its first child, so the node can show an expand arrow.

@@ -426,6 +426,26 @@ namespace BRITEREX.Bond.Tests
         }
 
         [Fact]
+        public void UnpagedSummedDealGroupHoldsItsDealsEachOnce()
+        {
+            Ui.Run((main, data) =>
+            {
+                var panel = Ui.Show(main, (AllDealTreePanel)BondHost.Panels.Create("AllDealTreePanel"));
+                var tree = Ui.Field<OTreeList>(panel, "tlsEntrust");
+                data.Equity.SpotRealdeal.Add(NewDeal(6101, 502, "155001", 2));
+                Assert.True(Ui.WaitFor(() => tree.AllNodesCount == 3));
+                Ui.Field<RadioButton>(panel, "rbtReportCodeAndEntrustDirect").Checked = true;
+                // The 155001 sells (6002, 6101) under their group row; the lone 019547 buy (6001) once, not again under itself.
+                Func<TreeListNode> group = () => tree.Nodes.Cast<TreeListNode>().FirstOrDefault(n => tree.GetDataRecordByNode(n) is SpotAllDealGroupViewEntity);
+                Assert.True(Ui.WaitFor(() => group() != null && Sons(tree, group()) == "6002,6101"), tree.AllNodesCount.ToString());
+                group().Expanded = true;
+                Ui.Pump(1000);
+                Assert.Equal("6002,6101", Sons(tree, group()));
+                Assert.Equal(4, tree.AllNodesCount);
+            });
+        }
+
+        [Fact]
         public void InstructionCancelResultWindowShowsStatusCaptionsAndFormattedFigures()
         {
             Ui.Run((main, data) =>
