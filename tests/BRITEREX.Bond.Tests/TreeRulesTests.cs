@@ -381,6 +381,35 @@ namespace BRITEREX.Bond.Tests
         }
 
         /// <summary>
+        /// Every queue row has the same (hidden) key, so a tick is not kept by it: ticked 501, an order of 503 refreshes the
+        /// queue, only 501 stays ticked and 撤单 cancels 501's open order, not 503's.
+        /// </summary>
+        [Fact]
+        public void QueueRefreshKeepsOnlyTheTickedInstructionTicked()
+        {
+            Ui.Run((main, data) =>
+            {
+                OTreeList tree;
+                var panel = ShowQueue(main, out tree);
+                Ui.Field<RadioButton>(panel, "rbtAll").PerformClick();
+                Assert.True(Ui.WaitFor(() => InsIds(tree) == "501,502,503"), InsIds(tree));
+                object first = tree.GetDataRecordByNode(tree.Nodes.FirstNode);
+                Node(tree, Records(tree).OfType<ComboInsViewEntity>().Single(i => i.InsId == 501)).Checked = true;
+                var order = Spot(7008, 8008, 18, '4');
+                order.InsId = 503;
+                data.Equity.SpotEntrust.Add(order);
+                var stock = (EquityInsStockCache)data.Equity.EquityInsStock.Get1(503).Single();
+                stock.EntrustAmount = 1000;
+                data.Equity.EquityInsStock.Update(stock);
+                Assert.True(Ui.WaitFor(() => tree.GetDataRecordByNode(tree.Nodes.FirstNode) != first), "no refresh");
+                Assert.Equal("501", string.Join(",", tree.GetAllCheckedNodes().Select(n => ((ComboInsViewEntity)tree.GetDataRecordByNode(n)).InsId)));
+                Click(panel, "btnCancel");
+                Assert.True(Ui.WaitFor(() => data.Equity.SpotEntrust.GetPK(7001).EntrustStatus == '8'), OMsgBoxUtility.LastText);
+                Assert.Equal('4', data.Equity.SpotEntrust.GetPK(7008).EntrustStatus);
+            });
+        }
+
+        /// <summary>
         /// Deal entry, as the host opens it for an open bond instruction (501: 5000 not yet entrusted at 100.50): the
         /// amount of a net-price bond is quantity x (price + accrued interest), and a zero price is refused.
         /// </summary>

@@ -233,7 +233,8 @@ namespace DevExpress.XtraTreeList
         public void BeginInit() { _init++; }
         public void EndInit() { if (_init > 0) _init--; if (_init == 0) RefreshDataSource(); }
 
-        /// <summary>Rebuilds the nodes from the data source; expanded, checked, selected and focused nodes are kept by key.</summary>
+        /// <summary>Rebuilds the nodes from the data source; expanded, checked, selected and focused nodes are kept by key
+        /// where the key is the node's own; a key shared by several nodes names none of them, so they are kept by position.</summary>
         public void RefreshDataSource()
         {
             if (_init > 0) return;
@@ -246,12 +247,14 @@ namespace DevExpress.XtraTreeList
             Nodes.Items.Clear();
             var list = Data.List;
             var byKey = new Dictionary<object, TreeListNode>();
+            var keys = Enumerable.Range(0, list == null ? 0 : list.Count).Select(i => string.IsNullOrEmpty(KeyFieldName) ? i : (Data.Read(list[i], KeyFieldName) ?? i)).ToList();
+            var shared = new HashSet<object>(keys.GroupBy(k => k).Where(g => g.Count() > 1).Select(g => g.Key));
             for (int i = 0; list != null && i < list.Count; i++)
             {
                 var n = new TreeListNode(this, i, list[i]);
-                n.Key = string.IsNullOrEmpty(KeyFieldName) ? i : (Data.Read(list[i], KeyFieldName) ?? i);
+                n.Key = shared.Contains(keys[i]) ? i : keys[i];
                 n.SetState(expanded.Contains(n.Key), isChecked.Contains(n.Key));
-                if (!byKey.ContainsKey(n.Key)) byKey[n.Key] = n;
+                if (!byKey.ContainsKey(keys[i])) byKey[keys[i]] = n;
                 _all.Add(n);
             }
             foreach (var n in _all)
@@ -268,7 +271,7 @@ namespace DevExpress.XtraTreeList
             Selection.Reset(_all.Where(n => selected.Contains(n.Key)));
             if (Columns.Count == 0) PopulateColumns();
             TreeListNode focus = null;
-            if (focusedKey != null) byKey.TryGetValue(focusedKey, out focus);
+            if (focusedKey != null) focus = _all.FirstOrDefault(n => n.Key.Equals(focusedKey));
             _focused = focus ?? Nodes.FirstNode;
             if (!OptionsSelection.MultiSelect) Selection.Reset(_focused == null ? new TreeListNode[0] : new[] { _focused });
             LayoutNodes();
