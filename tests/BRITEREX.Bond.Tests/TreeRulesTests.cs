@@ -410,6 +410,37 @@ namespace BRITEREX.Bond.Tests
         }
 
         /// <summary>
+        /// A rollback of deals never entered (已成交回退 of 503) fails; the result window sizes its columns to their texts, so
+        /// the reason is shown whole.
+        /// </summary>
+        [Fact]
+        public void DealRollbackResultWindowShowsItsWholeTexts()
+        {
+            Ui.Run((main, data) =>
+            {
+                OTreeList tree;
+                var panel = ShowQueue(main, out tree);
+                tree.FocusedNode = Node(tree, Records(tree).OfType<ComboInsViewEntity>().Single(i => i.InsId == 503));
+                string text = null;
+                int width = 0, needed = 0;
+                Ui.WhenOpen<ResultForm>(f =>
+                {
+                    Ui.Pump(300);
+                    var grid = InsAdminTests.Controls(f).OfType<DataGridView>().Single();
+                    text = Convert.ToString(grid.Rows[0].Cells["ErrorInfo"].FormattedValue);
+                    width = grid.Columns["ErrorInfo"].Width;
+                    needed = TextRenderer.MeasureText(text, grid.Font).Width;
+                    f.Close();
+                });
+                Click(panel, "btnDealBack");
+                OMsgBoxUtility.AutoAnswer = null;   // confirmed; the result comes later and is shown
+                Assert.True(Ui.WaitFor(() => text != null), "no result window");
+                Assert.Equal("指令没有可回退的录入成交", text);
+                Assert.True(width >= needed, width + " < " + needed);
+            });
+        }
+
+        /// <summary>
         /// Deal entry, as the host opens it for an open bond instruction (501: 5000 not yet entrusted at 100.50): the
         /// amount of a net-price bond is quantity x (price + accrued interest), and a zero price is refused.
         /// </summary>

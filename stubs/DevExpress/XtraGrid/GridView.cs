@@ -197,6 +197,15 @@ namespace DevExpress.XtraGrid.Views.Grid
             return info;
         }
 
+        /// <summary>Sizes each shown column to its text (caption and cells).</summary>
+        public void BestFitColumns()
+        {
+            if (!IsShown) return;
+            if (_columnsDirty) BuildColumns();
+            GridControl.Grid.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells);
+            foreach (DataGridViewColumn dc in GridControl.Grid.Columns) ((GridColumn)dc.Tag).Width = dc.Width;
+        }
+
         public void ShowLoadingPanel() { if (GridControl != null) GridControl.ShowLoading(true); }
         public void HideLoadingPanel() { if (GridControl != null) GridControl.ShowLoading(false); }
 

@@ -31,6 +31,7 @@ namespace BRITEREX.EquityCommon
             Controls.Add(Grid);
             Controls.Add(Heading);
             Controls.Add(Buttons);
+            Shown += (s, e) => Grid.OMainView.BestFitColumns();   // columns as wide as their texts
         }
 
         protected Button AddButton(string text, DialogResult result)
