@@ -381,6 +381,66 @@ namespace BRITEREX.Bond.Tests
         }
 
         /// <summary>
+        /// Every queue row has the same (hidden) key, so a tick is not kept by it: ticked 501, an order of 503 refreshes the
+        /// queue, only 501 stays ticked and 撤单 cancels 501's open order, not 503's.
+        /// </summary>
+        [Fact]
+        public void QueueRefreshKeepsOnlyTheTickedInstructionTicked()
+        {
+            Ui.Run((main, data) =>
+            {
+                OTreeList tree;
+                var panel = ShowQueue(main, out tree);
+                Ui.Field<RadioButton>(panel, "rbtAll").PerformClick();
+                Assert.True(Ui.WaitFor(() => InsIds(tree) == "501,502,503"), InsIds(tree));
+                object first = tree.GetDataRecordByNode(tree.Nodes.FirstNode);
+                Node(tree, Records(tree).OfType<ComboInsViewEntity>().Single(i => i.InsId == 501)).Checked = true;
+                var order = Spot(7008, 8008, 18, '4');
+                order.InsId = 503;
+                data.Equity.SpotEntrust.Add(order);
+                var stock = (EquityInsStockCache)data.Equity.EquityInsStock.Get1(503).Single();
+                stock.EntrustAmount = 1000;
+                data.Equity.EquityInsStock.Update(stock);
+                Assert.True(Ui.WaitFor(() => tree.GetDataRecordByNode(tree.Nodes.FirstNode) != first), "no refresh");
+                Assert.Equal("501", string.Join(",", tree.GetAllCheckedNodes().Select(n => ((ComboInsViewEntity)tree.GetDataRecordByNode(n)).InsId)));
+                Click(panel, "btnCancel");
+                Assert.True(Ui.WaitFor(() => data.Equity.SpotEntrust.GetPK(7001).EntrustStatus == '8'), OMsgBoxUtility.LastText);
+                Assert.Equal('4', data.Equity.SpotEntrust.GetPK(7008).EntrustStatus);
+            });
+        }
+
+        /// <summary>
+        /// A rollback of deals never entered (已成交回退 of 503) fails; the result window sizes its columns to their texts, so
+        /// the reason is shown whole.
+        /// </summary>
+        [Fact]
+        public void DealRollbackResultWindowShowsItsWholeTexts()
+        {
+            Ui.Run((main, data) =>
+            {
+                OTreeList tree;
+                var panel = ShowQueue(main, out tree);
+                tree.FocusedNode = Node(tree, Records(tree).OfType<ComboInsViewEntity>().Single(i => i.InsId == 503));
+                string text = null;
+                int width = 0, needed = 0;
+                Ui.WhenOpen<ResultForm>(f =>
+                {
+                    Ui.Pump(300);
+                    var grid = InsAdminTests.Controls(f).OfType<DataGridView>().Single();
+                    text = Convert.ToString(grid.Rows[0].Cells["ErrorInfo"].FormattedValue);
+                    width = grid.Columns["ErrorInfo"].Width;
+                    needed = TextRenderer.MeasureText(text, grid.Font).Width;
+                    f.Close();
+                });
+                Click(panel, "btnDealBack");
+                OMsgBoxUtility.AutoAnswer = null;   // confirmed; the result comes later and is shown
+                Assert.True(Ui.WaitFor(() => text != null), "no result window");
+                Assert.Equal("指令没有可回退的录入成交", text);
+                Assert.True(width >= needed, width + " < " + needed);
+            });
+        }
+
+        /// <summary>
         /// Deal entry, as the host opens it for an open bond instruction (501: 5000 not yet entrusted at 100.50): the
         /// amount of a net-price bond is quantity x (price + accrued interest), and a zero price is refused.
         /// </summary>
