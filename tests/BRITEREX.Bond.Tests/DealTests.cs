@@ -401,6 +401,12 @@ namespace BRITEREX.Bond.Tests
             return string.Join(",", node.Nodes.Cast<TreeListNode>().Select(n => ((ITreeModelForEquity)tree.GetDataRecordByNode(n)).PrimaryKey).OrderBy(k => k));
         }
 
+        /// <summary>The first group row of the tree, or null.</summary>
+        private static TreeListNode Group(OTreeList tree)
+        {
+            return tree.Nodes.Cast<TreeListNode>().FirstOrDefault(n => tree.GetDataRecordByNode(n) is SpotAllDealGroupViewEntity);
+        }
+
         [Fact]
         public void PagedDealTreeGroupOpensToItsDeals()
         {
@@ -415,13 +421,12 @@ namespace BRITEREX.Bond.Tests
                 var tree = Ui.Field<OTreeList>(panel, "tlsEntrust");
                 Assert.True(Ui.WaitFor(() => tree.Nodes.Count == 1000, 60000), tree.Nodes.Count.ToString());
                 Ui.Field<RadioButton>(panel, "rbtEntrustSerialNo").Checked = true;
-                Func<TreeListNode> group = () => tree.Nodes.Cast<TreeListNode>().FirstOrDefault(n => tree.GetDataRecordByNode(n) is SpotAllDealGroupViewEntity);
-                Assert.True(Ui.WaitFor(() => tree.Nodes.Count == 1000 && group() != null, 60000), tree.Nodes.Count.ToString());
+                Assert.True(Ui.WaitFor(() => tree.Nodes.Count == 1000 && Group(tree) != null, 60000), tree.Nodes.Count.ToString());
                 // Its "+": the group opens to its deals and the tree stays.
-                group().Expanded = true;
+                Group(tree).Expanded = true;
                 Ui.Pump(1000);
-                Assert.Equal("30049,30050", Sons(tree, group()));
-                Assert.True(group().Expanded);
+                Assert.Equal("30049,30050", Sons(tree, Group(tree)));
+                Assert.True(Group(tree).Expanded);
             });
         }
 
@@ -436,11 +441,10 @@ namespace BRITEREX.Bond.Tests
                 Assert.True(Ui.WaitFor(() => tree.AllNodesCount == 3));
                 Ui.Field<RadioButton>(panel, "rbtReportCodeAndEntrustDirect").Checked = true;
                 // The 155001 sells (6002, 6101) under their group row; the lone 019547 buy (6001) once, not again under itself.
-                Func<TreeListNode> group = () => tree.Nodes.Cast<TreeListNode>().FirstOrDefault(n => tree.GetDataRecordByNode(n) is SpotAllDealGroupViewEntity);
-                Assert.True(Ui.WaitFor(() => group() != null && Sons(tree, group()) == "6002,6101"), tree.AllNodesCount.ToString());
-                group().Expanded = true;
+                Assert.True(Ui.WaitFor(() => Group(tree) != null && Sons(tree, Group(tree)) == "6002,6101"), tree.AllNodesCount.ToString());
+                Group(tree).Expanded = true;
                 Ui.Pump(1000);
-                Assert.Equal("6002,6101", Sons(tree, group()));
+                Assert.Equal("6002,6101", Sons(tree, Group(tree)));
                 Assert.Equal(4, tree.AllNodesCount);
             });
         }

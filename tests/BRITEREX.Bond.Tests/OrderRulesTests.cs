@@ -292,37 +292,9 @@ namespace BRITEREX.Bond.Tests
         [Fact]
         public void TheUnitChosenInTheBoardsParameterDialogIsTheUnitOfItsQuantityBox()
         {
-            Ui.Run((main, data) =>
-            {
-                string config = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "OrderRulesTests-" + Guid.NewGuid().ToString("N"));
-                System.IO.Directory.CreateDirectory(config);
-                BRITEREX.GlobalContext.GContext.Register<BRITEREX.GlobalContext.IAppPath>(new BRITEREX.GlobalContext.AppPath { ConfigPath = config });
-                string unit = InsParam.Intance.AmountUnit;   // one process-wide setting: put back at the end
-                try
-                {
-                    var view = Ui.Show(main, new BondSingleInsView());
-                    var order = Ui.Field<CommonOrderPanel>(view, "bondInsOrderPanel");
-                    var num = Ui.Field<OLabelNumericUpDown>(order, "nudNum");
-                    foreach (string choice in new[] { "rbtZhang", "rbtWanyuan" })
-                    {
-                        Ui.WhenOpen<InsParamForm>(dialog =>
-                        {
-                            Ui.Field<RadioButton>(dialog, choice).Checked = true;
-                            Ui.Field<Button>(dialog, "btnOK").PerformClick();
-                        });
-                        Ui.Field<OButton>(order, "btnSet").PerformClick();
-                        string expected = choice == "rbtZhang" ? "张/手" : "万元";
-                        Assert.True(Ui.WaitFor(() => num.NumericUpDownUnit == expected), choice + ": " + num.NumericUpDownUnit);
-                        Assert.Contains(choice == "rbtZhang" ? "<AmountUnit>张</AmountUnit>" : "<AmountUnit>万元</AmountUnit>",
-                            System.IO.File.ReadAllText(System.IO.Path.Combine(config, "FixedParamInfo.xml")));
-                    }
-                }
-                finally
-                {
-                    InsParam.Intance.AmountUnit = unit;
-                    System.IO.Directory.Delete(config, true);
-                }
-            });
+            Ui.Run((main, data) => InEachUnit(main, (view, order, zhang) =>
+                Assert.Contains(zhang ? "<AmountUnit>张</AmountUnit>" : "<AmountUnit>万元</AmountUnit>",
+                    System.IO.File.ReadAllText(System.IO.Path.Combine(BRITEREX.GlobalContext.GContext.Get<BRITEREX.GlobalContext.IAppPath>().ConfigPath, "FixedParamInfo.xml")))));
         }
 
         /// <summary>The instruction board of a new single-product view, fund 1001 chosen and no bond yet.</summary>
@@ -411,7 +383,8 @@ namespace BRITEREX.Bond.Tests
         }
 
         /// <summary>Runs <paramref name="body"/> on a new board in 张/手 and then in 万元, each chosen in the board's parameter
-        /// dialog as the user chooses it (the settings file in a folder of its own, the process-wide unit put back at the end).</summary>
+        /// dialog as the user chooses it and then the unit of its quantity box (the settings file in a folder of its own, the
+        /// process-wide unit put back at the end).</summary>
         private static void InEachUnit(Form main, Action<BondSingleInsView, CommonOrderPanel, bool> body)
         {
             string config = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "OrderRulesTests-" + Guid.NewGuid().ToString("N"));
@@ -429,7 +402,8 @@ namespace BRITEREX.Bond.Tests
                         Ui.Field<Button>(dialog, "btnOK").PerformClick();
                     });
                     Ui.Field<OButton>(order, "btnSet").PerformClick();
-                    Assert.True(Ui.WaitFor(() => Ui.Field<OLabelNumericUpDown>(order, "nudNum").NumericUpDownUnit == (zhang ? "张/手" : "万元")));
+                    var num = Ui.Field<OLabelNumericUpDown>(order, "nudNum");
+                    Assert.True(Ui.WaitFor(() => num.NumericUpDownUnit == (zhang ? "张/手" : "万元")), num.NumericUpDownUnit);
                     body(main.Controls.OfType<BondSingleInsView>().Single(), order, zhang);
                 }
             }
