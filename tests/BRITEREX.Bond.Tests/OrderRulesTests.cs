@@ -431,6 +431,19 @@ namespace BRITEREX.Bond.Tests
             }));
         }
 
+        /// <summary>The zero-quantity message names the board's unit, 张/手 or 万元.</summary>
+        [Fact]
+        public void AZeroQuantityMessageNamesTheBoardsUnit()
+        {
+            Ui.Run((main, data) => InEachUnit(main, (view, order, zhang) =>
+            {
+                ChooseBond(order);
+                MenuRulesTests.Amount(order, 0);
+                Ui.Field<Button>(order, "btnOrder").PerformClick();
+                Assert.StartsWith(zhang ? "数量单位：张/手，" : "数量单位：万元，", OMsgBoxUtility.LastText);
+            }));
+        }
+
         /// <summary>
         /// A click on a quote volume fills the quantity in the board's unit (100 张 = 1 万元): 112831's sell-1 volume 900 gives
         /// 9000 张/手 or 90 万元, and the treasury bond 019547's 2000 gives 200000 张/手 or 2000 万元.
