@@ -415,8 +415,8 @@ namespace BRITEREX.Bond.Tests
         }
 
         /// <summary>
-        /// A zero quantity of a buy names the bond's minimum buy unit in the board's unit: 019547's 10 张 read 10 in 张/手 and
-        /// 0.1 in 万元 (100 张 = 1 万元).
+        /// A zero quantity of a buy names the board's unit and the bond's minimum buy unit in it: 019547's 10 张 read 10 in 张/手
+        /// and 0.1 in 万元 (100 张 = 1 万元).
         /// </summary>
         [Fact]
         public void AZeroQuantityNamesTheMinimumBuyUnitInTheBoardsUnit()
@@ -427,20 +427,7 @@ namespace BRITEREX.Bond.Tests
                 MenuRulesTests.Amount(order, 0);
                 OMsgBoxUtility.LastText = null;
                 Ui.Field<Button>(order, "btnOrder").PerformClick();
-                Assert.EndsWith(zhang ? "：10。" : "：0.1。", OMsgBoxUtility.LastText);
-            }));
-        }
-
-        /// <summary>The zero-quantity message names the board's unit, 张/手 or 万元.</summary>
-        [Fact]
-        public void AZeroQuantityMessageNamesTheBoardsUnit()
-        {
-            Ui.Run((main, data) => InEachUnit(main, (view, order, zhang) =>
-            {
-                ChooseBond(order);
-                MenuRulesTests.Amount(order, 0);
-                Ui.Field<Button>(order, "btnOrder").PerformClick();
-                Assert.StartsWith(zhang ? "数量单位：张/手，" : "数量单位：万元，", OMsgBoxUtility.LastText);
+                Assert.Equal(zhang ? "数量单位：张/手，最小买入单位：10。" : "数量单位：万元，最小买入单位：0.1。", OMsgBoxUtility.LastText);
             }));
         }
 
