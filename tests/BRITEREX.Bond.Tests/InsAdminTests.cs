@@ -97,6 +97,37 @@ namespace BRITEREX.Bond.Tests
             });
         }
 
+        /// <summary>504 modified to 60 000 (6 006 000 yuan) triggers rule 1; its window sizes its columns, so the rule reads whole.</summary>
+        [Fact]
+        public void ModifyRiskWindowShowsTheRuleWhole()
+        {
+            Ui.Run((main, data) =>
+            {
+                var admin = Ui.Show(main, new InsAdmin());
+                Select(Ui.Field<OTreeList>(admin, "tlstIns"), 504);
+                OnDialog<InsModifyDialogEx>(null, d =>
+                {
+                    Ui.Field<OGridView>(d, "grdvIns").SetRowCellValue(0, Ui.Field<OGridColumn>(d, "colInsTargetAmount"), 60000.0);
+                    Ui.Field<OFlatButtonH30>(d, "btnOK").PerformClick();
+                });
+                string text = null;
+                int width = 0, needed = 0;
+                OnDialog<Form>(f => f.Text == "风控提示", f =>
+                {
+                    Ui.Pump(300);
+                    var grid = Controls(f).OfType<DataGridView>().Single();
+                    text = Convert.ToString(grid.Rows[0].Cells["RuleSummary"].FormattedValue);
+                    width = grid.Columns["RuleSummary"].Width;
+                    needed = TextRenderer.MeasureText(text, grid.Font).Width;
+                    f.DialogResult = DialogResult.Yes;
+                });
+                Ui.Field<OFlatButtonH28>(admin, "btnModify").PerformClick();
+                Assert.True(Ui.WaitFor(() => text != null), "no risk window");
+                Assert.Equal("单笔金额超过500万元", text);
+                Assert.True(width >= needed, width + " < " + needed);
+            });
+        }
+
         [Fact]
         public void ModifyIsRefusedForAnotherDirectorsOrAFinishedInstruction()
         {

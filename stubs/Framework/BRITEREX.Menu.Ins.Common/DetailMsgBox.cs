@@ -61,6 +61,7 @@ namespace BRITEREX.Menu.Ins.Common
             this.Controls.Add(gcRows);
             this.Controls.Add(lblMessage);
             this.Controls.Add(pnlButtons);
+            this.Shown += (s, e) => gvRows.BestFitColumns();   // columns as wide as their texts
         }
 
         /// <summary>模态显示，返回用户的回答</summary>
