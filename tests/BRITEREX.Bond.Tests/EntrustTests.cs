@@ -86,6 +86,27 @@ namespace BRITEREX.Bond.Tests
             });
         }
 
+        /// <summary>A tree scrolled to its right-hand columns stays there through a refresh and a focus change.</summary>
+        [Fact]
+        public void TreeScrolledToTheRightStaysScrolledOnARefreshAndAFocusChange()
+        {
+            Ui.Run((main, data) =>
+            {
+                AllEntrustTreePanel panel;
+                OTreeList tree = ShowTree(main, out panel);
+                var grid = InsAdminTests.Controls(tree).OfType<DataGridView>().First();
+                grid.CurrentCell = grid.Rows[0].Cells[grid.ColumnCount - 1];   // a click (or arrow keys) on the last column
+                int offset = grid.HorizontalScrollingOffset;
+                Assert.True(offset > 0);
+
+                data.Equity.SpotEntrust.Add(Spot(7003, 3, '4'));
+                Assert.True(Ui.WaitFor(() => Ids(tree).Contains(7003)), string.Join(",", Ids(tree)));
+                tree.FocusedNode = tree.GetNodeByVisibleIndex(2);
+                Ui.Pump(300);
+                Assert.Equal(offset, grid.HorizontalScrollingOffset);
+            });
+        }
+
         [Fact]
         public void StatusButtonsOfTheTreeHideTheOtherStatuses()
         {

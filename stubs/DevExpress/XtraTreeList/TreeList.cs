@@ -333,7 +333,7 @@ namespace DevExpress.XtraTreeList
                 {
                     if (_grid.RowCount != _visible.Count) _grid.RowCount = _visible.Count;
                     int i = _focused == null ? -1 : _visible.IndexOf(_focused);
-                    if (i >= 0) _grid.CurrentCell = _grid.Rows[i].Cells[0];
+                    if (i >= 0 && (_grid.CurrentCell == null || _grid.CurrentCell.RowIndex != i)) _grid.CurrentCell = _grid.Rows[i].Cells[_grid.CurrentCell?.ColumnIndex ?? 0];
                 }
                 ApplySelectionCore();
                 _grid.Invalidate();
@@ -379,7 +379,7 @@ namespace DevExpress.XtraTreeList
             if (i >= 0 && _grid.ColumnCount > 0 && (_grid.CurrentCell == null || _grid.CurrentCell.RowIndex != i))
             {
                 _syncing = true;
-                _grid.CurrentCell = _grid.Rows[i].Cells[0];
+                _grid.CurrentCell = _grid.Rows[i].Cells[_grid.CurrentCell?.ColumnIndex ?? 0];
                 _syncing = false;
             }
             if (!OptionsSelection.MultiSelect) Selection.Reset(node == null ? new TreeListNode[0] : new[] { node });
