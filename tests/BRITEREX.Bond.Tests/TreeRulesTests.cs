@@ -393,7 +393,7 @@ namespace BRITEREX.Bond.Tests
                 var panel = ShowQueue(main, out tree);
                 Ui.Field<RadioButton>(panel, "rbtAll").PerformClick();
                 Assert.True(Ui.WaitFor(() => InsIds(tree) == "501,502,503"), InsIds(tree));
-                object first = tree.GetDataRecordByNode(tree.Nodes.FirstNode);
+                object first = tree.Nodes.FirstNode;
                 Node(tree, Records(tree).OfType<ComboInsViewEntity>().Single(i => i.InsId == 501)).Checked = true;
                 var order = Spot(7008, 8008, 18, '4');
                 order.InsId = 503;
@@ -401,11 +401,44 @@ namespace BRITEREX.Bond.Tests
                 var stock = (EquityInsStockCache)data.Equity.EquityInsStock.Get1(503).Single();
                 stock.EntrustAmount = 1000;
                 data.Equity.EquityInsStock.Update(stock);
-                Assert.True(Ui.WaitFor(() => tree.GetDataRecordByNode(tree.Nodes.FirstNode) != first), "no refresh");
+                Assert.True(Ui.WaitFor(() => tree.Nodes.FirstNode != first), "no refresh");
                 Assert.Equal("501", string.Join(",", tree.GetAllCheckedNodes().Select(n => ((ComboInsViewEntity)tree.GetDataRecordByNode(n)).InsId)));
                 Click(panel, "btnCancel");
                 Assert.True(Ui.WaitFor(() => data.Equity.SpotEntrust.GetPK(7001).EntrustStatus == '8'), OMsgBoxUtility.LastText);
                 Assert.Equal('4', data.Equity.SpotEntrust.GetPK(7008).EntrustStatus);
+            });
+        }
+
+        /// <summary>
+        /// A tick stays on its instruction when another row leaves the queue: of 501, 503 and 506 (open orders 7008 of 503, 7009
+        /// of 506), 503 ticked, 501 leaves 委托未完成; 503 stays ticked, 506 is not, and 撤单 cancels 7008, not 7009.
+        /// </summary>
+        [Fact]
+        public void QueueTickStaysOnItsInstructionWhenARowLeaves()
+        {
+            Ui.Run((main, data) =>
+            {
+                data.Equity.EquityInsStock.Add(new EquityInsStockCache { InsId = 506, InsStockId = 1, FundId = 1001, AssetId = 2001, CombiId = 3001, MarketNo = 1, ReportCode = "019547", StockType = 4, EntrustDirection = 1, InsAmount = 2000, InsPrice = 100.5, InsBalance = 201000, EntrustAmount = 1000 });
+                data.Equity.EquityIns.Add(new EquityInsCache { InsId = 506, FundId = 1001, AssetId = 2001, CombiId = 3001, InsType = '1', InsDisplayType = ':', InsStatus = '3', InsTargetType = '1', InstrTargetValue = 2000, InsBeginDate = 20240105, InsEndDate = 20240105, DirectOperator = 1002, TradeOperator = 1001, MarketNoList = "1", InsBatchSerialNo = 9006 });
+                var order = Spot(7008, 8008, 18, '4');
+                order.InsId = 503;
+                data.Equity.SpotEntrust.Add(order);
+                order = Spot(7009, 8009, 1, '4');
+                order.InsId = 506;
+                data.Equity.SpotEntrust.Add(order);
+                OTreeList tree;
+                var panel = ShowQueue(main, out tree);
+                Ui.Field<RadioButton>(panel, "rbtEntrustUnfinish").PerformClick();
+                Assert.True(Ui.WaitFor(() => InsIds(tree) == "501,503,506"), InsIds(tree));
+                Node(tree, Records(tree).OfType<ComboInsViewEntity>().Single(i => i.InsId == 503)).Checked = true;
+                var stock = (EquityInsStockCache)data.Equity.EquityInsStock.Get1(501).Single();
+                stock.EntrustAmount = 10000;
+                data.Equity.EquityInsStock.Update(stock);
+                Assert.True(Ui.WaitFor(() => InsIds(tree) == "503,506"), InsIds(tree));
+                Assert.Equal("503", string.Join(",", tree.GetAllCheckedNodes().Select(n => ((ComboInsViewEntity)tree.GetDataRecordByNode(n)).InsId)));
+                Click(panel, "btnCancel");
+                Assert.True(Ui.WaitFor(() => data.Equity.SpotEntrust.GetPK(7008).EntrustStatus == '9'), OMsgBoxUtility.LastText);
+                Assert.Equal('4', data.Equity.SpotEntrust.GetPK(7009).EntrustStatus);
             });
         }
 

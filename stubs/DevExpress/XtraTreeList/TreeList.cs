@@ -234,14 +234,15 @@ namespace DevExpress.XtraTreeList
         public void EndInit() { if (_init > 0) _init--; if (_init == 0) RefreshDataSource(); }
 
         /// <summary>Rebuilds the nodes from the data source; expanded, checked, selected and focused nodes are kept by key
-        /// where the key is the node's own; a key shared by several nodes names none of them, so they are kept by position.</summary>
+        /// where the key is the node's own, and by the row object they show: a key shared by several nodes names none of them.</summary>
         public void RefreshDataSource()
         {
             if (_init > 0) return;
             Data.SetSource(_dataSource);
-            var expanded = new HashSet<object>(_all.Where(n => n.Expanded).Select(n => n.Key));
-            var isChecked = new HashSet<object>(_all.Where(n => n.Checked).Select(n => n.Key));
-            var selected = new HashSet<object>(Selection.Select(n => n.Key));
+            Func<IEnumerable<TreeListNode>, HashSet<object>> keep = nodes => new HashSet<object>(nodes.SelectMany(n => new[] { n.Key, n.Record }));
+            var expanded = keep(_all.Where(n => n.Expanded));
+            var isChecked = keep(_all.Where(n => n.Checked));
+            var selected = keep(Selection);
             object oldRecord = _focused?.Record, focusedKey = _focused?.Key;
             _all.Clear();
             Nodes.Items.Clear();
@@ -252,8 +253,8 @@ namespace DevExpress.XtraTreeList
             for (int i = 0; list != null && i < list.Count; i++)
             {
                 var n = new TreeListNode(this, i, list[i]);
-                n.Key = shared.Contains(keys[i]) ? i : keys[i];
-                n.SetState(expanded.Contains(n.Key), isChecked.Contains(n.Key));
+                n.Key = shared.Contains(keys[i]) ? list[i] : keys[i];
+                n.SetState(expanded.Contains(n.Key) || expanded.Contains(n.Record), isChecked.Contains(n.Key) || isChecked.Contains(n.Record));
                 if (!byKey.ContainsKey(keys[i])) byKey[keys[i]] = n;
                 _all.Add(n);
             }
@@ -268,10 +269,10 @@ namespace DevExpress.XtraTreeList
                 }
                 else Nodes.Items.Add(n);
             }
-            Selection.Reset(_all.Where(n => selected.Contains(n.Key)));
+            Selection.Reset(_all.Where(n => selected.Contains(n.Key) || selected.Contains(n.Record)));
             if (Columns.Count == 0) PopulateColumns();
             TreeListNode focus = null;
-            if (focusedKey != null) focus = _all.FirstOrDefault(n => n.Key.Equals(focusedKey));
+            if (focusedKey != null) focus = _all.FirstOrDefault(n => n.Key.Equals(focusedKey) || n.Record == oldRecord);
             _focused = focus ?? Nodes.FirstNode;
             if (!OptionsSelection.MultiSelect) Selection.Reset(_focused == null ? new TreeListNode[0] : new[] { _focused });
             LayoutNodes();

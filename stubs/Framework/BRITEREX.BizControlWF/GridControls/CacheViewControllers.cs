@@ -547,6 +547,8 @@ namespace BRITEREX.BizControlWF.GridControls
         private readonly IClientCacheReader localCacheReader;
         private readonly PredicateForEquity<IEquityInsCache, IEquityInsStockCache> localMatchFunc;
         private readonly SortFunc<IVIEW> localSortFunc;
+        /// <summary>上次重建的视图对象(按指令证券的主键): 同一行沿用, 树据此保持其勾选等状态</summary>
+        private Dictionary<string, TVIEW> localViews = new Dictionary<string, TVIEW>();
 
         public OEquityTradeInsStockCacheTreeController(OTreeList treeList,
             PredicateForEquity<IEquityInsCache, IEquityInsStockCache> matchFunc, SortFunc<IVIEW> sortFunc)
@@ -563,6 +565,7 @@ namespace BRITEREX.BizControlWF.GridControls
         {
             var insList = localCacheReader.EquityIns.GetAll().Where(p => p != null && !p.IsNull()).ToList();
             var children = new List<IVIEW>();
+            var views = new Dictionary<string, TVIEW>();
             foreach (var insStock in localCacheReader.EquityInsStock.GetAll())
             {
                 if (insStock == null || insStock.IsNull())
@@ -570,13 +573,19 @@ namespace BRITEREX.BizControlWF.GridControls
                 var ins = insList.Find(p => p.InsId == insStock.InsId && p.IndexDailyModify == insStock.IndexDailyModify);
                 if (localMatchFunc != null && !Matches(p => localMatchFunc(ins, insStock), insStock))
                     continue;
-                var view = new TVIEW();
+                TVIEW view;
+                if (!localViews.TryGetValue(insStock.GetIndexKey(0), out view))
+                {
+                    view = new TVIEW();
+                    view.KeyId = NextKeyId();
+                }
                 view.CacheItem = ins;
                 view.ChildCacheItem = insStock;
-                view.KeyId = NextKeyId();
                 view.Groupkey = view.ParentKey;
+                views[insStock.GetIndexKey(0)] = view;
                 children.Add(view);
             }
+            localViews = views;
             return Arrange(children, members =>
             {
                 var groupView = new TGROUPVIEW();
