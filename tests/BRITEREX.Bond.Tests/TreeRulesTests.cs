@@ -293,6 +293,11 @@ namespace BRITEREX.Bond.Tests
             return string.Join(",", Records(tree).OfType<ComboInsViewEntity>().Select(i => i.InsId).Distinct().OrderBy(i => i));
         }
 
+        private static string TickedInsIds(OTreeList tree)
+        {
+            return string.Join(",", tree.GetAllCheckedNodes().Select(n => ((ComboInsViewEntity)tree.GetDataRecordByNode(n)).InsId));
+        }
+
         /// <summary>
         /// The queue's status buttons follow an instruction's progress: entrust unfinished below 100% entrusted, entrust
         /// finished once fully entrusted but not dealt, deal finished once fully dealt (or completed), cancelled alone
@@ -402,7 +407,7 @@ namespace BRITEREX.Bond.Tests
                 stock.EntrustAmount = 1000;
                 data.Equity.EquityInsStock.Update(stock);
                 Assert.True(Ui.WaitFor(() => tree.Nodes.FirstNode != first), "no refresh");
-                Assert.Equal("501", string.Join(",", tree.GetAllCheckedNodes().Select(n => ((ComboInsViewEntity)tree.GetDataRecordByNode(n)).InsId)));
+                Assert.Equal("501", TickedInsIds(tree));
                 Click(panel, "btnCancel");
                 Assert.True(Ui.WaitFor(() => data.Equity.SpotEntrust.GetPK(7001).EntrustStatus == '8'), OMsgBoxUtility.LastText);
                 Assert.Equal('4', data.Equity.SpotEntrust.GetPK(7008).EntrustStatus);
@@ -435,7 +440,7 @@ namespace BRITEREX.Bond.Tests
                 stock.EntrustAmount = 10000;
                 data.Equity.EquityInsStock.Update(stock);
                 Assert.True(Ui.WaitFor(() => InsIds(tree) == "503,506"), InsIds(tree));
-                Assert.Equal("503", string.Join(",", tree.GetAllCheckedNodes().Select(n => ((ComboInsViewEntity)tree.GetDataRecordByNode(n)).InsId)));
+                Assert.Equal("503", TickedInsIds(tree));
                 Click(panel, "btnCancel");
                 Assert.True(Ui.WaitFor(() => data.Equity.SpotEntrust.GetPK(7008).EntrustStatus == '9'), OMsgBoxUtility.LastText);
                 Assert.Equal('4', data.Equity.SpotEntrust.GetPK(7009).EntrustStatus);

@@ -333,8 +333,7 @@ namespace DevExpress.XtraTreeList
                 if (_grid.ColumnCount > 0)
                 {
                     if (_grid.RowCount != _visible.Count) _grid.RowCount = _visible.Count;
-                    int i = _focused == null ? -1 : _visible.IndexOf(_focused);
-                    if (i >= 0 && (_grid.CurrentCell == null || _grid.CurrentCell.RowIndex != i)) _grid.CurrentCell = _grid.Rows[i].Cells[_grid.CurrentCell?.ColumnIndex ?? 0];
+                    MoveCurrentRow(_focused == null ? -1 : _visible.IndexOf(_focused));
                 }
                 ApplySelectionCore();
                 _grid.Invalidate();
@@ -376,15 +375,19 @@ namespace DevExpress.XtraTreeList
             if (node == _focused) return;
             var old = _focused;
             _focused = node;
-            int i = node == null ? -1 : _visible.IndexOf(node);
-            if (i >= 0 && _grid.ColumnCount > 0 && (_grid.CurrentCell == null || _grid.CurrentCell.RowIndex != i))
-            {
-                _syncing = true;
-                _grid.CurrentCell = _grid.Rows[i].Cells[_grid.CurrentCell?.ColumnIndex ?? 0];
-                _syncing = false;
-            }
+            MoveCurrentRow(node == null ? -1 : _visible.IndexOf(node));
             if (!OptionsSelection.MultiSelect) Selection.Reset(node == null ? new TreeListNode[0] : new[] { node });
             FocusedNodeChanged?.Invoke(this, new FocusedNodeChangedEventArgs(old, node));
+        }
+
+        /// <summary>Puts the grid's current cell on row i where it is on another row, keeping its column (a scrolled grid stays).</summary>
+        private void MoveCurrentRow(int i)
+        {
+            if (i < 0 || _grid.ColumnCount == 0 || _grid.CurrentCell?.RowIndex == i) return;
+            bool syncing = _syncing;
+            _syncing = true;
+            _grid.CurrentCell = _grid.Rows[i].Cells[_grid.CurrentCell?.ColumnIndex ?? 0];
+            _syncing = syncing;
         }
 
         internal void ApplySelection() { _syncing = true; ApplySelectionCore(); _syncing = false; }

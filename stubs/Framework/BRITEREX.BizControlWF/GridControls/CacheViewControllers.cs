@@ -574,7 +574,8 @@ namespace BRITEREX.BizControlWF.GridControls
                 if (localMatchFunc != null && !Matches(p => localMatchFunc(ins, insStock), insStock))
                     continue;
                 TVIEW view;
-                if (!localViews.TryGetValue(insStock.GetIndexKey(0), out view))
+                string key = insStock.GetIndexKey(0);
+                if (!localViews.TryGetValue(key, out view))
                 {
                     view = new TVIEW();
                     view.KeyId = NextKeyId();
@@ -582,7 +583,7 @@ namespace BRITEREX.BizControlWF.GridControls
                 view.CacheItem = ins;
                 view.ChildCacheItem = insStock;
                 view.Groupkey = view.ParentKey;
-                views[insStock.GetIndexKey(0)] = view;
+                views[key] = view;
                 children.Add(view);
             }
             localViews = views;
