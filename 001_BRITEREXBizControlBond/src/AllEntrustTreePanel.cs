@@ -281,9 +281,9 @@ namespace BRITEREX.BizControl.Bond
                     // on it.
                     if (!_menuIdList.Split(',').Contains(StringID.AllMenuID))
                     {
-                        // The ID is appended directly to the end of the string, with no separator
-                        // inserted.
-                        _menuIdList += StringID.AllMenuID;
+                        // The ID is appended to the end of the string, after a comma separator
+                        // when the list is not empty.
+                        _menuIdList += (_menuIdList.Length > 0 && !_menuIdList.EndsWith(",") ? "," : "") + StringID.AllMenuID;
                     }
                 }
             }
@@ -307,7 +307,7 @@ namespace BRITEREX.BizControl.Bond
                 {
                     if (!_spotmenuIdList.Split(',').Contains(StringID.AllMenuID))
                     {
-                        _spotmenuIdList += StringID.AllMenuID;
+                        _spotmenuIdList += (_spotmenuIdList.Length > 0 && !_spotmenuIdList.EndsWith(",") ? "," : "") + StringID.AllMenuID;
                     }
                 }
             }

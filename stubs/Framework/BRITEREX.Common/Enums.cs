@@ -149,7 +149,7 @@ namespace BRITEREX.Common
     public static class StringID
     {
         /// <summary>全部菜单</summary>
-        public const string AllMenuID = ",0";
+        public const string AllMenuID = "0";
     }
 
     /// <summary>状态文字</summary>
