@@ -396,8 +396,8 @@ namespace BRITEREX.BizControl.Bond
                         // 93000 also parses.
                         time = DateTime.ParseExact(sEndTime, "Hmmss", CultureInfo.InvariantCulture);
                         time = time.AddHours(-1.5);
-                        // After the shift the end may fall inside the break, which the next check
-                        // clamps to 11:30.
+                        // After the shift the end may fall inside the break, where it is kept as
+                        // it is.
                         endTime = System.Convert.ToInt32(time.ToString("Hmmss"));
                     }
                     catch (Exception e)
@@ -409,7 +409,7 @@ namespace BRITEREX.BizControl.Bond
                 }
                 // An end inside the break is clamped to 11:30 so the span stops at the morning
                 // close.
-                if (endTime > 113000 && endTime <= 130000)
+                else if (endTime > 113000 && endTime <= 130000)
                 {
                     endTime = 113000;
                 }
