@@ -57,8 +57,8 @@ namespace BRITEREX.BizControl.Bond
                 return true;
             }
 
-            // Only reached for buy orders. No null check follows, so on the Kechuang board a buy
-            // with no matching spot position throws on the first read of EnableAmount.
+            // Only reached for buy orders. On the Kechuang board a buy under 200 with no matching
+            // spot position is stopped, as when nothing is available.
             ISpotPositionCache accountEntity = GContext.Get<BRITEREX.Cache.EquityCache.IClientCacheReader>().SpotPosition.Find(gg => gg.StockCode == OrderInput.StockCode && gg.MarketNo == Convert.ToInt32(OrderInput.MarketNo));
             
             bool isKcbStock = CommFunc.isKcbStock(OrderInput.StockCode, Convert.ToInt32(OrderInput.MarketNo));
@@ -68,6 +68,11 @@ namespace BRITEREX.BizControl.Bond
                 if (nudNum.Value >= 200)
                 {
                     return true;
+                }
+
+                if (accountEntity == null)
+                {
+                    return false;
                 }
 
                 // Under 200 with more than 200 available: ask the user, and proceed only if they
