@@ -570,7 +570,7 @@ namespace BRITEREX.BizControl.Bond
             if (spotEntrustEntity != null)
             {
                 // Commas are stripped from the price type list before it is applied to the combo.
-                cmbPriceTypeParam.Includes = spotEntrustEntity.PriceTypeValue.Replace(",","");
+                cmbPriceTypeParam.Includes = includes.Replace(",","");
                 switch (orderPlateMode)
                 {
                     case OrderMode.SportTrade:
