@@ -466,6 +466,10 @@ namespace BRITEREX.BizControl.Bond
                                 {
                                     neAmount.Value = Convert.ToDecimal(q.DownlimitedPrice);
                                 }
+                                else
+                                {
+                                    neAmount.Value = Convert.ToDecimal(PositionCalculate.GetnewPrice(q, 0));
+                                }
                             }
                             else
                             {
