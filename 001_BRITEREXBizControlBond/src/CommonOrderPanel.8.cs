@@ -207,7 +207,7 @@ namespace BRITEREX.BizControl.Bond
                 // stock code above, so only a found record with a non-zero report unit lets the
                 // order go on. The null record is tested before the unit, so etfBaseInfo is read
                 // only when the record exists.
-                if (ExchangeRateEntity == null || ExchangeRateEntity.IsNull() || etfBaseInfo.EtfReportUnit == 0)
+                if (etfBaseInfo == null || etfBaseInfo.EtfReportUnit == 0)
                 {
                     //没有查到对应交换比例之后直接返回（不管是ETF还是申赎的LOF）
                     return false;
