@@ -266,6 +266,7 @@ namespace BRITEREX.BizControl.Bond
             2,
             0,
             0});
+            this.nudCancelTime.MinAllow = true;
             this.nudCancelTime.Minimum = new decimal(new int[] {
             1,
             0,
