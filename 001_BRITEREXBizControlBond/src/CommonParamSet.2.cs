@@ -608,7 +608,8 @@ namespace BRITEREX.BizControl.Bond
             {
                 this.hsTabControlEx1.Controls.Remove(tabPage3);
             }
-            else if (!this.hsTabControlEx1.Controls.Contains(tabPage3))
+            else if (menuName != "PanelCenterFACancelWithK" && menuName != "PanelCenterFACancel"
+                && !this.hsTabControlEx1.Controls.Contains(tabPage3))
             {
                 this.hsTabControlEx1.Controls.Add(tabPage3);
             }
