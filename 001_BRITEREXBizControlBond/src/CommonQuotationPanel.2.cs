@@ -18,6 +18,7 @@ namespace BRITEREX.BizControl.Bond
 
         void InitImage()
         {           
+            lblBuy1.ImageStyle = OSkinManager.ImageSetEnum.Buy1;
             lblBuy2.ImageStyle = OSkinManager.ImageSetEnum.Buy2;
             lblBuy3.ImageStyle = OSkinManager.ImageSetEnum.Buy3;
             lblBuy4.ImageStyle = OSkinManager.ImageSetEnum.Buy4;
