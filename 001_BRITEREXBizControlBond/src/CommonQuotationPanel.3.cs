@@ -110,9 +110,9 @@ namespace BRITEREX.BizControl.Bond
             // Uses "as", so a non-Control or null sender leaves control null, and the Name access
             // on the next line then throws NullReferenceException.
             Control control = sender as Control;
-            // The match on "l2" is case-sensitive, so names spelled "lblL2..." do not contain it.
+            // The match on "L2" is case-sensitive, so names spelled "lblL2..." contain it.
             // The flag follows the exact casing of the control name.
-            bool isL20 = control.Name.Contains("l2");
+            bool isL20 = control.Name.Contains("L2");
             string strPrice = string.Empty;
             // Only controls whose name contains "Price" supply text. Any other control leaves
             // strPrice empty, and the "--" check below does not stop it.
