@@ -105,8 +105,8 @@ namespace BRITEREX.BizControl.Bond
             char NoProfitFlag = GContext.Get<IClientCacheReader>().StockQuery.GetPK(marketNo, stockCode, true).NoProfitFlag;
             char votingRightDiffFlag = GContext.Get<IClientCacheReader>().StockQuery.GetPK(marketNo, stockCode, true).VotingRightDiffFlag;
 	
-            // Here '1' is shown as "no accumulated undistributed profit"; RefreshView maps
-            // NoProfitFlag '1' to the opposite text, so the two places disagree on this flag.
+            // Here '1' is shown as "no accumulated undistributed profit", matching the mapping
+            // used in RefreshView.
             if (NoProfitFlag == '1')
             {
                 this.lbl1.Text = "无累计未分配利润";
@@ -474,9 +474,9 @@ namespace BRITEREX.BizControl.Bond
                         {
                             this.lbl_VotingrightsStatus.Text = _stockInfo.VotingRightDiffFlag == '1' ? "不存在投票权差异" : "存在投票权差异";
                             this.lbl_VieStatus.Text = _stockInfo.VieFlag == '1' ? "回报特别规定" : "不适用回报特别规定";
-                            // NoProfitFlag '1' is shown here as "has accumulated undistributed
-                            // profit", the reverse of SetProfitAndExistDiffInVote.
-                            this.lbl_ProfitStatus.Text = _stockInfo.NoProfitFlag == '1' ? "有累计未分配利润" : "无累计未分配利润";
+                            // NoProfitFlag '1' is shown here as "no accumulated undistributed
+                            // profit", the same as SetProfitAndExistDiffInVote.
+                            this.lbl_ProfitStatus.Text = _stockInfo.NoProfitFlag == '1' ? "无累计未分配利润" : "有累计未分配利润";
                             this.lbl_RegistrationStatus.Text = _stockInfo.RegistSystemFlag == '1' ? "已纳入注册制改革试点范围" : "未纳入注册制改革试点范围";
                             // ValidBasePriceType chooses the layout. '1' shows one range based on
                             // the latest price; '2' shows separate buy and sell ranges; any other
