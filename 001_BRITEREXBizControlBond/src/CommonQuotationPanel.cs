@@ -822,6 +822,7 @@ namespace BRITEREX.BizControl.Bond
         /// <param name="e">事件参数</param>
         protected override void OnLoad(EventArgs e)
         {
+            base.OnLoad(e);
             // In the designer, nothing below runs, so no cache lookup, timer or Graphics is
             // created there.
             if (FormHelper.IsDesignMode())
