@@ -46,6 +46,7 @@ namespace BRITEREX.BizControl.Bond
 
         protected override void OnLoad(EventArgs e)
         {
+            base.OnLoad(e);
             // In the designer, this skips creating graphics, resetting the quote and registering
             // the timer, so none of that runs at design time.
             if (FormHelper.IsDesignMode())
