@@ -155,6 +155,7 @@ namespace BRITEREX.BizControl.Bond
                 // worker.
                 _asyncManager.CallView<Exception>(_dealPanelView.OnError,
                     new OException(BRITEREX.BizControl.Bond.Properties.Resources.AsyncReloadCacheFail, ex, false));
+                _asyncManager.CallView(_dealPanelView.EndUpdate);
             }
         }
     }
@@ -226,6 +227,7 @@ namespace BRITEREX.BizControl.Bond
             {
                 _asyncManager.CallView<Exception>(_entrustPanelView.OnError,
                     new OException(BRITEREX.BizControl.Bond.Properties.Resources.AsyncReloadCacheFail, ex, false));
+                _asyncManager.CallView(_entrustPanelView.EndUpdate);
             }
         }
     }
