@@ -200,9 +200,9 @@ namespace BRITEREX.BizControl.Bond
         {
             if (cmbStock.StockCode == "")
             {
-                // No RefreshData here, so the restored list shows only once the combo refreshes
-                // elsewhere.
+                // Restore the full list and rebuild the combo items from it.
                 cmbEntrust.Includes = _direction;
+                cmbEntrust.RefreshData();
             }
             else
             {
