@@ -160,11 +160,11 @@ namespace BRITEREX.BizControl.Bond
                         // This runs after the spot lookup on purpose. For a reverse repo on SH or
                         // SZ it replaces the list just set, so moving it earlier would lose the
                         // override.
-                        if (this.cmbStock.MarketNo == (int)ePlaceType.SH && this.cmbStock.StockTypeID == BRITEREX.EquityCommon.eNumStockType.债券逆回购_26.ToString()) //上海逆回购
+                        if (this.cmbStock.MarketNo == (int)ePlaceType.SH && this.cmbStock.StockTypeID == ((int)BRITEREX.EquityCommon.eNumStockType.债券逆回购_26).ToString()) //上海逆回购
                         {
                             cmbEntrust.Includes = CommFunc.GetSpotSHRepoSupperEntrustDirect();
                         }
-                        else if (this.cmbStock.MarketNo == (int)ePlaceType.SZ && this.cmbStock.StockTypeID == BRITEREX.EquityCommon.eNumStockType.债券逆回购_26.ToString()) //深圳逆回购
+                        else if (this.cmbStock.MarketNo == (int)ePlaceType.SZ && this.cmbStock.StockTypeID == ((int)BRITEREX.EquityCommon.eNumStockType.债券逆回购_26).ToString()) //深圳逆回购
                         {
                             cmbEntrust.Includes = CommFunc.GetSpotSZRepoSupperEntrustDirect();
                         }
