@@ -203,9 +203,9 @@ namespace BRITEREX.BizControl.Bond
         /// </summary>
         public void RefreshData()
         {
-            // This reloads FixedDealQuote, while the view reads DealDeclareQuotation; the view is
+            // This reloads DealDeclareQuotation, which the view reads; the view is
             // then redrawn at once on the calling thread.
-            GContext.Get<IClientCacheReader>().FixedDealQuote.RefreshFromServer();
+            GContext.Get<IClientCacheReader>().DealDeclareQuotation.RefreshFromServer();
 
             if (localCacheView != null)
             {
@@ -242,7 +242,7 @@ namespace BRITEREX.BizControl.Bond
             {
                 if (localCacheView != null)
                 {
-                    GContext.Get<IClientCacheReader>().FixedDealQuote.RefreshFromServer();
+                    GContext.Get<IClientCacheReader>().DealDeclareQuotation.RefreshFromServer();
                     // The view is refreshed through CallView so the grid is updated on the UI
                     // thread, not on the async worker that did the server reload.
                     _asyncManager.CallView(CacheViewRefresh);
