@@ -229,10 +229,10 @@ namespace BRITEREX.BizControl.Bond
                 double totalAmount = 0.0;
                 // The average is taken over every deal of each entrust in the group, fetched
                 // through Get4, not just over Detail. An entrust with several rows in Detail is
-                // counted once per row, which weights its deals by that count.
-                for (int i = 0; i < Detail.Count; i++)
+                // counted once.
+                foreach (var entrustSerialNo in Detail.Select(p => p.EntrustSerialNo).Distinct())
                 {
-                    List<ISpotRealdealCache> deals = GContext.Get<BRITEREX.Cache.EquityCache.IClientCacheReader>().SpotRealdeal.Get4(Detail[i].EntrustSerialNo);
+                    List<ISpotRealdealCache> deals = GContext.Get<BRITEREX.Cache.EquityCache.IClientCacheReader>().SpotRealdeal.Get4(entrustSerialNo);
                     for (int j = 0; j < deals.Count; j++)
                     {
                         // Quantity-weighted: deals of 100 at 10 and 300 at 12 give 4600 / 400 =
