@@ -147,9 +147,9 @@ namespace BRITEREX.BizControl.Bond
         }
         private void nud_DealPrice_HSValidating(object sender, HSUCF.Controls.HSValidatingEventArgs e)
         {
-            // A zero price blocks confirmation except for the two directions whose price is fixed
-            // from the order.
-            if (entrustNo != (int)EntrustDirectEnum.GuoZhai_Init && entrustNo != (int)EntrustDirectEnum.ZhuanQu_Init && nudDealPrice.Value == 0)
+            // A zero price blocks confirmation except for the directions whose price box is
+            // disabled.
+            if (entrustNo != (int)EntrustDirectEnum.GuoZhai_Init && entrustNo != (int)EntrustDirectEnum.ZhuanQu_Init && entrustNo != (int)EntrustDirectEnum.ZiJinHuiGou_Init && nudDealPrice.Value == 0)
             {
                 e.Result = false;
                 e.ErrorMessage = "请输入成交价格";
