@@ -707,7 +707,7 @@ namespace BRITEREX.BizControl.Bond
                                 var datas = stock.MinPriceSpread.ToString();
                                 int p = datas.Length - stock.MinPriceSpread.ToString().IndexOf('.') - 1;
                                 stock.ProtectEntrustPrice = NumberHelper.ToDouble(Decimal.Round(a, p).ToString(), 0d);
-                                if (InsComm.DoubleEqualZero(stock.ProtectEntrustPrice))
+                                if (!InsComm.DoubleEqualZero(stock.ProtectEntrustPrice))
                                 {
                                     stock.SetCheckResult(isinsTrade);
                                 }
@@ -1280,7 +1280,7 @@ namespace BRITEREX.BizControl.Bond
                     if (stock.MarketNo == 35 || stock.MarketNo == 36)//5港股市场code  6特殊板块的港股market_no
                     {
                         var stockType = GContext.Get<BRITEREX.Cache.IClientCacheReader>().Stock.GetPK(stock.ReportCode, (int)stock.MarketNo, false).StockType;
-                        stock.EntrustPrice = GetHkInPriceDirection((int)stock.EntrustDirect, pricePlace, stock.H5Cache, stockType, (int)stock.MarketNo, stock.ReportCode, 0);
+                        stock.EntrustPrice = GetHkInPriceDirection((int)stock.EntrustDirect, pricePlace, stock.H5Cache, stockType, (int)stock.MarketNo, stock.ReportCode, incerase);
                     }
                     else
                     {
@@ -1331,6 +1331,10 @@ namespace BRITEREX.BizControl.Bond
         private double getUpDownLimitPrice(IQuotationCache h5, int direct, char pricePlace, double incerase)
         {
             double price; ;
+            if (h5 == null || h5.IsNull())
+            {
+                return 0;
+            }
             if (pricePlace == 'c') //上限价
             {
                 price = h5.UplimitedPrice;//涨停
@@ -1723,6 +1727,7 @@ namespace BRITEREX.BizControl.Bond
             cboPriceModeM = new OLabelComboBox();
             cboPriceMode = new OLabelComboBox();
             OrderPanel.SuspendLayout();
+            components = new Container();
             resultToolTip = new OToolTip(components);
             ((ISupportInitialize)gcEntrust).BeginInit();
             ((ISupportInitialize)gvEntrust).BeginInit();
