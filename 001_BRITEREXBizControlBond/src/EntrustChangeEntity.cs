@@ -319,8 +319,8 @@ namespace BRITEREX.BizControl.Bond
             get
             {
                 // No snapshot is requested for an empty code, the placeholder code "指令" or market
-                // 0. Callers that dereference H5Cache, such as SetCheckResult, need a non-null
-                // result.
+                // 0. Callers that dereference H5Cache, such as SetCheckResult, check for a null
+                // result first.
                 if (ReportCode == "" || ReportCode == "指令" || MarketNo == 0)
                 {
                     return null;
@@ -613,13 +613,15 @@ namespace BRITEREX.BizControl.Bond
             Note = string.Empty;
 
             // Hong Kong markets (HKSock, SZHK) skip all the daily-limit checks. Every other market
-            // reads H5Cache directly, so the row needs a ReportCode and a MarketNo for which a
-            // snapshot can be built.
+            // reads H5Cache, and the checks are skipped when no snapshot can be built for the
+            // row's ReportCode and MarketNo.
             if (MarketNo != (int)BRITEREX.EquityCommon.MarketNo.HKSock &&
-                MarketNo != (int)BRITEREX.EquityCommon.MarketNo.SZHK)
+                MarketNo != (int)BRITEREX.EquityCommon.MarketNo.SZHK && H5Cache != null)
             {
                 // 非港股
-                if (InsComm.DoubleEqualZero(H5Cache.LastPrice - H5Cache.DownlimitedPrice))
+                if (EntrustDirect == (int)JYDirectionType.MaichuchuS &&
+                    !InsComm.DoubleEqualZero(H5Cache.DownlimitedPrice) &&
+                    InsComm.DoubleEqualZero(H5Cache.LastPrice - H5Cache.DownlimitedPrice))
                 {
                     // Each failing check appends to Note and sets OrderStatus to "废". A check that
                     // fails after an earlier one puts its message after a line break, so one row
@@ -629,7 +631,9 @@ namespace BRITEREX.BizControl.Bond
                       : "[非法委托] " + Environment.NewLine + "跌停状态下不能挂卖股票。";
                     OrderStatus = "废";
                 }
-                else if (InsComm.DoubleEqualZero(H5Cache.LastPrice - H5Cache.UplimitedPrice))
+                else if (EntrustDirect == (int)JYDirectionType.MairujinruB &&
+                    !InsComm.DoubleEqualZero(H5Cache.UplimitedPrice) &&
+                    InsComm.DoubleEqualZero(H5Cache.LastPrice - H5Cache.UplimitedPrice))
                 {
                     Note += OrderStatus != "废"
                      ? "[非法委托] 涨停状态下不能挂买股票。"
@@ -671,7 +675,7 @@ namespace BRITEREX.BizControl.Bond
             }
 
             if (MarketNo != (int)BRITEREX.EquityCommon.MarketNo.HKSock &&
-              MarketNo != (int)BRITEREX.EquityCommon.MarketNo.SZHK)
+              MarketNo != (int)BRITEREX.EquityCommon.MarketNo.SZHK && H5Cache != null)
             {
                 // 非港股
                 if (!InsComm.DoubleEqualZero(EntrustPrice))
@@ -700,9 +704,9 @@ namespace BRITEREX.BizControl.Bond
                 #region 限价保护 2017/5/19
                 // The protective price is checked only for KCB rows. It is checked against the
                 // upper limit for buys (MairujinruB) and against the lower limit for sells
-                // (MaichuchuS). This condition reads PriceType, while the ProtectEntrustPrice
-                // getter reads PriceTypeID.
-                if (this.PriceType != "0" && isKcb)
+                // (MaichuchuS). This condition reads PriceTypeID, as the ProtectEntrustPrice
+                // getter does.
+                if (this.PriceTypeID != '0' && isKcb)
                 {
                     if ((!InsComm.DoubleEqualZero(H5Cache.UplimitedPrice) &&
                       ProtectEntrustPrice > H5Cache.UplimitedPrice && EntrustDirect == (int)JYDirectionType.MairujinruB))
