@@ -120,6 +120,10 @@ namespace BRITEREX.BizControl.Bond
 
                 // The fund id keys the fund cache lookup below, so a missing item (-1) makes
                 // FundName show "错误".
+                if (CacheItem is BondRealDealCache)
+                {
+                    return ((BondRealDealCache)CacheItem).FundId;
+                }
                 FixedEntrustCache FixedEntrust = (FixedEntrustCache)CacheItem;
 
                 return FixedEntrust.FundId;
@@ -140,6 +144,10 @@ namespace BRITEREX.BizControl.Bond
                     return -1;
                 }
 
+                if (CacheItem is BondRealDealCache)
+                {
+                    return ((BondRealDealCache)CacheItem).AssetId;
+                }
                 FixedEntrustCache FixedEntrust = (FixedEntrustCache)CacheItem;
 
                 return FixedEntrust.AssetId;
@@ -158,6 +166,10 @@ namespace BRITEREX.BizControl.Bond
                     return -1;
                 }
 
+                if (CacheItem is BondRealDealCache)
+                {
+                    return ((BondRealDealCache)CacheItem).CombiId;
+                }
                 FixedEntrustCache FixedEntrust = (FixedEntrustCache)CacheItem;
 
                 return FixedEntrust.CombiId;
@@ -947,9 +959,9 @@ namespace BRITEREX.BizControl.Bond
             get
             {
                 var cach = this.CacheItem as BondRealDealCache;
-                // The key is the entrust serial followed directly by the deal serial, with no
-                // separator.
-                return string.Format("{0}{1}", cach.EntrustSerialNo, cach.DealSerialNo);
+                // The key is the entrust serial followed by the deal serial, joined by an
+                // underscore.
+                return string.Format("{0}_{1}", cach.EntrustSerialNo, cach.DealSerialNo);
             }
         }
 

@@ -1560,6 +1560,8 @@ namespace BRITEREX.Cache.EquityCache
     /// <summary>固收成交明细（成交查询的行）</summary>
     public class BondRealDealCache : CacheRow
     {
+        public int AssetId { get; set; }
+        public int CombiId { get; set; }
         public double DealAmount { get; set; }
         public double DealBalance { get; set; }
         public double DealPrice { get; set; }
@@ -1572,6 +1574,7 @@ namespace BRITEREX.Cache.EquityCache
         public double EntrustPrice { get; set; }
         public int EntrustSerialNo { get; set; }
         public DateTime EntrustTime { get; set; }
+        public int FundId { get; set; }
         public int MarketNo { get; set; }
         public string Note { get; set; }
         public string OppositeConpanyCode { get; set; }
