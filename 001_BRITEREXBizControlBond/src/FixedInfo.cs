@@ -418,8 +418,9 @@ namespace BRITEREX.BizControl.Bond
 
         private void ResetData()
         {
-            // _debtValue and _fixedStockInfo are not cleared here. Only the fields the view checks
-            // for null are reset.
+            // _fixedStockInfo is not cleared here. The fields the view checks for null are reset,
+            // and the reference net value goes back to 0 until the new bond's value arrives.
+            _debtValue = 0;
             _stockCode = "";
             _marketNo = 0;
             _bondInfo = null;
@@ -458,18 +459,27 @@ namespace BRITEREX.BizControl.Bond
         {
             try
             {
-                // This runs off the UI thread and only stores the value, without touching any
-                // label. The gain label picks it up the next time SetDebtValue runs from a price
-                // update or RefreshView.
-                _debtValue = _service.GetDebtValue(reportCode, marketNo);
+                // This runs off the UI thread, so the value is passed back through CallView, where
+                // it is stored and the gain label is redrawn.
+                double debtValue = _service.GetDebtValue(reportCode, marketNo);
+                _async.CallView(UpdateDebtValue, debtValue);
             }
             catch (Exception ex)
             {
-                // Failures go to the UI through CallView, and _debtValue keeps its earlier value.
+                // Failures go to the UI through CallView, and _debtValue stays 0 as ResetData left it.
                 _async.CallView<Exception>(FailHandle, new OException(Resources.FailToGetDebtValue, ex));
             }
         }
 
+
+        /// <summary>
+        /// 更新净价并刷新净价盈亏
+        /// </summary>
+        private void UpdateDebtValue(double debtValue)
+        {
+            _debtValue = debtValue;
+            SetDebtValue();
+        }
 
         /// <summary>
         /// 异步获取修正久期
