@@ -561,7 +561,7 @@ namespace BRITEREX.BizControl.Bond
                 {
                     return false;
                 }
-                if (stockTypList.Contains(stValue) == false)
+                if (("," + stockTypList + ",").Contains(stValue) == false)
                     return false;
             }
             // Stock type 5 passes only on market 1.
