@@ -136,8 +136,8 @@ namespace BRITEREX.BizControl.Bond
             LSOUTPUT_客户端缓存查询_同发行人债券信息查询 isbond = FixedDataService.IssuerBondInfo(marketno, reportcode);
             if (isbond != null)
             {
-                // The entity is reused across fetches, so a field not reassigned keeps its old
-                // value.
+                // The entity is reused across fetches of the same key (UpdateEntity drops it for a
+                // new key), so a field not reassigned keeps its old value.
                 if (entity == null)
                 {
                     entity = new IssuerFixedInfoEntity();
@@ -147,7 +147,7 @@ namespace BRITEREX.BizControl.Bond
                 entity.StockCode = isbond.ReportCode;
                 entity.StockName = isbond.StockName;
                 // StockType is only set when the stock is in the cache, so it may hold the type of
-                // a bond shown earlier.
+                // an earlier fetch of the same key.
                 if (stk != null)
                 {
                     entity.StockType = stk.StockType;
@@ -168,6 +168,7 @@ namespace BRITEREX.BizControl.Bond
         {
             marketno = MarketNO;
             reportcode = ReportCode;
+            entity = null;
             GetEntity();
             RefreshView();
         }
