@@ -535,8 +535,8 @@ namespace BRITEREX.BizControl.Bond
             if (FormHelper.IsDesignMode())
                 return;
 
-            // The lock keeps a second call from running the teardown twice. Only the refresh
-            // handler is removed here.
+            // The lock keeps a second call from running the teardown twice. Both auto-run
+            // handlers are removed here.
             lock (this)
             {
                 if (localIsDisposed)
@@ -544,6 +544,7 @@ namespace BRITEREX.BizControl.Bond
 
                 beginAsyncChanged = false;
                 localAutoRun.RemoveHandler(refreshViewDataValue);
+                localAutoRun.RemoveHandler(asyncInitData);
 
                 localIsDisposed = true;
             }
@@ -568,13 +569,26 @@ namespace BRITEREX.BizControl.Bond
             var p = new BRITEREX.EquityCommon.MultiCachePredicate();
             p.DataType = typeof(TCACHE);
             p.PredicateFunc = matchFunc;
-            if (localMatchFuncDic.ContainsKey(dataMatchType))
+            while (!_uiDataProcessingLocker.TryEnterLock())
             {
-                localMatchFuncDic[dataMatchType].Add(p);
             }
-            else
+            try
             {
-                localMatchFuncDic.Add(dataMatchType, new List<BRITEREX.EquityCommon.MultiCachePredicate>() { p });
+                if (localMatchFuncDic.ContainsKey(dataMatchType))
+                {
+                    localMatchFuncDic[dataMatchType].Add(p);
+                }
+                else
+                {
+                    localMatchFuncDic.Add(dataMatchType, new List<BRITEREX.EquityCommon.MultiCachePredicate>() { p });
+                    localInternalDataDic[dataMatchType] = new List<IVIEW>();
+                    localInternalDic[dataMatchType] = new ConcurrentDictionary<string, object>();
+                    localMatchFuncLoadedDic[dataMatchType] = false;
+                }
+            }
+            finally
+            {
+                _uiDataProcessingLocker.TryExitLock();
             }
         }
 
@@ -599,6 +613,10 @@ namespace BRITEREX.BizControl.Bond
 
             //没有初始化过，就全部要过一遍
             beginAsyncChanged = false;
+            foreach (var key in localMatchFuncLoadedDic.Keys.ToList())
+            {
+                localMatchFuncLoadedDic[key] = false;
+            }
             localCacheViewStatus.Reset();
             localQueue = new ConcurrentQueue<MultiCacheChangedQueueEntityForEquity>();
 
@@ -727,15 +745,12 @@ namespace BRITEREX.BizControl.Bond
         /// </summary>
         private void refreshPageViewData()
         {
+            if (!_uiDataProcessingLocker.TryEnterLock() && !SpinWait.SpinUntil(delegate { return _uiDataProcessingLocker.TryEnterLock(); }, 1))
+            {
+                return;
+            }
             try
             {
-                while (!_uiDataProcessingLocker.TryEnterLock())
-                {
-                    if(!SpinWait.SpinUntil(delegate { return _uiDataProcessingLocker.TryEnterLock(); },1))
-                    {
-                        return;
-                    }
-                }
                 if (openPage && EnablePageSlice && !_filterByGrid && !_sortByGrid)
                 {
                     // Paged mode keeps only the requested page slice. Non-paged mode copies the
@@ -812,7 +827,17 @@ namespace BRITEREX.BizControl.Bond
             foreach (var kp in localInternalDataDic)
             {
                 var dataSource = new List<IVIEW>();
-                dataSource.AddRange(kp.Value);
+                while (!_uiDataProcessingLocker.TryEnterLock())
+                {
+                }
+                try
+                {
+                    dataSource.AddRange(kp.Value);
+                }
+                finally
+                {
+                    _uiDataProcessingLocker.TryExitLock();
+                }
                 foreach (var temp in dataSource)
                 {
                     temp.SetValue();
@@ -929,6 +954,7 @@ namespace BRITEREX.BizControl.Bond
         /// </summary>
         private void queueDataDequeue()
         {
+            bool locked = false;
             try
             {
                 while (localQueue.Count != 0)
@@ -936,6 +962,7 @@ namespace BRITEREX.BizControl.Bond
                     while (!_uiDataProcessingLocker.TryEnterLock())
                     {
                     }
+                    locked = true;
 
                     // Leaves in the middle of the drain once RefreshFromCache or
                     // RefreshGroupViewNow has reset the status. The finally block releases the
@@ -954,6 +981,7 @@ namespace BRITEREX.BizControl.Bond
                         localDataSourceChange = true;
                     }
                     _uiDataProcessingLocker.TryExitLock();
+                    locked = false;
                 }
                 // Sets the counter that refreshViewDataValue swaps to zero, so the UI rebuilds
                 // only after a drain that actually changed something.
@@ -968,7 +996,8 @@ namespace BRITEREX.BizControl.Bond
             }
             finally
             {
-                _uiDataProcessingLocker.TryExitLock();
+                if (locked)
+                    _uiDataProcessingLocker.TryExitLock();
             }
         }
 
