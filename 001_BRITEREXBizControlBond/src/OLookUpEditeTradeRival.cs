@@ -621,6 +621,7 @@ namespace BRITEREX.BizControl.Bond
                 {
                     _dataSourceChanged = true;
                     //不自动排序
+                    _originalDataSource = null;
                     if (value is DataTable)
                     {
                         // The table is copied, so later edits to the caller's table do not show in
