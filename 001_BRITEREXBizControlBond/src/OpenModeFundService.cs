@@ -445,7 +445,11 @@ namespace BRITEREX.BizControl.Bond
 
                     var etfInfo =
                         GContext.Get<IClientCacheReader>().EtfBaseInfoQuery.GetPK(marketNo, cacheEntity.ReportCode);
-                    // etfInfo is not checked for null before it is read.
+                    // A missing query row returns false like the other lookups.
+                    if (etfInfo == null || etfInfo.IsNull())
+                    {
+                        return false;
+                    }
                     minAmount = etfInfo.EtfReportUnit;
                     return true;
                 default:
