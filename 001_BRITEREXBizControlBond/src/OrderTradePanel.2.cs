@@ -720,9 +720,9 @@ namespace BRITEREX.BizControl.Bond
 
         private void setEntrustByParam()
         {
-            // The list is wrapped in "|" so that edge entries can be matched the same way as inner
-            // ones.
-            String includeStr = "|" + ((HSUCF.Controls.hsLabelComboBox)cmbDirect).Includes + "|";
+            // The comma-separated list is turned into "|" separators and wrapped in "|", so that a
+            // code matches only a whole entry, edge entries the same way as inner ones.
+            String includeStr = "|" + ((HSUCF.Controls.hsLabelComboBox)cmbDirect).Includes.Replace(",", "|") + "|";
             string defaultValue = "";
             // If the parameter matches none of these cases, defaultValue stays empty. An empty
             // string is contained in any string, so the else branch then assigns an empty Value.
@@ -730,16 +730,16 @@ namespace BRITEREX.BizControl.Bond
             {
 
                 case EntrustDirctionSelect.Buy:
-                    defaultValue = "0-证券买入";
+                    defaultValue = "|" + ((int)EntrustDirection.Buy).ToString() + "|";
                     break;
                 case EntrustDirctionSelect.Sell:
-                    defaultValue = "1-证券卖出";
+                    defaultValue = "|" + ((int)EntrustDirection.Sell).ToString() + "|";
                     break;
                 case EntrustDirctionSelect.BondBuy:
-                    defaultValue = "30-债券买入";
+                    defaultValue = "|" + ((int)EntrustDirection.BondBuy).ToString() + "|";
                     break;
                 case EntrustDirctionSelect.BondSell:
-                    defaultValue = "31-债券卖出";
+                    defaultValue = "|" + ((int)EntrustDirection.BondSell).ToString() + "|";
                     break;
             }
 
