@@ -654,9 +654,9 @@ namespace BRITEREX.BizControl.Bond
                 else
                 {
                     IBondTradeParamQueryCache bondTradeParamCache = GContext.Get<IClientCacheReader>().BondTradeParamQuery.GetPK(spotEntrustEntity.MarketNo, OrderInput.StockCode, (OrderInput.SzBondTradeMethod == -1 ? 1 : OrderInput.SzBondTradeMethod), true);
-                    // The cache entry is used without a null check here, unlike in
+                    // A missing cache entry falls back to the rule's own tick, as in
                     // EntrustDirectChange.
-                    if (NumberHelper.DoubleEqualZero(bondTradeParamCache.PriceInterval))
+                    if (bondTradeParamCache == null || NumberHelper.DoubleEqualZero(bondTradeParamCache.PriceInterval))
                     {
                         nudDirectPrice.Increment = Convert.ToDecimal(spotEntrustEntity.PriceInterval);
                     }
