@@ -625,7 +625,7 @@ namespace BRITEREX.BizControl.Bond
                     string.Equals(p.fundNo, OrderInput.FundNo, StringComparison.OrdinalIgnoreCase) &&
                     p.marketNo == Convert.ToInt32(OrderInput.MarketNo) &&
                     string.Equals(p.stockCode, OrderInput.StockCode, StringComparison.OrdinalIgnoreCase));
-                double EnableAmount = spotPosition.EnableAmount;
+                double EnableAmount = spotPosition != null ? spotPosition.EnableAmount : 0;
                 // Agreed sell is capped by the queried sellable amount rather than the cached
                 // position's enable amount.
                 if (OrderInput.EntrusDirect == EntrustDirection.AgreeSell.ToString())
