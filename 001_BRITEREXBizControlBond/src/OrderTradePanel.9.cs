@@ -162,7 +162,7 @@ namespace BRITEREX.BizControl.Bond
                 && (decimal)InsRemainAmount < this.nudNum.Value && spotStockTypeEntity != null)
             {
                 e.Result = false;
-                e.ErrorMessage = "可申购额度为" + InsRemainAmount + spotEntrustEntity.NumUnit + "，申购数量不能超额。";
+                e.ErrorMessage = "可申购额度为" + InsRemainAmount + (spotEntrustEntity != null ? spotEntrustEntity.NumUnit : string.Empty) + "，申购数量不能超额。";
                 return;
             }
 
@@ -171,6 +171,11 @@ namespace BRITEREX.BizControl.Bond
             {
                 e.Result = false;
                 e.ErrorMessage = "科创板买入股票，数量不能小于200股！";
+                return;
+            }
+
+            if (spotEntrustEntity == null)
+            {
                 return;
             }
 
@@ -363,9 +368,9 @@ namespace BRITEREX.BizControl.Bond
                 // amount; with none the quantity becomes that amount and the order is stopped.
                 if (this.nudNum.Value < 200)
                 {
-                    // remainAmount comes from Find with no null check, so this line relies on a
-                    // matching position being found.
-                    if (remainAmount.EnableAmount > 200)
+                    // remainAmount is null when Find matches no position, which counts as none
+                    // available.
+                    if (remainAmount != null && remainAmount.EnableAmount > 200)
                     {
                         if (!OMsgBoxUtility.ShowConfirmYesNo(this.FindForm(), "因科创板股票单笔申报不足200股的部分须一次性申报卖出，确认继续？", BRITEREX.BaseControlWF.FocusedMessageBoxButton.No, true))
                         {
@@ -376,7 +381,7 @@ namespace BRITEREX.BizControl.Bond
                             return true;
                         }
                     }
-                    else if (remainAmount.EnableAmount > 0)
+                    else if (remainAmount != null && remainAmount.EnableAmount > 0)
                     {
                         this.nudNum.Value = Convert.ToDecimal(remainAmount.EnableAmount);
                         OrderInput.EntrustNum = this.nudNum.Value;
@@ -384,7 +389,7 @@ namespace BRITEREX.BizControl.Bond
                     }
                     else
                     {
-                        this.nudNum.Value = Convert.ToDecimal(remainAmount.EnableAmount);
+                        this.nudNum.Value = remainAmount == null ? 0 : Convert.ToDecimal(remainAmount.EnableAmount);
                         OrderInput.EntrustNum = this.nudNum.Value;
                         return false;
                     }
