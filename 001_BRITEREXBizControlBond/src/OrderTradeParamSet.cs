@@ -400,11 +400,11 @@ namespace BRITEREX.BizControl.Bond
 
         #region 是否至少勾选一个展示选项
         /// <summary>
-        /// Keeps at least one visible display checkbox ticked. If Showleastone is on and the change
-        /// just cleared the last visible checked box, the sender is re-checked. Hidden boxes do not
-        /// count, so a hidden checked box cannot satisfy the rule. Setting Checked back to true
-        /// raises CheckedChanged again, but that pass returns early because the sender is now
-        /// visible and checked.
+        /// Keeps at least one shown display checkbox ticked. If Showleastone is on and the change
+        /// just cleared the last shown checked box, the sender is re-checked. Boxes that Showcheckbox
+        /// hides do not count, so a hidden checked box cannot satisfy the rule. Setting Checked back
+        /// to true raises CheckedChanged again, but that pass returns early because the sender is
+        /// now shown and checked.
         /// </summary>
         private void ckb_CheckedChanged(object sender, EventArgs e)
         {
@@ -412,23 +412,23 @@ namespace BRITEREX.BizControl.Bond
             {
                 return;
             }
-            if (ckbShowAdvice.Visible && ckbShowAdvice.Checked)
+            if (showcheckbox[0] && ckbShowAdvice.Checked)
             {
                 return;
             }
-            if (ckbShowPending.Visible && ckbShowPending.Checked)
+            if (showcheckbox[1] && ckbShowPending.Checked)
             {
                 return;
             }
-            if (ckbShowAdv.Visible && ckbShowAdv.Checked)
+            if (showcheckbox[2] && ckbShowAdv.Checked)
             {
                 return;
             }
-            if (ckbShowEntrust.Visible && ckbShowEntrust.Checked)
+            if (showcheckbox[3] && ckbShowEntrust.Checked)
             {
                 return;
             }
-            if (ckbShowDeal.Visible && ckbShowDeal.Checked)
+            if (showcheckbox[4] && ckbShowDeal.Checked)
             {
                 return;
             }
@@ -526,6 +526,7 @@ namespace BRITEREX.BizControl.Bond
             this.hsTabControlEx1.Controls.Add(this.tabPage1);
             this.hsTabControlEx1.Controls.Add(this.tabPage3);
             this.hsTabControlEx1.Controls.Add(this.tabPage2);
+            this.hsTabControlEx1.Controls.Add(this.tabPage4);
             this.hsTabControlEx1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.hsTabControlEx1.Location = new System.Drawing.Point(0, 33);
             this.hsTabControlEx1.Margin = new System.Windows.Forms.Padding(0);
