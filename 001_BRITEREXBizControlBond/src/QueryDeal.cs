@@ -79,11 +79,10 @@ namespace BRITEREX.BizControl.Bond{
 
         private void SelectDeal_Load(object sender, EventArgs e){
             cmbStock.Focus();
-            // Wrapping the list in commas does not make this an exact id match: Contains("2") is
-            // true for any id holding the digit 2, such as "12", and this branch is tested before
-            // "111".
-            if((ApplicationStrings.COMMA + MenuIdList + ApplicationStrings.COMMA).Contains("2")){
-                // Menu lists containing "2" use the multi-market stock types; the direction list
+            // Wrapping the list and the id in commas makes this an exact id match, and this branch
+            // is tested before "111".
+            if((ApplicationStrings.COMMA + MenuIdList + ApplicationStrings.COMMA).Contains(ApplicationStrings.COMMA + "2" + ApplicationStrings.COMMA)){
+                // Menu lists containing id 2 use the multi-market stock types; the direction list
                 // is filled below.
                 cmbStock.StockTypeLimit = CommFunc.GetSpotMutilSupperStockType();
                 cmbDirection.RefreshData();
@@ -146,7 +145,7 @@ namespace BRITEREX.BizControl.Bond{
             }else{
                 // The menu branches here must follow the same order as in SelectDeal_Load, or the
                 // direction list will not match the stock types offered.
-                if((ApplicationStrings.COMMA + MenuIdList + ApplicationStrings.COMMA).Contains("2")){
+                if((ApplicationStrings.COMMA + MenuIdList + ApplicationStrings.COMMA).Contains(ApplicationStrings.COMMA + "2" + ApplicationStrings.COMMA)){
                     cmbDirection.StockTypeID = GetStockInfo(cmbStock.StockCode, System.Convert.ToInt32(cmbStock.MarketNo)).StockType.ToString();
                     string blockType = CommFunc.getBlockType(cmbStock.StockCode, cmbStock.MarketNo);
                     cmbDirection.Includes = CommFunc.GetSpotMutilSupperEntrustDirect(cmbStock.MarketNo.ToString(), cmbDirection.StockTypeID, blockType);
