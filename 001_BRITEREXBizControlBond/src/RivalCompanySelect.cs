@@ -122,6 +122,7 @@ namespace BRITEREX.BizControl.Bond
                 // without loading the full list.
                 this.oTradeRivalCompany.LookUpEdite.DataSource = list;
                 this.oTradeRivalCompany.LookUpEdite.SelectedIndex = 0;
+                _tradeRivalCompanyCode = item.FixedCompanyCode;
              }
         }
 
