@@ -767,10 +767,14 @@ namespace BRITEREX.BizControl.Bond
             if (deal.ShowDialog(base.FindForm()) == DialogResult.OK)
             {
                 this._reportCode = deal.ReportCode;
-                // These fields feed both DealCacheFilter and the grid row filter. RefreshData
-                // re-runs both without reloading from the server.
+                // These fields feed both DealCacheFilter and the grid row filter. RefreshFromCache
+                // and RefreshData re-run both without reloading from the server.
                 this._marketNo = deal.MarketNo;
                 this._entrustDirect = deal.EntrustDirection;
+                if (this._dealCacheView != null)
+                {
+                    this._dealCacheView.RefreshFromCache();
+                }
                 this.gvDeal.RefreshData();
             }
             deal.Dispose();
@@ -781,6 +785,10 @@ namespace BRITEREX.BizControl.Bond
             this._reportCode = string.Empty;
             this._entrustDirect = string.Empty;
             this._marketNo = 0;
+            if (this._dealCacheView != null)
+            {
+                this._dealCacheView.RefreshFromCache();
+            }
             this.gvDeal.RefreshData();
         }
 
@@ -793,7 +801,7 @@ namespace BRITEREX.BizControl.Bond
         {
             if (this.rbtNoSum.Checked)
             {
-                DetailEntity row = this.gvDeal.GetRow(this.gvDeal.GetRowHandle(e.ListSourceRow)) as DetailEntity;
+                DetailEntity row = this.gvDeal.DataController.GetListSourceRow(e.ListSourceRow) as DetailEntity;
                 if (row == null)
                 {
                     // A row that is not a DetailEntity is hidden instead of being shown
@@ -873,6 +881,16 @@ namespace BRITEREX.BizControl.Bond
             if (disposing && (this.components != null))
             {
                 this.components.Dispose();
+            }
+            if (disposing && (this._dealCacheView != null))
+            {
+                this._dealCacheView.Dispose();
+                this._dealCacheView = null;
+            }
+            if (disposing && (this._dealSumCacheView != null))
+            {
+                this._dealSumCacheView.Dispose();
+                this._dealSumCacheView = null;
             }
             base.Dispose(disposing);
         }

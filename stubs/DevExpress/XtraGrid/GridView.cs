@@ -150,6 +150,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         public object GetRow(int rowHandle) { return IsValidRowHandle(rowHandle) ? _data.List[_rows[rowHandle]] : null; }
+        public GridDataController DataController => new GridDataController(_data);
         public object GetFocusedRow() { return GetRow(_focusedRow); }
 
         public object GetRowCellValue(int rowHandle, string fieldName) { return _data.Read(GetRow(rowHandle), fieldName); }
@@ -410,5 +411,13 @@ namespace DevExpress.XtraGrid.Views.Grid
             editor.Dispose();
             if (IsShown) GridControl.Grid.Focus();
         }
+    }
+
+    /// <summary>The view's rows by their index in the data source, filtered out or not.</summary>
+    public class GridDataController
+    {
+        private readonly RowData _data;
+        internal GridDataController(RowData data) { _data = data; }
+        public object GetListSourceRow(int listSourceRow) { return _data.List != null && listSourceRow >= 0 && listSourceRow < _data.List.Count ? _data.List[listSourceRow] : null; }
     }
 }
