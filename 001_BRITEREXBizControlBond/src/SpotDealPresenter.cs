@@ -41,6 +41,7 @@ namespace BRITEREX.BizControl.Bond
 
         private void DoReload(AsyncContext context)
         {
+            bool updating = false;
             try
             {
                 // The stop flag is checked between steps; once BeginUpdate has been sent, each
@@ -50,6 +51,7 @@ namespace BRITEREX.BizControl.Bond
                     return;
                 }
                 _asyncManager.CallView(_dealPanelView.BeginUpdate);
+                updating = true;
                 if (context.NeedStop)
                 {
                     _asyncManager.CallView(_dealPanelView.EndUpdate);
@@ -70,7 +72,11 @@ namespace BRITEREX.BizControl.Bond
             }
             catch (Exception ex)
             {
-                // An exception skips EndUpdate, so the view gets only OnError after BeginUpdate.
+                // An exception after BeginUpdate still sends EndUpdate before the view gets OnError.
+                if (updating)
+                {
+                    _asyncManager.CallView(_dealPanelView.EndUpdate);
+                }
                 _asyncManager.CallView(_dealPanelView.OnError, (Exception)new OException(Properties.Resources.AsyncReloadCacheFail, ex));
             }
         }
