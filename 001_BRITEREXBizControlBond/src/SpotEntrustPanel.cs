@@ -1159,6 +1159,12 @@ namespace BRITEREX.BizControl.Bond
                 _entrustSumCacheView = null;
             }
 
+            if (_entrustCacheView != null)
+            {
+                _entrustCacheView.Dispose();
+                _entrustCacheView = null;
+            }
+
             var dic = new Dictionary<string, Predicate<EntrustEntity>>();
 
             // Each key is a radio button caption. Setting DataMatchType to a caption selects which
