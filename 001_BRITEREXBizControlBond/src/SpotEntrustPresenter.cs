@@ -42,6 +42,7 @@ namespace BRITEREX.BizControl.Bond
 
         private void DoReload(AsyncContext context)
         {
+            bool updateBegun = false;
             try
             {
                 // The stop flag is checked before and after each slow step; after BeginUpdate
@@ -51,6 +52,7 @@ namespace BRITEREX.BizControl.Bond
                     return;
                 }
                 _asyncManager.CallView(_entrustPanelView.BeginUpdate);
+                updateBegun = true;
                 if (context.NeedStop)
                 {
                     _asyncManager.CallView(_entrustPanelView.EndUpdate);
@@ -71,7 +73,11 @@ namespace BRITEREX.BizControl.Bond
             }
             catch (Exception ex)
             {
-                // An exception skips EndUpdate, so the view gets only OnError after BeginUpdate.
+                // After BeginUpdate an exception still sends EndUpdate before OnError.
+                if (updateBegun)
+                {
+                    _asyncManager.CallView(_entrustPanelView.EndUpdate);
+                }
                 _asyncManager.CallView(_entrustPanelView.OnError, (Exception)new OException(Properties.Resources.AsyncReloadCacheFail, ex));
             }
         }
