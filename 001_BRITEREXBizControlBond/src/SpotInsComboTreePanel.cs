@@ -1561,6 +1561,7 @@ namespace BRITEREX.BizControl.Bond
                 StockCode = stockCode,
                 MarketNo = marketNo,
                 EntrustDirectID = direction,
+                BatchSerialNo = batchSerialNo,
                 FundId = fundId
             };
             _fairEntrustEventHandler(this, fairArgs);
