@@ -1473,6 +1473,7 @@ namespace BRITEREX.BizControl.Bond
 
         private void GetEntrustEntity()
         {
+            GetEntrustSumEntity();
             // Newest batch first: a larger EntrustBatchNo sorts ahead (Less). Equal batch numbers
             // return Large, so the comparer never reports two rows as equal.
             _entrustCacheView = new MultiCacheViewController<ISpotMergeEntrustEntity>(gcEntrust, (param1, param2) =>
@@ -2248,6 +2249,10 @@ namespace BRITEREX.BizControl.Bond
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                GetEntrustSumEntity();
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
