@@ -195,9 +195,8 @@ namespace BRITEREX.Menu.Ins.Bond
 
 
         /// <summary>
-        /// Unlike the other InsMod converters, ErrorNo and ErrorPathinfo are not copied, so those
-        /// fields stay at their default in every result. A caller that checks ErrorNo to detect
-        /// failure will see the default value here, whatever the back end returned.
+        /// KJSS modification result. All nine InsMod fields are copied, including ErrorNo and
+        /// ErrorPathinfo.
         /// </summary>
         public static List<InsMod> convertKJSS(List<hskjss_ins_modify_out> zlList)
         {
@@ -207,6 +206,8 @@ namespace BRITEREX.Menu.Ins.Bond
             {
                 fa = new InsMod();
                 fa.ErrorInfo = zl.ErrorInfo;
+                fa.ErrorNo = zl.ErrorNo;
+                fa.ErrorPathinfo = zl.ErrorPathinfo;
                 fa.IndexDailyModify = zl.IndexDailyModify;
                 fa.InsBatchSerialNo = zl.InsBatchSerialNo;
                 fa.InsId = zl.InsId;

@@ -1658,6 +1658,8 @@ namespace BRITEREX.Service.EQ
     public class hskjss_ins_modify_out
     {
         public string ErrorInfo { get; set; }
+        public int ErrorNo { get; set; }
+        public string ErrorPathinfo { get; set; }
         public int InsBatchSerialNo { get; set; }
         public int InsId { get; set; }
         public char InsStatus { get; set; }
