@@ -218,13 +218,13 @@ namespace BRITEREX.Menu.Ins.Bond
                 {
                     // For directions 5 and 6 the numerator adds price times amount over every deal
                     // in the cache that shares this row's entrust serial number. The denominator
-                    // is only this row's own deal amount. An empty or missing list gives 0 before
+                    // adds the deal amounts of those same deals. An empty or missing list gives 0 before
                     // any division.
                     List<IFixedRealDealCache> realDealCacheList = GContext.Get<BRITEREX.Cache.EquityCache.IClientCacheReader>().FixedRealDeal.Get1(InsDealModel.EntrustSerialNo);
                     if (realDealCacheList == null || realDealCacheList.Count == 0)
                         return 0.0;
                     totalMoney = realDealCacheList.Sum(temp => temp.DealPrice * temp.DealAmount);
-                    totalAmount = InsDealModel.DealAmount;
+                    totalAmount = realDealCacheList.Sum(temp => temp.DealAmount);
                 }
                 else
                 {
