@@ -399,7 +399,7 @@ namespace BRITEREX.Menu.Ins.Bond
                     {
                         return 0;
                     }
-                    value = tab.BusinBalance * tab.BusinAmount;
+                    value = (double)tab.BusinBalance;
                     _ConVal = this.InsEntrustModel.BusinAmount;
                 }
                 else
