@@ -1354,7 +1354,7 @@ namespace BRITEREX.Menu.Ins.Bond
                 {
                     status = "100302";
                 }
-                else if (EntrustBalance == InsBalance)
+                else if (EntrustBalance >= InsBalance)
                 {
                     status = "100303";
                 }
