@@ -754,6 +754,7 @@ namespace BRITEREX.Menu.Ins.Bond
             txtStockCode.Value = localStockName;
 
             checkBondPara = GContext.Get<BRITEREX.Cache.EquityCache.IClientCacheReader>().BondTradeParamQuery.GetPK(localMarketNo, localReportCode, (int)localBondTradeMethod, true);
+            bondTradeParamQueryCache = checkBondPara;
             var cache = StockTypeComm.GetBusiness(localMarketNo, localStockType);
             if (cache != null)
             {
