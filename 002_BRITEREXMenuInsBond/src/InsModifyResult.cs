@@ -146,7 +146,7 @@ namespace BRITEREX.Menu.Ins.Bond
 
         [Browsable(true)]
         [DisplayName("结束日期")]
-        [CellNumberDisplayFormat(NumberDisplayFormat.TwoDecimal)]
+        [CellNumberDisplayFormat(NumberDisplayFormat.Custom, "{0}")]
         public Int32 InsEndDate { get; set; }
 
         [DisplayName("错误编号")]
