@@ -733,7 +733,7 @@ namespace BRITEREX.Menu.Ins.Bond
             {
                 // With no stock entry the board type is the text of BoardBlock.Null rather than
                 // "--".
-                if (this.StockCache == null || this.StockCache.IsNull())
+                if (this.InsStockList == null || this.InsStockList.Count == 0 || this.StockCache == null || this.StockCache.IsNull())
                 {
                     return BoardBlock.Null.ToString();
                 }
