@@ -2129,7 +2129,7 @@ namespace BRITEREX.BizControl.Bond
                 e.Handled = true;
                 return;
             }
-            var item = gvEntrust.GetRow(gvEntrust.GetRowHandle(e.ListSourceRow)) as ISpotMergeEntrustEntity;
+            var item = gvEntrust.DataController.GetListSourceRow(e.ListSourceRow) as ISpotMergeEntrustEntity;
             // The status buttons are applied by the cache view, to spot and block rows each by their
             // own statuses; here the query-dialog conditions (empty, or ' ' for the price type,
             // means no condition).
