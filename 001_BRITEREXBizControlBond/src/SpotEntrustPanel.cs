@@ -2004,7 +2004,7 @@ namespace BRITEREX.BizControl.Bond
                 e.Handled = true;
                 return;
             }
-            var item = gvEntrust.GetRow(gvEntrust.GetRowHandle(e.ListSourceRow)) as EntrustEntity;
+            var item = gvEntrust.DataController.GetListSourceRow(e.ListSourceRow) as EntrustEntity;
             if (item == null)
             {
                 e.Visible = false;
