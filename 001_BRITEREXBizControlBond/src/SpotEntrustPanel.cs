@@ -1130,6 +1130,11 @@ namespace BRITEREX.BizControl.Bond
                 _entrustCacheView.Dispose();
                 _entrustCacheView = null;
             }
+            if (_entrustSumCacheView != null)
+            {
+                _entrustSumCacheView.Dispose();
+                _entrustSumCacheView = null;
+            }
             // The sum view groups accepted records by the key that MatchEvent returns, which is
             // the security code combined with the direction. The same EntrustCacheFilter decides
             // membership, and null cache items are dropped before it runs.
