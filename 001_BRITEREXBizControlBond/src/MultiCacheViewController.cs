@@ -900,7 +900,7 @@ namespace BRITEREX.BizControl.Bond
         /// </summary>
         private void initQueueDataDequeue()
         {
-
+            bool locked = false;
             try
             {
                 while (localQueue.Count != 0)
@@ -912,6 +912,7 @@ namespace BRITEREX.BizControl.Bond
                     {
                         ;
                     }
+                    locked = true;
 
                     MultiCacheChangedQueueEntityForEquity queueTemp = null;
                     if (localQueue.TryDequeue(out queueTemp) && queueTemp != null)
@@ -927,6 +928,7 @@ namespace BRITEREX.BizControl.Bond
                         localDataSourceChange = true;
                     }
                     _uiDataProcessingLocker.TryExitLock();
+                    locked = false;
                 }
                 // Only when this flag is true does RefreshGroupViewNow skip the full reload and
                 // just repaint.
@@ -943,7 +945,8 @@ namespace BRITEREX.BizControl.Bond
             }
             finally
             {
-                _uiDataProcessingLocker.TryExitLock();
+                if (locked)
+                    _uiDataProcessingLocker.TryExitLock();
             }
         }
 
