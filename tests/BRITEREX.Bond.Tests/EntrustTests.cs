@@ -145,6 +145,23 @@ namespace BRITEREX.Bond.Tests
             });
         }
 
+        /// <summary>An order that comes just before another status button is chosen is listed when 全部 is chosen again.</summary>
+        [Fact]
+        public void SingleEntrustGridListsAnOrderThatCameAsAnotherStatusWasChosen()
+        {
+            Ui.Run((main, data) =>
+            {
+                var panel = Ui.Show(main, (SpotSingleEntrustPanel)BondHost.Panels.Create("SpotSingleEntrustPanel"));
+                var view = Ui.Field<OGridView>(panel, "gvEntrust");
+                Assert.True(Ui.WaitFor(() => view.RowCount == 2), string.Join(",", Ids(view)));
+                data.Equity.SpotEntrust.Add(Spot(7003, 1, '2'));
+                Ui.Field<RadioButton>(panel, "rbtCancel").Checked = true;
+                Ui.Pump(1000);
+                Ui.Field<RadioButton>(panel, "rbtAll").Checked = true;
+                Assert.True(Ui.WaitFor(() => Ids(view).SequenceEqual(new[] { 7001, 7002, 7003 })), string.Join(",", Ids(view)));
+            });
+        }
+
         [Fact]
         public void CancelOfTwoTreeRowsIsConfirmedAndSentAndTheirStatusesChange()
         {
