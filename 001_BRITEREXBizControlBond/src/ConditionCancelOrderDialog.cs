@@ -107,6 +107,7 @@ namespace BRITEREX.BizControl.Bond
             {
                 //直接显示 选中时传入的 买卖方向
                 cmbEntrust.Includes = this._direction;
+                cmbEntrust.RefreshData();
             }
             else
             {
