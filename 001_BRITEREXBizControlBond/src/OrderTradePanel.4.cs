@@ -55,9 +55,9 @@ namespace BRITEREX.BizControl.Bond
                 // default key for the trading-parameter lookup.
                 var entity = GContext.Get<BRITEREX.Cache.EquityCache.IClientCacheReader>().BondTradeParamQuery.GetPK(this.spotEntrustEntity.MarketNo, OrderInput.StockCode, OrderInput.SzBondTradeMethod == -1 ? (int)BondTradeMethod.Price : OrderInput.SzBondTradeMethod, true);
 
-                // A zero buy unit means no rule is configured, so the step falls back to the
-                // minimum volume instead of becoming zero.
-                if (NumberHelper.DoubleEqualZero(entity.BuyUnit))
+                // A missing entry or a zero buy unit means no rule is configured, so the step falls
+                // back to the minimum volume instead of becoming zero.
+                if (entity == null || NumberHelper.DoubleEqualZero(entity.BuyUnit))
                 {
                     this.nudNum.Increment = Convert.ToDecimal(this.spotEntrustEntity.MinVolume);
                 }

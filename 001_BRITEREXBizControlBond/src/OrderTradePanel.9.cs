@@ -179,13 +179,12 @@ namespace BRITEREX.BizControl.Bond
                 return;
             }
 
-            // GetPK is called with trueas its last argument and the result is used without a null
-            // check, while the call with false below checks for null. Trade method -1 is mapped to
-            // 1.
+            // GetPK is called with true as its last argument; a missing entry skips the check, as
+            // for the call with false below. Trade method -1 is mapped to 1.
             var bondTradeParamInfo = GlobalContext.GContext.Get<IClientCacheReader>().BondTradeParamQuery.GetPK(spotEntrustEntity.MarketNo, OrderInput.StockCode, OrderInput.SzBondTradeMethod == -1 ? 1 : OrderInput.SzBondTradeMethod, true);
             // The minimum-sell check applies only when the bond parameters carry a non-zero price
             // interval.
-            if (!NumberHelper.DoubleEqualZero(bondTradeParamInfo.PriceInterval))
+            if (bondTradeParamInfo != null && !NumberHelper.DoubleEqualZero(bondTradeParamInfo.PriceInterval))
             { 
                 if (spotEntrustEntity.EntrustDirection == 3 && this.nudNum.ToDouble() < bondTradeParamInfo.DownlimitedAmount)
                 {
@@ -619,7 +618,7 @@ namespace BRITEREX.BizControl.Bond
             if (orderPlateMode == OrderMode.OraderTrade && InsRemainAmount >= 0 && txtTotalValue.Value * 100 > (decimal)InsRemainAmount && spotStockTypeEntity != null)
             {
                 e.Result = false;
-                e.ErrorMessage = "可申购额度为" + InsRemainAmount + spotEntrustEntity.NumUnit + "，申购数量不能超额。";
+                e.ErrorMessage = "可申购额度为" + InsRemainAmount + (spotEntrustEntity != null ? spotEntrustEntity.NumUnit : string.Empty) + "，申购数量不能超额。";
                 return;
             }
 
@@ -631,8 +630,13 @@ namespace BRITEREX.BizControl.Bond
                 return;
             }
 
+            if (spotEntrustEntity == null)
+            {
+                return;
+            }
+
             var bondTradeParamInfo = GlobalContext.GContext.Get<IClientCacheReader>().BondTradeParamQuery.GetPK(spotEntrustEntity.MarketNo, OrderInput.StockCode, OrderInput.SzBondTradeMethod == -1 ? 1 : OrderInput.SzBondTradeMethod, true);
-            if (!NumberHelper.DoubleEqualZero(bondTradeParamInfo.PriceInterval))
+            if (bondTradeParamInfo != null && !NumberHelper.DoubleEqualZero(bondTradeParamInfo.PriceInterval))
             {
                 // Same minimum-sell rule as for the quantity box, applied to nudNum * 100 here.
                 if (spotEntrustEntity.EntrustDirection == 3 && this.nudNum.ToDouble() * 100 < bondTradeParamInfo.DownlimitedAmount)
