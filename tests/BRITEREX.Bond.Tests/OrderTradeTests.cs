@@ -151,6 +151,36 @@ namespace BRITEREX.Bond.Tests
             });
         }
 
+        /// <summary>A display box that the user unticks in the parameter dialog is saved unticked and shows unticked when the
+        /// dialog opens again (another box is still ticked).</summary>
+        [Fact]
+        public void ADisplayBoxUntickedInTheParameterDialogIsSavedAndShownUnticked()
+        {
+            Ui.Run((main, data) =>
+            {
+                string config = Path.Combine(Path.GetTempPath(), "OrderTradeTests-" + Guid.NewGuid().ToString("N"));
+                GContext.Register<IAppPath>(new AppPath { ConfigPath = config });
+                var panel = Ui.Show(main, (OrderTradePanel)BondHost.Panels.Create("OrderTradePanel"));
+                Ui.WhenOpen<OrderTradeParamSet>(dialog =>
+                {
+                    Ui.Field<OCheckBox>(dialog, "ckbShowDeal").Checked = false;   // 显示成交
+                    Ui.Field<OFlatButtonH30>(dialog, "btnOk").PerformClick();
+                });
+                Ui.Field<OButton>(panel, "btnSet").PerformClick();
+                Assert.False(panel.ComSpotParam.CheckBoxChecked1[4]);
+
+                bool shown = true;
+                Ui.WhenOpen<OrderTradeParamSet>(dialog =>
+                {
+                    shown = Ui.Field<OCheckBox>(dialog, "ckbShowDeal").Checked;
+                    dialog.Close();
+                });
+                Ui.Field<OButton>(panel, "btnSet").PerformClick();
+                Assert.False(shown);
+                Directory.Delete(config, true);
+            });
+        }
+
         [Fact]
         public void TheQuotePanelShowsTheBondsQuoteAndFollowsItsChange()
         {
