@@ -694,8 +694,8 @@ namespace BRITEREX.Menu.Ins.Bond
 
         /// <summary>
         /// Maps progress value1 against target value2 to a status code. Zero, within tolerance,
-        /// gives the first code. A positive value below the target gives the second. An exact match
-        /// with == gives the third. Any other case leaves the empty string.
+        /// gives the first code. A positive value below the target gives the second. A value at or
+        /// above the target gives the third. Any other case leaves the empty string.
         /// </summary>
         private string getEntrustStatus(double value1, double value2)
         {
@@ -709,7 +709,7 @@ namespace BRITEREX.Menu.Ins.Bond
             {
                 type = "2031102";
             }
-            else if (value1 == value2)
+            else if (value1 >= value2)
             {
                 type = "2031103";
             }
