@@ -1896,7 +1896,7 @@ namespace BRITEREX.Menu.Ins.Bond
                     return false;
                 }
 
-                if (insStockCacheList[0].InsAmount != 0 && insStockCacheList[0].EntrustAmount == insStockCacheList[0].InsAmount && !this._selectEntrustStatus.Contains(3))
+                if (insStockCacheList[0].InsAmount != 0 && insStockCacheList[0].EntrustAmount >= insStockCacheList[0].InsAmount && !this._selectEntrustStatus.Contains(3))
                 {
                     return false;
                 }
