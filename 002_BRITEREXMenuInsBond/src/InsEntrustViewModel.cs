@@ -382,9 +382,9 @@ namespace BRITEREX.Menu.Ins.Bond
                         return 0;
                     }
                     // The money total is the sum of price times amount over every deal record,
-                    // while the amount total is the order's dealt amount.
+                    // and the amount total is the sum of the amounts of those same records.
                     moneySum = realDealList.Sum(temp => (temp.DealPrice * temp.DealAmount));
-                    valueSum = this.InsEntrustModel.TotalDealAmount;
+                    valueSum = realDealList.Sum(temp => temp.DealAmount);
                 }
                 else
                 {
