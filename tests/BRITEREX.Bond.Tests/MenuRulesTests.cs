@@ -251,6 +251,29 @@ namespace BRITEREX.Bond.Tests
             });
         }
 
+        /// <summary>A platform buy order dealt 4 for 400.4, and a direction-5 order dealt twice (4 at 100.1, 6 at 100.2).</summary>
+        [Fact]
+        public void PlatformAveragePricesAreTheDealtMoneyOverTheSameDealsAmount()
+        {
+            Ui.Run((main, data) =>
+            {
+                data.Equity.FixedEntrust.Add(new FixedEntrustCache { EntrustSerialNo = 7102, EntrustId = 4, BatchSerialNo = 8102, InsId = 504, FundId = 1002, AssetId = 2002, CombiId = 3002, MarketNo = 2, ReportCode = "112831", EntrustDirection = 1, EntrustPrice = 100.1, EntrustAmount = 1000, EntrustBalance = 100100, EntrustStatus = '6', EntrustTime = 102000, OperatorNo = 1001, BusinAmount = 4, BusinBalance = 400.4, TradeInterfaceType = 1 });
+                data.Equity.FixedRealDeal.Add(new FixedRealDealCache { RealdealSerialNo = 6101, EntrustSerialNo = 7103, BatchSerialNo = 8103, InsId = 504, FundId = 1002, AssetId = 2002, CombiId = 3002, MarketNo = 2, ReportCode = "112831", EntrustDirection = 5, DealAmount = 4, DealPrice = 100.1, DealBalance = 400.4, DealTime = 102100, OperatorNo = 1001, TradeInterfaceType = 1 });
+                data.Equity.FixedRealDeal.Add(new FixedRealDealCache { RealdealSerialNo = 6102, EntrustSerialNo = 7103, BatchSerialNo = 8103, InsId = 504, FundId = 1002, AssetId = 2002, CombiId = 3002, MarketNo = 2, ReportCode = "112831", EntrustDirection = 5, DealAmount = 6, DealPrice = 100.2, DealBalance = 601.2, DealTime = 102200, OperatorNo = 1001, TradeInterfaceType = 1 });
+                var admin = Ui.Show(main, new InsAdmin());
+                Select(Ui.Field<OTreeList>(admin, "tlstIns"), 504);
+
+                var entrusts = Ui.Field<OGridView>(Ui.Field<InsEntrustGrid>(admin, "gcEntrust"), "gvInsEntrust");
+                Assert.True(Ui.WaitFor(() => entrusts.RowCount == 2), "entrusts: " + entrusts.RowCount);
+                var buy = Enumerable.Range(0, entrusts.RowCount).Select(r => (ISpotMergeEntrustEntity)entrusts.GetRow(r)).Single(r => r.EntrustNo == 7102);
+                Assert.Equal(100.1, buy.ConAvgPrice);
+
+                var deals = Ui.Field<OGridView>(Ui.Field<InsDealGrid>(admin, "gcDeal"), "gvInsCon");
+                Assert.True(Ui.WaitFor(() => deals.RowCount == 2), "deals: " + deals.RowCount);
+                Assert.All(Enumerable.Range(0, 2), r => Assert.Equal(100.16, ((ISpotMergeDealEntity)deals.GetRow(r)).ConAvgPrice));
+            });
+        }
+
         [Fact]
         public void InstructionOverTheRiskLimitIsPlacedOnlyWhenTheWarningIsConfirmed()
         {
