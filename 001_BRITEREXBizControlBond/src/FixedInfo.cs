@@ -99,6 +99,7 @@ namespace BRITEREX.BizControl.Bond
         /// </summary>
         protected override void OnLoad(EventArgs e)
         {
+            base.OnLoad(e);
             // Company ID is read from the session only at load time, then the view is filled from
             // whatever bond state already exists.
             if (FormHelper.IsDesignMode())

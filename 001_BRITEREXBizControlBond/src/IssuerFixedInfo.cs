@@ -38,6 +38,7 @@ namespace BRITEREX.BizControl.Bond
         /// </summary>
         protected override void OnLoad(EventArgs e)
         {
+            base.OnLoad(e);
             if (FormHelper.IsDesignMode())
             {
                 return;
