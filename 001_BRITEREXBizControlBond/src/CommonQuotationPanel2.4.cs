@@ -537,11 +537,11 @@ namespace BRITEREX.BizControl.Bond
             char votingRightDiffFlag = GContext.Get<IClientCacheReader>().StockQuery.GetPK(marketNo, stockCode, true).VotingRightDiffFlag;//存在投票权差异标志
             if (noProfitFlag == '1')
             {
-                lbl1.Text = "存在未分配利润";
+                lbl1.Text = "无未分配利润";
             }
             else
             {
-                lbl1.Text = "无未分配利润";
+                lbl1.Text = "存在未分配利润";
             }
             if (votingRightDiffFlag == '1')
             {
