@@ -76,6 +76,7 @@ namespace BRITEREX.BizControl.Bond
 
         private void InitImage()
         {
+            lblBuy1.ImageStyle = OSkinManager.ImageSetEnum.盘口_买_1图片;
             lblBuy2.ImageStyle = OSkinManager.ImageSetEnum.盘口_买_2图片;
             lblBuy3.ImageStyle = OSkinManager.ImageSetEnum.盘口_买_3图片;
             lblBuy4.ImageStyle = OSkinManager.ImageSetEnum.盘口_买_4图片;

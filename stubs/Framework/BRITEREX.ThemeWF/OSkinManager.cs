@@ -57,7 +57,7 @@ namespace BRITEREX.ThemeWF.Skin
         {
             None, Empty, BO_INS_INSPRIORITY_High, BO_INS_INSPRIORITY_Low, B_CPTP_20, Buy1, Buy2, Buy3, Buy4, Buy5,
             Common, EquityOrderBoard_ddb, EquityOrderMoney_cxbj_yd, RiskDelisting, RiskST, Sell1, Sell2, Sell3,
-            Sell4, Sell5, SummaryArrow, iNew, skyblue, 下单板_翻角, 委托可改单, 委托待看, 委托正常, 盘口_买_2图片, 盘口_买_3图片, 盘口_买_4图片,
+            Sell4, Sell5, SummaryArrow, iNew, skyblue, 下单板_翻角, 委托可改单, 委托待看, 委托正常, 盘口_买_1图片, 盘口_买_2图片, 盘口_买_3图片, 盘口_买_4图片,
             盘口_买_5图片, 盘口_仅提示far, 盘口_卖_1图片, 盘口_卖_2图片, 盘口_卖_3图片, 盘口_卖_4图片, 盘口_卖_5图片, 盘口_暂停交易far, 选择, 队列_指令优先级简单,
             队列_指令优先级紧急, 队列_新指令
         }
