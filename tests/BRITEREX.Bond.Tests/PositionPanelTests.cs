@@ -22,5 +22,24 @@ namespace BRITEREX.Bond.Tests
                 Assert.True(Ui.WaitFor(() => view.RowCount == start + 1), "rows after add: " + view.RowCount);
             });
         }
+
+        /// <summary>The panel lists the stock types 1,2,...,54: the first and the last of the list show up as the others do.</summary>
+        [Fact]
+        public void HoldingsOfTheFirstAndLastListedStockTypesShowUp()
+        {
+            Ui.Run((main, data) =>
+            {
+                var panel = Ui.Show(main, new InsPositionPanel());
+                var view = Ui.Field<OGridView>(panel, "gvPosition");
+                int start = data.Equity.SpotPosition.GetAll().Count;
+                Assert.True(Ui.WaitFor(() => view.RowCount == start), "rows: " + view.RowCount);
+
+                data.Cache.Stock.Add(new BRITEREX.Cache.StockCache { ReportCode = "010107", MarketNo = 1, StockType = 1 });
+                data.Cache.Stock.Add(new BRITEREX.Cache.StockCache { ReportCode = "010303", MarketNo = 1, StockType = 54 });
+                data.Equity.SpotPosition.Add(new SpotPositionCache { FundId = 1001, AssetId = 2001, CombiId = 3001, MarketNo = 1, ReportCode = "010107", InvestType = '1', CurrentAmount = 100 });
+                data.Equity.SpotPosition.Add(new SpotPositionCache { FundId = 1001, AssetId = 2001, CombiId = 3001, MarketNo = 1, ReportCode = "010303", InvestType = '1', CurrentAmount = 100 });
+                Assert.True(Ui.WaitFor(() => view.RowCount == start + 2), "rows after add: " + view.RowCount);
+            });
+        }
     }
 }
