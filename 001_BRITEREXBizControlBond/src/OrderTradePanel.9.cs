@@ -162,7 +162,7 @@ namespace BRITEREX.BizControl.Bond
                 && (decimal)InsRemainAmount < this.nudNum.Value && spotStockTypeEntity != null)
             {
                 e.Result = false;
-                e.ErrorMessage = "可申购额度为" + InsRemainAmount + spotEntrustEntity.NumUnit + "，申购数量不能超额。";
+                e.ErrorMessage = "可申购额度为" + InsRemainAmount + (spotEntrustEntity != null ? spotEntrustEntity.NumUnit : string.Empty) + "，申购数量不能超额。";
                 return;
             }
 
@@ -174,13 +174,17 @@ namespace BRITEREX.BizControl.Bond
                 return;
             }
 
-            // GetPK is called with trueas its last argument and the result is used without a null
-            // check, while the call with false below checks for null. Trade method -1 is mapped to
-            // 1.
+            if (spotEntrustEntity == null)
+            {
+                return;
+            }
+
+            // GetPK is called with true as its last argument; a missing entry skips the check, as
+            // for the call with false below. Trade method -1 is mapped to 1.
             var bondTradeParamInfo = GlobalContext.GContext.Get<IClientCacheReader>().BondTradeParamQuery.GetPK(spotEntrustEntity.MarketNo, OrderInput.StockCode, OrderInput.SzBondTradeMethod == -1 ? 1 : OrderInput.SzBondTradeMethod, true);
             // The minimum-sell check applies only when the bond parameters carry a non-zero price
             // interval.
-            if (!NumberHelper.DoubleEqualZero(bondTradeParamInfo.PriceInterval))
+            if (bondTradeParamInfo != null && !NumberHelper.DoubleEqualZero(bondTradeParamInfo.PriceInterval))
             { 
                 if (spotEntrustEntity.EntrustDirection == 3 && this.nudNum.ToDouble() < bondTradeParamInfo.DownlimitedAmount)
                 {
@@ -363,9 +367,9 @@ namespace BRITEREX.BizControl.Bond
                 // amount; with none the quantity becomes that amount and the order is stopped.
                 if (this.nudNum.Value < 200)
                 {
-                    // remainAmount comes from Find with no null check, so this line relies on a
-                    // matching position being found.
-                    if (remainAmount.EnableAmount > 200)
+                    // remainAmount is null when Find matches no position, which counts as none
+                    // available.
+                    if (remainAmount != null && remainAmount.EnableAmount > 200)
                     {
                         if (!OMsgBoxUtility.ShowConfirmYesNo(this.FindForm(), "因科创板股票单笔申报不足200股的部分须一次性申报卖出，确认继续？", BRITEREX.BaseControlWF.FocusedMessageBoxButton.No, true))
                         {
@@ -376,7 +380,7 @@ namespace BRITEREX.BizControl.Bond
                             return true;
                         }
                     }
-                    else if (remainAmount.EnableAmount > 0)
+                    else if (remainAmount != null && remainAmount.EnableAmount > 0)
                     {
                         this.nudNum.Value = Convert.ToDecimal(remainAmount.EnableAmount);
                         OrderInput.EntrustNum = this.nudNum.Value;
@@ -384,7 +388,7 @@ namespace BRITEREX.BizControl.Bond
                     }
                     else
                     {
-                        this.nudNum.Value = Convert.ToDecimal(remainAmount.EnableAmount);
+                        this.nudNum.Value = remainAmount == null ? 0 : Convert.ToDecimal(remainAmount.EnableAmount);
                         OrderInput.EntrustNum = this.nudNum.Value;
                         return false;
                     }
@@ -614,7 +618,7 @@ namespace BRITEREX.BizControl.Bond
             if (orderPlateMode == OrderMode.OraderTrade && InsRemainAmount >= 0 && txtTotalValue.Value * 100 > (decimal)InsRemainAmount && spotStockTypeEntity != null)
             {
                 e.Result = false;
-                e.ErrorMessage = "可申购额度为" + InsRemainAmount + spotEntrustEntity.NumUnit + "，申购数量不能超额。";
+                e.ErrorMessage = "可申购额度为" + InsRemainAmount + (spotEntrustEntity != null ? spotEntrustEntity.NumUnit : string.Empty) + "，申购数量不能超额。";
                 return;
             }
 
@@ -626,8 +630,13 @@ namespace BRITEREX.BizControl.Bond
                 return;
             }
 
+            if (spotEntrustEntity == null)
+            {
+                return;
+            }
+
             var bondTradeParamInfo = GlobalContext.GContext.Get<IClientCacheReader>().BondTradeParamQuery.GetPK(spotEntrustEntity.MarketNo, OrderInput.StockCode, OrderInput.SzBondTradeMethod == -1 ? 1 : OrderInput.SzBondTradeMethod, true);
-            if (!NumberHelper.DoubleEqualZero(bondTradeParamInfo.PriceInterval))
+            if (bondTradeParamInfo != null && !NumberHelper.DoubleEqualZero(bondTradeParamInfo.PriceInterval))
             {
                 // Same minimum-sell rule as for the quantity box, applied to nudNum * 100 here.
                 if (spotEntrustEntity.EntrustDirection == 3 && this.nudNum.ToDouble() * 100 < bondTradeParamInfo.DownlimitedAmount)

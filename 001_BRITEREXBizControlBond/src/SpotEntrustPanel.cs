@@ -1130,6 +1130,11 @@ namespace BRITEREX.BizControl.Bond
                 _entrustCacheView.Dispose();
                 _entrustCacheView = null;
             }
+            if (_entrustSumCacheView != null)
+            {
+                _entrustSumCacheView.Dispose();
+                _entrustSumCacheView = null;
+            }
             // The sum view groups accepted records by the key that MatchEvent returns, which is
             // the security code combined with the direction. The same EntrustCacheFilter decides
             // membership, and null cache items are dropped before it runs.
@@ -1157,6 +1162,12 @@ namespace BRITEREX.BizControl.Bond
             {
                 _entrustSumCacheView.Dispose();
                 _entrustSumCacheView = null;
+            }
+
+            if (_entrustCacheView != null)
+            {
+                _entrustCacheView.Dispose();
+                _entrustCacheView = null;
             }
 
             var dic = new Dictionary<string, Predicate<EntrustEntity>>();
@@ -1998,7 +2009,7 @@ namespace BRITEREX.BizControl.Bond
                 e.Handled = true;
                 return;
             }
-            var item = gvEntrust.GetRow(gvEntrust.GetRowHandle(e.ListSourceRow)) as EntrustEntity;
+            var item = gvEntrust.DataController.GetListSourceRow(e.ListSourceRow) as EntrustEntity;
             if (item == null)
             {
                 e.Visible = false;

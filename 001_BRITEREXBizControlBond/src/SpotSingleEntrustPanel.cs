@@ -1473,6 +1473,7 @@ namespace BRITEREX.BizControl.Bond
 
         private void GetEntrustEntity()
         {
+            GetEntrustSumEntity();
             // Newest batch first: a larger EntrustBatchNo sorts ahead (Less). Equal batch numbers
             // return Large, so the comparer never reports two rows as equal.
             _entrustCacheView = new MultiCacheViewController<ISpotMergeEntrustEntity>(gcEntrust, (param1, param2) =>
@@ -2128,7 +2129,7 @@ namespace BRITEREX.BizControl.Bond
                 e.Handled = true;
                 return;
             }
-            var item = gvEntrust.GetRow(gvEntrust.GetRowHandle(e.ListSourceRow)) as ISpotMergeEntrustEntity;
+            var item = gvEntrust.DataController.GetListSourceRow(e.ListSourceRow) as ISpotMergeEntrustEntity;
             // The status buttons are applied by the cache view, to spot and block rows each by their
             // own statuses; here the query-dialog conditions (empty, or ' ' for the price type,
             // means no condition).
@@ -2248,6 +2249,10 @@ namespace BRITEREX.BizControl.Bond
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                GetEntrustSumEntity();
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
