@@ -53,7 +53,7 @@ namespace BRITEREX.EquityCommon
         public const int InsBack = Pledge_Release;  // 指令返还（解押）
         public const int 现券买入 = BondBuy;
         public const int 现券卖出 = BondSell;
-        public const int 现券买余券返售 = 10;         // AllEntrustTreePanel.4 撤单分组以 3/4/10 比较（.5 以名字比较同一组）
+        public const int 现券买余券返售 = 10;         // AllEntrustTreePanel.Buttons.cs 撤单分组以 3/4/10 比较（.QuoteChangeAndTreeEvents.cs 以名字比较同一组）
         public const int FundMerge = 53;            // 基金合并
         public const int FundSplit = 54;            // 基金拆分
         public const int WithdrawBonds = 66;        // 债券回售（可转债代码段）

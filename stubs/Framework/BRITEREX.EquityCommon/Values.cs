@@ -181,7 +181,7 @@ namespace BRITEREX.EquityCommon
     /// <summary>市场号</summary>
     public static class EnumMarketNo
     {
-        public const int 债券交易市场 = MarketNo.SH;     // AllEntrustTreePanel.4 以市场 1 比较（.5 以名字比较同一条件）
+        public const int 债券交易市场 = MarketNo.SH;     // AllEntrustTreePanel.Buttons.cs 以市场 1 比较（.QuoteChangeAndTreeEvents.cs 以名字比较同一条件）
         public const int 港沪交易市场 = MarketNo.HKSock;
         public const int 港港交易市场 = MarketNo.SZHK;
     }
