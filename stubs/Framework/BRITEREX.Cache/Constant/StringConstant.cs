@@ -20,7 +20,7 @@ namespace BRITEREX.Cache.Constant
         /// <summary>无价格范围时的显示</summary>
         public const string OutZero = "0";
 
-        // 指令目标方式（清仓数量、可用资金、清算净额、净值）：CommonOrderPanel.7.cs 以隐藏串
+        // 指令目标方式（清仓数量、可用资金、清算净额、净值）：CommonOrderPanel.PlaceOrder.cs 以隐藏串
         // EncryptedStrings.Get(262/268/274/280) 比较同一组目标方式，这里取同号的占位串，使两处一致。
         public const string InsGoalClearingQuantity = "S262";
         public const string InsGoalAvailableAmount = "S268";
