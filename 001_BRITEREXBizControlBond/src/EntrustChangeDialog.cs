@@ -1787,7 +1787,7 @@ namespace BRITEREX.BizControl.Bond
             // 
             btnOks.DialogName = null;
             btnOks.EButtonType = EButtonTypeH30.主按钮;
-            ((hsButton)btnOks).EnabledValidate = true;
+            btnOks.EnabledValidate = true;
             btnOks.Font = new Font("微软雅黑", 10F);
             btnOks.Location = new Point(641, 4);
             btnOks.MenuName2 = null;
