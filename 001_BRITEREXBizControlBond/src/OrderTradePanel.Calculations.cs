@@ -561,7 +561,7 @@ namespace BRITEREX.BizControl.Bond
             // The format string comes from the bond's price interval with every 1 and 5 turned to
             // 0, so only the digit count survives; for example an interval of 0.005 gives "0.000",
             // so all bounds are rounded to three decimals.
-            string num = bondTradeParamQuery.PriceInterval.ToString().Replace('1', '0').Replace('5', '0');
+            string priceFormat = bondTradeParamQuery.PriceInterval.ToString().Replace('1', '0').Replace('5', '0');
 
             if (stockCache.MarketNo == (int)MarketType.SH)
             {
@@ -575,19 +575,19 @@ namespace BRITEREX.BizControl.Bond
                             // With no trading status the range is 70% to 130% of the previous
                             // close; for example a close of 100 gives 70.000 to 130.000, both
                             // written to the ref values and to the returned text.
-                            lowPrice = Convert.ToDouble((getBondPreClosePrice() * 0.7).ToString(num));
-                            highPrice = Convert.ToDouble((getBondPreClosePrice() * 1.3).ToString(num));
+                            lowPrice = Convert.ToDouble((getBondPreClosePrice() * 0.7).ToString(priceFormat));
+                            highPrice = Convert.ToDouble((getBondPreClosePrice() * 1.3).ToString(priceFormat));
 
-                            return "(" + (getBondPreClosePrice() * 0.7).ToString(num) + "~" + (getBondPreClosePrice() * 1.3).ToString(num) + ")";
+                            return "(" + (getBondPreClosePrice() * 0.7).ToString(priceFormat) + "~" + (getBondPreClosePrice() * 1.3).ToString(priceFormat) + ")";
                         }
                         else
                         {
                             lowPrice = 0;
                             // Non-bond codes with no trading status get no floor and a ceiling of
                             // twice the previous close.
-                            highPrice = Convert.ToDouble((getBondPreClosePrice() * 2.0).ToString(num));
+                            highPrice = Convert.ToDouble((getBondPreClosePrice() * 2.0).ToString(priceFormat));
 
-                            return "(" + price.ToString(num) + "~" + (getBondPreClosePrice() * 2.0).ToString(num)
+                            return "(" + price.ToString(priceFormat) + "~" + (getBondPreClosePrice() * 2.0).ToString(priceFormat)
                                 + ")";
                         }
                     }
@@ -601,17 +601,17 @@ namespace BRITEREX.BizControl.Bond
                             {
                                 // These three stock types get a band of plus or minus 10% around
                                 // the basic price, other bonds plus or minus 20%.
-                                lowPrice = Convert.ToDouble((getSHBondBasicPrice() * 0.9).ToString(num));
-                                highPrice = Convert.ToDouble((getSHBondBasicPrice() * 1.1).ToString(num));
+                                lowPrice = Convert.ToDouble((getSHBondBasicPrice() * 0.9).ToString(priceFormat));
+                                highPrice = Convert.ToDouble((getSHBondBasicPrice() * 1.1).ToString(priceFormat));
 
-                                return "(" + (getSHBondBasicPrice() * 0.9).ToString(num) + "~" + (getSHBondBasicPrice() * 1.1).ToString(num) + ")";
+                                return "(" + (getSHBondBasicPrice() * 0.9).ToString(priceFormat) + "~" + (getSHBondBasicPrice() * 1.1).ToString(priceFormat) + ")";
                             }
                             else
                             {
-                                lowPrice = Convert.ToDouble((getSHBondBasicPrice() * 0.8).ToString(num));
-                                highPrice = Convert.ToDouble((getSHBondBasicPrice() * 1.2).ToString(num));
+                                lowPrice = Convert.ToDouble((getSHBondBasicPrice() * 0.8).ToString(priceFormat));
+                                highPrice = Convert.ToDouble((getSHBondBasicPrice() * 1.2).ToString(priceFormat));
 
-                                return "(" + (getSHBondBasicPrice() * 0.8).ToString(num) + "~" + (getSHBondBasicPrice() * 1.2).ToString(num) + ")";
+                                return "(" + (getSHBondBasicPrice() * 0.8).ToString(priceFormat) + "~" + (getSHBondBasicPrice() * 1.2).ToString(priceFormat) + ")";
                             }
                         }
                         else
@@ -619,10 +619,10 @@ namespace BRITEREX.BizControl.Bond
                             // In Shanghai, non-bond codes that are trading get a narrow band of
                             // plus or minus 1%, while Shenzhen uses plus or minus 10% for the same
                             // case.
-                            lowPrice = Convert.ToDouble((getSHBondBasicPrice() * 0.99).ToString(num));
-                            highPrice = Convert.ToDouble((getSHBondBasicPrice() * 1.01).ToString(num));
+                            lowPrice = Convert.ToDouble((getSHBondBasicPrice() * 0.99).ToString(priceFormat));
+                            highPrice = Convert.ToDouble((getSHBondBasicPrice() * 1.01).ToString(priceFormat));
 
-                            return "(" + (getSHBondBasicPrice() * 0.99).ToString(num) + "~" + (getSHBondBasicPrice() * 1.01).ToString(num) + ")";
+                            return "(" + (getSHBondBasicPrice() * 0.99).ToString(priceFormat) + "~" + (getSHBondBasicPrice() * 1.01).ToString(priceFormat) + ")";
                         }
                     }
                 }
@@ -636,17 +636,17 @@ namespace BRITEREX.BizControl.Bond
                     {
                         if (CommFunc.IsBond(stockCache.ReportCode, stockCache.MarketNo, true))
                         {
-                            lowPrice = Convert.ToDouble((getBondPreClosePrice() * 0.7).ToString(num));
-                            highPrice = Convert.ToDouble((getBondPreClosePrice() * 1.3).ToString(num));
+                            lowPrice = Convert.ToDouble((getBondPreClosePrice() * 0.7).ToString(priceFormat));
+                            highPrice = Convert.ToDouble((getBondPreClosePrice() * 1.3).ToString(priceFormat));
 
-                            return "(" + (getBondPreClosePrice() * 0.7).ToString(num) + "~" + (getBondPreClosePrice() * 1.3).ToString(num) + ")";
+                            return "(" + (getBondPreClosePrice() * 0.7).ToString(priceFormat) + "~" + (getBondPreClosePrice() * 1.3).ToString(priceFormat) + ")";
                         }
                         else
                         {
                             lowPrice = 0;
-                            highPrice = Convert.ToDouble((getBondPreClosePrice() * 2.0).ToString(num));
+                            highPrice = Convert.ToDouble((getBondPreClosePrice() * 2.0).ToString(priceFormat));
 
-                            return "(" + price.ToString(num) + "~" + (getBondPreClosePrice() * 2.0).ToString(num)
+                            return "(" + price.ToString(priceFormat) + "~" + (getBondPreClosePrice() * 2.0).ToString(priceFormat)
                                 + ")";
                         }
                     }
@@ -658,25 +658,25 @@ namespace BRITEREX.BizControl.Bond
                                 || stockCache.StockType == (int)OgsStockType.OgsStockTypeCommonCompanyBondNationalDebtsPapers
                                 || stockCache.StockType == (int)OgsStockType.OgsStockTypeBondTreventaryBonds)
                             {
-                                lowPrice = Convert.ToDouble((getSZBondBasicPrice() * 0.9).ToString(num));
-                                highPrice = Convert.ToDouble((getSZBondBasicPrice() * 1.1).ToString(num));
+                                lowPrice = Convert.ToDouble((getSZBondBasicPrice() * 0.9).ToString(priceFormat));
+                                highPrice = Convert.ToDouble((getSZBondBasicPrice() * 1.1).ToString(priceFormat));
 
-                                return "(" + (getSZBondBasicPrice() * 0.9).ToString(num) + "~" + (getSZBondBasicPrice() * 1.1).ToString(num) + ")";
+                                return "(" + (getSZBondBasicPrice() * 0.9).ToString(priceFormat) + "~" + (getSZBondBasicPrice() * 1.1).ToString(priceFormat) + ")";
                             }
                             else
                             {
-                                lowPrice = Convert.ToDouble((getSZBondBasicPrice() * 0.8).ToString(num));
-                                highPrice = Convert.ToDouble((getSZBondBasicPrice() * 1.2).ToString(num));
+                                lowPrice = Convert.ToDouble((getSZBondBasicPrice() * 0.8).ToString(priceFormat));
+                                highPrice = Convert.ToDouble((getSZBondBasicPrice() * 1.2).ToString(priceFormat));
 
-                                return "(" + (getSZBondBasicPrice() * 0.8).ToString(num) + "~" + (getSZBondBasicPrice() * 1.2).ToString(num) + ")";
+                                return "(" + (getSZBondBasicPrice() * 0.8).ToString(priceFormat) + "~" + (getSZBondBasicPrice() * 1.2).ToString(priceFormat) + ")";
                             }
                         }
                         else
                         {
-                            lowPrice = Convert.ToDouble((getSZBondBasicPrice() * 0.9).ToString(num));
-                            highPrice = Convert.ToDouble((getSZBondBasicPrice() * 1.1).ToString(num));
+                            lowPrice = Convert.ToDouble((getSZBondBasicPrice() * 0.9).ToString(priceFormat));
+                            highPrice = Convert.ToDouble((getSZBondBasicPrice() * 1.1).ToString(priceFormat));
 
-                            return "(" + (getSZBondBasicPrice() * 0.9).ToString(num) + "~" + (getSZBondBasicPrice() * 1.1).ToString(num) + ")";
+                            return "(" + (getSZBondBasicPrice() * 0.9).ToString(priceFormat) + "~" + (getSZBondBasicPrice() * 1.1).ToString(priceFormat) + ")";
                         }
                     }
                 }
