@@ -88,8 +88,8 @@ namespace BRITEREX.BizControl.Bond
 			{
 				// The price compared with the range is the net price when the bond supports net
 				// pricing, otherwise the full price.
-				double num = insOrderEntity.IsSupportNetPrice ? insOrderEntity.InsNetPrice : insOrderEntity.InsTotalPrice;
-				if (num < insOrderEntity.BidingLowPrice || num > insOrderEntity.BidingHighPrice)
+				double comparedPrice = insOrderEntity.IsSupportNetPrice ? insOrderEntity.InsNetPrice : insOrderEntity.InsTotalPrice;
+				if (comparedPrice < insOrderEntity.BidingLowPrice || comparedPrice > insOrderEntity.BidingHighPrice)
 				{
 					FocusedMessageBoxButton yes = FocusedMessageBoxButton.Yes;
 					string msg4 = string.Format(EncryptedStrings.Get(1860), nudDirectPrice.ToDouble(), insOrderEntity.BidingLowPrice + EncryptedStrings.Get(322) + insOrderEntity.BidingHighPrice);
@@ -253,9 +253,9 @@ namespace BRITEREX.BizControl.Bond
 				// Turns the interval into a numeric format string by zeroing its digits, so 0.001
 				// becomes "0.000" and the price is rounded to three decimals for display; an
 				// interval such as 0.005 also becomes "0.000".
-				string s = priceInterval.ToString().Replace('1', '0').Replace('5', '0');
-				double num = Convert.ToDouble(price.ToString(s));
-				return string.Format(EncryptedStrings.Get(2404), num, priceUnit);
+				string priceFormat = priceInterval.ToString().Replace('1', '0').Replace('5', '0');
+				double roundedPrice = Convert.ToDouble(price.ToString(priceFormat));
+				return string.Format(EncryptedStrings.Get(2404), roundedPrice, priceUnit);
 			}
 			if (!supportUnlimitedPrice)
 			{
@@ -279,7 +279,7 @@ namespace BRITEREX.BizControl.Bond
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void amountCalculate()
 		{
-			double num = realPriceGet();
+			double realPrice = realPriceGet();
 			string goalType = insOrderEntity.GoalType;
 			if (goalType != null)
 			{
@@ -301,7 +301,7 @@ namespace BRITEREX.BizControl.Bond
 						insOrderEntity.InsAmount = insNumberGet(Convert.ToInt64(insOrderEntity.InsAmount));
 						// For units other than this one the price is applied per hundred, so 15
 						// units at price 101.2 gives 151,800.
-						insOrderEntity.InsNetBalance = ((!(insOrderEntity.AmountUnit == EncryptedStrings.Get(1222))) ? (insOrderEntity.InsAmount * num * 100.0) : (insOrderEntity.InsAmount * num));
+						insOrderEntity.InsNetBalance = ((!(insOrderEntity.AmountUnit == EncryptedStrings.Get(1222))) ? (insOrderEntity.InsAmount * realPrice * 100.0) : (insOrderEntity.InsAmount * realPrice));
 						nudNum.Value = (decimal)insOrderEntity.InsAmount;
 						neAmount.Value = Convert.ToDecimal(insOrderEntity.InsNetBalance);
 					}
@@ -357,15 +357,15 @@ namespace BRITEREX.BizControl.Bond
 			// Target money is the given base times the percentage rate, e.g. base 2,000,000 at 5
 			// gives 100,000.
 			insOrderEntity.InsNetBalance = ((localInsFundInfo != null) ? NumberHelper.DoubleDivision(net * insOrderEntity.GoalRate, 100.0, 3) : 0.0);
-			int num = 0;
+			int cashChangeDirection = 0;
 			IEntrustDirectionDefineCache pK = GContext.Get<IClientCacheReader>().EntrustDirectionDefine.GetPK(insOrderEntity.EntrustDirection);
 			if (pK != null && !pK.IsNull())
 			{
-				num = pK.CashChangeDirection;
+				cashChangeDirection = pK.CashChangeDirection;
 			}
 			// For a cash change direction of 2 the target money is capped at the fund's available
 			// money.
-			if (num == 2 && insOrderEntity.InsNetBalance > localInsFundInfo.AvailableMoney)
+			if (cashChangeDirection == 2 && insOrderEntity.InsNetBalance > localInsFundInfo.AvailableMoney)
 			{
 				insOrderEntity.InsNetBalance = localInsFundInfo.AvailableMoney;
 			}
@@ -386,10 +386,10 @@ namespace BRITEREX.BizControl.Bond
 			{
 				return;
 			}
-			double num = realPriceGet();
+			double realPrice = realPriceGet();
 			// A zero price would make the division meaningless, so quantity is forced to zero
 			// instead.
-			if (InsComm.DoubleEqualZero(num))
+			if (InsComm.DoubleEqualZero(realPrice))
 			{
 				insOrderEntity.InsAmount = 0.0;
 				nudNum.Value = 0m;
@@ -398,21 +398,21 @@ namespace BRITEREX.BizControl.Bond
 			// Balance divided by the real price gives a raw count, then insNumberGet snaps it to a
 			// whole tradable quantity; the balance is recomputed from that count so amount and
 			// money stay consistent.
-			long num2 = Convert.ToInt64(NumberHelper.DoubleDivision(insOrderEntity.InsNetBalance, num, 2));
-			long num3 = insNumberGet(num2);
+			long rawCount = Convert.ToInt64(NumberHelper.DoubleDivision(insOrderEntity.InsNetBalance, realPrice, 2));
+			long count = insNumberGet(rawCount);
 			// For this amount unit the snapped count is held in hundredths, so a count of 1500 is
 			// shown as 15 units.
 			if (insOrderEntity.AmountUnit == EncryptedStrings.Get(1276))
 			{
-				insOrderEntity.InsAmount = (double)Convert.ToInt64(num3) / 100.0;
+				insOrderEntity.InsAmount = (double)Convert.ToInt64(count) / 100.0;
 			}
 			else
 			{
-				insOrderEntity.InsAmount = Convert.ToDouble(num3);
+				insOrderEntity.InsAmount = Convert.ToDouble(count);
 			}
 			// The balance is rebuilt from the snapped count rather than the requested money, so a
 			// request of 10,050 at price 100 ends up as 100 × 100 = 10,000.
-			insOrderEntity.InsNetBalance = Convert.ToDouble(num3) * num;
+			insOrderEntity.InsNetBalance = Convert.ToDouble(count) * realPrice;
 			nudNum.Value = (decimal)insOrderEntity.InsAmount;
 			neAmount.Value = Convert.ToDecimal(insOrderEntity.InsNetBalance);
 		}
@@ -428,15 +428,15 @@ namespace BRITEREX.BizControl.Bond
 			double insNetBalance;
 			if (insOrderEntity.EntrustDirection == 1 || insOrderEntity.EntrustDirection == 2)
 			{
-				double num = realPriceGet();
-				insNetBalance = insOrderEntity.InsAmount * num;
+				double realPrice = realPriceGet();
+				insNetBalance = insOrderEntity.InsAmount * realPrice;
 			}
 			else
 			{
-				double num2 = realPriceGet();
+				double realPrice = realPriceGet();
 				// Both branches of the direction check compute the same value; the unit decides
 				// whether price is taken per hundred.
-				insNetBalance = ((!(insOrderEntity.EntrustDirection == 11)) ? ((!(nudNum.NumericUpDownUnit == EncryptedStrings.Get(1222))) ? (insOrderEntity.InsAmount * num2 * 100.0) : (insOrderEntity.InsAmount * num2)) : ((!(nudNum.NumericUpDownUnit == EncryptedStrings.Get(1222))) ? (insOrderEntity.InsAmount * num2 * 100.0) : (insOrderEntity.InsAmount * num2)));
+				insNetBalance = ((!(insOrderEntity.EntrustDirection == 11)) ? ((!(nudNum.NumericUpDownUnit == EncryptedStrings.Get(1222))) ? (insOrderEntity.InsAmount * realPrice * 100.0) : (insOrderEntity.InsAmount * realPrice)) : ((!(nudNum.NumericUpDownUnit == EncryptedStrings.Get(1222))) ? (insOrderEntity.InsAmount * realPrice * 100.0) : (insOrderEntity.InsAmount * realPrice)));
 			}
 			insOrderEntity.InsNetBalance = insNetBalance;
 			neAmount.Value = Convert.ToDecimal(insOrderEntity.InsNetBalance);
