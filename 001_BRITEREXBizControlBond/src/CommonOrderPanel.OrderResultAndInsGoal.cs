@@ -341,10 +341,10 @@ namespace BRITEREX.BizControl.Bond
                     {
                         // Clearing-quantity target: quantity is the held amount times the
                         // percentage. For example, 5000 held at 30% gives 1500.
-                        long num = Convert.ToInt64(NumberHelper.DoubleDivision(insOrderEntity.CalcHoldAmount * insRate.ToDouble(), 100, 2, RoundMode.none));
+                        long quantity = Convert.ToInt64(NumberHelper.DoubleDivision(insOrderEntity.CalcHoldAmount * insRate.ToDouble(), 100, 2, RoundMode.none));
 
-                        nudNum.Value = (decimal)insNumberGet(num);
-                        neAmount.Value = Convert.ToDecimal(num * this.realPriceGet());
+                        nudNum.Value = (decimal)insNumberGet(quantity);
+                        neAmount.Value = Convert.ToDecimal(quantity * this.realPriceGet());
                         break;
                     }
                 case StringConstant.InsGoalAvailableAmount:
@@ -379,12 +379,12 @@ namespace BRITEREX.BizControl.Bond
 
                         }
 
-                        double num = NumberHelper.DoubleDivision(neAmount.ToDouble(), price, 2, RoundMode.none);
-                        long num1 = insNumberGet(Convert.ToInt64(num));
+                        double rawCount = NumberHelper.DoubleDivision(neAmount.ToDouble(), price, 2, RoundMode.none);
+                        long count = insNumberGet(Convert.ToInt64(rawCount));
                         // In 手 units the share count is shown divided by 100, so 1500 shares shows
                         // as 15.
-                        double num2 = insOrderEntity.AmountUnit == SpotComboAmountUnit.手 ? Convert.ToDouble(num1) / 100 : Convert.ToDouble(num1);
-                        nudNum.Value = Convert.ToDecimal(num2);
+                        double shownCount = insOrderEntity.AmountUnit == SpotComboAmountUnit.手 ? Convert.ToDouble(count) / 100 : Convert.ToDouble(count);
+                        nudNum.Value = Convert.ToDecimal(shownCount);
                         break;
                     }
             }
