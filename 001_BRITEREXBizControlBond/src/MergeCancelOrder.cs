@@ -1341,70 +1341,70 @@ namespace BRITEREX.BizControl.Bond
             // only the serials that passed Status, and only those are sent to
             // CancelAllEntrustInfo.
             listno = new List<int>();
-            foreach (ISpotEntrustCache var in cancelList)
+            foreach (ISpotEntrustCache entrust in cancelList)
             {
-                IStockCache result = GContext.Get<CacheReader>().Stock.GetPK(var.ReportCode, var.MarketNo);
+                IStockCache result = GContext.Get<CacheReader>().Stock.GetPK(entrust.ReportCode, entrust.MarketNo);
                 MergeCancelEntrustEntity confirm = new MergeCancelEntrustEntity
                 {
-                    EntrustBatchNo = var.BatchSerialNo,
-                    EntrustNo = var.EntrustSerialNo,
+                    EntrustBatchNo = entrust.BatchSerialNo,
+                    EntrustNo = entrust.EntrustSerialNo,
                     StockName = result.StockName,
-                    MarketNo = var.MarketNo,
-                    EntrustDirect = var.EntrustDirection,
-                    EntrustPrice = var.EntrustPrice,
-                    EntrustNum = var.EntrustAmount - var.TotalDealAmount,
-                    DealNum = var.TotalDealAmount,
-                    DealProcess = (var.EntrustAmount == 0 ? 0.0 : var.TotalDealAmount / var.EntrustAmount),
-                    EntrustStatus = var.EntrustStatus,
-                    PriceType = var.EntrustPriceType,
-                    DealAmount = var.TotalDealBalance,
-                    DealAvgPrice = ((var.TotalDealAmount == 0) ? 0.0 : var.TotalDealBalance / var.TotalDealAmount),
-                    EntrustTime = var.EntrustTime,
-                    FundId = var.FundId,
-                    AssetId = var.AssetId,
-                    ComboId = var.CombiId,
-                    RevokeCause = var.RevokeCause,
-                    InsNo = var.InsId
+                    MarketNo = entrust.MarketNo,
+                    EntrustDirect = entrust.EntrustDirection,
+                    EntrustPrice = entrust.EntrustPrice,
+                    EntrustNum = entrust.EntrustAmount - entrust.TotalDealAmount,
+                    DealNum = entrust.TotalDealAmount,
+                    DealProcess = (entrust.EntrustAmount == 0 ? 0.0 : entrust.TotalDealAmount / entrust.EntrustAmount),
+                    EntrustStatus = entrust.EntrustStatus,
+                    PriceType = entrust.EntrustPriceType,
+                    DealAmount = entrust.TotalDealBalance,
+                    DealAvgPrice = ((entrust.TotalDealAmount == 0) ? 0.0 : entrust.TotalDealBalance / entrust.TotalDealAmount),
+                    EntrustTime = entrust.EntrustTime,
+                    FundId = entrust.FundId,
+                    AssetId = entrust.AssetId,
+                    ComboId = entrust.CombiId,
+                    RevokeCause = entrust.RevokeCause,
+                    InsNo = entrust.InsId
                 };
-                confirm.StockCode = var.ReportCode;
-                if (!this.Status(var))
+                confirm.StockCode = entrust.ReportCode;
+                if (!this.Status(entrust))
                 {
                     confirm.ConfirmResult = ConfirmType.不可执行;
                     confirm.TipStr = Resources.NotSupportCancelEntrust;
                 }
                 else
                 {
-                    lst.Add(var);
-                    listno.Add(var.EntrustSerialNo);
-                    int num = var.EntrustSerialNo;
+                    lst.Add(entrust);
+                    listno.Add(entrust.EntrustSerialNo);
+                    int serialNo = entrust.EntrustSerialNo;
                     // Fields are joined with a fixed separator and split apart again in
                     // ResultDialogShow. Adding, removing or reordering a field here shifts every
                     // index read there.
                     string value = string.Concat(new object[]
                     {
-                        var.BatchSerialNo,
+                        entrust.BatchSerialNo,
                         btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(23054),
-                        var.ReportCode,
+                        entrust.ReportCode,
                         btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(23054),
                         result.StockName,
                         btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(23054),
-                        var.EntrustDirection,
+                        entrust.EntrustDirection,
                         btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(23054),
-                        var.EntrustAmount,
+                        entrust.EntrustAmount,
                         btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(23054),
-                        var.EntrustPrice,
+                        entrust.EntrustPrice,
                         btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(23054),
-                        var.AssetId,
+                        entrust.AssetId,
                         btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(23054),
-                        var.FundId,
+                        entrust.FundId,
                         btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(23054),
-                        var.CombiId,
+                        entrust.CombiId,
                         btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(23054),
-                        var.TotalDealAmount
+                        entrust.TotalDealAmount
                     });
                     // The indexer overwrites any earlier entry for the same serial number. diclist
                     // is never cleared, so entries from earlier cancels stay in it.
-                    this.diclist[num] = value;
+                    this.diclist[serialNo] = value;
                     confirmList.Add(confirm);
                 }
             }
@@ -1416,67 +1416,67 @@ namespace BRITEREX.BizControl.Bond
             List<MergeCancelEntrustEntity> confirmList = new List<MergeCancelEntrustEntity>();
             // The caller's list is replaced with only the serials accepted below.
             listno = new List<int>();
-            foreach (var var in cancelList)
+            foreach (var entrust in cancelList)
             {
-                var result = GContext.Get<CacheReader>().Stock.GetPK(var.ReportCode, var.MarketNo);
+                var result = GContext.Get<CacheReader>().Stock.GetPK(entrust.ReportCode, entrust.MarketNo);
                 MergeCancelEntrustEntity confirm = new MergeCancelEntrustEntity
                 {
-                    EntrustBatchNo = var.BatchSerialNo,
-                    EntrustNo = var.EntrustSerialNo,
+                    EntrustBatchNo = entrust.BatchSerialNo,
+                    EntrustNo = entrust.EntrustSerialNo,
                     StockName = result.StockName,
-                    MarketNo = var.MarketNo,
-                    EntrustDirect = var.EntrustDirection,
-                    EntrustPrice = var.EntrustPrice,
-                    EntrustNum = var.EntrustAmount - var.TotalDealAmount,
-                    DealNum = var.TotalDealAmount,
-                    DealProcess = (var.EntrustAmount == 0 ? 0.0 : var.TotalDealAmount / var.EntrustAmount),
-                    EntrustStatus = var.EntrustStatus,
-                    PriceType = var.EntrustPriceType,
-                    DealAmount = var.TotalDealBalance,
-                    DealAvgPrice = ((var.TotalDealAmount == 0) ? 0.0 : var.TotalDealBalance / var.TotalDealAmount),
-                    EntrustTime = var.EntrustTime,
-                    FundId = var.FundId,
-                    AssetId = var.AssetId,
-                    ComboId = var.CombiId,
-                    RevokeCause = var.RevokeCause,
-                    InsNo = var.InsId
+                    MarketNo = entrust.MarketNo,
+                    EntrustDirect = entrust.EntrustDirection,
+                    EntrustPrice = entrust.EntrustPrice,
+                    EntrustNum = entrust.EntrustAmount - entrust.TotalDealAmount,
+                    DealNum = entrust.TotalDealAmount,
+                    DealProcess = (entrust.EntrustAmount == 0 ? 0.0 : entrust.TotalDealAmount / entrust.EntrustAmount),
+                    EntrustStatus = entrust.EntrustStatus,
+                    PriceType = entrust.EntrustPriceType,
+                    DealAmount = entrust.TotalDealBalance,
+                    DealAvgPrice = ((entrust.TotalDealAmount == 0) ? 0.0 : entrust.TotalDealBalance / entrust.TotalDealAmount),
+                    EntrustTime = entrust.EntrustTime,
+                    FundId = entrust.FundId,
+                    AssetId = entrust.AssetId,
+                    ComboId = entrust.CombiId,
+                    RevokeCause = entrust.RevokeCause,
+                    InsNo = entrust.InsId
                 };
-                confirm.StockCode = var.ReportCode;
+                confirm.StockCode = entrust.ReportCode;
                 // Accepts any status in CNS_FutureUnfinishedStatus and also 'a'. getFutureEntrust,
                 // by contrast, excludes 'a' before the list reaches here.
-                if (!CNS_FutureUnfinishedStatus.Contains(var.EntrustStatus) && var.EntrustStatus != 'a')
+                if (!CNS_FutureUnfinishedStatus.Contains(entrust.EntrustStatus) && entrust.EntrustStatus != 'a')
                 {
                     confirm.ConfirmResult = ConfirmType.不可执行;
                     confirm.TipStr = Resources.NotSupportCancelEntrust;
                 }
                 else
                 {
-                    futureList.Add(var);
-                    listno.Add(var.EntrustSerialNo);
-                    int num = var.EntrustSerialNo;
+                    futureList.Add(entrust);
+                    listno.Add(entrust.EntrustSerialNo);
+                    int serialNo = entrust.EntrustSerialNo;
                     string value = string.Concat(new object[]
                     {
-                        var.BatchSerialNo,
+                        entrust.BatchSerialNo,
                         btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(23054),
-                        var.ReportCode,
+                        entrust.ReportCode,
                         btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(23054),
                         result.StockName,
                         btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(23054),
-                        var.EntrustDirection,
+                        entrust.EntrustDirection,
                         btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(23054),
-                        var.EntrustAmount,
+                        entrust.EntrustAmount,
                         btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(23054),
-                        var.EntrustPrice,
+                        entrust.EntrustPrice,
                         btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(23054),
-                        var.AssetId,
+                        entrust.AssetId,
                         btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(23054),
-                        var.FundId,
+                        entrust.FundId,
                         btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(23054),
-                        var.CombiId,
+                        entrust.CombiId,
                         btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(23054),
-                        var.TotalDealAmount
+                        entrust.TotalDealAmount
                     });
-                    this.diclist[num] = value;
+                    this.diclist[serialNo] = value;
                     confirmList.Add(confirm);
                 }
             }
@@ -1495,66 +1495,66 @@ namespace BRITEREX.BizControl.Bond
             List<MergeCancelEntrustEntity> confirmList = new List<MergeCancelEntrustEntity>();
             // The caller's list is replaced with only the serials accepted below.
             listno = new List<int>();
-            foreach (var var in cancelList)
+            foreach (var entrust in cancelList)
             {
-                var result = GContext.Get<CacheReader>().Stock.GetPK(var.ReportCode, var.MarketNo);
+                var result = GContext.Get<CacheReader>().Stock.GetPK(entrust.ReportCode, entrust.MarketNo);
                 MergeCancelEntrustEntity confirm = new MergeCancelEntrustEntity
                 {
-                    EntrustBatchNo = var.BatchSerialNo,
-                    EntrustNo = var.EntrustSerialNo,
+                    EntrustBatchNo = entrust.BatchSerialNo,
+                    EntrustNo = entrust.EntrustSerialNo,
                     StockName = result.StockName,
-                    MarketNo = var.MarketNo,
-                    EntrustDirect = var.EntrustDirection,
-                    EntrustPrice = var.EntrustPrice,
-                    EntrustNum = var.EntrustAmount - var.TotalDealAmount,
-                    DealNum = var.TotalDealAmount,
-                    DealProcess = (var.EntrustAmount == 0 ? 0.0 : var.TotalDealAmount / var.EntrustAmount),
-                    EntrustStatus = var.EntrustStatus,
-                    PriceType = var.EntrustPriceType,
-                    DealAmount = var.TotalDealBalance,
-                    DealAvgPrice = ((var.TotalDealAmount == 0) ? 0.0 : var.TotalDealBalance / var.TotalDealAmount),
-                    EntrustTime = var.EntrustTime,
-                    FundId = var.FundId,
-                    AssetId = var.AssetId,
-                    ComboId = var.CombiId,
-                    RevokeCause = var.RevokeCause,
-                    InsNo = var.InsId
+                    MarketNo = entrust.MarketNo,
+                    EntrustDirect = entrust.EntrustDirection,
+                    EntrustPrice = entrust.EntrustPrice,
+                    EntrustNum = entrust.EntrustAmount - entrust.TotalDealAmount,
+                    DealNum = entrust.TotalDealAmount,
+                    DealProcess = (entrust.EntrustAmount == 0 ? 0.0 : entrust.TotalDealAmount / entrust.EntrustAmount),
+                    EntrustStatus = entrust.EntrustStatus,
+                    PriceType = entrust.EntrustPriceType,
+                    DealAmount = entrust.TotalDealBalance,
+                    DealAvgPrice = ((entrust.TotalDealAmount == 0) ? 0.0 : entrust.TotalDealBalance / entrust.TotalDealAmount),
+                    EntrustTime = entrust.EntrustTime,
+                    FundId = entrust.FundId,
+                    AssetId = entrust.AssetId,
+                    ComboId = entrust.CombiId,
+                    RevokeCause = entrust.RevokeCause,
+                    InsNo = entrust.InsId
                 };
-                confirm.StockCode = var.ReportCode;
+                confirm.StockCode = entrust.ReportCode;
                 // Uses the same status rule as futures, and 'a' is accepted here.
-                if (!CNS_FutureUnfinishedStatus.Contains(var.EntrustStatus) && var.EntrustStatus != 'a')
+                if (!CNS_FutureUnfinishedStatus.Contains(entrust.EntrustStatus) && entrust.EntrustStatus != 'a')
                 {
                     confirm.ConfirmResult = ConfirmType.不可执行;
                     confirm.TipStr = Resources.NotSupportCancelEntrust;
                 }
                 else
                 {
-                    optionList.Add(var);
-                    listno.Add(var.EntrustSerialNo);
-                    int num = var.EntrustSerialNo;
+                    optionList.Add(entrust);
+                    listno.Add(entrust.EntrustSerialNo);
+                    int serialNo = entrust.EntrustSerialNo;
                     string value = string.Concat(new object[]
                     {
-                        var.BatchSerialNo,
+                        entrust.BatchSerialNo,
                         btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(23054),
-                        var.ReportCode,
+                        entrust.ReportCode,
                         btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(23054),
                         result.StockName,
                         btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(23054),
-                        var.EntrustDirection,
+                        entrust.EntrustDirection,
                         btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(23054),
-                        var.EntrustAmount,
+                        entrust.EntrustAmount,
                         btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(23054),
-                        var.EntrustPrice,
+                        entrust.EntrustPrice,
                         btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(23054),
-                        var.AssetId,
+                        entrust.AssetId,
                         btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(23054),
-                        var.FundId,
+                        entrust.FundId,
                         btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(23054),
-                        var.CombiId,
+                        entrust.CombiId,
                         btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(23054),
-                        var.TotalDealAmount
+                        entrust.TotalDealAmount
                     });
-                    this.diclist[num] = value;
+                    this.diclist[serialNo] = value;
                     confirmList.Add(confirm);
                 }
             }
@@ -1567,65 +1567,65 @@ namespace BRITEREX.BizControl.Bond
             List<MergeCancelEntrustEntity> confirmList = new List<MergeCancelEntrustEntity>();
             // The caller's list is replaced with only the serials accepted below.
             listno = new List<int>();
-            foreach (var var in cancelList)
+            foreach (var entrust in cancelList)
             {
-                var result = GContext.Get<CacheReader>().Stock.GetPK(var.ReportCode, var.MarketNo);
+                var result = GContext.Get<CacheReader>().Stock.GetPK(entrust.ReportCode, entrust.MarketNo);
                 MergeCancelEntrustEntity confirm = new MergeCancelEntrustEntity
                 {
-                    EntrustBatchNo = var.BatchSerialNo,
-                    EntrustNo = var.EntrustSerialNo,
+                    EntrustBatchNo = entrust.BatchSerialNo,
+                    EntrustNo = entrust.EntrustSerialNo,
                     StockName = result.StockName,
-                    MarketNo = var.MarketNo,
-                    EntrustDirect = var.EntrustDirection,
-                    EntrustPrice = var.EntrustPrice,
-                    EntrustNum = var.EntrustAmount - var.BusinAmount,
-                    DealNum = var.BusinAmount,
-                    DealProcess = (var.EntrustAmount == 0 ? 0.0 : var.BusinAmount / var.EntrustAmount),
-                    EntrustStatus = var.EntrustStatus,
-                    PriceType = var.EntrustPriceType,
-                    DealAmount = var.BusinBalance,
-                    DealAvgPrice = ((var.BusinAmount == 0) ? 0.0 : var.BusinBalance / var.BusinAmount),
-                    EntrustTime = var.EntrustTime,
-                    FundId = var.FundId,
-                    AssetId = var.AssetId,
-                    ComboId = var.CombiId,
-                    RevokeCause = var.RevokeCause,
-                    InsNo = var.InsId
+                    MarketNo = entrust.MarketNo,
+                    EntrustDirect = entrust.EntrustDirection,
+                    EntrustPrice = entrust.EntrustPrice,
+                    EntrustNum = entrust.EntrustAmount - entrust.BusinAmount,
+                    DealNum = entrust.BusinAmount,
+                    DealProcess = (entrust.EntrustAmount == 0 ? 0.0 : entrust.BusinAmount / entrust.EntrustAmount),
+                    EntrustStatus = entrust.EntrustStatus,
+                    PriceType = entrust.EntrustPriceType,
+                    DealAmount = entrust.BusinBalance,
+                    DealAvgPrice = ((entrust.BusinAmount == 0) ? 0.0 : entrust.BusinBalance / entrust.BusinAmount),
+                    EntrustTime = entrust.EntrustTime,
+                    FundId = entrust.FundId,
+                    AssetId = entrust.AssetId,
+                    ComboId = entrust.CombiId,
+                    RevokeCause = entrust.RevokeCause,
+                    InsNo = entrust.InsId
                 };
-                confirm.StockCode = var.ReportCode;
-                if (!this.Status(var))
+                confirm.StockCode = entrust.ReportCode;
+                if (!this.Status(entrust))
                 {
                     confirm.ConfirmResult = ConfirmType.不可执行;
                     confirm.TipStr = Resources.NotSupportCancelEntrust;
                 }
                 else
                 {
-                    blockList.Add(var);
-                    listno.Add(var.EntrustSerialNo);
-                    int num = var.EntrustSerialNo;
+                    blockList.Add(entrust);
+                    listno.Add(entrust.EntrustSerialNo);
+                    int serialNo = entrust.EntrustSerialNo;
                     string value = string.Concat(new object[]
                     {
-                        var.BatchSerialNo,
+                        entrust.BatchSerialNo,
                         btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(23054),
-                        var.ReportCode,
+                        entrust.ReportCode,
                         btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(23054),
                         result.StockName,
                         btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(23054),
-                        var.EntrustDirection,
+                        entrust.EntrustDirection,
                         btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(23054),
-                        var.EntrustAmount,
+                        entrust.EntrustAmount,
                         btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(23054),
-                        var.EntrustPrice,
+                        entrust.EntrustPrice,
                         btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(23054),
-                        var.AssetId,
+                        entrust.AssetId,
                         btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(23054),
-                        var.FundId,
+                        entrust.FundId,
                         btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(23054),
-                        var.CombiId,
+                        entrust.CombiId,
                         btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(23054),
-                        var.BusinAmount
+                        entrust.BusinAmount
                     });
-                    this.diclist[num] = value;
+                    this.diclist[serialNo] = value;
                     confirmList.Add(confirm);
                 }
             }
@@ -1639,65 +1639,65 @@ namespace BRITEREX.BizControl.Bond
             // The caller's list is replaced with only the serials accepted below. Repo orders
             // share this method and so also pass through the stock type 109 shortcut in Status.
             listno = new List<int>();
-            foreach (var var in cancelList)
+            foreach (var entrust in cancelList)
             {
-                var result = GContext.Get<CacheReader>().Stock.GetPK(var.ReportCode, var.MarketNo);
+                var result = GContext.Get<CacheReader>().Stock.GetPK(entrust.ReportCode, entrust.MarketNo);
                 MergeCancelEntrustEntity confirm = new MergeCancelEntrustEntity
                 {
-                    EntrustBatchNo = var.BatchSerialNo,
-                    EntrustNo = var.EntrustSerialNo,
+                    EntrustBatchNo = entrust.BatchSerialNo,
+                    EntrustNo = entrust.EntrustSerialNo,
                     StockName = result.StockName,
-                    MarketNo = var.MarketNo,
-                    EntrustDirect = var.EntrustDirection,
-                    EntrustPrice = var.EntrustPrice,
-                    EntrustNum = var.EntrustAmount - var.BusinAmount,
-                    DealNum = var.BusinAmount,
-                    DealProcess = (var.EntrustAmount == 0 ? 0.0 : var.BusinAmount / var.EntrustAmount),
-                    EntrustStatus = var.EntrustStatus,
-                    PriceType = var.EntrustPriceType,
-                    DealAmount = var.BusinBalance,
-                    DealAvgPrice = ((var.BusinAmount == 0) ? 0.0 : var.BusinBalance / var.BusinAmount),
-                    EntrustTime = var.EntrustTime,
-                    FundId = var.FundId,
-                    AssetId = var.AssetId,
-                    ComboId = var.CombiId,
-                    RevokeCause = var.RevokeCause,
-                    InsNo = var.InsId
+                    MarketNo = entrust.MarketNo,
+                    EntrustDirect = entrust.EntrustDirection,
+                    EntrustPrice = entrust.EntrustPrice,
+                    EntrustNum = entrust.EntrustAmount - entrust.BusinAmount,
+                    DealNum = entrust.BusinAmount,
+                    DealProcess = (entrust.EntrustAmount == 0 ? 0.0 : entrust.BusinAmount / entrust.EntrustAmount),
+                    EntrustStatus = entrust.EntrustStatus,
+                    PriceType = entrust.EntrustPriceType,
+                    DealAmount = entrust.BusinBalance,
+                    DealAvgPrice = ((entrust.BusinAmount == 0) ? 0.0 : entrust.BusinBalance / entrust.BusinAmount),
+                    EntrustTime = entrust.EntrustTime,
+                    FundId = entrust.FundId,
+                    AssetId = entrust.AssetId,
+                    ComboId = entrust.CombiId,
+                    RevokeCause = entrust.RevokeCause,
+                    InsNo = entrust.InsId
                 };
-                confirm.StockCode = var.ReportCode;
-                if (!this.Status(var))
+                confirm.StockCode = entrust.ReportCode;
+                if (!this.Status(entrust))
                 {
                     confirm.ConfirmResult = ConfirmType.不可执行;
                     confirm.TipStr = Resources.NotSupportCancelEntrust;
                 }
                 else
                 {
-                    fixedList.Add(var);
-                    listno.Add(var.EntrustSerialNo);
-                    int num = var.EntrustSerialNo;
+                    fixedList.Add(entrust);
+                    listno.Add(entrust.EntrustSerialNo);
+                    int serialNo = entrust.EntrustSerialNo;
                     string value = string.Concat(new object[]
                     {
-                        var.BatchSerialNo,
+                        entrust.BatchSerialNo,
                         btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(23054),
-                        var.ReportCode,
+                        entrust.ReportCode,
                         btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(23054),
                         result.StockName,
                         btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(23054),
-                        var.EntrustDirection,
+                        entrust.EntrustDirection,
                         btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(23054),
-                        var.EntrustAmount,
+                        entrust.EntrustAmount,
                         btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(23054),
-                        var.EntrustPrice,
+                        entrust.EntrustPrice,
                         btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(23054),
-                        var.AssetId,
+                        entrust.AssetId,
                         btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(23054),
-                        var.FundId,
+                        entrust.FundId,
                         btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(23054),
-                        var.CombiId,
+                        entrust.CombiId,
                         btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(23054),
-                        var.BusinAmount
+                        entrust.BusinAmount
                     });
-                    this.diclist[num] = value;
+                    this.diclist[serialNo] = value;
                     confirmList.Add(confirm);
                 }
             }
@@ -1710,65 +1710,65 @@ namespace BRITEREX.BizControl.Bond
             List<MergeCancelEntrustEntity> confirmList = new List<MergeCancelEntrustEntity>();
             // The caller's list is replaced with only the serials accepted below.
             listno = new List<int>();
-            foreach (ISpotEntrustCache var in cancelList)
+            foreach (ISpotEntrustCache entrust in cancelList)
             {
-                IStockCache result = GContext.Get<CacheReader>().Stock.GetPK(var.ReportCode, var.MarketNo);
+                IStockCache result = GContext.Get<CacheReader>().Stock.GetPK(entrust.ReportCode, entrust.MarketNo);
                 MergeCancelEntrustEntity confirm = new MergeCancelEntrustEntity
                 {
-                    EntrustBatchNo = var.BatchSerialNo,
-                    EntrustNo = var.EntrustSerialNo,
+                    EntrustBatchNo = entrust.BatchSerialNo,
+                    EntrustNo = entrust.EntrustSerialNo,
                     StockName = result.StockName,
-                    MarketNo = var.MarketNo,
-                    EntrustDirect = var.EntrustDirection,
-                    EntrustPrice = var.EntrustPrice,
-                    EntrustNum = var.EntrustAmount - var.TotalDealAmount,
-                    DealNum = var.TotalDealAmount,
-                    DealProcess = (var.EntrustAmount == 0 ? 0.0 : var.TotalDealAmount / var.EntrustAmount),
-                    EntrustStatus = var.EntrustStatus,
-                    PriceType = var.EntrustPriceType,
-                    DealAmount = var.TotalDealBalance,
-                    DealAvgPrice = ((var.TotalDealAmount == 0) ? 0.0 : var.TotalDealBalance / var.TotalDealAmount),
-                    EntrustTime = var.EntrustTime,
-                    FundId = var.FundId,
-                    AssetId = var.AssetId,
-                    ComboId = var.CombiId,
-                    RevokeCause = var.RevokeCause,
-                    InsNo = var.InsId
+                    MarketNo = entrust.MarketNo,
+                    EntrustDirect = entrust.EntrustDirection,
+                    EntrustPrice = entrust.EntrustPrice,
+                    EntrustNum = entrust.EntrustAmount - entrust.TotalDealAmount,
+                    DealNum = entrust.TotalDealAmount,
+                    DealProcess = (entrust.EntrustAmount == 0 ? 0.0 : entrust.TotalDealAmount / entrust.EntrustAmount),
+                    EntrustStatus = entrust.EntrustStatus,
+                    PriceType = entrust.EntrustPriceType,
+                    DealAmount = entrust.TotalDealBalance,
+                    DealAvgPrice = ((entrust.TotalDealAmount == 0) ? 0.0 : entrust.TotalDealBalance / entrust.TotalDealAmount),
+                    EntrustTime = entrust.EntrustTime,
+                    FundId = entrust.FundId,
+                    AssetId = entrust.AssetId,
+                    ComboId = entrust.CombiId,
+                    RevokeCause = entrust.RevokeCause,
+                    InsNo = entrust.InsId
                 };
-                confirm.StockCode = var.ReportCode;
-                if (!this.Status(var))
+                confirm.StockCode = entrust.ReportCode;
+                if (!this.Status(entrust))
                 {
                     confirm.ConfirmResult = ConfirmType.不可执行;
                     confirm.TipStr = Resources.NotSupportCancelEntrust;
                 }
                 else
                 {
-                    HkList.Add(var);
-                    listno.Add(var.EntrustSerialNo);
-                    int num = var.EntrustSerialNo;
+                    HkList.Add(entrust);
+                    listno.Add(entrust.EntrustSerialNo);
+                    int serialNo = entrust.EntrustSerialNo;
                     string value = string.Concat(new object[]
                     {
-                        var.BatchSerialNo,
+                        entrust.BatchSerialNo,
                         btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(23054),
-                        var.ReportCode,
+                        entrust.ReportCode,
                         btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(23054),
                         result.StockName,
                         btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(23054),
-                        var.EntrustDirection,
+                        entrust.EntrustDirection,
                         btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(23054),
-                        var.EntrustAmount,
+                        entrust.EntrustAmount,
                         btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(23054),
-                        var.EntrustPrice,
+                        entrust.EntrustPrice,
                         btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(23054),
-                        var.AssetId,
+                        entrust.AssetId,
                         btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(23054),
-                        var.FundId,
+                        entrust.FundId,
                         btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(23054),
-                        var.CombiId,
+                        entrust.CombiId,
                         btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(23054),
-                        var.TotalDealAmount
+                        entrust.TotalDealAmount
                     });
-                    this.diclist[num] = value;
+                    this.diclist[serialNo] = value;
                     confirmList.Add(confirm);
                 }
             }
@@ -1781,65 +1781,65 @@ namespace BRITEREX.BizControl.Bond
             List<MergeCancelEntrustEntity> confirmList = new List<MergeCancelEntrustEntity>();
             // The caller's list is replaced with only the serials accepted below.
             listno = new List<int>();
-            foreach (IRzrqEntrustCache var in cancelList)
+            foreach (IRzrqEntrustCache entrust in cancelList)
             {
-                IStockCache result = GContext.Get<CacheReader>().Stock.GetPK(var.ReportCode, var.MarketNo);
+                IStockCache result = GContext.Get<CacheReader>().Stock.GetPK(entrust.ReportCode, entrust.MarketNo);
                 MergeCancelEntrustEntity confirm = new MergeCancelEntrustEntity
                 {
-                    EntrustBatchNo = var.BatchSerialNo,
-                    EntrustNo = var.EntrustSerialNo,
+                    EntrustBatchNo = entrust.BatchSerialNo,
+                    EntrustNo = entrust.EntrustSerialNo,
                     StockName = result.StockName,
-                    MarketNo = var.MarketNo,
-                    EntrustDirect = var.EntrustDirection,
-                    EntrustPrice = var.EntrustPrice,
-                    EntrustNum = var.EntrustAmount - var.TotalDealAmount,
-                    DealNum = var.TotalDealAmount,
-                    DealProcess = (var.EntrustAmount == 0 ? 0.0 : var.TotalDealAmount / var.EntrustAmount),
-                    EntrustStatus = var.EntrustStatus,
-                    PriceType = var.EntrustPriceType,
-                    DealAmount = var.TotalDealBalance,
-                    DealAvgPrice = ((var.TotalDealAmount == 0) ? 0.0 : var.TotalDealBalance / var.TotalDealAmount),
-                    EntrustTime = var.EntrustTime,
-                    FundId = var.FundId,
-                    AssetId = var.AssetId,
-                    ComboId = var.CombiId,
-                    RevokeCause = var.RevokeCause,
-                    InsNo = var.InsId
+                    MarketNo = entrust.MarketNo,
+                    EntrustDirect = entrust.EntrustDirection,
+                    EntrustPrice = entrust.EntrustPrice,
+                    EntrustNum = entrust.EntrustAmount - entrust.TotalDealAmount,
+                    DealNum = entrust.TotalDealAmount,
+                    DealProcess = (entrust.EntrustAmount == 0 ? 0.0 : entrust.TotalDealAmount / entrust.EntrustAmount),
+                    EntrustStatus = entrust.EntrustStatus,
+                    PriceType = entrust.EntrustPriceType,
+                    DealAmount = entrust.TotalDealBalance,
+                    DealAvgPrice = ((entrust.TotalDealAmount == 0) ? 0.0 : entrust.TotalDealBalance / entrust.TotalDealAmount),
+                    EntrustTime = entrust.EntrustTime,
+                    FundId = entrust.FundId,
+                    AssetId = entrust.AssetId,
+                    ComboId = entrust.CombiId,
+                    RevokeCause = entrust.RevokeCause,
+                    InsNo = entrust.InsId
                 };
-                confirm.StockCode = var.ReportCode;
-                if (!this.Status(var))
+                confirm.StockCode = entrust.ReportCode;
+                if (!this.Status(entrust))
                 {
                     confirm.ConfirmResult = ConfirmType.不可执行;
                     confirm.TipStr = Resources.NotSupportCancelEntrust;
                 }
                 else
                 {
-                    RzRqList.Add(var);
-                    listno.Add(var.EntrustSerialNo);
-                    int num = var.EntrustSerialNo;
+                    RzRqList.Add(entrust);
+                    listno.Add(entrust.EntrustSerialNo);
+                    int serialNo = entrust.EntrustSerialNo;
                     string value = string.Concat(new object[]
                     {
-                        var.BatchSerialNo,
+                        entrust.BatchSerialNo,
                         btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(23054),
-                        var.ReportCode,
+                        entrust.ReportCode,
                         btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(23054),
                         result.StockName,
                         btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(23054),
-                        var.EntrustDirection,
+                        entrust.EntrustDirection,
                         btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(23054),
-                        var.EntrustAmount,
+                        entrust.EntrustAmount,
                         btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(23054),
-                        var.EntrustPrice,
+                        entrust.EntrustPrice,
                         btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(23054),
-                        var.AssetId,
+                        entrust.AssetId,
                         btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(23054),
-                        var.FundId,
+                        entrust.FundId,
                         btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(23054),
-                        var.CombiId,
+                        entrust.CombiId,
                         btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(23054),
-                        var.TotalDealAmount
+                        entrust.TotalDealAmount
                     });
-                    this.diclist[num] = value;
+                    this.diclist[serialNo] = value;
                     confirmList.Add(confirm);
                 }
             }
@@ -1852,67 +1852,67 @@ namespace BRITEREX.BizControl.Bond
             List<MergeCancelEntrustEntity> confirmList = new List<MergeCancelEntrustEntity>();
             // The caller's list is replaced with only the serials accepted below.
             listno = new List<int>();
-            foreach (INeeqEntrustCache var in cancelList)
+            foreach (INeeqEntrustCache entrust in cancelList)
             {
-                IStockCache result = GContext.Get<CacheReader>().Stock.GetPK(var.ReportCode, var.MarketNo);
+                IStockCache result = GContext.Get<CacheReader>().Stock.GetPK(entrust.ReportCode, entrust.MarketNo);
                 MergeCancelEntrustEntity confirm = new MergeCancelEntrustEntity
                 {
-                    EntrustBatchNo = var.BatchSerialNo,
-                    EntrustNo = var.EntrustSerialNo,
+                    EntrustBatchNo = entrust.BatchSerialNo,
+                    EntrustNo = entrust.EntrustSerialNo,
                     StockName = result.StockName,
-                    MarketNo = var.MarketNo,
-                    EntrustDirect = var.EntrustDirection,
-                    EntrustPrice = var.EntrustPrice,
-                    EntrustNum = var.EntrustAmount - var.BusinAmount,
-                    DealNum = var.BusinAmount,
-                    DealProcess = (var.EntrustAmount == 0 ? 0.0 : var.BusinAmount / var.EntrustAmount),
-                    EntrustStatus = var.EntrustStatus,
-                    PriceType = var.EntrustPriceType,
-                    DealAmount = var.BusinBalance,
-                    DealAvgPrice = ((var.BusinAmount == 0) ? 0.0 : var.BusinBalance / var.BusinAmount),
-                    EntrustTime = var.EntrustTime,
-                    FundId = var.FundId,
-                    AssetId = var.AssetId,
-                    ComboId = var.CombiId,
-                    RevokeCause = var.RevokeCause,
-                    InsNo = var.InsId
+                    MarketNo = entrust.MarketNo,
+                    EntrustDirect = entrust.EntrustDirection,
+                    EntrustPrice = entrust.EntrustPrice,
+                    EntrustNum = entrust.EntrustAmount - entrust.BusinAmount,
+                    DealNum = entrust.BusinAmount,
+                    DealProcess = (entrust.EntrustAmount == 0 ? 0.0 : entrust.BusinAmount / entrust.EntrustAmount),
+                    EntrustStatus = entrust.EntrustStatus,
+                    PriceType = entrust.EntrustPriceType,
+                    DealAmount = entrust.BusinBalance,
+                    DealAvgPrice = ((entrust.BusinAmount == 0) ? 0.0 : entrust.BusinBalance / entrust.BusinAmount),
+                    EntrustTime = entrust.EntrustTime,
+                    FundId = entrust.FundId,
+                    AssetId = entrust.AssetId,
+                    ComboId = entrust.CombiId,
+                    RevokeCause = entrust.RevokeCause,
+                    InsNo = entrust.InsId
                 };
-                confirm.StockCode = var.ReportCode;
+                confirm.StockCode = entrust.ReportCode;
                 // For NEEQ orders Status checks only the entrust status, with no business rule
                 // lookup.
-                if (!this.Status(var))
+                if (!this.Status(entrust))
                 {
                     confirm.ConfirmResult = ConfirmType.不可执行;
                     confirm.TipStr = Resources.NotSupportCancelEntrust;
                 }
                 else
                 {
-                    NEEQList.Add(var);
-                    listno.Add(var.EntrustSerialNo);
-                    int num = var.EntrustSerialNo;
+                    NEEQList.Add(entrust);
+                    listno.Add(entrust.EntrustSerialNo);
+                    int serialNo = entrust.EntrustSerialNo;
                     string value = string.Concat(new object[]
                     {
-                        var.BatchSerialNo,
+                        entrust.BatchSerialNo,
                         btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(23054),
-                        var.ReportCode,
+                        entrust.ReportCode,
                         btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(23054),
                         result.StockName,
                         btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(23054),
-                        var.EntrustDirection,
+                        entrust.EntrustDirection,
                         btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(23054),
-                        var.EntrustAmount,
+                        entrust.EntrustAmount,
                         btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(23054),
-                        var.EntrustPrice,
+                        entrust.EntrustPrice,
                         btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(23054),
-                        var.AssetId,
+                        entrust.AssetId,
                         btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(23054),
-                        var.FundId,
+                        entrust.FundId,
                         btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(23054),
-                        var.CombiId,
+                        entrust.CombiId,
                         btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(23054),
-                        var.BusinAmount
+                        entrust.BusinAmount
                     });
-                    this.diclist[num] = value;
+                    this.diclist[serialNo] = value;
                     confirmList.Add(confirm);
                 }
             }
