@@ -1523,20 +1523,20 @@ namespace BRITEREX.BizControl.Bond
             return String.Format(Resources.Format2, cache.ReportCode, cache.EntrustDirection);
         }
 
-        private void SetEnable(bool flag)
+        private void SetEnable(bool enabled)
         {
-            btnCancel.Enabled = flag;
-            btnQuery.Enabled = flag;
-            btnChange.Enabled = flag;
-            btnCancelAll.Enabled = flag;
-            btnCondition.Enabled = flag;
-            rbtAll.Enabled = flag;
-            rbtUnfinish.Enabled = flag;
-            rbtFinish.Enabled = flag;
-            rbtCancel.Enabled = flag;
-            rbtAbolish.Enabled = flag;
-            context.Enabled = flag;
-            if (flag)
+            btnCancel.Enabled = enabled;
+            btnQuery.Enabled = enabled;
+            btnChange.Enabled = enabled;
+            btnCancelAll.Enabled = enabled;
+            btnCondition.Enabled = enabled;
+            rbtAll.Enabled = enabled;
+            rbtUnfinish.Enabled = enabled;
+            rbtFinish.Enabled = enabled;
+            rbtCancel.Enabled = enabled;
+            rbtAbolish.Enabled = enabled;
+            context.Enabled = enabled;
+            if (enabled)
             {
                 this.pnlStatus.ForeColor = Color.FromArgb(255,255,255);
             }
