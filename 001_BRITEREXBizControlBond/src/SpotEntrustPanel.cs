@@ -1352,22 +1352,22 @@ namespace BRITEREX.BizControl.Bond
             return string.Format(Resources.Format2, cache.ReportCode, cache.EntrustDirection.ToString());
         }
 
-        private void SetEnable(bool flag)
+        private void SetEnable(bool enabled)
         {
-            btnCancel.Enabled = flag;
-            btnQuery.Enabled = flag;
-            btnChange.Enabled = flag;
-            btnCancelAll.Enabled = flag;
-            btnCondition.Enabled = flag;
+            btnCancel.Enabled = enabled;
+            btnQuery.Enabled = enabled;
+            btnChange.Enabled = enabled;
+            btnCancelAll.Enabled = enabled;
+            btnCondition.Enabled = enabled;
 
-            rbtAll.Enabled = flag;
-            rbtUnfinish.Enabled = flag;
-            rbtFinish.Enabled = flag;
-            rbtCancel.Enabled = flag;
-            rbtAbolish.Enabled = flag;
-            context.Enabled = flag;
+            rbtAll.Enabled = enabled;
+            rbtUnfinish.Enabled = enabled;
+            rbtFinish.Enabled = enabled;
+            rbtCancel.Enabled = enabled;
+            rbtAbolish.Enabled = enabled;
+            context.Enabled = enabled;
 
-            if (flag)
+            if (enabled)
             {
                 pnlStatus.ForeColor = Color.FromArgb(255, 255, 255);
             }
