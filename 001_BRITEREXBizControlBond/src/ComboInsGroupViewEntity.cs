@@ -581,7 +581,7 @@ namespace BRITEREX.BizControl.Bond
         /// {3,3,5} return 2 and firstValue is 3.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private int isMixing<TEntity, TValue>(IList<TEntity> enumerator, Func<TEntity, TValue> key,
+        private int isMixing<TEntity, TValue>(IList<TEntity> items, Func<TEntity, TValue> key,
                                               ref TValue firstValue)
         {
             firstValue = default(TValue);
@@ -589,7 +589,7 @@ namespace BRITEREX.BizControl.Bond
             int count = 0;
             for (int i = 0; i < Detail.Count; i++)
             {
-                var entity = enumerator[i];
+                var entity = items[i];
                 lastValue = key(entity);
                 if (i == 0)
                 {
@@ -786,13 +786,13 @@ namespace BRITEREX.BizControl.Bond
         private string setInsPriceText()
         {
             var resultString = "";
-            string text = "";
+            string priceText = "";
             foreach (var cache in InsStockList)
             {
-                text = InsComm.ConvertInsPrice(cache.MarketNo, cache.StockType, cache.EntrustDirection, cache.InsPrice, false, 0);
+                priceText = InsComm.ConvertInsPrice(cache.MarketNo, cache.StockType, cache.EntrustDirection, cache.InsPrice, false, 0);
                 if (resultString == "")
-                    resultString = text;
-                else if (resultString != text)
+                    resultString = priceText;
+                else if (resultString != priceText)
                     return "";
             }
             if (resultString == "") return "--";
@@ -1154,21 +1154,21 @@ namespace BRITEREX.BizControl.Bond
         }
 
         /// <summary>
-        /// flag picks the figure: "entrustAmount", "unEntrustAmount", or any other value for the
+        /// amountKind picks the figure: "entrustAmount", "unEntrustAmount", or any other value for the
         /// deal amount. The per-child rules match setInsAmount, including the division by the ETF
         /// report unit and the 0 when the ETF record is missing.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private double setAmount(string flag)
+        private double setAmount(string amountKind)
         {
             return InsStockList.Sum(o =>
             {
                 return CommFunc.NeedEntrustByBalance(o.EntrustDirection) ? 0 : !CommFunc.NeedEntrustByCombo(o.StockType, o.EntrustDirection) ? 
-                (flag == "entrustAmount" ? o.EntrustAmount + o.TotalEntrustAmount :
-                flag == "unEntrustAmount" ? o.InsAmount - o.EntrustAmount - o.TotalEntrustAmount : o.DealAmount + o.TotalDealAmount) 
+                (amountKind == "entrustAmount" ? o.EntrustAmount + o.TotalEntrustAmount :
+                amountKind == "unEntrustAmount" ? o.InsAmount - o.EntrustAmount - o.TotalEntrustAmount : o.DealAmount + o.TotalDealAmount) 
                 : (EtfCache2 == null || EtfCache2.IsNull() || EtfCache2.EtfReportUnit == 0 ? 0 :
-                flag == "entrustAmount" ? (o.EntrustAmount + o.TotalEntrustAmount) / EtfCache2.EtfReportUnit :
-                flag == "unEntrustAmount" ? (o.InsAmount - o.EntrustAmount - o.TotalEntrustAmount) / EtfCache2.EtfReportUnit :
+                amountKind == "entrustAmount" ? (o.EntrustAmount + o.TotalEntrustAmount) / EtfCache2.EtfReportUnit :
+                amountKind == "unEntrustAmount" ? (o.InsAmount - o.EntrustAmount - o.TotalEntrustAmount) / EtfCache2.EtfReportUnit :
                  (o.DealAmount + o.TotalDealAmount) / EtfCache2.EtfReportUnit);
             });
         }
@@ -1251,21 +1251,21 @@ namespace BRITEREX.BizControl.Bond
         }
 
         /// <summary>
-        /// flag chooses begin or end date, and any other value is treated as end date. The yyyymmdd
+        /// dateKind chooses begin or end date, and any other value is treated as end date. The yyyymmdd
         /// integer is printed with hyphens, for example 20240131 becomes "2024-01-31". Mixed dates
         /// give "", and no date gives "--".
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private string setDate(string flag)
+        private string setDate(string dateKind)
         {
             int date = 0;
             foreach (var entity in Detail)
             {
-                if (date == 0 && flag == "beginDate")
+                if (date == 0 && dateKind == "beginDate")
                     date = entity.CacheItem.InsBeginDate;
-                else if (date == 0 && flag == "endDate")
+                else if (date == 0 && dateKind == "endDate")
                     date = entity.CacheItem.InsEndDate;
-                else if (date != (flag == "beginDate" ? entity.CacheItem.InsBeginDate : entity.CacheItem.InsEndDate))
+                else if (date != (dateKind == "beginDate" ? entity.CacheItem.InsBeginDate : entity.CacheItem.InsEndDate))
                     return "";
             }
             if (date == 0) return "--";
