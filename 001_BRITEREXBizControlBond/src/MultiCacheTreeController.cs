@@ -1374,7 +1374,7 @@ namespace BRITEREX.BizControl.Bond
 
             ((CacheTreeModelForEquity)(object)childModel).CacheItem = cache;//设置第一个obj生成的数据
             String key;
-            object obj = this.getGroupViewModel(cache, cacheQueue.DataType, dicKey, out key);//根据表去找父show对象数据
+            object groupModel = this.getGroupViewModel(cache, cacheQueue.DataType, dicKey, out key);//根据表去找父show对象数据
             ((CacheTreeModelForEquity)(object)childModel).Groupkey = key;
 
             this.insertViewModel(this.localInternalDataDic[dicKey], childModel);
@@ -1387,15 +1387,15 @@ namespace BRITEREX.BizControl.Bond
             childData.CacheData = childModel;
             this.localInternalCacheDic[dicKey][indexKey] = cacheData;
             this.localInternalChildDic[dicKey][indexKey] = childData;
-            if (obj == null)//判断分割字表类是否存在，[不存在]则新建一个视图类，并加上缓存                                                                             
+            if (groupModel == null)//判断分割字表类是否存在，[不存在]则新建一个视图类，并加上缓存                                                                             
             {
-                obj = Activator.CreateInstance(cacheQueue.DataTypeForGroup);
-                (obj as CacheTreeGroupModelForEquity).AddCacheItem(cache);
-                (obj as CacheTreeGroupModelForEquity).setDefaultValue();
-                (obj as CacheTreeGroupModelForEquity).Groupkey = key;
+                groupModel = Activator.CreateInstance(cacheQueue.DataTypeForGroup);
+                (groupModel as CacheTreeGroupModelForEquity).AddCacheItem(cache);
+                (groupModel as CacheTreeGroupModelForEquity).setDefaultValue();
+                (groupModel as CacheTreeGroupModelForEquity).Groupkey = key;
                 MultiCacheData parentData = new MultiCacheData();
                 parentData.DataType = cacheQueue.DataTypeForGroup;
-                parentData.CacheData = obj;
+                parentData.CacheData = groupModel;
                 this.localInternalParentDic[dicKey][key] = parentData;//按照指定的分组方式插入分组视图
                 // The new child, not the new group, goes into the top-level list, because a group
                 // holding one item is shown as that item alone.
@@ -1403,18 +1403,18 @@ namespace BRITEREX.BizControl.Bond
             }
             else//[存在]加上已有的视图的缓存
             {
-                (obj as CacheTreeGroupModelForEquity).AddCacheItem(cache);
-                (obj as CacheTreeGroupModelForEquity).setDefaultValue(); ;
-                (obj as CacheTreeGroupModelForEquity).Groupkey = key;
+                (groupModel as CacheTreeGroupModelForEquity).AddCacheItem(cache);
+                (groupModel as CacheTreeGroupModelForEquity).setDefaultValue(); ;
+                (groupModel as CacheTreeGroupModelForEquity).Groupkey = key;
                 // A group row is added to the tree only when its second member arrives: with one
                 // member the child itself stands at the top level. At exactly 2 the group is
                 // inserted into the full and top-level lists, and the children hanging under it
                 // are taken out of the top-level list.
-                if ((obj as CacheTreeGroupModelForEquity).Detail.Count == 2)
+                if ((groupModel as CacheTreeGroupModelForEquity).Detail.Count == 2)
                 {
-                    insertViewModel(localInternalDataDic[dicKey], (obj as IVIEW));
-                    insertViewModel(localInternalParentDataDic[dicKey], (obj as IVIEW));
-                    removeSonViewModel(localInternalParentDataDic[dicKey], (obj as IVIEW));//树形结构父节点
+                    insertViewModel(localInternalDataDic[dicKey], (groupModel as IVIEW));
+                    insertViewModel(localInternalParentDataDic[dicKey], (groupModel as IVIEW));
+                    removeSonViewModel(localInternalParentDataDic[dicKey], (groupModel as IVIEW));//树形结构父节点
                 }
             }
         }
@@ -1449,28 +1449,28 @@ namespace BRITEREX.BizControl.Bond
             this.localInternalChildDic[dicKey].TryRemove(indexKey, out ret2);
             MultiCacheData ret3 = new MultiCacheData();
             String key = "";
-            object obj1 = this.getGroupViewModel(cache, cacheQueue.DataType, dicKey, out key);
-            if (obj1 == null)
+            object groupModel = this.getGroupViewModel(cache, cacheQueue.DataType, dicKey, out key);
+            if (groupModel == null)
             {
                 return;
             }
-            (obj1 as CacheTreeGroupModelForEquity).Detail.Remove(cache);
+            (groupModel as CacheTreeGroupModelForEquity).Detail.Remove(cache);
             // This mirrors the add path. When a group falls back to one member, the group row is
             // dropped and its one remaining child is put back at the top level. At 0 the group
             // entry itself is removed.
-            if ((obj1 as CacheTreeGroupModelForEquity).Detail.Count == 1)
+            if ((groupModel as CacheTreeGroupModelForEquity).Detail.Count == 1)
             {
-                this.localInternalDataDic[dicKey].Remove((obj1 as IVIEW));
-                this.localInternalParentDataDic[dicKey].Remove((obj1 as IVIEW));
+                this.localInternalDataDic[dicKey].Remove((groupModel as IVIEW));
+                this.localInternalParentDataDic[dicKey].Remove((groupModel as IVIEW));
                 // Find returns null if no child is left, and inserting that null puts a null row
                 // into the top-level list.
-                IVIEW viewModel = this.localInternalSonDataDic[dicKey].Find(p => p.ParentKey == (obj1 as IVIEW).PrimaryKey);
+                IVIEW viewModel = this.localInternalSonDataDic[dicKey].Find(p => p.ParentKey == (groupModel as IVIEW).PrimaryKey);
                 this.insertViewModel(localInternalParentDataDic[dicKey], viewModel);
             }
-            else if ((obj1 as CacheTreeGroupModelForEquity).Detail.Count == 0)//判断分割字符类是否存在 不存在则不往右移
+            else if ((groupModel as CacheTreeGroupModelForEquity).Detail.Count == 0)//判断分割字符类是否存在 不存在则不往右移
             {
                 this.localInternalParentDic[dicKey].TryRemove(key, out ret3);
-                this.localInternalParentDataDic[dicKey].Remove((obj1 as IVIEW));
+                this.localInternalParentDataDic[dicKey].Remove((groupModel as IVIEW));
                 // With no members left, the removed child is also taken out of the top-level list,
                 // since a single child stands there in place of a group.
                 this.localInternalParentDataDic[dicKey].Remove((IVIEW)ret2.CacheData);
