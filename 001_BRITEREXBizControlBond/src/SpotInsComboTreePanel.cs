@@ -943,15 +943,15 @@ namespace BRITEREX.BizControl.Bond
         private void btnDealBack_Click(object sender, EventArgs e)
         {
             List<ComboInsViewEntity> entityList = new List<ComboInsViewEntity>();
-            object obj = tlstIns.GetDataRecordByNode(tlstIns.FocusedNode);
-            if (obj == null)
+            object focusedRecord = tlstIns.GetDataRecordByNode(tlstIns.FocusedNode);
+            if (focusedRecord == null)
             {
                 OMsgBoxUtility.ShowTips(FindForm(), Resources.SpotNullDealInBatchNo);
                 return;
             }
-            if (obj is ComboInsViewEntity)
+            if (focusedRecord is ComboInsViewEntity)
             {
-                ComboInsViewEntity ce = obj as ComboInsViewEntity;
+                ComboInsViewEntity ce = focusedRecord as ComboInsViewEntity;
                 //指令方向 如果是权益处理 还是询价类型的指令 提示不能已成交回退
                 if (ce.EntrustDirectID == 5 || ce.EntrustDirectID == 6)
                 {
@@ -966,7 +966,7 @@ namespace BRITEREX.BizControl.Bond
                 entityList.Add(ce);
 
             }
-            else if (obj is ComboInsGroupViewEntity)
+            else if (focusedRecord is ComboInsGroupViewEntity)
             {
                 OMsgBoxUtility.ShowTips(FindForm(), Resources.ApplyToInsGroup);
                 return;
@@ -988,20 +988,20 @@ namespace BRITEREX.BizControl.Bond
         public List<DataImportEntity> ConvertToDataImport(List<ComboInsViewEntity> param)
         {
             List<DataImportEntity> parameter = new List<DataImportEntity>();
-            int flag = 0;
+            int innerRemark = 0;
             // InnerRemark depends only on IsNormalTrade, and btnDeal_Click sets it the same way.
             if (_isNormalTrade)
             {
-                flag = 4;
+                innerRemark = 4;
             }
             else
             {
-                flag = 3;
+                innerRemark = 3;
             }
             foreach (ComboInsViewEntity item in param)
             {
                 DataImportEntity entransTemp = new DataImportEntity();
-                entransTemp.InnerRemark = flag;
+                entransTemp.InnerRemark = innerRemark;
                 entransTemp.InsId = item.InsId;
                 entransTemp.InsStockID = item.InsStockID;
                 entransTemp.DealFlag = -1;
@@ -1420,13 +1420,13 @@ namespace BRITEREX.BizControl.Bond
             try
             {
                 //先改变是否展开属性再双击展开
-                object obj = tlstIns.GetDataRecordByNode(tlstIns.FocusedNode);
-                if (obj != null && obj is ComboInsGroupViewEntity)
+                object focusedRecord = tlstIns.GetDataRecordByNode(tlstIns.FocusedNode);
+                if (focusedRecord != null && focusedRecord is ComboInsGroupViewEntity)
                 {
                     //公平委托面板-----------(不关联组的时候，组只有一个指令且指令类型一致的组，双击可以挂起委托)
                     if (_isFair)
                     {
-                        ComboInsGroupViewEntity ce = (ComboInsGroupViewEntity)obj;
+                        ComboInsGroupViewEntity ce = (ComboInsGroupViewEntity)focusedRecord;
                         // On the fair panel, a group with a single stock and a single market is
                         // handed to order entry instead of being expanded by the double-click.
                         // Other groups expand or collapse.
@@ -1686,10 +1686,10 @@ namespace BRITEREX.BizControl.Bond
             {
                 return;
             }
-            object obj = tlstIns.GetDataRecordByNode(tlstIns.FocusedNode);
-            if (obj is ComboInsViewEntity)
+            object focusedRecord = tlstIns.GetDataRecordByNode(tlstIns.FocusedNode);
+            if (focusedRecord is ComboInsViewEntity)
             {
-                ComboInsViewEntity ce = obj as ComboInsViewEntity;
+                ComboInsViewEntity ce = focusedRecord as ComboInsViewEntity;
                 string paraValue = "0";
                 // The deal panel is shown only for funds whose parameter 100011 is "0", and it is
                 // always hidden for group rows.
@@ -1705,7 +1705,7 @@ namespace BRITEREX.BizControl.Bond
                     dealPanel.Visible = false;
                 }
             }
-            else if (obj is ComboInsGroupViewEntity)
+            else if (focusedRecord is ComboInsGroupViewEntity)
             {
                 //不显示
                 dealPanel.Visible = false;
