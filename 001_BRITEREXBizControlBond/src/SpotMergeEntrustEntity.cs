@@ -226,7 +226,7 @@ namespace BRITEREX.BizControl.Bond
             {
                 // Pending is ordered minus cancelled minus filled, in shares, before any fund-unit
                 // conversion.
-                double num = (this.BaseCacheItem.EntrustAmount - this.BaseCacheItem.CancelAmount) - this.BaseCacheItem.TotalDealAmount;
+                double pending = (this.BaseCacheItem.EntrustAmount - this.BaseCacheItem.CancelAmount) - this.BaseCacheItem.TotalDealAmount;
                 // Status '5' always shows zero pending, whatever the amounts give.
                 if (this.EntrustStatus == '5')
                 {
@@ -240,9 +240,9 @@ namespace BRITEREX.BizControl.Bond
                     {
                         return 0.0;
                     }
-                    return (num / this.EtfBase2.EtfReportUnit);
+                    return (pending / this.EtfBase2.EtfReportUnit);
                 }
-                return num;
+                return pending;
             }
         }
 
@@ -309,12 +309,12 @@ namespace BRITEREX.BizControl.Bond
                 // Percent for the 0 to 100 progress bar. Because DealProcess is floored, a small
                 // fill would show 0, so any fill above zero is lifted to at least 1; e.g. 3/1000
                 // shows 1.
-                int num = (int) (this.DealProcess * 100.0);
-                if ((num == 0) && (this.BaseCacheItem.TotalDealAmount > 0.0))
+                int percent = (int) (this.DealProcess * 100.0);
+                if ((percent == 0) && (this.BaseCacheItem.TotalDealAmount > 0.0))
                 {
-                    num = 1;
+                    percent = 1;
                 }
-                return num;
+                return percent;
             }
         }
 
