@@ -553,9 +553,9 @@ namespace BRITEREX.BizControl.Bond
                 {
                     return false;
                 }
-                bool flag = this._menuIdList.Split(new char[] { ',' }).ToList<string>().Contains("31006");
+                bool hasMenu31006 = this._menuIdList.Split(new char[] { ',' }).ToList<string>().Contains("31006");
                 IAdviseCache adviseCache = null;
-                if (flag)
+                if (hasMenu31006)
                 {
                     adviseCache = GContext.Get<BRITEREX.Cache.EquityCache.IClientCacheReader>().Advise.Find(p => p.InsId == cache.InsId);
                 }
