@@ -31,8 +31,7 @@ namespace BRITEREX.BizControl.Bond
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void StockUpdate(IStockCache cache)
         {
-            bool flag = cache == null;
-            if (!flag)
+            if (cache != null)
             {
                 this.MarketNo = cache.MarketNo;
                 this.StockCode = cache.ReportCode;
@@ -658,8 +657,7 @@ namespace BRITEREX.BizControl.Bond
                 ISpotPositionCache iSpotPositionCache = new SpotPositionCache();
                 // A null or empty list returns 0 straight away, which avoids enumerating a null
                 // list.
-                bool flag = list != null && list.Count > 0;
-                if (flag)
+                if (list != null && list.Count > 0)
                 {
                     // Only the first position matching both report code and market is used. If the
                     // cache holds duplicates for one security, later entries are not summed.
