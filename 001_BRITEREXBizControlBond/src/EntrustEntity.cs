@@ -425,21 +425,21 @@ namespace BRITEREX.BizControl.Bond
                 // the stored totals.
                 List<ISpotRealdealCache> realDeail = GContext.Get<BRITEREX.Cache.EquityCache.IClientCacheReader>().SpotRealdeal.Get4(CacheItem.EntrustSerialNo);
                 double balance = 0;
-                double num = 0;
+                double dealAmount = 0;
                 for (int i = 0; i < realDeail.Count; i++)
                 {
                     // Each fill is weighted by its quantity. Example: 100 at 10 and 300 at 11
                     // gives 4,300 / 400 = 10.75.
                     balance += realDeail[i].DealAmount * realDeail[i].DealPrice;
-                    num += realDeail[i].DealAmount;
+                    dealAmount += realDeail[i].DealAmount;
                 }
                 // With no fills, or only zero-quantity fills, 0 is returned instead of dividing by
                 // zero.
-                if (InsComm.DoubleEqualZero(num))
+                if (InsComm.DoubleEqualZero(dealAmount))
                 {
                     return 0;
                 }
-                return balance / num;
+                return balance / dealAmount;
             }
         }
 
