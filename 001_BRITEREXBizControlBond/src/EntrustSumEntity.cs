@@ -172,7 +172,7 @@ namespace BRITEREX.BizControl.Bond
             get
             {
                 double balance = 0;
-                double num = 0;
+                double dealAmount = 0;
 
 
                 for (int i = 0; i < Detail.Count; i++)
@@ -181,18 +181,18 @@ namespace BRITEREX.BizControl.Bond
                     for (int j = 0; j < real.Count; j++)
                     {
                         balance += real[j].DealAmount * real[j].DealPrice;
-                        num += real[j].DealAmount;
+                        dealAmount += real[j].DealAmount;
                     }
                 }
 
                 // Groups with no executions return 0 instead of dividing by zero.
-                if (InsComm.DoubleEqualZero(num))
+                if (InsComm.DoubleEqualZero(dealAmount))
                 {
                     return 0;
                 }
                 else
                 {
-                    return balance / num;
+                    return balance / dealAmount;
                 }
             }
         }
