@@ -806,7 +806,7 @@ namespace BRITEREX.BizControl.Bond
                 return true;
             }
             //自定义会员可申赎基金方向
-            bool flag = OpenModeFundService.ConfigOpenFundDirections(stockType, marketNo, this.OrderInput.StockCode, this.cmbDirect);
+            bool openFundConfigured = OpenModeFundService.ConfigOpenFundDirections(stockType, marketNo, this.OrderInput.StockCode, this.cmbDirect);
             if (this.OrderPlateMode == OrderMode.SportTrade)
             {
                 // For these stock types in single-trade mode, the plain buy/sell directions are
@@ -872,7 +872,7 @@ namespace BRITEREX.BizControl.Bond
             }
             // Only the open-fund service result is returned. The Includes rewrites above do not
             // change the flag.
-            return flag;
+            return openFundConfigured;
         }
 
         private void NotSupperBusiness()

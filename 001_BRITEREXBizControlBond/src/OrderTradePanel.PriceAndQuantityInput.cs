@@ -22,7 +22,7 @@ namespace BRITEREX.BizControl.Bond
         private void ConfigIncrement()
         {
             int pk = 0;
-            bool flag = OpenModeFundService.GetOpenFundMinAmount(this.spotEntrustEntity.StockType, this.spotEntrustEntity.EntrustDirection, this.spotEntrustEntity.MarketNo, OrderInput.StockCode, out pk);
+            bool hasOpenFundMinAmount = OpenModeFundService.GetOpenFundMinAmount(this.spotEntrustEntity.StockType, this.spotEntrustEntity.EntrustDirection, this.spotEntrustEntity.MarketNo, OrderInput.StockCode, out pk);
             if (this.cmbDirect.Value == EntrustDirection.WithdrawBonds.ToString() || this.cmbDirect.Value == EntrustDirection.Repurchase.ToString())
             {
                 if (this.spotEntrustEntity.NumUnit == MyBase64.Ib2ZSshbzEBAvbP3yg("W8Z24VLKcR"))
@@ -46,7 +46,7 @@ namespace BRITEREX.BizControl.Bond
                 {
                     // If the open-fund minimum lookup succeeded, its amount is the step; otherwise
                     // the entity's minimum volume is used.
-                    this.nudNum.Increment = (flag ? pk : this.spotEntrustEntity.MinVolume);
+                    this.nudNum.Increment = (hasOpenFundMinAmount ? pk : this.spotEntrustEntity.MinVolume);
                 }
             }
             else
@@ -358,14 +358,14 @@ namespace BRITEREX.BizControl.Bond
             // A zero calculated price would make the derived quantity meaningless, so the quantity
             // is left unchanged.
             if (temprice == 0) return;
-            decimal num = Convert.ToDecimal(CommFunc.GetCalculateAmount(this.spotEntrustEntity, OrderInput.PriceType, Convert.ToDouble(this.neAmount.Value), temprice));
+            decimal quantity = Convert.ToDecimal(CommFunc.GetCalculateAmount(this.spotEntrustEntity, OrderInput.PriceType, Convert.ToDouble(this.neAmount.Value), temprice));
 
             // Writing only on change avoids raising the quantity control's change events again
             // with the same value.
-            if (num != this.nudNum.Value)
+            if (quantity != this.nudNum.Value)
             {
-                this.nudNum.Value = num;
-                OrderInput.EntrustNum = num;
+                this.nudNum.Value = quantity;
+                OrderInput.EntrustNum = quantity;
             }
         }
 
