@@ -2065,12 +2065,12 @@ namespace BRITEREX.Menu.Ins.Bond
         /// </summary>
         /// <typeparam name="TEntity">换手下，一条指令会拆分成多条</typeparam>
         /// <typeparam name="TValue"></typeparam>
-        /// <param name="enumerator">拆分的多行</param>
+        /// <param name="items">拆分的多行</param>
         /// <param name="key">要进行判断的字段</param>
         /// <param name="firstValue">判断主键</param>
         /// <returns>判断类型 0 为空  1 为单个  2 为合并</returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private int isMixing<TEntity, TValue>(IList<TEntity> enumerator, Func<TEntity, TValue> key, ref TValue firstValue)
+        private int isMixing<TEntity, TValue>(IList<TEntity> items, Func<TEntity, TValue> key, ref TValue firstValue)
         {
             // Returns 0 for an empty list, 1 when every element yields the same value as the
             // first, and 2 as soon as one differs; firstValue is left at default(TValue) when the
@@ -2078,15 +2078,15 @@ namespace BRITEREX.Menu.Ins.Bond
             firstValue = default(TValue);
             TValue nextValue;
             nextValue = default(TValue);
-            int flag = 0;
-            for (int i = 0; i < enumerator.Count; i++)
+            int count = 0;
+            for (int i = 0; i < items.Count; i++)
             {
-                TEntity entity = enumerator[i];
+                TEntity entity = items[i];
                 nextValue = key(entity);
                 if (0 == i)
                 {
                     firstValue = nextValue;
-                    flag++;
+                    count++;
                 }
                 else
                 {
@@ -2095,14 +2095,14 @@ namespace BRITEREX.Menu.Ins.Bond
                     // compare.
                     if (!nextValue.Equals(firstValue))
                     {
-                        flag++;
+                        count++;
                         // Stopping at the first difference keeps the result at most 2, and callers
                         // only distinguish 0, 1 and more than 1.
                         break;
                     }
                 }
             }
-            return flag;
+            return count;
         }
 
         /// <summary>
