@@ -299,11 +299,11 @@ namespace BRITEREX.BizControl.Bond
         private bool DealWithZeroS(long insRemainNum, long EntrustNum, int MinVolume, StockNumberMode format)
         {
             bool isZero = false;
-            var num = NumberHelper.StockNumberFormat(EntrustNum, format, MinVolume);
+            var roundedNum = NumberHelper.StockNumberFormat(EntrustNum, format, MinVolume);
 
 
             // 处理最小委托量整数倍多一区的情况
-            if (Convert.ToInt64(insRemainNum % MinVolume) != 0 && (insRemainNum - num) < MinVolume)
+            if (Convert.ToInt64(insRemainNum % MinVolume) != 0 && (insRemainNum - roundedNum) < MinVolume)
             {
                 isZero = true;
             }
