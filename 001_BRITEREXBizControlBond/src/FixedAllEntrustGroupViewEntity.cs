@@ -1206,9 +1206,9 @@ namespace BRITEREX.BizControl.Bond {
             }
             // With exactly one distinct company code, that code is the lookup key into the bond
             // counterparty cache.
-            string obj = companycodes.ToList()[0];
+            string companyCode = companycodes.ToList()[0];
             IBondFixedCodeCache _RivalCompanyKey;
-            _RivalCompanyKey = GContext.Get<BRITEREX.Cache.EquityCache.IClientCacheReader>().BondFixedCode.GetPK(MarketNo, obj, true);
+            _RivalCompanyKey = GContext.Get<BRITEREX.Cache.EquityCache.IClientCacheReader>().BondFixedCode.GetPK(MarketNo, companyCode, true);
             if (_RivalCompanyKey == null || _RivalCompanyKey.IsNull()) {
                 _rivalCompany = NO_NAME;
                 return;
@@ -1235,11 +1235,11 @@ namespace BRITEREX.BizControl.Bond {
                 _rivalTrader = MULTI_GROUP;
                 return;
             }
-            string obj = companycodes.ToList()[0];
-            string subObj = currentTrader.ToList()[0];
+            string companyCode = companycodes.ToList()[0];
+            string traderCode = currentTrader.ToList()[0];
             IBondTradeInfoCache _RivalTradercode;
             // The lookup uses the group's MarketNo, which comes from the reference record.
-            _RivalTradercode = GContext.Get<BRITEREX.Cache.EquityCache.IClientCacheReader>().BondTradeInfo.GetPK(MarketNo, obj, subObj, true);
+            _RivalTradercode = GContext.Get<BRITEREX.Cache.EquityCache.IClientCacheReader>().BondTradeInfo.GetPK(MarketNo, companyCode, traderCode, true);
             if (_RivalTradercode == null || _RivalTradercode.IsNull()) {
                 _rivalTrader = NO_NAME;
                 return;
