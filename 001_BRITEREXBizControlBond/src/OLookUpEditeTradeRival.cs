@@ -797,10 +797,10 @@ namespace BRITEREX.BizControl.Bond
 
         public override object GetDisplayValueByKeyValue(object keyValue)
         {
-            object text = base.GetDisplayValueByKeyValue(keyValue);
+            object displayValue = base.GetDisplayValueByKeyValue(keyValue);
             // Display text is trimmed so padded values from the source match what the user types;
             // a null value becomes an empty string.
-            return string.Concat(text).Trim();
+            return string.Concat(displayValue).Trim();
         }
     }
     /// <summary>
