@@ -585,17 +585,17 @@ namespace BRITEREX.BizControl.Bond
                     double priceInterval = GContext.Get<IClientCacheReader>().PriceInterval.Find((BRITEREX.Cache.IPriceIntervalCache p)=>{return p.StockType==optionProperty.StockType&&p.MarketNo==optionProperty.MarketNo&&p.OptionType==optionProperty.OptionType;}).PriceInterval;
                     // The scale is the count of decimal digits in the option's price tick as
                     // printed. A tick printed as "0.0001" gives 4, and one printed as "1" gives 0.
-                    string[] array = priceInterval.ToString().Split(new char[]
+                    string[] tickParts = priceInterval.ToString().Split(new char[]
                     {
                         '.'
                     });
-                    if (array.Length <= 1)
+                    if (tickParts.Length <= 1)
                     {
                         this._scale = 0;
                     }
                     else
                     {
-                        result = (this._scale = array[1].Length);
+                        result = (this._scale = tickParts[1].Length);
                         return result;
                     }
                     if (this._scale < 0)
@@ -846,19 +846,19 @@ namespace BRITEREX.BizControl.Bond
         {
             // DealProcess is a fraction, so 0.33 becomes 33 on the 0..100 bar. The int cast drops
             // the remainder.
-            int num = (int)(this.DealProcess * 100.0);
+            int percent = (int)(this.DealProcess * 100.0);
             // A small partial fill can round to 0, for example 0.004. Forcing 1 whenever anything
             // has dealt keeps the bar from looking untouched.
-            if (num == 0)
+            if (percent == 0)
             {
                 List<IOptionEntrustCache> detail = this.DetailValue;
-                double num2 = detail.Select((IOptionEntrustCache x) => x.TotalDealAmount).Sum();
-                if (num2 > 0.0)
+                double dealtAmount = detail.Select((IOptionEntrustCache x) => x.TotalDealAmount).Sum();
+                if (dealtAmount > 0.0)
                 {
-                    num = 1;
+                    percent = 1;
                 }
             }
-            return num;
+            return percent;
         }
 
         private void setBoardTypeName()
