@@ -358,10 +358,10 @@ namespace BRITEREX.BizControl.Bond
 			// gives 100,000.
 			insOrderEntity.InsNetBalance = ((localInsFundInfo != null) ? NumberHelper.DoubleDivision(net * insOrderEntity.GoalRate, 100.0, 3) : 0.0);
 			int cashChangeDirection = 0;
-			IEntrustDirectionDefineCache pK = GContext.Get<IClientCacheReader>().EntrustDirectionDefine.GetPK(insOrderEntity.EntrustDirection);
-			if (pK != null && !pK.IsNull())
+			IEntrustDirectionDefineCache directionDefine = GContext.Get<IClientCacheReader>().EntrustDirectionDefine.GetPK(insOrderEntity.EntrustDirection);
+			if (directionDefine != null && !directionDefine.IsNull())
 			{
-				cashChangeDirection = pK.CashChangeDirection;
+				cashChangeDirection = directionDefine.CashChangeDirection;
 			}
 			// For a cash change direction of 2 the target money is capped at the fund's available
 			// money.
