@@ -602,11 +602,11 @@ namespace BRITEREX.BizControl.Bond
                     }
                     break;
                 case "PriceType":
-                    var value2 = arg2.Value.ToString();
+                    var priceTypeValue = arg2.Value.ToString();
                     LocalDictionary priceTypeKey = null;
                     if (_isHk)
                     {
-                        priceTypeKey = PriceTypeDictionarysHKT.Find(p => p.Value.ToString() == value2);
+                        priceTypeKey = PriceTypeDictionarysHKT.Find(p => p.Value.ToString() == priceTypeValue);
                     }
                     else
                     {
@@ -615,7 +615,7 @@ namespace BRITEREX.BizControl.Bond
                         // and the edit is dropped.
                         if (row.MarketNo == 1 && !row.isKcb)//沪市
                         {
-                            priceTypeKey = PriceTypeDictionarysSH.Find(p => p.Value.ToString() == value2);
+                            priceTypeKey = PriceTypeDictionarysSH.Find(p => p.Value.ToString() == priceTypeValue);
                         }
                         else if (row.MarketNo == 2)//深市
                         {
@@ -624,25 +624,25 @@ namespace BRITEREX.BizControl.Bond
                             {
                                 if (CommFunc.CYB_StockInfoCheck(row.ReportCode, row.MarketNo,false))
                                 {
-                                    priceTypeKey = PriceTypeDictionarysCYB.Find(p => p.Value.ToString() == value2);
+                                    priceTypeKey = PriceTypeDictionarysCYB.Find(p => p.Value.ToString() == priceTypeValue);
                                 }
                                 else
                                 {
-                                    priceTypeKey = PriceTypeDictionarysCYB_0.Find(p => p.Value.ToString() == value2);
+                                    priceTypeKey = PriceTypeDictionarysCYB_0.Find(p => p.Value.ToString() == priceTypeValue);
                                 }
                             }
                             else
                             {
-                                priceTypeKey = PriceTypeDictionarysSZ.Find(p => p.Value.ToString() == value2);
+                                priceTypeKey = PriceTypeDictionarysSZ.Find(p => p.Value.ToString() == priceTypeValue);
                             }
                         }
                         else if (row.MarketNo == 1 && row.isKcb)//沪市科创板
                         {
-                            priceTypeKey = PriceTypeDictionarysKC.Find(p => p.Value.ToString() == value2);
+                            priceTypeKey = PriceTypeDictionarysKC.Find(p => p.Value.ToString() == priceTypeValue);
                         }
                         else if (CommFunc.StockInfoCheck_SH(row.ReportCode, row.MarketNo)) //沪市
                         { //根据代码是否沪股通查询（存疑）
-                            priceTypeKey = PriceTypeDictionarysCYB_0.Find(p => p.Value.ToString() == value2);
+                            priceTypeKey = PriceTypeDictionarysCYB_0.Find(p => p.Value.ToString() == priceTypeValue);
                         }
                     }
                     if (priceTypeKey != null)
@@ -653,7 +653,7 @@ namespace BRITEREX.BizControl.Bond
                             if (stock.EntrustId == row.EntrustId)
                             {
                                 stock.PriceTypeID = PriceTypeKeys;
-                                stock.PriceType = value2;
+                                stock.PriceType = priceTypeValue;
                                 // initPriceType receives the edited row, which has the same
                                 // EntrustId as the matched stock.
                                 initPriceType(_isHk, PriceTypeKeys, row);
