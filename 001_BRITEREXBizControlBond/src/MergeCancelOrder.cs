@@ -2454,33 +2454,33 @@ namespace BRITEREX.BizControl.Bond
             if (inputSZ.OpCancelorderEntrustserialno.Count > 0)
             {
                 outputSZ = GContext.Get<LSControllerDE>().LS_期权交易_股票期权按委托序号撤单.Call(inputSZ);
-                foreach (op_oppub_sparamcancelout list1 in outputSZ.OpOppubSparamcancelout)
+                foreach (op_oppub_sparamcancelout cancelOut in outputSZ.OpOppubSparamcancelout)
                 {
-                    opOppubSparamcanceloutsList.Add(list1);
+                    opOppubSparamcanceloutsList.Add(cancelOut);
                 }
             }
             if (inputSH.OpOpiontentrustserialno.Count > 0)
             {
                 outputSH = GContext.Get<LSControllerDE>().LS_期权交易_商品期权按委托序号撤单.Call(inputSH);
-                foreach (op_optionriskbackdetail list2 in outputSH.OpOptionriskbackdetail)
+                foreach (op_optionriskbackdetail riskDetail in outputSH.OpOptionriskbackdetail)
                 {
-                    opOptionriskbackdetails.Add(list2);
+                    opOptionriskbackdetails.Add(riskDetail);
                 }
-                foreach (op_oppub_sparamcancelout list3 in outputSH.OpOppubSparamcancelout)
+                foreach (op_oppub_sparamcancelout cancelOut in outputSH.OpOppubSparamcancelout)
                 {
-                    opOppubSparamcanceloutsList.Add(list3);
+                    opOppubSparamcanceloutsList.Add(cancelOut);
                 }
             }
             if (inputZZ.OpOpiontentrustserialno.Count > 0)
             {
                 outputZZ = GContext.Get<LSControllerDE>().LS_期权交易_股指期权按委托序号撤单.Call(inputZZ);
-                foreach (op_optionriskbackdetail list3 in outputZZ.OpOptionriskbackdetail)
+                foreach (op_optionriskbackdetail riskDetail in outputZZ.OpOptionriskbackdetail)
                 {
-                    opOptionriskbackdetails.Add(list3);
+                    opOptionriskbackdetails.Add(riskDetail);
                 }
-                foreach (op_oppub_sparamcancelout list5 in outputZZ.OpOppubSparamcancelout)
+                foreach (op_oppub_sparamcancelout cancelOut in outputZZ.OpOppubSparamcancelout)
                 {
-                    opOppubSparamcanceloutsList.Add(list5);
+                    opOppubSparamcanceloutsList.Add(cancelOut);
                 }
             }
             // outputSZ stays non-null when no stock option serials were sent, so this path then
