@@ -693,23 +693,23 @@ namespace BRITEREX.Menu.Ins.Bond
         }
 
         /// <summary>
-        /// Maps progress value1 against target value2 to a status code. Zero, within tolerance,
+        /// Maps the entrusted figure against the target to a status code. Zero, within tolerance,
         /// gives the first code. A positive value below the target gives the second. A value at or
         /// above the target gives the third. Any other case leaves the empty string.
         /// </summary>
-        private string getEntrustStatus(double value1, double value2)
+        private string getEntrustStatus(double entrusted, double target)
         {
             string type = "";
 
-            if (InsComm.DoubleEqualZero(value1))
+            if (InsComm.DoubleEqualZero(entrusted))
             {
                 type = "2031101";
             }
-            else if (value1 > 0 && value1 < value2)
+            else if (entrusted > 0 && entrusted < target)
             {
                 type = "2031102";
             }
-            else if (value1 >= value2)
+            else if (entrusted >= target)
             {
                 type = "2031103";
             }
@@ -958,12 +958,12 @@ namespace BRITEREX.Menu.Ins.Bond
                 {
                     if (!InsComm.DoubleEqualZero(this.InsBalance))
                     {
-                        int value1 = (int)(this.DealBalance / this.InsBalance * 100);
+                        int percent = (int)(this.DealBalance / this.InsBalance * 100);
 
-                        if (value1 == 0 && this.DealBalance > 0)
+                        if (percent == 0 && this.DealBalance > 0)
                             return 1;
                         else
-                            return value1;
+                            return percent;
 
                     }
                     else
@@ -975,12 +975,12 @@ namespace BRITEREX.Menu.Ins.Bond
                     // 0 is shown as 1, so a started instruction never reads as untouched. Example:
                     // DealAmount 3 of InsAmount 1000 gives 0.3, which truncates to 0 and is shown
                     // as 1.
-                    int value1 = (int)(this.DealAmount / this.InsAmount * 100);
+                    int percent = (int)(this.DealAmount / this.InsAmount * 100);
 
-                    if (value1 == 0 && this.DealAmount > 0)
+                    if (percent == 0 && this.DealAmount > 0)
                         return 1;
                     else
-                        return value1;
+                        return percent;
 
                 }
             }
@@ -999,12 +999,12 @@ namespace BRITEREX.Menu.Ins.Bond
                 {
                     if (!InsComm.DoubleEqualZero(this.InsBalance))
                     {
-                        int value1 = (int)(this.EntrustBalance / this.InsBalance * 100);
+                        int percent = (int)(this.EntrustBalance / this.InsBalance * 100);
 
-                        if (value1 == 0 && this.EntrustBalance > 0)
+                        if (percent == 0 && this.EntrustBalance > 0)
                             return 1;
                         else
-                            return value1;
+                            return percent;
 
                     }
                     else
@@ -1013,12 +1013,12 @@ namespace BRITEREX.Menu.Ins.Bond
                 else
                 {
                     // Example: EntrustAmount 500 of InsAmount 2000 gives 25.
-                    int value1 = (int)(this.EntrustAmount / this.InsAmount * 100);
+                    int percent = (int)(this.EntrustAmount / this.InsAmount * 100);
 
-                    if (value1 == 0 && this.EntrustAmount > 0)
+                    if (percent == 0 && this.EntrustAmount > 0)
                         return 1;
                     else
-                        return value1;
+                        return percent;
                 }
             }
         }
