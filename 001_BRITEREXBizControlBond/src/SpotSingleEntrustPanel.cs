@@ -36,7 +36,7 @@ namespace BRITEREX.BizControl.Bond
         /// <summary>
         /// This equals int.MinValue.
         /// </summary>
-        public const int CNS_MINLINE = -2147483648;
+        public const int CNS_MINLINE = Int32.MinValue;
 
         #region 内部变量
 
