@@ -992,7 +992,7 @@ namespace BRITEREX.BizControl.Bond
             }
             else
             {
-                GetEntrustSumEntity();
+                DisposeEntrustCacheView();
             }
             // The column flags are reapplied after each rebuild, since a rebuild clears or
             // recreates the columns.
@@ -1453,7 +1453,7 @@ namespace BRITEREX.BizControl.Bond
                 SetEnable(false);
 
                 gvEntrust.Columns.Clear();
-                GetEntrustSumEntity();
+                DisposeEntrustCacheView();
             }
             RunHandlerNow(RefreshView);
         }
@@ -1462,7 +1462,7 @@ namespace BRITEREX.BizControl.Bond
         /// Summary mode disposes of the cache view and leaves it null. The tab handlers and
         /// ReLoadEntrustCache then do nothing until detail mode is chosen again.
         /// </summary>
-        private void GetEntrustSumEntity()
+        private void DisposeEntrustCacheView()
         {
             if(_entrustCacheView != null)
             {
@@ -1473,7 +1473,7 @@ namespace BRITEREX.BizControl.Bond
 
         private void GetEntrustEntity()
         {
-            GetEntrustSumEntity();
+            DisposeEntrustCacheView();
             // Newest batch first: a larger EntrustBatchNo sorts ahead (Less). Equal batch numbers
             // return Large, so the comparer never reports two rows as equal.
             _entrustCacheView = new MultiCacheViewController<ISpotMergeEntrustEntity>(gcEntrust, (param1, param2) =>
@@ -2251,7 +2251,7 @@ namespace BRITEREX.BizControl.Bond
         {
             if (disposing)
             {
-                GetEntrustSumEntity();
+                DisposeEntrustCacheView();
             }
             if (disposing && (components != null))
             {
