@@ -218,9 +218,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             _rows.Clear();
             if (_data.List != null)
             {
-                // While the rows are filtered each still has its handle, so CustomRowFilter can read its row by handle.
-                _rows.AddRange(Enumerable.Range(0, _data.List.Count));
-                var kept = new List<int>();
                 for (int i = 0; i < _data.List.Count; i++)
                 {
                     if (CustomRowFilter != null)
@@ -229,10 +226,8 @@ namespace DevExpress.XtraGrid.Views.Grid
                         CustomRowFilter(this, e);
                         if (e.Handled && !e.Visible) continue;
                     }
-                    kept.Add(i);
+                    _rows.Add(i);
                 }
-                _rows.Clear();
-                _rows.AddRange(kept);
             }
             if (Columns.Count == 0 && _data.List != null) PopulateColumns();
             if (!IsShown) { _focusedRow = _rows.Count > 0 ? 0 : GridControl.InvalidRowHandle; return; }
