@@ -1121,10 +1121,12 @@ namespace BRITEREX.BizControl.Bond
 
         }
 
-        private void GetEntrustSumEntity()
+        /// <summary>
+        /// Disposes the detail and the sum cache view, so that only the view built next pushes
+        /// rows into gcEntrust.
+        /// </summary>
+        private void DisposeCacheViews()
         {
-            // Only one of the two cache views exists at a time. The detail view is disposed before
-            // the sum view is built, so both cannot push rows into gcEntrust at once.
             if (_entrustCacheView != null)
             {
                 _entrustCacheView.Dispose();
@@ -1135,6 +1137,13 @@ namespace BRITEREX.BizControl.Bond
                 _entrustSumCacheView.Dispose();
                 _entrustSumCacheView = null;
             }
+        }
+
+        private void GetEntrustSumEntity()
+        {
+            // Only one of the two cache views exists at a time: both are disposed before the sum
+            // view is built.
+            DisposeCacheViews();
             // The sum view groups accepted records by the key that MatchEvent returns, which is
             // the security code combined with the direction. The same EntrustCacheFilter decides
             // membership, and null cache items are dropped before it runs.
@@ -1156,19 +1165,9 @@ namespace BRITEREX.BizControl.Bond
 
         private void GetEntrustEntity()
         {
-            // This mirrors GetEntrustSumEntity: the sum view is disposed before the detail view
+            // This mirrors GetEntrustSumEntity: both views are disposed before the detail view
             // takes over the grid.
-            if (_entrustSumCacheView != null)
-            {
-                _entrustSumCacheView.Dispose();
-                _entrustSumCacheView = null;
-            }
-
-            if (_entrustCacheView != null)
-            {
-                _entrustCacheView.Dispose();
-                _entrustCacheView = null;
-            }
+            DisposeCacheViews();
 
             var dic = new Dictionary<string, Predicate<EntrustEntity>>();
 
