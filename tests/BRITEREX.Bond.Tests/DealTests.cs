@@ -343,28 +343,7 @@ namespace BRITEREX.Bond.Tests
                 });
                 Ui.Field<ToolStripMenuItem>(panel, "btnRightQuery").PerformClick();
                 Assert.True(Ui.WaitFor(() => deals() == "6101"), deals());
-            });
-        }
-
-        [Fact]
-        public void DealGridResetAfterAQueryShowsAllDealsAgain()
-        {
-            Ui.Run((main, data) =>
-            {
-                data.Equity.SpotRealdeal.Add(NewDeal(6101, 501, "019547", 2));
-                var panel = Ui.Show(main, (SpotDealPanel)BondHost.Panels.Create("SpotDealPanel"));
-                var grid = Ui.Field<OGridView>(panel, "gvDeal");
-                Func<string> deals = () => string.Join(",", Enumerable.Range(0, grid.RowCount).Select(i => grid.GetRow(i))
-                    .Select(r => r.GetType().GetProperty("DetailSequnce").GetValue(r)).OrderBy(n => n));
-                Assert.True(Ui.WaitFor(() => grid.RowCount == 3), deals());
-                Ui.WhenOpen<QueryDeal>(query =>
-                {
-                    Ui.Field<ComboStockHorizontal>(query, "cmbStock").SelectedStockCache = data.Cache.Stock.GetPK("019547", 1, false);
-                    Click(query, "btnOk");
-                });
-                Ui.Field<ToolStripMenuItem>(panel, "btnRightQuery").PerformClick();
-                Assert.True(Ui.WaitFor(() => deals() == "6001,6101"), deals());
-                // The reset brings back the deals that the query's code kept out.
+                // The reset brings back the deals that the query kept out.
                 Ui.Field<ToolStripMenuItem>(panel, "btnReset").PerformClick();
                 Assert.True(Ui.WaitFor(() => deals() == "6001,6002,6101"), deals());
             });
