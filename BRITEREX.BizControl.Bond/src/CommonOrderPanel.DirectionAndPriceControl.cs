@@ -457,7 +457,7 @@ namespace BRITEREX.BizControl.Bond
 				}
 				else
 				{
-					var decimalP = bondParam.PriceInterval.ToString().Length - "0.".Length;
+					var decimalP = (bondParam.PriceInterval % 1) != 0 ? bondParam.PriceInterval.ToString().Length - "0.".Length : 0;
 					nudDirectPrice.DecimalPlaces = decimalP;
 				}
 			}

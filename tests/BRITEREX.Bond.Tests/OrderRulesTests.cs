@@ -297,6 +297,22 @@ namespace BRITEREX.Bond.Tests
                     System.IO.File.ReadAllText(System.IO.Path.Combine(BRITEREX.GlobalContext.GContext.Get<BRITEREX.GlobalContext.IAppPath>().ConfigPath, "FixedParamInfo.xml")))));
         }
 
+        /// <summary>A bond whose trade parameters step its price by a whole 1 gets a price box without decimals.</summary>
+        [Fact]
+        public void ABondWhosePriceStepIsWholeGetsAPriceBoxWithoutDecimals()
+        {
+            Ui.Run((main, data) =>
+            {
+                foreach (var param in data.Equity.BondTradeParamQuery.GetAll().Where(p => p.ReportCode == "019547"))
+                {
+                    ((BondTradeParamQueryCache)param).PriceInterval = 1;
+                }
+                var order = Board(main);
+                ChooseBond(order);
+                Assert.Equal(0, Ui.Field<OLabelNumericUpDown>(order, "nudDirectPrice").DecimalPlaces);
+            });
+        }
+
         /// <summary>The instruction board of a new single-product view, fund 1001 chosen and no bond yet.</summary>
         private static CommonOrderPanel Board(Form main)
         {
