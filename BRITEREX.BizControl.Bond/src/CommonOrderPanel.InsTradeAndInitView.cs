@@ -208,7 +208,7 @@ namespace BRITEREX.BizControl.Bond
 
             bool isInsRemaintoEntrustNum = false;
             IStockCache iscStockCode = BRITEREX.GlobalContext.GContext.Get<IClientCacheReader>().Stock.GetPK(reportCode, marketNo, false);
-            var blockType = CommFunc.getBlockType(iscStockCode.ReportCode, iscStockCode.MarketNo);
+            var blockType = (iscStockCode == null) ? string.Empty : CommFunc.getBlockType(iscStockCode.ReportCode, iscStockCode.MarketNo);
             // Quantity branch: unless the direction is entered by balance, the quantity comes from
             // the remaining holding amount; otherwise the remaining balance is copied into the
             // amount field as is.
