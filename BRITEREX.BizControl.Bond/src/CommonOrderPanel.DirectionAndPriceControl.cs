@@ -33,9 +33,9 @@ namespace BRITEREX.BizControl.Bond
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void setEntrustByParam()
 		{
-			// Wrapping the include list in separators lets Contains match a whole entry rather
-			// than a digit inside another code.
-			string selectBeforeInc = OrderConsts.CONSTLine + cmbDirect.Includes + OrderConsts.CONSTLine;
+			// Turning the include list's commas into separators and wrapping it in them lets
+			// Contains match a whole entry rather than a digit inside another code.
+			string selectBeforeInc = OrderConsts.CONSTLine + cmbDirect.Includes.Replace(",", OrderConsts.CONSTLine) + OrderConsts.CONSTLine;
 			string selectSelfInc = string.Empty;
 			switch (ComSpotParam.EntrustDirctionSelectDefault)
 			{
@@ -54,7 +54,7 @@ namespace BRITEREX.BizControl.Bond
 			}
 			// The configured default is selected only if it is among the directions currently
 			// included; otherwise the first item is chosen.
-			if (selectBeforeInc.Contains(selectSelfInc))
+			if (selectBeforeInc.Contains(OrderConsts.CONSTLine + selectSelfInc + OrderConsts.CONSTLine))
 			{
 				// The Replace strips separators so that only the bare direction code is assigned
 				// to the combo.
