@@ -211,11 +211,11 @@ namespace BRITEREX.BizControl.Bond
         private string GetStockTypeLimit()
         {
             string stockTypes = CommFunc.GetSpotSupperStockType();
-            // Puts a leading "0" before the type list and strips every "|". Example: "1|2" becomes
-            // "012".
-            var stockTypeTemp = stockTypes.Insert(0, "0").Replace("|", "");
-            // With IPO support the raw list, pipes included, is returned. Otherwise the "0" just
-            // added is removed again, which leaves the list with pipes stripped.
+            // A leading ";" is added so ";2001" also matches the first entry; Remove(0, 1) then
+            // drops that added separator.
+            var stockTypeTemp = stockTypes.Insert(0, ";").Replace(";2001", "");
+            // With IPO support the raw list is returned. Otherwise type 2001 (new shares) is
+            // left out.
             string tempStockTypeID = _isSupportIPO ? CommFunc.GetSpotSupperStockType() : stockTypeTemp.Remove(0, 1);
             return tempStockTypeID;
         }

@@ -290,15 +290,15 @@ namespace BRITEREX.BizControl.Bond
             {
                 return _isSupportIPO;
             }
-            // The stock-type limit list is replaced only when the value actually changes. The same
-            // list is assigned whether support is being turned on or off.
+            // The stock-type limit list is replaced only when the value actually changes, with the
+            // list that GetStockTypeLimit builds for the new value.
             set
             {
                 if (value != _isSupportIPO)
                 {
                     _isSupportIPO = value;
 
-                    this.cmbStock.StockTypeLimit = "3,4,5,6,24,25,26,56,59,62,63,74,87,194,211,222,340,670";
+                    this.cmbStock.StockTypeLimit = GetStockTypeLimit();
                 }
             }
         }
