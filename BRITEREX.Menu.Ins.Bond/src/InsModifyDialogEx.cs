@@ -643,9 +643,10 @@ namespace BRITEREX.Menu.Ins.Bond
             {
                 temp.InsPrice = localInsPrice;
                 // The real price is recomputed for each row before the balance, because a price of
-                // 0 can resolve to a quote-derived price.
+                // 0 can resolve to a quote-derived price. A row edited by amount, whose quantity is
+                // held at 0, keeps its balance.
                 temp.RealPrice = getRealPrice(localInsPrice);
-                temp.InsBalance = temp.InsAmount * temp.RealPrice;
+                temp.InsBalance = localNeedEntrustByBalance && localStockType != 76 ? temp.InsBalance : temp.InsAmount * temp.RealPrice;
                 int rowHandle = this.grdvIns.GetRowHandle(i);
                 // A synthetic edit event is replayed per row, so target-value rows recompute their
                 // amount under the new price. Target type '2' goes through the InsBalance branch;

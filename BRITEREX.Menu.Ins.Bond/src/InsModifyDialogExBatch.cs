@@ -426,7 +426,7 @@ namespace BRITEREX.Menu.Ins.Bond
             {
                 temp.InsPrice = localInsPrice;
                 temp.RealPrice = getRealPrice(localInsPrice);
-                temp.InsBalance = (temp.InsAmount * temp.RealPrice);
+                temp.InsBalance = localNeedEntrustByBalance && localStockType != 76 ? temp.InsBalance : (temp.InsAmount * temp.RealPrice);
                 // The grid row handle is taken from the list index, so this relies on grid row
                 // order matching localData with no sorting or filtering.
                 int rowhandle = grdvIns.GetRowHandle(index);

@@ -359,6 +359,43 @@ namespace BRITEREX.Bond.Tests
         }
 
         [Fact]
+        public void ModifyDialogsOfInstructionsByAmountKeepTheirAmountsWhenThePriceChanges()
+        {
+            Ui.Run((main, data) =>
+            {
+                // 现金申购 (22) is entrusted by amount: two amount-target instructions of 100 100 yuan in two batches.
+                data.Cache.EntrustDirectionDefine.Add(new EntrustDirectionDefineCache { EntrustDirection = 22, EntrustDirectionName = "现金申购", StockChangeDirection = 1, CashChangeDirection = 2 });
+                AddIns(data, 506, 9006, "112831", 2, 2, 22, 1000, 100.1, 1, targetType: '2');
+                AddIns(data, 507, 9007, "112831", 2, 2, 22, 1000, 100.1, 1, targetType: '2');
+                var admin = Ui.Show(main, new InsAdmin());
+                var tree = Ui.Field<OTreeList>(admin, "tlstIns");
+                Assert.True(Ui.WaitFor(() => Node(tree, 507) != null));
+                var btnModify = Ui.Field<OFlatButtonH28>(admin, "btnModify");
+                Func<Form, OGridView> grid = f => Ui.Field<OGridView>(f, "grdvIns");
+
+                // The user types 50 000 yuan for 506, then a new price: each amount stays as it was.
+                double[] balances = null;
+                Action<Form> typeAmountThenPrice = f =>
+                {
+                    int handle = Enumerable.Range(0, grid(f).RowCount).Single(r => ((InsModifyEntity)grid(f).GetRow(r)).InsId == 506);
+                    grid(f).SetRowCellValue(handle, Ui.Field<OGridColumn>(f, "colInsTargetBalance"), 50000.0);
+                    Ui.Field<OLabelNumericUpDown>(f, "nudPrice").Value = 100.2m;
+                    balances = Enumerable.Range(0, grid(f).RowCount).Select(r => (InsModifyEntity)grid(f).GetRow(r)).OrderBy(r => r.InsId).Select(r => r.InsBalance).ToArray();
+                    f.Close();
+                };
+                Select(tree, 506);
+                new Steps().On(f => f is InsModifyDialogEx, typeAmountThenPrice);
+                btnModify.PerformClick();
+                Assert.Equal(new[] { 50000.0 }, balances);
+
+                Select(tree, 506, 507);
+                new Steps().On(f => f is InsModifyDialogExBatch, typeAmountThenPrice);
+                btnModify.PerformClick();
+                Assert.Equal(new[] { 50000.0, 100100.0 }, balances);
+            });
+        }
+
+        [Fact]
         public void ModifyDialogAvailableCountsBackWhatTheInstructionItselfHolds()
         {
             Ui.Run((main, data) =>
