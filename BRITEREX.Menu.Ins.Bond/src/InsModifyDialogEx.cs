@@ -483,9 +483,9 @@ namespace BRITEREX.Menu.Ins.Bond
 
                 if (IsBuy)
                 {
-                    // The order's current balance is added back to the cash available, because
+                    // The order's original balance is added back to the cash available, because
                     // that amount is already reserved by the order being amended.
-                    temp.Available = GContext.Get<BRITEREX.Cache.EquityCache.IClientCacheReader>().ShszInsAvail.GetPK(temp.FundId, temp.AssetId, true).T1CashAvailableValue + temp.InsBalance;
+                    temp.Available = GContext.Get<BRITEREX.Cache.EquityCache.IClientCacheReader>().ShszInsAvail.GetPK(temp.FundId, temp.AssetId, true).T1CashAvailableValue + temp.OldInsBalance;
                 }
                 else
                 {

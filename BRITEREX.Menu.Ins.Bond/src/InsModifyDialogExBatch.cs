@@ -295,7 +295,7 @@ namespace BRITEREX.Menu.Ins.Bond
                 InsBusinessEntity insbusinessEntity = SingleInsComm.GetBusiness(temp.MarketNo, stockType, temp.EntrustDirectionId, blockType);
 
                 // EnabledInfoMode 0 selects the real-time available value, which is cash available
-                // plus the current instruction balance.
+                // plus the instruction's original balance.
                 bool enableInfoMode = insbusinessEntity.EnabledInfoMode == 0 ? true : false;//是否使用实时可买可卖余额
 
                 // Rows are matched to results by combination id. A row with no match keeps its
@@ -305,7 +305,7 @@ namespace BRITEREX.Menu.Ins.Bond
                 if (enableInfoMode)
                 {
                     //可用（可转入市值）=当日可用（实时）+已经委托的市值
-                    temp.Available = GContext.Get<BRITEREX.Cache.EquityCache.IClientCacheReader>().ShszInsAvail.GetPK(temp.FundId, temp.AssetId,true).T1CashAvailableValue + temp.InsBalance;
+                    temp.Available = GContext.Get<BRITEREX.Cache.EquityCache.IClientCacheReader>().ShszInsAvail.GetPK(temp.FundId, temp.AssetId,true).T1CashAvailableValue + temp.OldInsBalance;
                 }
                 else
                 {
