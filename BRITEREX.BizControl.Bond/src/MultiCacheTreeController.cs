@@ -20,6 +20,7 @@ namespace BRITEREX.BizControl.Bond
 
         private List<MultiCacheData> localCacheTable = new List<MultiCacheData>();
         private List<Action> cacheTableAction = new List<Action>();
+        private List<Action> cacheUnsubscribeAction = new List<Action>();
 
         /// <summary>
         /// 标志着异步cache委托是否添加过，防止重复添加
@@ -481,8 +482,9 @@ namespace BRITEREX.BizControl.Bond
             }
 
             // The handler captures the generic types, so each queue entry knows which view and
-            // group model types to create when the background thread processes it.
-            cacheReader.AsyncChanged += new CacheChangeHandler<TCACHE>(delegate(TCACHE cache, CacheOperateType opType)
+            // group model types to create when the background thread processes it. Dispose
+            // detaches it again.
+            CacheChangeHandler<TCACHE> asyncChanged = new CacheChangeHandler<TCACHE>(delegate(TCACHE cache, CacheOperateType opType)
             {
                 // Changes raised before the first full load are dropped on purpose.
                 // mergeListEnqueue sets this flag and then enqueues a snapshot from GetAll, so
@@ -512,6 +514,8 @@ namespace BRITEREX.BizControl.Bond
                 tempQueueEntity.OperateType = opType;
                 this.localQueue.Enqueue(tempQueueEntity);
             });
+            cacheReader.AsyncChanged += asyncChanged;
+            this.cacheUnsubscribeAction.Add(new Action(delegate() { cacheReader.AsyncChanged -= asyncChanged; }));
 
             // This deferred loader is replayed by mergeListEnqueue once every cache reports its
             // table as ended. Each current item is queued as an ADD.
@@ -601,9 +605,11 @@ namespace BRITEREX.BizControl.Bond
             {
                 this.localTreeList.AfterExpand -= localTreeList_AfterExpand;
                 this.localTreeList.AfterCollapse -= localTreeList_AfterCollapse;
+                this.localTreeList.Disposed -= localTreeList_Disposed;
             }
             // The lock with the flag keeps the handler removal to one run, even when both the
-            // tree's Disposed event and an explicit call reach it.
+            // tree's Disposed event and an explicit call reach it. The caches' change handlers
+            // are detached too, so no cache keeps a disposed controller alive.
             lock (this)
             {
                 if (this.localIsDisposed)
@@ -615,6 +621,10 @@ namespace BRITEREX.BizControl.Bond
                 this.localAutoRun.RemoveHandler(this.asyncInitData);
                 this.localAutoRun.RemoveHandler(this.refreshViewDataValue);
                 this.localAutoRun.RemoveHandler(this.refreshNodeViewData);
+                foreach (Action item in this.cacheUnsubscribeAction)
+                {
+                    item.Invoke();
+                }
                 this.localIsDisposed = true;
             }
         }

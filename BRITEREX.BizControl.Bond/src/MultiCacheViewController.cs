@@ -27,6 +27,7 @@ namespace BRITEREX.BizControl.Bond
 
         private List<BRITEREX.EquityCommon.MultiCacheData> localCacheTable = new List<BRITEREX.EquityCommon.MultiCacheData>();
         private List<Action> cacheTableAction = new List<Action>();
+        private List<Action> cacheUnsubscribeAction = new List<Action>();
         private OGridControl localGridControl;
         private OGridView localGridView;
        
@@ -417,8 +418,8 @@ namespace BRITEREX.BizControl.Bond
             initInternalDic();
 
             // Events are dropped until mergeListEnqueue opens the gate, and also while the status
-            // is Old.
-            cacheReader.AsyncChanged += delegate(TCACHE cache, CacheOperateType opType)
+            // is Old. Dispose detaches the handler again.
+            CacheChangeHandler<TCACHE> asyncChanged = delegate(TCACHE cache, CacheOperateType opType)
             {
                 if (!beginAsyncChanged)
                     return;
@@ -439,6 +440,8 @@ namespace BRITEREX.BizControl.Bond
 
                 localQueue.Enqueue(newOne);
             };
+            cacheReader.AsyncChanged += asyncChanged;
+            cacheUnsubscribeAction.Add(delegate() { cacheReader.AsyncChanged -= asyncChanged; });
 
             //将已有视图列表加入数据队列
             cacheTableAction.Add(delegate()
@@ -536,7 +539,8 @@ namespace BRITEREX.BizControl.Bond
                 return;
 
             // The lock keeps a second call from running the teardown twice. Both auto-run
-            // handlers are removed here.
+            // handlers, the caches' change handlers and the grid's Disposed handler are removed
+            // here, so nothing keeps a disposed controller alive.
             lock (this)
             {
                 if (localIsDisposed)
@@ -545,6 +549,11 @@ namespace BRITEREX.BizControl.Bond
                 beginAsyncChanged = false;
                 localAutoRun.RemoveHandler(refreshViewDataValue);
                 localAutoRun.RemoveHandler(asyncInitData);
+                localGridControl.Disposed -= localGridControl_Disposed;
+                foreach (var tempAction in cacheUnsubscribeAction)
+                {
+                    tempAction();
+                }
 
                 localIsDisposed = true;
             }

@@ -789,5 +789,36 @@ namespace BRITEREX.Bond.Tests
                 Assert.Equal("7001,7002,7003,7101", ids());
             });
         }
+
+        /// <summary>
+        /// A closed order tree, and the single-entrust grid's controller that 按证券和方向汇总 disposes and the detail mode
+        /// builds anew, let go of the order cache: no disposed controller stays subscribed to it.
+        /// </summary>
+        [Fact]
+        public void DisposedTreeAndGridControllersLeaveTheOrderCache()
+        {
+            Ui.Run((main, data) =>
+            {
+                Func<int> handlers = () =>
+                {
+                    var f = typeof(BRITEREX.Cache.CacheTable<ISpotEntrustCache, SpotEntrustCache>).GetField("AsyncChanged", BindingFlags.Instance | BindingFlags.NonPublic);
+                    var d = (Delegate)f.GetValue(data.Equity.SpotEntrust);
+                    return d == null ? 0 : d.GetInvocationList().Length;
+                };
+                int before = handlers();
+                AllEntrustTreePanel tree;
+                ShowEntrustTree(main, out tree);
+                Assert.True(handlers() > before);
+                tree.Dispose();
+                Assert.Equal(before, handlers());
+
+                var panel = Ui.Show(main, (SpotSingleEntrustPanel)BondHost.Panels.Create("SpotSingleEntrustPanel"));
+                int shown = handlers();
+                Ui.Field<RadioButton>(panel, "rbtSum").Checked = true;
+                Ui.Field<RadioButton>(panel, "rbtNoSum").Checked = true;
+                Ui.Pump(300);
+                Assert.Equal(shown, handlers());
+            });
+        }
     }
 }
