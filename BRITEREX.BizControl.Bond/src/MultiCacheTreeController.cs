@@ -652,8 +652,8 @@ namespace BRITEREX.BizControl.Bond
             if (this.localMatchFuncDic.ContainsKey(dataMatchType))
             {
                 // One predicate per cache type per match key: a second one for the same type is
-                // ignored. The key is not marked as unloaded and no dictionaries are created here,
-                // so a new key also needs initInternalDic or a group refresh.
+                // ignored. A new key gets its dictionaries here, marked as unloaded, so the drain
+                // can apply changes to it at once; its rows are loaded by a group refresh.
                 if (this.localMatchFuncDic[dataMatchType].Exists(p => p.DataType == typeof(TCACHE)))
                 {
                     return;
@@ -662,13 +662,30 @@ namespace BRITEREX.BizControl.Bond
             MultiCachePredicate viewModelMatchFunc = new MultiCachePredicate();
             viewModelMatchFunc.DataType = typeof(TCACHE);
             viewModelMatchFunc.PredicateFunc = matchFunc;
-            if (this.localMatchFuncDic.ContainsKey(dataMatchType))
+            while (!this._uiDataProcessingLocker.TryEnterLock())
             {
-                this.localMatchFuncDic[dataMatchType].Add(viewModelMatchFunc);
             }
-            else
+            try
             {
-                this.localMatchFuncDic.Add(dataMatchType, new List<MultiCachePredicate>() { viewModelMatchFunc });
+                if (this.localMatchFuncDic.ContainsKey(dataMatchType))
+                {
+                    this.localMatchFuncDic[dataMatchType].Add(viewModelMatchFunc);
+                }
+                else
+                {
+                    this.localMatchFuncDic.Add(dataMatchType, new List<MultiCachePredicate>() { viewModelMatchFunc });
+                    this.localMatchFuncLoadedDic[dataMatchType] = false;
+                    this.localInternalDataDic[dataMatchType] = new List<IVIEW>();
+                    this.localInternalCacheDic[dataMatchType] = new ConcurrentDictionary<String, MultiCacheData>();
+                    this.localInternalParentDic[dataMatchType] = new ConcurrentDictionary<String, MultiCacheData>();
+                    this.localInternalChildDic[dataMatchType] = new ConcurrentDictionary<String, MultiCacheData>();
+                    this.localInternalParentDataDic[dataMatchType] = new List<IVIEW>();
+                    this.localInternalSonDataDic[dataMatchType] = new List<IVIEW>();
+                }
+            }
+            finally
+            {
+                this._uiDataProcessingLocker.TryExitLock();
             }
         }
 

@@ -324,6 +324,21 @@ namespace BRITEREX.Bond.Tests
             });
         }
 
+        /// <summary>A match key added to the all-deal tree's controller after the load leaves the tree following new deals.</summary>
+        [Fact]
+        public void AllDealTreeFollowsNewDealsAfterAMatchKeyIsAdded()
+        {
+            Ui.Run((main, data) =>
+            {
+                var panel = Ui.Show(main, (AllDealTreePanel)BondHost.Panels.Create("AllDealTreePanel"));
+                var tree = Ui.Field<OTreeList>(panel, "tlsEntrust");
+                Assert.True(Ui.WaitFor(() => tree.AllNodesCount == 2));
+                Ui.Field<MultiCacheTreeController<IAllDealViewEntity>>(panel, "_entrustCacheView").AddMatchFunc<ISpotRealdealCache>("019547", deal => deal.ReportCode == "019547");
+                data.Equity.SpotRealdeal.Add(NewDeal(6101, 501, "019547", 1));
+                Assert.True(Ui.WaitFor(() => tree.AllNodesCount == 3), tree.AllNodesCount.ToString());
+            });
+        }
+
         [Fact]
         public void DealGridQueryByCodeAndDirectionShowsOnlyTheirDeals()
         {
