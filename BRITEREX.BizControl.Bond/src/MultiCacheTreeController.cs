@@ -706,13 +706,19 @@ namespace BRITEREX.BizControl.Bond
                 return;
             }
             this.beginAsyncChanged = false;
+            // The queue swap below drops pending changes, and changes are dropped until the
+            // reload, for every key: the other keys are marked unloaded, so each is reloaded
+            // when it is chosen again.
+            foreach (var key in this.localMatchFuncLoadedDic.Keys.ToList())
+            {
+                this.localMatchFuncLoadedDic[key] = false;
+            }
 
             this.localCacheViewStatus.Reset();//置为未初始化完成
 
             //清空处理工作
             this.localQueue = new ConcurrentQueue<MultiCacheChangedQueueEntityForEquity>();
-            // Only the current key's structures are reset, so data already loaded for other match
-            // keys is kept.
+            // Only the current key's structures are reset here.
             this.initGroupDic();
             this.localOldCacheViewStatus = CacheViewStatus.BEGIN;
 

@@ -790,6 +790,25 @@ namespace BRITEREX.Bond.Tests
             });
         }
 
+        /// <summary>An open order that comes just before 成交 is chosen is listed when 交易中 is chosen again.</summary>
+        [Fact]
+        public void TreeListsAnOrderThatCameAsAnotherStatusWasChosen()
+        {
+            Ui.Run((main, data) =>
+            {
+                AllEntrustTreePanel panel;
+                OTreeList tree = ShowEntrustTree(main, out panel);
+                Func<string> ids = () => string.Join(",", Records(tree).OfType<IAllEntrustViewEntity>().Select(r => r.EntrustId).OrderBy(i => i));
+                Ui.Field<RadioButton>(panel, "rbtUnfinish").Checked = true;
+                Assert.True(Ui.WaitFor(() => ids() == "7001,7101"), ids());
+                data.Equity.SpotEntrust.Add(Spot(7003, 8003, 1, '4'));
+                Ui.Field<RadioButton>(panel, "rbtFinish").Checked = true;
+                Ui.Pump(1000);
+                Ui.Field<RadioButton>(panel, "rbtUnfinish").Checked = true;
+                Assert.True(Ui.WaitFor(() => ids() == "7001,7003,7101"), ids());
+            });
+        }
+
         /// <summary>
         /// A closed order tree, and the single-entrust grid's controller that 按证券和方向汇总 disposes and the detail mode
         /// builds anew, let go of the order cache: no disposed controller stays subscribed to it.
