@@ -904,17 +904,16 @@ namespace BRITEREX.BizControl.Bond
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void refreshPageViewData()
         {
+            // The refresh never blocks the timer thread for long. If the lock is still busy
+            // after a 1 ms spin, this tick is skipped and the data is rebuilt on a later
+            // change.
+            // 自旋 6% cpu 1cpu
+            if (!this._uiDataProcessingLocker.TryEnterLock() && !SpinWait.SpinUntil(() => { return _uiDataProcessingLocker.TryEnterLock(); }, 1))
+            {
+                return;
+            }
             try
             {
-                // The refresh never blocks the timer thread for long. If the lock is still busy
-                // after a 1 ms spin, this tick is skipped and the data is rebuilt on a later
-                // change.
-                while (!this._uiDataProcessingLocker.TryEnterLock())
-                {
-                    // 自旋 6% cpu 1cpu
-                    if (!SpinWait.SpinUntil(() => { return _uiDataProcessingLocker.TryEnterLock(); }, 1))
-                        return;
-                }
                 if (openPage && this._enablePageSlice && !this._filterByGrid && !this._sortByGrid)
                 {
                     this.pageRslts = this._pageController.PageSliceBySeperator(
@@ -973,7 +972,7 @@ namespace BRITEREX.BizControl.Bond
                 this._uiDataProcessingLocker.TryExitLock();
             }
             // The tree may only be touched on its own thread, so the rebuilt lists are handed over
-            // with BeginInvoke. This line runs even when the spin gave up early.
+            // with BeginInvoke.
             this.localTreeList.BeginInvoke(new Action(this.refreshViewData));
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -1095,6 +1094,7 @@ namespace BRITEREX.BizControl.Bond
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void initQueueDataDequeue()
         {
+            Boolean locked = false;
             try
             {
                 while (this.localQueue.Count != 0)
@@ -1104,6 +1104,7 @@ namespace BRITEREX.BizControl.Bond
                     while (!this._uiDataProcessingLocker.TryEnterLock())
                     {
                     }
+                    locked = true;
                     MultiCacheChangedQueueEntityForEquity queueTemp = null;
                     if (this.localQueue.TryDequeue(out queueTemp))
                     {
@@ -1121,9 +1122,10 @@ namespace BRITEREX.BizControl.Bond
                             this.localDataSourceChange = true;
                         }
                     }
-                    // The lock is released after each item and then released again in finally, so
-                    // TryExitLock has to be harmless when the lock is not held.
+                    // The lock is released after each item. The finally block releases it only
+                    // when an exception left it held, so it never frees a lock another thread took.
                     this._uiDataProcessingLocker.TryExitLock();
+                    locked = false;
                 }
 
                 this.localMatchFuncLoadedDic[this.localDataMatchType] = true;//表示已缓存加载
@@ -1141,13 +1143,15 @@ namespace BRITEREX.BizControl.Bond
             }
             finally
             {
-                this._uiDataProcessingLocker.TryExitLock();
+                if (locked)
+                    this._uiDataProcessingLocker.TryExitLock();
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void queueDataDequeue()
         {
+            Boolean locked = false;
             try
             {
                 while (this.localQueue.Count != 0)
@@ -1155,6 +1159,7 @@ namespace BRITEREX.BizControl.Bond
                     while (!this._uiDataProcessingLocker.TryEnterLock())
                     {
                     }
+                    locked = true;
                     MultiCacheChangedQueueEntityForEquity queueTemp = null;
 
                     if (this.localQueue.TryDequeue(out queueTemp))//   将队列中的数据删除并且返回该数据
@@ -1172,6 +1177,7 @@ namespace BRITEREX.BizControl.Bond
                         }
                     }
                     this._uiDataProcessingLocker.TryExitLock();
+                    locked = false;
                 }
                 if (this.localDataSourceChange)
                 {
@@ -1188,7 +1194,8 @@ namespace BRITEREX.BizControl.Bond
             }
             finally
             {
-                this._uiDataProcessingLocker.TryExitLock();
+                if (locked)
+                    this._uiDataProcessingLocker.TryExitLock();
             }
         }
         /// <summary>
