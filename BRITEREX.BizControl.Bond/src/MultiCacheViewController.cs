@@ -1202,10 +1202,10 @@ namespace BRITEREX.BizControl.Bond
            
             if (localDataMatchType == dicKey)
             {
-                // The change entry is recorded with ViewOperateType.Add.
+                // The change entry is recorded with ViewOperateType.Delete.
                 var ope = new ViewDataOperate<IVIEW>();
                 ope.Data = model;
-                ope.OperateType = ViewOperateType.Add;
+                ope.OperateType = ViewOperateType.Delete;
                 localChangeList.Add(ope);
             }
         }

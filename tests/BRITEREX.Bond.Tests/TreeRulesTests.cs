@@ -809,6 +809,26 @@ namespace BRITEREX.Bond.Tests
             });
         }
 
+        /// <summary>The single-entrust grid's controller reports an order that leaves 未成 (it is filled) as taken out, not as added.</summary>
+        [Fact]
+        public void SingleEntrustGridReportsAnOrderLeavingItsStatusAsTakenOut()
+        {
+            Ui.Run((main, data) =>
+            {
+                var panel = Ui.Show(main, (SpotSingleEntrustPanel)BondHost.Panels.Create("SpotSingleEntrustPanel"));
+                var view = Ui.Field<OGridView>(panel, "gvEntrust");
+                Ui.Field<RadioButton>(panel, "rbtUnfinish").Checked = true;
+                Assert.True(Ui.WaitFor(() => view.RowCount == 1));
+                var changes = new List<ViewDataOperate<ISpotMergeEntrustEntity>>();
+                Ui.Field<MultiCacheViewController<ISpotMergeEntrustEntity>>(panel, "_entrustCacheView").CacheViewRefreshing += (s, e) => changes.AddRange(e.ChangeData);
+                var order = (SpotEntrustCache)data.Equity.SpotEntrust.GetPK(7001);
+                order.EntrustStatus = '7';
+                data.Equity.SpotEntrust.Update(order);
+                Assert.True(Ui.WaitFor(() => view.RowCount == 0));
+                Assert.Equal(ViewOperateType.Delete, changes.Last(c => c.Data != null && c.Data.EntrustNo == 7001).OperateType);
+            });
+        }
+
         /// <summary>
         /// A closed order tree, and the single-entrust grid's controller that 按证券和方向汇总 disposes and the detail mode
         /// builds anew, let go of the order cache: no disposed controller stays subscribed to it.

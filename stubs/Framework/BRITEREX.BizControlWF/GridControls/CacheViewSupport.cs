@@ -80,7 +80,7 @@ namespace BRITEREX.BizControlWF.GridControls
         public bool CancelRefresh { get; set; }
     }
 
-    public enum ViewOperateType { Add, Modify, Clean }
+    public enum ViewOperateType { Add, Modify, Clean, Delete }
 
     public class ViewDataOperate<T>
     {
