@@ -898,8 +898,8 @@ namespace BRITEREX.Menu.Ins.Bond
         {
             // The cache controllers are disposed before the tab grids are closed. Either
             // controller is null if data was never loaded.
-            this.localInsCacheView.Dispose();
-            this.localInsStockCacheView.Dispose();
+            this.localInsCacheView?.Dispose();
+            this.localInsStockCacheView?.Dispose();
 
             //子视图
             this.gcApprove.Close();

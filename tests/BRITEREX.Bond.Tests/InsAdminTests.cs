@@ -188,6 +188,19 @@ namespace BRITEREX.Bond.Tests
             });
         }
 
+        /// <summary>A view closed before it ever loaded (no cache controllers built yet) closes without an error.</summary>
+        [Fact]
+        public void CloseBeforeLoadDoesNotFail()
+        {
+            Ui.Run((main, data) =>
+            {
+                using (var admin = new InsAdmin())
+                {
+                    admin.Close();
+                }
+            });
+        }
+
         [Fact]
         public void DetailTabsShowTheFocusedInstructionsRows()
         {
