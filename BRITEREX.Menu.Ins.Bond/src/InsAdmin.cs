@@ -943,14 +943,16 @@ namespace BRITEREX.Menu.Ins.Bond
             Dictionary<string, PredicateForEquity<IEquityInsCache, List<IEquityInsStockCache>>> filters = new Dictionary<string, PredicateForEquity<IEquityInsCache, List<IEquityInsStockCache>>>();
             filters.Add(this.chkAll.Text, (ins, insStockList) => this.insCacheFilter(ins, insStockList, this.chkAll));
 
-            // Each call builds a new controller and subscribes again. The 500 and 1000 arguments
-            // are passed through unchanged to the controllers.
+            // Each call disposes the old controllers and builds new ones that subscribe again. The
+            // 500 and 1000 arguments are passed through unchanged to the controllers.
+            this.localInsCacheView?.Dispose();
             this.localInsCacheView = new OEquityInsCacheTreeController<IInsViewModel, InsViewModel, InsGroupViewModel>(this.tlstIns, filters, this.sortFunc, 500, false);
             this.localInsCacheView.CacheViewRefreshed += this.localInsCacheView_CacheViewRefreshed;
             this.localInsCacheView.CacheViewLoad();
             #endregion
 
             //子表Stock
+            this.localInsStockCacheView?.Dispose();
             this.localInsStockCacheView = new OCacheViewController<InsStockViewModel, IEquityInsStockCache>(this.gcStock, GContext.Get<BRITEREX.Cache.EquityCache.IClientCacheReader>().EquityInsStock, paramIn => paramIn != null && this.localFocusedInsCache != null && (this.localFocusedInsCache.InsId == paramIn.InsId && this.localFocusedInsCache.IndexDailyModify == paramIn.Cache.IndexDailyModify), (data1, data2) => data1.CacheItem.InsStockId > data2.CacheItem.InsStockId ? SortResult.Larger : SortResult.Smaller, 1000, false, true);
             this.localInsStockCacheView.CacheViewLoad();
         }

@@ -168,6 +168,8 @@ namespace BRITEREX.Bond.Tests
                 var admin = Ui.Show(main, new InsAdmin());
                 var tree = Ui.Field<OTreeList>(admin, "tlstIns");
                 Func<int[]> shown = () => Records(tree).Select(r => r.InsId).OrderBy(i => i).ToArray();
+                Func<int> listeners = () => BaseField<Delegate>(data.Equity.EquityIns, "AsyncChanged").GetInvocationList().Length;
+                int loaded = listeners();
 
                 Click(Ui.Field<OCheckBox>(admin, "chkCon"));          // 已结束 off: 502 (已完成) goes
                 Assert.Equal(new[] { 501, 503, 504, 505 }, shown());
@@ -185,6 +187,11 @@ namespace BRITEREX.Bond.Tests
                 });
                 Ui.Field<OFlatButtonH28>(admin, "btnQry").PerformClick();
                 Assert.True(Ui.WaitFor(() => shown().SequenceEqual(new[] { 504, 505 })), string.Join(",", shown()));
+
+                // The link beside the row count clears the query; every reload has replaced the views it built before.
+                typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Ui.Field<LinkLabel>(admin, "linkCopyDetail"), new object[] { new LinkLabelLinkClickedEventArgs(null) });
+                Assert.True(Ui.WaitFor(() => shown().SequenceEqual(new[] { 501, 502, 503, 504, 505 })), string.Join(",", shown()));
+                Assert.Equal(loaded, listeners());
             });
         }
 
