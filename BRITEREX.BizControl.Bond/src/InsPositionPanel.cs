@@ -266,11 +266,11 @@ namespace BRITEREX.BizControl.Bond
             // grid.
             if (gvPosition.FocusedRowHandle >= 0)
             {
-                // The hit test uses the current mouse position, even when the call comes from the
-                // Enter key.
+                // A double-click is hit-tested at the current mouse position. The Enter key (a null
+                // sender) acts on the focused row wherever the mouse is.
                 Point p = gvPosition.GridControl.PointToClient(System.Windows.Forms.Control.MousePosition);
                 GridHitInfo hi = gvPosition.CalcHitInfo(p);
-                if (hi.InRow)
+                if (sender == null || hi.InRow)
                 {
                     //点击列头下面那行才有触发此函数！
                     char forbidFlag = Convert.ToChar(this.gvPosition.GetRowCellValue(this.gvPosition.FocusedRowHandle, CNS_ForbidFlagColumn));
