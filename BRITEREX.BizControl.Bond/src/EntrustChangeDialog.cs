@@ -1100,12 +1100,12 @@ namespace BRITEREX.BizControl.Bond
                 {
                     bool isBuy = item.EntrustDirect == 1 || item.EntrustDirect == 3 || item.EntrustDirect == 30 || item.EntrustDirect == 5;
                     bool isSell = item.EntrustDirect == 2 || item.EntrustDirect == 4 || item.EntrustDirect == 31 || item.EntrustDirect == 6;
-                    // A buy above, or a sell below, the instruction price is dropped unless the
-                    // box is checked. When it is checked, the price is capped at the instruction
-                    // price, and the row is dropped if that leaves it unchanged.
+                    // A buy above, or a sell below, the instruction price is dropped when the box
+                    // is checked. When it is not, the price is capped at the instruction price, and
+                    // the row is dropped if that leaves it unchanged.
                     if ((isBuy && item.EntrustPrice > item.insPrice) || (isSell && item.EntrustPrice < item.insPrice))
                     {
-                        if (!ckbOverInsPrice.Checked)
+                        if (ckbOverInsPrice.Checked)
                         {
                             continue;
                         }

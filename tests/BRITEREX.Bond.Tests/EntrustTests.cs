@@ -254,6 +254,44 @@ namespace BRITEREX.Bond.Tests
             });
         }
 
+        /// <summary>
+        /// A buy of instruction 501 (price 100.50) amended to 100.80: with the box 超原价时，不委托 ticked nothing is sent;
+        /// without it the order goes at the instruction price.
+        /// </summary>
+        [Fact]
+        public void AmendAboveTheInstructionPriceIsNotSentWhenTheBoxSaysSoAndCappedOtherwise()
+        {
+            Ui.Run((main, data) =>
+            {
+                var order = Spot(7003, 3, '4');
+                order.InsStockId = 1;
+                data.Equity.SpotEntrust.Add(order);
+                var panel = Ui.Show(main, (SpotEntrustPanel)BondHost.Panels.Create("SpotEntrustPanel"));
+                var view = Ui.Field<OGridView>(panel, "gvEntrust");
+                Assert.True(Ui.WaitFor(() => view.RowCount == 3));
+                int row = Enumerable.Range(0, view.RowCount).Single(i => ((EntrustEntity)view.GetRow(i)).EntrustNo == 7003);
+                view.FocusedRowHandle = row;
+                view.SelectRow(row, true);
+                string tip = null;
+                Ui.WhenOpen<EntrustChangeDialog>(dialog =>
+                {
+                    var grid = Ui.Field<OGridView>(dialog, "gvEntrust");
+                    var box = Ui.Field<OCheckBox>(dialog, "ckbOverInsPrice");
+                    grid.SetRowCellValue(0, grid.Columns["EntrustPrice"], 100.80);
+                    box.Checked = true;
+                    OMsgBoxUtility.LastText = null;
+                    Ui.Field<Button>(dialog, "btnOks").PerformClick();
+                    tip = OMsgBoxUtility.LastText;
+                    box.Checked = false;
+                    Ui.Field<Button>(dialog, "btnOks").PerformClick();
+                });
+                Ui.Field<ToolStripMenuItem>(panel, "改单ToolStripMenuItem").PerformClick();
+
+                Assert.Equal("没有需要改单的委托", tip);
+                Assert.True(Ui.WaitFor(() => data.Equity.SpotEntrust.GetPK(7003).EntrustPrice == 100.50), data.Equity.SpotEntrust.GetPK(7003).EntrustPrice.ToString());
+            });
+        }
+
         [Fact]
         public void AmendFromTheTreesMenuSendsTheNewPrice()
         {
