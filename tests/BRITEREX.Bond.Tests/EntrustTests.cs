@@ -229,25 +229,31 @@ namespace BRITEREX.Bond.Tests
             });
         }
 
+        /// <summary>Adds the open order 7003 given, selects it in the spot entrust panel and clicks 改单 in the grid's context menu; <paramref name="inDialog"/> handles the amend dialog.</summary>
+        private static void AmendInTheSpotEntrustPanel(Form main, BRITEREX.Cache.StubCacheData data, SpotEntrustCache order, Action<EntrustChangeDialog> inDialog)
+        {
+            data.Equity.SpotEntrust.Add(order);
+            var panel = Ui.Show(main, (SpotEntrustPanel)BondHost.Panels.Create("SpotEntrustPanel"));
+            var view = Ui.Field<OGridView>(panel, "gvEntrust");
+            Assert.True(Ui.WaitFor(() => view.RowCount == 3));
+            int row = Enumerable.Range(0, view.RowCount).Single(i => ((EntrustEntity)view.GetRow(i)).EntrustNo == 7003);
+            view.FocusedRowHandle = row;
+            view.SelectRow(row, true);
+            Ui.WhenOpen(inDialog);
+            Ui.Field<ToolStripMenuItem>(panel, "改单ToolStripMenuItem").PerformClick();
+        }
+
         [Fact]
         public void AmendFromTheSpotEntrustPanelSendsTheNewPrice()
         {
             Ui.Run((main, data) =>
             {
-                data.Equity.SpotEntrust.Add(Spot(7003, 3, '4'));   // an open bond buy
-                var panel = Ui.Show(main, (SpotEntrustPanel)BondHost.Panels.Create("SpotEntrustPanel"));
-                var view = Ui.Field<OGridView>(panel, "gvEntrust");
-                Assert.True(Ui.WaitFor(() => view.RowCount == 3));
-                int row = Enumerable.Range(0, view.RowCount).Single(i => ((EntrustEntity)view.GetRow(i)).EntrustNo == 7003);
-                view.FocusedRowHandle = row;
-                view.SelectRow(row, true);
-                Ui.WhenOpen<EntrustChangeDialog>(dialog =>
+                AmendInTheSpotEntrustPanel(main, data, Spot(7003, 3, '4'), dialog =>   // an open bond buy
                 {
                     var grid = Ui.Field<OGridView>(dialog, "gvEntrust");
                     grid.SetRowCellValue(0, grid.Columns["EntrustPrice"], 100.80);
                     Ui.Field<Button>(dialog, "btnOks").PerformClick();
                 });
-                Ui.Field<ToolStripMenuItem>(panel, "改单ToolStripMenuItem").PerformClick();   // 改单 in the grid's context menu
 
                 Assert.True(Ui.WaitFor(() => data.Equity.SpotEntrust.GetPK(7003).EntrustPrice == 100.80), data.Equity.SpotEntrust.GetPK(7003).EntrustPrice.ToString());
                 Assert.Equal(1000, data.Equity.SpotEntrust.GetPK(7003).EntrustAmount);
@@ -265,15 +271,8 @@ namespace BRITEREX.Bond.Tests
             {
                 var order = Spot(7003, 3, '4');
                 order.InsStockId = 1;
-                data.Equity.SpotEntrust.Add(order);
-                var panel = Ui.Show(main, (SpotEntrustPanel)BondHost.Panels.Create("SpotEntrustPanel"));
-                var view = Ui.Field<OGridView>(panel, "gvEntrust");
-                Assert.True(Ui.WaitFor(() => view.RowCount == 3));
-                int row = Enumerable.Range(0, view.RowCount).Single(i => ((EntrustEntity)view.GetRow(i)).EntrustNo == 7003);
-                view.FocusedRowHandle = row;
-                view.SelectRow(row, true);
                 string tip = null;
-                Ui.WhenOpen<EntrustChangeDialog>(dialog =>
+                AmendInTheSpotEntrustPanel(main, data, order, dialog =>
                 {
                     var grid = Ui.Field<OGridView>(dialog, "gvEntrust");
                     var box = Ui.Field<OCheckBox>(dialog, "ckbOverInsPrice");
@@ -285,7 +284,6 @@ namespace BRITEREX.Bond.Tests
                     box.Checked = false;
                     Ui.Field<Button>(dialog, "btnOks").PerformClick();
                 });
-                Ui.Field<ToolStripMenuItem>(panel, "改单ToolStripMenuItem").PerformClick();
 
                 Assert.Equal("没有需要改单的委托", tip);
                 Assert.True(Ui.WaitFor(() => data.Equity.SpotEntrust.GetPK(7003).EntrustPrice == 100.50), data.Equity.SpotEntrust.GetPK(7003).EntrustPrice.ToString());

@@ -168,7 +168,7 @@ namespace BRITEREX.Bond.Tests
                 var admin = Ui.Show(main, new InsAdmin());
                 var tree = Ui.Field<OTreeList>(admin, "tlstIns");
                 Func<int[]> shown = () => Records(tree).Select(r => r.InsId).OrderBy(i => i).ToArray();
-                Func<int> listeners = () => BaseField<Delegate>(data.Equity.EquityIns, "AsyncChanged").GetInvocationList().Length;
+                Func<int> listeners = () => Ui.BaseField<Delegate>(data.Equity.EquityIns, "AsyncChanged").GetInvocationList().Length;
                 int loaded = listeners();
 
                 Click(Ui.Field<OCheckBox>(admin, "chkCon"));          // 已结束 off: 502 (已完成) goes
@@ -222,7 +222,7 @@ namespace BRITEREX.Bond.Tests
                 Assert.True(Ui.WaitFor(() => Ui.Field<OGridView>(Ui.Field<InsDealGrid>(admin, "gcDeal"), "gvInsCon").RowCount == 1));
                 foreach (string grid in new[] { "gcRisk", "gcApprove", "gcOperation" })
                 {
-                    var view = BaseField<OGridView>(Ui.Field<Control>(admin, grid), "gvRows");
+                    var view = Ui.BaseField<OGridView>(Ui.Field<Control>(admin, grid), "gvRows");
                     Assert.True(Ui.WaitFor(() => view.RowCount == 1), grid + ": " + view.RowCount);
                 }
                 // The detail panel shows the instruction's dates and status, and its distribution from the log.
@@ -350,20 +350,6 @@ namespace BRITEREX.Bond.Tests
                     yield return grandChild;
                 }
             }
-        }
-
-        /// <summary>A private field declared in a base class of the owner's type.</summary>
-        private static T BaseField<T>(object owner, string name)
-        {
-            for (Type type = owner.GetType(); type != null; type = type.BaseType)
-            {
-                var field = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
-                if (field != null)
-                {
-                    return (T)field.GetValue(owner);
-                }
-            }
-            throw new MissingFieldException(owner.GetType().Name, name);
         }
     }
 }

@@ -838,12 +838,7 @@ namespace BRITEREX.Bond.Tests
         {
             Ui.Run((main, data) =>
             {
-                Func<int> handlers = () =>
-                {
-                    var f = typeof(BRITEREX.Cache.CacheTable<ISpotEntrustCache, SpotEntrustCache>).GetField("AsyncChanged", BindingFlags.Instance | BindingFlags.NonPublic);
-                    var d = (Delegate)f.GetValue(data.Equity.SpotEntrust);
-                    return d == null ? 0 : d.GetInvocationList().Length;
-                };
+                Func<int> handlers = () => Ui.BaseField<Delegate>(data.Equity.SpotEntrust, "AsyncChanged")?.GetInvocationList().Length ?? 0;
                 int before = handlers();
                 AllEntrustTreePanel tree;
                 ShowEntrustTree(main, out tree);

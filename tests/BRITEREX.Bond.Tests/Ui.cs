@@ -144,6 +144,20 @@ namespace BRITEREX.Bond.Tests
             return (T)f.GetValue(owner);
         }
 
+        /// <summary>A private field declared in a base class of the owner's type.</summary>
+        public static T BaseField<T>(object owner, string name)
+        {
+            for (Type type = owner.GetType(); type != null; type = type.BaseType)
+            {
+                var field = type.GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly);
+                if (field != null)
+                {
+                    return (T)field.GetValue(owner);
+                }
+            }
+            throw new MissingFieldException(owner.GetType().Name, name);
+        }
+
         public static void Pump(int milliseconds)
         {
             WaitFor(() => false, milliseconds);
